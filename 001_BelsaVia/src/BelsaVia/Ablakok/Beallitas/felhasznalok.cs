@@ -1,0 +1,216 @@
+using BelsaVia.Alaposztalyok;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace BelsaVia.Ablakok.Beallitas
+{
+    partial class felhasznalok : Form
+    {
+        /// <summary>
+        /// Holds the last non-null selection, which stays in place when the grid reports no
+        /// selected row.
+        /// </summary>
+        private Felhasznalo currentSelectedUser;
+
+        private BindingList<Felhasznalo> felhasznaloi;
+        private BindingList<Raktar> raktarak;
+
+        public felhasznalok()
+        {
+            InitializeComponent();
+
+            // Without this right the list stays viewable, but the add, modify and delete buttons
+            // are disabled.
+            if (!JogosultsagKezelo.HasRight(MainWindow.CurrentApp.User, JogosultsagAltalanos.FelhasznaloiJogosultsagok))
+            {
+                btnModosit.Enabled = false;
+                btnUj.Enabled = false;
+                btnTorol.Enabled = false;
+            }
+
+            try
+            {
+                felhasznalokBetoltese();
+                dgwInit();
+            }
+            catch (Exception dbHiba)
+            {
+                MainWindow.HibaUzenet("Adatbázishiba történt:\n" + dbHiba.Message);
+            }
+        }
+
+
+
+        /// <summary>
+        /// Refills the existing bound list in place rather than replacing it, so dgwFelhasznalok
+        /// keeps its DataSource.
+        /// </summary>
+        internal void Frissit()
+        {
+            try
+            {
+                felhasznaloi.Clear();
+                foreach (var felh in Adattar.GetFelhasznalok())
+                {
+                    felhasznaloi.Add(felh);
+                }
+                dgwFelhasznalok.Update();
+            }
+            catch (Exception egyeb)
+            {
+                MainWindow.HibaUzenet("A felhasználók lekérdezése nem sikerült!\n" + egyeb.Message);
+            }
+        }
+
+        /// <summary>
+        /// Felhasználók és raktárak kiolvasása a listákba
+        /// </summary>
+        private void felhasznalokBetoltese()
+        {
+            try
+            {
+                felhasznaloi = new BindingList<Felhasznalo>(Adattar.GetFelhasznalok());
+                raktarak = new BindingList<Raktar>(Adattar.GetRaktarak(false));
+            }
+            catch (Exception dbHiba)
+            {
+                MainWindow.HibaUzenet("A raktárak vagy a felhasználók kiolvasása sikertelen!\n" + dbHiba.Message);
+            }
+        }
+
+        /// <summary>
+        /// The column names must match the property names of Felhasznalo and Raktar, because the
+        /// grids build their columns from the bound lists. A renamed property makes the lookup
+        /// return null and this method throw.
+        /// </summary>
+        private void dgwInit()
+        {
+            dgwRaktarJogok.DataSource = raktarak;
+            dgwFelhasznalok.DataSource = felhasznaloi;
+            dgwFelhasznalok.Columns["Username"].HeaderText = "Azonosító";
+            dgwFelhasznalok.Columns["Username"].DisplayIndex = 0;
+            dgwFelhasznalok.Columns["TeljesNev"].HeaderText = "Teljes név";
+            dgwFelhasznalok.Columns["TeljesNev"].DisplayIndex = 1;
+            dgwFelhasznalok.Columns["TeljesNev"].Width = 180;
+            dgwFelhasznalok.Columns["azonosito"].Visible = false;
+            dgwFelhasznalok.Columns["RaktarJogok"].Visible = false;
+            dgwFelhasznalok.Columns["UzletJogok"].Visible = false;
+            dgwFelhasznalok.Columns["MaximumKedvezmeny"].HeaderText = "Maximum adható kedvezmény %";
+            dgwFelhasznalok.Columns["MaximumKedvezmeny"].Width = 120;
+            dgwFelhasznalok.Columns["ArkatModosithat"].HeaderText = "Árkategóriát módosíthat";
+            dgwFelhasznalok.Columns["ArkatModosithat"].Width = 100;
+            dgwFelhasznalok.Columns["Jelszo"].Visible = false;
+
+            // This unbound column has no backing property; jogokMegjelenitese fills its cells row
+            // by row.
+            DataGridViewCheckBoxColumn checkEladhat = new DataGridViewCheckBoxColumn();
+            checkEladhat.Name = "eladhat";
+            checkEladhat.HeaderText = "Eladhat";
+            checkEladhat.DisplayIndex = 2;
+            checkEladhat.Width = 50;
+            dgwRaktarJogok.Columns.Add(checkEladhat);
+
+            dgwRaktarJogok.Columns["Nev"].HeaderText = "Raktár";
+            dgwRaktarJogok.Columns["Nev"].DisplayIndex = 1;
+            dgwRaktarJogok.Columns["Nev"].Width = 120;
+
+            // Hides every other Raktar property, including any added later, so only the name and
+            // the checkbox show.
+            foreach (DataGridViewColumn c in dgwRaktarJogok.Columns)
+            {
+                if (c.Name != "eladhat" && c.Name != "Nev")
+                {
+                    c.Visible = false;
+                }
+            }
+        }
+
+        private void dgwFelhasznalok_SelectionChanged(object sender, EventArgs e)
+        {
+            // A null selection is ignored, so the rights grid keeps showing the previously
+            // selected user.
+            Felhasznalo user = getSelectedUser();
+
+            if (user != null)
+            {
+                currentSelectedUser = getSelectedUser();
+                jogokMegjelenitese(currentSelectedUser);
+            }
+        }
+
+        private Felhasznalo getSelectedUser()
+        {
+            // A negative index is treated as no selection.
+            int index = MainWindow.GetSelectedRowId(dgwFelhasznalok);
+
+            if (index >= 0)
+            {
+                return (Felhasznalo)dgwFelhasznalok.Rows[index].DataBoundItem;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Every Raktar loaded into raktarak is looked up in user.RaktarJogok, so that lookup must
+        /// accept each of them.
+        /// </summary>
+        private void jogokMegjelenitese(Felhasznalo user)
+        {
+            foreach (DataGridViewRow row in dgwRaktarJogok.Rows)
+            {
+                Raktar rkt = (Raktar)row.DataBoundItem;
+                row.Cells["eladhat"].Value = user.RaktarJogok[rkt];
+            }
+
+            _lblJogKat.Text = user.JogosultsagKategoria.ToString();
+        }
+
+        private void btnUj_Click(object sender, EventArgs e)
+        {
+            MainWindow.CurrentApp.MDIShow(typeof(ujFelhasznalo), this);
+        }
+
+        private void btnTorol_Click(object sender, EventArgs e)
+        {
+            Felhasznalo user = getSelectedUser();
+
+            if (user != null)
+            {
+                if (MainWindow.Biztosan("Biztosan törölni kívánja ezt a felhasználót?"))
+                {
+                    try
+                    {
+                        // The list is reloaded only after a successful removal; on failure it is
+                        // left unchanged.
+                        Adattar.removeUser(user);
+                        Frissit();
+                    }
+                    catch (Exception hiba)
+                    {
+                        MainWindow.HibaUzenet("A felhasználó eltávolítása nem sikerült\n" + hiba.Message);
+                    }
+                }
+            }
+        }
+
+        private void btnModosit_Click(object sender, EventArgs e)
+        {
+            Felhasznalo user = getSelectedUser();
+
+            if (user != null)
+            {
+                MainWindow.CurrentApp.MDIShow(typeof(felhasznaloModosit), this, user);
+            }
+        }
+
+        /// <summary>
+        /// Handling this event suppresses the grid's default data error dialog.
+        /// </summary>
+        private void dgwRaktarJogok_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+
+        }
+    }
+}

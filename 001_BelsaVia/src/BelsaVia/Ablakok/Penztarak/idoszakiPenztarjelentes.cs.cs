@@ -1,0 +1,20 @@
+using BelsaVia.Ablakok.Penztarak.BE;
+using BelsaVia.Adatszerkezetek;
+using BelsaVia.DAL;
+using BelsaVia.Segéd;
+using Newtonsoft.Json;
+
+using System.Windows.Forms;
+
+namespace BelsaVia.Ablakok.Penztarak
+{
+    internal class idoszakiPenztarjelentes : penztariJelentesekKeresese
+    {
+        /// <summary>
+        /// Passes true so the shared report-search window opens in its period mode.
+        /// </summary>
+        public idoszakiPenztarjelentes() : base(true)
+        {
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace Belsavia.NAVInvoiceExport30
+{
+    using System.Xml.Serialization;
+    using System;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.nav.gov.hu/OSA/3.0/api")]
+    public enum TaxpayerAddressTypeType
+    {
+        
+        /// <remarks/>
+        HQ,
+        
+        /// <remarks/>
+        SITE,
+        
+        /// <remarks/>
+        BRANCH,
+    }
+}
