@@ -1,5 +1,4 @@
 using BelsaVia;
-using Belsavia.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

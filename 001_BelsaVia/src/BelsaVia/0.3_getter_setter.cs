@@ -11,8 +11,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using System.Windows.Forms;
-using static BelsaVia.Jarat;
-using static BelsaVia.riportok;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace BelsaVia

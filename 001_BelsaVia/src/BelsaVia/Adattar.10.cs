@@ -688,7 +688,7 @@ using BelsaVia;
 
                 // The invoice is saved only after every line has passed the check above, so a
                 // failed check never leaves an invoice behind.
-                SzamlaReturnVals rval = AddSzamla(szamla, mentettSzamla);
+                SzamlaReturnVals rval = AddSzamla(szamla, mentettSzamla, true);
                 szamla.Azonosito = rval.Azon;
                 szamla.Sorszam = rval.Sorszam;
 

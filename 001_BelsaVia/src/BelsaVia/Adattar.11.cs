@@ -4,13 +4,10 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows;
 using Npgsql;
-using BelsaVia.About;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Alaposztalyok.Termekek;
 using BelsaVia.Ablakok;
 using BelsaVia.Szamlak;
 using Ionic.Zip;
-using BelsaVia.Kezelok;
 
 namespace BelsaVia
 {
@@ -230,7 +227,7 @@ namespace BelsaVia
                     {
                         KeszletCsokkentesTermekTortenetetMent(szamla, szt, TermekTortenetEsemenyek.BizomanyiVisszavetelezes, false, true);
                     }
-                    szamla.Azonosito = Adattar.AddSzamla(szamla, true, LezarTipusok.BizomanyibolSzamla).Azon;
+                    szamla.Azonosito = Adattar.AddSzamla(szamla, true, LezarTipusok.bizomanyibolSzamla).Azon;
                     BizomanyiKezSzamlatetelekStatisztikaitKezel(szamlaz, szamla.Tetelek);
                 }
                 jelenlegiTranzakcio.Commit();
@@ -681,6 +678,22 @@ namespace BelsaVia
             {
                 throw e;
             }
+        }
+
+        /// <summary>
+        /// Milyen lezárásból készül a mentett bizonylat: ettől függ a készletkezelés és a
+        /// lezárt előzmények megjelölése.
+        /// </summary>
+        internal enum LezarTipusok
+        {
+            szamla,
+            szamlaMentes,
+            bizomanyibanMarad,
+            bizomanyibolSzamla,
+            gyujtoszamlabolSzamla,
+            gyujtoszamla_kezelt,
+            szallitolevelbolSzamla,
+            szallitolevel_kezelt
         }
     }
 }

@@ -27,7 +27,7 @@ namespace BelsaVia
             // the "*" columns.
             string fields = " munkalapok.azon as mazon, munkalaplaptulajdonsagok.azon as tulazon, munkalaptetelek.azon as tazon, partnerek.nev as pnev, *";
             string tables = " munkalapok left join munkalaplaptulajdonsagok on munkalapok.azon = munkalaplaptulajdonsagok.munkalapazon left join munkalaptetelek on munkalaptetelek.munkalapazon = munkalapok.azon\r\n\t\t\t\t\t\t\t   LEFT JOIN partnerek ON partnerek.azon=partnerazon";
-            using (NpgsqlDataReader reader = DBCore.ExecuteSelect(fields, tables, whereWithAzonok, inCacheUse: true, outCacheUse: false))
+            using (NpgsqlDataReader reader = DBCore.ExecuteSelect(fields, tables, whereWithAzonok, noLimit: true, orderby: false))
             {
                 // The joins repeat each work sheet once for every property and item combination.
                 // The sheet object is created only on its first row, and later rows only add
@@ -142,7 +142,7 @@ namespace BelsaVia
             // and the joined table is added only when there is a property search. The ids are then
             // turned into an OR list, so the wide join in GetMunkalapok returns every item and
             // property of a matching sheet, not just the rows that matched the search words.
-            using (NpgsqlDataReader npgsqlDataReader = DBCore.ExecuteSelect("munkalapok.azon", " munkalapok" + ((!string.IsNullOrEmpty(tulajdonsag)) ? " left join munkalaplaptulajdonsagok on munkalapok.azon =  munkalaplaptulajdonsagok.munkalapazon " : string.Empty), whereWithAzonok, inCacheUse: false, outCacheUse: false))
+            using (NpgsqlDataReader npgsqlDataReader = DBCore.ExecuteSelect("munkalapok.azon", " munkalapok" + ((!string.IsNullOrEmpty(tulajdonsag)) ? " left join munkalaplaptulajdonsagok on munkalapok.azon =  munkalaplaptulajdonsagok.munkalapazon " : string.Empty), whereWithAzonok, noLimit: false, orderby: false))
             {
                 while (npgsqlDataReader.Read())
                 {
@@ -320,7 +320,7 @@ namespace BelsaVia
                 {
                     // The reader is closed by the using block before the update or insert runs. An
                     // Npgsql connection allows only one open reader at a time.
-                    using (NpgsqlDataReader npgsqlDataReader = DBCore.ExecuteSelect("*", "partnertermekkedvezmeny", "termekazon=" + item.Termek.Azonosito + " and partnerazon=" + item.Partner.Azonosito, inCacheUse: false, outCacheUse: false))
+                    using (NpgsqlDataReader npgsqlDataReader = DBCore.ExecuteSelect("*", "partnertermekkedvezmeny", "termekazon=" + item.Termek.Azonosito + " and partnerazon=" + item.Partner.Azonosito, noLimit: false, orderby: false))
                     {
                         if (npgsqlDataReader.Read())
                         {
@@ -389,7 +389,7 @@ namespace BelsaVia
         internal static List<PartnerEgyediTermekKedvezmeny> GetPartnerTermekKedvezmeny(Partner partner)
         {
             List<PartnerEgyediTermekKedvezmeny> list = new List<PartnerEgyediTermekKedvezmeny>();
-            using (NpgsqlDataReader reader = DBCore.ExecuteSelect("*", "partnertermekkedvezmeny left join termekek on termekek.azon = termekazon left join kedvezmenykategoriak on kedvezmenykategoriak.azon = termekek.kedvezmenykategoriaazon", " partnerazon=" + partner.Azonosito, inCacheUse: true, outCacheUse: false))
+            using (NpgsqlDataReader reader = DBCore.ExecuteSelect("*", "partnertermekkedvezmeny left join termekek on termekek.azon = termekazon left join kedvezmenykategoriak on kedvezmenykategoriak.azon = termekek.kedvezmenykategoriaazon", " partnerazon=" + partner.Azonosito, noLimit: true, orderby: false))
             {
                 while (reader.Read())
                 {
@@ -589,7 +589,7 @@ namespace BelsaVia
                 // The rows are ordered by order id, newest first. The dictionary groups the lines
                 // under the order they belong to, and the list keeps the order of first
                 // appearance.
-                using (NpgsqlDataReader npgsqlDataReader = DBCore.ExecuteSelect("*", "rendelestetelek left join rendelesekgyartotol on rendelestetelek.rendelesazon = rendelesekgyartotol.azon", text, inCacheUse: true, outCacheUse: false, "rendelesekgyartotol.azon desc"))
+                using (NpgsqlDataReader npgsqlDataReader = DBCore.ExecuteSelect("*", "rendelestetelek left join rendelesekgyartotol on rendelestetelek.rendelesazon = rendelesekgyartotol.azon", text, noLimit: true, orderby: false, "rendelesekgyartotol.azon desc"))
                 {
                     Dictionary<int, RendelesGyartotol_OLD> dictionary = new Dictionary<int, RendelesGyartotol_OLD>();
                     while (npgsqlDataReader.Read())
@@ -665,7 +665,7 @@ namespace BelsaVia
                                                         OR UPPER(e11) LIKE upper('%" + szabadszavas.Replace(' ', '%') + @"%')
                                                         OR UPPER(e12) LIKE upper('%" + szabadszavas.Replace(' ', '%') + @"%')
                             
-                                                        )") : ""), inCacheUse: true, outCacheUse: false, "cikkszam"))
+                                                        )") : ""), noLimit: true, orderby: false, "cikkszam"))
                 {
                     while (npgsqlDataReader.Read())
                     {

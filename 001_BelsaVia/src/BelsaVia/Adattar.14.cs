@@ -6,21 +6,15 @@ using System.IO;
 using System.Collections;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
-using BelsaVia.Webaruhaz;
 using BelsaVia;
 using System.Windows.Forms;
 using Npgsql;
 using GLSSDK.Tests;
 using System.Linq;
-using BelsaVia.Serviceworks.ServiceInterface;
 using BelsaVia.Ablakok;
-using BelsaVia.Proforma_IX;
 using Ionic.Zip;
-using BelsaVia.Szuresek.Szurok;
-using BelsaVia.Szuresek;
 using System.Security.Cryptography;
 using DinkToPdf;
-using BelsaVia.Ablakok.Szamlaablakok;
 using System.Net.Http;
 
 namespace BelsaVia
@@ -45,7 +39,7 @@ namespace BelsaVia
                                                               LEFT JOIN kedvezmenykategoriak as kk on kk.azon = termekek.kedvezmenykategoriaazon 
                                                               LEFT JOIN (SELECT bk.azon, termekazon, tenylegesbeszar, beszallito,datum FROM beszerzestorzs as bt 
 	                                                                       LEFT JOIN beszerzesek bk ON bk.beszerzestorzsazon=bt.azon				      
-                                                                         WHERE NOT bt.torolt AND bk.azon IN (SELECT MAX(azon) bszazon FROM beszerzesek GROUP BY termekazon) ) utolsobeszerzes ON utolsobeszerzes.termekazon=mm.termekazon", "szolgaltatas<>'Y' AND NOT gyartott AND NOT rejtett", orderby: "cikkszam"))
+                                                                         WHERE NOT bt.torolt AND bk.azon IN (SELECT MAX(azon) bszazon FROM beszerzesek GROUP BY termekazon) ) utolsobeszerzes ON utolsobeszerzes.termekazon=mm.termekazon", "szolgaltatas<>'Y' AND NOT gyartott AND NOT rejtett", orderCol: "cikkszam"))
                 {
                    while (dataReader.Read())
                    {
@@ -225,7 +219,7 @@ namespace BelsaVia
             {
                 List<DateTime> l = new List<DateTime>();
 
-                using (NpgsqlDataReader dataReader = DBCore.ExecuteSelect("*", "zarasok"))
+                using (NpgsqlDataReader dataReader = DBCore.ExecuteSelect("*", "zarasok", null))
                 {
                     while (dataReader.Read())
                     {
@@ -407,6 +401,7 @@ namespace BelsaVia
 
                 }
 
+                cache.setClean(CachedTables.felhasznalok, false);
                 transaction.Commit();
             }
             catch (Exception ex)
@@ -427,6 +422,7 @@ namespace BelsaVia
                 // gone first.
                 DBCore.ExecuteDelete("raktarjogok", new Ertekek("felhasznaloazon", user.Azonosito));
                 DBCore.ExecuteDelete("felhasznalok", user.Azonosito);
+                cache.setClean(CachedTables.felhasznalok, false);
                 t.Commit();
             }
             catch(Exception ex)

@@ -1,5 +1,4 @@
 using BelsaVia.Alaposztalyok;
-using BelsaVia.PenztarGeps;
 using BelsaVia.Szamlak;
 using Ionic.Zip;
 using Newtonsoft.Json;
@@ -233,7 +232,7 @@ namespace BelsaVia
             // requested.
             if (szuro.SorszamNagyobbMint != 0) { res += " AND szamlak.sorszam >= " + szuro.SorszamNagyobbMint.ToString(); }
             if (szuro.SorszamKisebbMint != 0) { res += " AND szamlak.sorszam <= " + szuro.SorszamKisebbMint.ToString(); }
-            if (szuro.FizetesiMod != Szamlak.FizetesiMod.Nincs) { res += " AND fizetesimodazon = \'" + GetFizetesiModAzon(szuro.FizetesiMod).ToString() + "\'"; }
+            if (szuro.FizetesiMod != FizetesiMod.Osszes) { res += " AND fizetesimodazon = \'" + GetFizetesiModAzon(szuro.FizetesiMod).ToString() + "\'"; }
             // KeltIg is exclusive here and no day is added, so documents dated on KeltIg itself
             // are not matched. KeltTol on the next line is inclusive.
             if (szuro.KeltetFigyeljen && szuro.KeltIg != DateTime.MaxValue) { res += " AND szamlak.kelt < \'" + szuro.KeltIg.ToShortDateString() + "\'"; }

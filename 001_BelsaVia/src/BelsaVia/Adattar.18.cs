@@ -116,7 +116,7 @@ namespace BelsaVia
             retval.Peldanyszam = (int)dr["osszpeldanyszam"];
             // The line printing type column is optional in the result set. When present, its text
             // must match an enum member name exactly, or Enum.Parse throws.
-            if (Extensions.HasField(dr, "szamlatetelnyomtatasitipus"))
+            if (DataReaderExtension.HasField(dr, "szamlatetelnyomtatasitipus"))
                 retval.SzamlatetelNyotmatasiTipus =  (SzamlaTetelNyomtatasiTipus) Enum.Parse(typeof(SzamlaTetelNyomtatasiTipus), (string)dr["szamlatetelnyomtatasitipus"]);
             // The storno number gets the invoice serial prefix, with each # replaced by the issue
             // year: prefix "#/" and year 2023 with number 15 give "2023/15".
@@ -496,7 +496,7 @@ namespace BelsaVia
             // empty strings through the null-to-empty read.
             for (int i = 0; i < SzamlatetelMegjegyzes.MegjegyzesNevek.Count; i++)
             {
-                if (!Extensions.HasField(dr, "sztmegjegyzes" + i.ToString()))
+                if (!DataReaderExtension.HasField(dr, "sztmegjegyzes" + i.ToString()))
                 {
                     szt.SzamlatetelMegjegyzes.Megjegyzesek[i] = string.Empty;
                 }

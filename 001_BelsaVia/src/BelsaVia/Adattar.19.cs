@@ -1,13 +1,8 @@
 using Belsavia.NAVInvoiceExport30;
 using BelsaVia.Ablakok;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.BisnodeEAP;
-using BelsaVia.Dolgozok;
-using BelsaVia.FutarSzolgálatok;
 using BelsaVia.NAV;
-using BelsaVia.PBK3;
 using BelsaVia.Szamlak;
-using BelsaVia.Szamlak.FogyKepesTermek;
 using DinkToPdf;
 using Newtonsoft.Json;
 using Npgsql;

@@ -7,8 +7,6 @@ using Ionic.Zip;
 using BelsaVia.Ablakok;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
-using BelsaVia.Nyomtatvanyok;
-using BelsaVia.Webaruhaz;
 using Newtonsoft.Json.Linq;
 using EDIUBL.EDIDocument403;
 using EDIUBL.EDIDocument21;
@@ -88,7 +86,7 @@ namespace BelsaVia
             {
                 while (dr.Read())
                 {
-                    Partner p = fillPartnerData(dr);
+                    Partner p = fillPartnerData(dr, false, false);
                     // There is one row per partner id because of the grouping, so Add does not
                     // meet the same id twice.
                     arr.Add(p, (double)dr["osszertek"]);
@@ -410,6 +408,88 @@ SELECT MAX(termekazon) as termekazon, SUM(mennyiseg*tenylegesbeszar) as s1, SUM(
             {
                 throw DBCore.DBEx("A szervizt nem sikerült felvenni az adatbázisba.", ex);
             }
+        }
+
+        /// <summary>
+        /// Azok a gyártott termékek, amelyeknek a megadott termék az összetevője (termekgyartott
+        /// tábla), összetevőikkel együtt.
+        /// </summary>
+        internal static List<TermekGyartott> GetGyartottTermekEbbol(Termek osszetevo)
+        {
+            List<int> azonok = new List<int>();
+            try
+            {
+                using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT DISTINCT termekazon FROM termekgyartott WHERE osszetevoazon = @azon", ConnectionHandler.getConnection()))
+                {
+                    cmd.Parameters.Add(new NpgsqlParameter("azon", osszetevo.Azonosito));
+                    using (NpgsqlDataReader dr = cmd.ExecuteReader())
+                    {
+                        while (dr.Read())
+                        {
+                            azonok.Add((int)dr["termekazon"]);
+                        }
+                    }
+                }
+                List<TermekGyartott> gyartottak = new List<TermekGyartott>();
+                foreach (int azon in azonok)
+                {
+                    TermekGyartott tg = GetTermekByAzon(azon) as TermekGyartott;
+                    if (tg != null) gyartottak.Add(tg);
+                }
+                return gyartottak;
+            }
+            catch (Exception ex)
+            {
+                throw DBCore.DBEx("A gyártott termékek lekérése nem sikerült", ex);
+            }
+        }
+
+        /// <summary>
+        /// Szolgáltatás felépítése egy termekek-sorból. tPrefixszel esetén a "t" előtagú (joinolt
+        /// termék) oszlopokat olvassa. Készlet nincs, így készletadat sem.
+        /// </summary>
+        private static Termek FillSzolgaltatasData(NpgsqlDataReader dr, bool tPrefixszel)
+        {
+            string prefix = tPrefixszel ? "t" : string.Empty;
+
+            KedvezmenyKategoria kat = new KedvezmenyKategoria(
+                (string)dr[prefix + "kedvezmenykategoriaazon"],
+                (bool)dr[prefix + "egyeni"],
+                (double)dr[prefix + "kat1"],
+                (double)dr[prefix + "kat2"],
+                (double)dr[prefix + "kat3"],
+                (double)dr[prefix + "kat4"],
+                (double)dr[prefix + "kat5"],
+                (double)dr[prefix + "kat6"],
+                (double)dr[prefix + "kat7"],
+                (double)dr[prefix + "kat8"],
+                (double)dr[prefix + "kat9"],
+                (double)dr[prefix + "kat10"]);
+
+            Szolgaltatas sz = new Szolgaltatas(
+                (string)DBCore.ReadNullHelyettUresStr(dr[prefix + "vonalkod"]),
+                (string)dr[prefix + "cikkszam"],
+                (string)dr[prefix + "megnevezes"],
+                (double)dr[prefix + "listaar"],
+                (double)dr[prefix + "termekdij"],
+                GetAfaKulcsByAzon((int)dr[prefix + "afabesorolasazon"]),
+                kat,
+                GetMennyisegiEgysegByAzon((int)DBCore.ReadNull(dr[prefix + "mennyisegiegysegazon"])),
+                (string)DBCore.ReadNullHelyettUresStr(dr[prefix + "vtszszj"]));
+
+            sz.Azonosito = (int)dr[prefix + "azon"];
+            sz.ValtozoErteku = (bool)dr[prefix + "valtozoertekuszolgaltatas"];
+            sz.Garancia = (string)DBCore.ReadNullHelyettUresStr(dr[prefix + "garancia"]);
+            sz.WebaruhazbaMehet = (bool)dr[prefix + "webaruhazbamehet"];
+            sz.Rejtett = (bool)dr[prefix + "rejtett"];
+
+            for (int i = 1; i <= Termek.getTermektulajdonsagokSzama(); i++)
+            {
+                sz.EgyeniTulajdonsagok[i - 1] = dr.HasField(prefix + "e" + i.ToString())
+                    ? ((string)DBCore.ReadNull(dr[prefix + "e" + i.ToString()]) ?? String.Empty)
+                    : String.Empty;
+            }
+            return sz;
         }
 
         /// <summary>

@@ -509,7 +509,7 @@ namespace BelsaVia
                 {
                     while (dr.Read())
                     {
-                        termekek.Add(FillTermekData(dr));
+                        termekek.Add(FillTermekData(dr, false));
                     }
                 }
             }
@@ -725,6 +725,31 @@ namespace BelsaVia
                 whereStr = whereStr.Substring(0, whereStr.Length - 4);
 
             return whereStr;
+        }
+
+        /// <summary>
+        /// Szabadszavas keresés feltétele: a megnevezésben vagy valamelyik egyéni
+        /// terméktulajdonságban (e1, e2, ...) előfordul a szöveg, a szóközök helyén bármi állhat.
+        /// Üres szövegnél nincs feltétel.
+        /// </summary>
+        private static string BuildSzabadszavas(string szabadszavas, string prefix)
+        {
+            if (string.IsNullOrEmpty(szabadszavas)) return string.Empty;
+            string minta = SqlSzoveg("%" + szabadszavas.Replace(' ', '%') + "%");
+            string feltetel = " AND ( upper(" + prefix + "megnevezes) LIKE upper(" + minta + ")";
+            for (int i = 1; i <= Termek.getTermektulajdonsagokSzama(); i++)
+            {
+                feltetel += " OR upper(" + prefix + "e" + i + ") LIKE upper(" + minta + ")";
+            }
+            return feltetel + " ) ";
+        }
+
+        /// <summary>
+        /// Igaz, ha a termék legalább egy termékszett tagja.
+        /// </summary>
+        internal static bool SzettbenSzerepel(Termek termek)
+        {
+            return GetSzettekAmibenSzerepel(termek).Count > 0;
         }
 
         /// <summary>

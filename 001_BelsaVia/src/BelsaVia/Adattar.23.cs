@@ -1,14 +1,5 @@
 using BelsaVia.Ablakok.BeallitasokA;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Alaposztalyok.Akciok;
-using BelsaVia.Alaposztalyok.Akciok.Bevetelezes;
-using BelsaVia.Alaposztalyok.Akciok.Cikkkeszletdetail;
-using BelsaVia.Alaposztalyok.Akciok.Cikktorzs;
-using BelsaVia.Alaposztalyok.Akciok.Foxpost;
-using BelsaVia.Alaposztalyok.Akciok.Navosz;
-using BelsaVia.Alaposztalyok.Akciok.Szamla;
-using BelsaVia.Alaposztalyok.Akciok.Dpd;
-using BelsaVia.Alaposztalyok.Akciok.Gls;
 using BelsaVia.Properties;
 using DinkToPdf;
 using DinkToPdf.Contracts;
@@ -29,13 +20,11 @@ using Zen.Barcode;
 using Npgsql;
 using System.Web.Services.Description;
 using GLS.MyGLS.APIServiceData;
-using BelsaVia.Alaposztalyok.Api;
 using Szamlazz;
 using SchemaExportNetPlus.DB;
 using PdfSharp.Pdf;
 using PdfSharp;
 using PdfSharp.Pdf.IO;
-using BelsaVia.Alaposztalyok.Akciok.SMS;
 using CustomMailMessage = System.Net.Mail.MailMessage;
 using System.Net.Mail;
 

@@ -7,21 +7,15 @@ using System.Security.Cryptography;
 
 using Npgsql;
 
-using BelsaVia.UI;
 using BelsaVia.Szamlak;
 using NpgsqlTypes;
-using BelsaVia.Dokumentumkezelo;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Lizingelesek;
-using BelsaVia.Utils;
-using BelsaVia.Dolgozok;
 
 namespace BelsaVia {
     #region Termekek
 
     public partial class Adattar {
 
-        static Cache cache;
 
         internal static void DeleteSzett(TermekSzett tsz) {
             NpgsqlTransaction transaction = null;
@@ -31,7 +25,7 @@ namespace BelsaVia {
                 // deleted. Apostrophes are doubled so the names stay valid SQL literals. With no
                 // sets at all, the Substring call throws, and the catch turns that into the
                 // failure message.
-                foreach (TermekSzett szett in GetTermekSzettek()) {
+                foreach (TermekSzett szett in GetTermekSzettek(string.Empty)) {
                     where += " megnevezes='" + (szett.Nev ?? string.Empty).Replace("'", "''") + "' or ";
                 }
                 where = where.Substring(0, where.Length - 3);
@@ -670,7 +664,7 @@ namespace BelsaVia {
             }
             KeszletCsokkentesTermekTortenetetMent(szamla, sztetel, esemeny, true, false);
             Adattar.Keszlet2.KeszletMozgatas(sztetel.Tetel, szamla.Raktar, szamla is Szallitolevel ?
-                Adattar.Keszlet2.Keszlettipus.Szallitolevel : Keszlet2.Keszlettipus.ErintettSzamla, sztetel.Mennyiseg, true);
+                Adattar.Keszlet2.Keszlettipus.Szallitolevel : Keszlet2.Keszlettipus.Gyujtoszamla, sztetel.Mennyiseg, true);
         }
 
         /// <summary>

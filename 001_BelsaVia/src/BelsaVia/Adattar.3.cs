@@ -10,7 +10,6 @@ using System.Text;
 using System.Windows.Forms;
 using BelsaVia.Ablakok;
 using BelsaVia.Alaposztalyok;
-using ToltottPaletta = BelsaVia.Alaposztalyok.ToltottPaletta;
 using BelsaVia.Segedosztalyok;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -19,17 +18,10 @@ using System.Net;
 using System.Drawing.Imaging;
 using System.IO;
 using Npgsql;
-using BelsaVia.Alaposztalyok.LibreOffice;
-using XHandler = BelsaVia.Alaposztalyok.PDFExportXObjectImageHandler;
 using BelsaVia.Alaposztalyok.NAV;
-using BelsaVia.Ablakok.Szerkesztok;
-using Belsavia.Utilities;
 using BelsaVia.Interfaces;
-using BelsaVia.Ablakok.Valasztok;
-using AlapAdatok = BelsaVia.Ablakok.Beallitas.AlapAdatok;
 using Ionic.Zip;
 using GLS.MyGLS.APIServiceData;
-using BelsaVia.Segedosztalyok.Penztargep;
 
 namespace BelsaVia
 {

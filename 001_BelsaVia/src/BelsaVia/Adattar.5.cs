@@ -1,5 +1,4 @@
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Komponensek;
 using BelsaVia.Szamlak;
 using Newtonsoft.Json;
 using Npgsql;

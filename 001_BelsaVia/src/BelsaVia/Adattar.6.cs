@@ -11,11 +11,8 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DBCore;
 using System.Security.Policy;
-using static DBCore.DBCore;
-using BelsaVia.SpecKar.Core;
-using BelsaVia.SpecKar.PriceBookDownloading.Json;
+using static BelsaVia.DBCore;
 
 namespace BelsaVia
 {
@@ -37,9 +34,9 @@ namespace BelsaVia
                 // The new closing id is taken before the archive database is created.
                 // GetAdatbazisNev may depend on it, and it is later written into szamlak and
                 // webaruhaz.rendelesek.
-                zaras.Azon = Maintenance.GetNextZarasAzon();
+                zaras.Azon = DBCore.Maintenance.GetNextZarasAzon();
 
-                Maintenance.CreateDatabase(zaras.GetAdatbazisNev(), null);
+                DBCore.Maintenance.CreateDatabase(zaras.GetAdatbazisNev(), null);
                     npgsqlTransaction = ConnectionHandler.getConnection().BeginTransaction();
 
                     respC.AddMessageToConsole(" KÉSZ \r\nAdatbázis mentése...");
@@ -55,23 +52,23 @@ namespace BelsaVia
                     // The backup is restored into the newly created archive database before
                     // anything is deleted. The archive therefore holds the pre-closing state, and
                     // all later statements change only the live database.
-                    AdatbazisHelyreallitas(backupFileName, zaras.GetAdatbazisNev(), dropConnections: false);
+                    AdatbazisHelyreallitas(backupFileName, zaras.GetAdatbazisNev());
 
                     //Rejtett termékek felszámolása
-                    DBCore.DBCore.Order("DELETE FROM termekgyartott WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
-                    DBCore.DBCore.Order("DELETE FROM termekek_keszlet_minmax WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
-                    DBCore.DBCore.Order("DELETE FROM keszlet_bnx WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
-                    DBCore.DBCore.Order("DELETE FROM webaruhaz.keszlet_modositasok WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
-                    DBCore.DBCore.Order("DELETE FROM termekcsoporttagsagok WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
-                    DBCore.DBCore.Order("DELETE FROM raktarkeszletek WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
+                    DBCore.Order("DELETE FROM termekgyartott WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
+                    DBCore.Order("DELETE FROM termekek_keszlet_minmax WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
+                    DBCore.Order("DELETE FROM keszlet_bnx WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
+                    DBCore.Order("DELETE FROM webaruhaz.keszlet_modositasok WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
+                    DBCore.Order("DELETE FROM termekcsoporttagsagok WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
+                    DBCore.Order("DELETE FROM raktarkeszletek WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
                     // The statistics-to-purchases constraint is dropped before beszerzesek is
                     // emptied and refilled further down. Without this, the later delete of
                     // beszerzesek could be rejected by existing statistics rows.
-                    DBCore.DBCore.Order("ALTER TABLE statisztikak DROP CONSTRAINT IF EXISTS statisztika_beszerzes_fk;", 30); // Azért kell, hogy később ne okozzon ez ütközést
+                    DBCore.Order("ALTER TABLE statisztikak DROP CONSTRAINT IF EXISTS statisztika_beszerzes_fk;", 30); // Azért kell, hogy később ne okozzon ez ütközést
                     // keszlet2 and negativkeszletek may not exist in every database. Their
                     // constraints are only touched after an information_schema check, and the
                     // boolean is cast to int so Scalar can compare it with 0.
-                    if (DBCore.DBCore.Scalar("SELECT EXISTS(\r\n" +
+                    if (DBCore.Scalar("SELECT EXISTS(\r\n" +
                                   "                                  SELECT 1\r\n" +
                                   "                                  FROM information_schema.tables \r\n" +
                                   "                                  WHERE \r\n" +
@@ -79,10 +76,10 @@ namespace BelsaVia
                                   "                                    table_name = 'keszlet2'\r\n" +
                                   "                              )::int;") > 0)
                     {
-                        DBCore.DBCore.Order("ALTER TABLE keszlet2 DROP CONSTRAINT IF EXISTS fk_keszlet2_termekek;", 30);
+                        DBCore.Order("ALTER TABLE keszlet2 DROP CONSTRAINT IF EXISTS fk_keszlet2_termekek;", 30);
                     }
 
-                    if (DBCore.DBCore.Scalar("SELECT EXISTS(\r\n" +
+                    if (DBCore.Scalar("SELECT EXISTS(\r\n" +
                                   "                                  SELECT 1\r\n" +
                                   "                                  FROM information_schema.tables \r\n" +
                                   "                                  WHERE \r\n" +
@@ -90,37 +87,37 @@ namespace BelsaVia
                                   "                                    table_name = 'negativkeszletek'\r\n" +
                                   "                              )::int;") > 0)
                     {
-                        DBCore.DBCore.Order("ALTER TABLE negativkeszletek DROP CONSTRAINT IF EXISTS negativkeszlet_termek_fk;", 30);
+                        DBCore.Order("ALTER TABLE negativkeszletek DROP CONSTRAINT IF EXISTS negativkeszlet_termek_fk;", 30);
                     }
 
-                    DBCore.DBCore.Order("ALTER TABLE selejtezestetelek DROP CONSTRAINT IF EXISTS selejtezestetelektermekek;", 30); // adatintegritás miatt
+                    DBCore.Order("ALTER TABLE selejtezestetelek DROP CONSTRAINT IF EXISTS selejtezestetelektermekek;", 30); // adatintegritás miatt
                     // The constraint is recreated with ON DELETE CASCADE. Deleting hidden products
                     // from termekek then also removes their scrapping lines instead of failing.
-                    DBCore.DBCore.Order("ALTER TABLE selejtezestetelek\n  ADD CONSTRAINT selejtezestetelektermekek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
+                    DBCore.Order("ALTER TABLE selejtezestetelek\n  ADD CONSTRAINT selejtezestetelektermekek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
 
-                    DBCore.DBCore.Order("ALTER TABLE partnertermekkedvezmeny DROP CONSTRAINT IF EXISTS termek;\nALTER TABLE partnertermekkedvezmeny\n  ADD CONSTRAINT termek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
+                    DBCore.Order("ALTER TABLE partnertermekkedvezmeny DROP CONSTRAINT IF EXISTS termek;\nALTER TABLE partnertermekkedvezmeny\n  ADD CONSTRAINT termek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
 
-                    DBCore.DBCore.Order("ALTER TABLE termektortenet DROP CONSTRAINT IF EXISTS termek_fk;\n\nALTER TABLE termektortenet\n  ADD CONSTRAINT termek_fk FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
-                    DBCore.DBCore.Order("ALTER TABLE termekgyartott DROP CONSTRAINT IF EXISTS gyartott_termek;", 30);
-                    DBCore.DBCore.Order("ALTER TABLE webaruhaz.keszlet_modositasok DROP CONSTRAINT IF EXISTS fk_termekek;\n\nALTER TABLE webaruhaz.keszlet_modositasok\n  ADD CONSTRAINT fk_termekek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
-                    DBCore.DBCore.Order("ALTER TABLE termekgyartott DROP CONSTRAINT IF EXISTS gyartott_osszetevo;", 30);
-                    DBCore.DBCore.Order("ALTER TABLE webaruhaz.rendelestetelek DROP CONSTRAINT IF EXISTS temekek_fk;\n\nALTER TABLE webaruhaz.rendelestetelek\n  ADD CONSTRAINT temekek_fk FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
-                    DBCore.DBCore.Order("ALTER TABLE leltarikorrekcio DROP CONSTRAINT IF EXISTS termek;\n\nALTER TABLE leltarikorrekcio\n  ADD CONSTRAINT termek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
-                    DBCore.DBCore.Order("ALTER TABLE kiszallitastetelek DROP CONSTRAINT IF EXISTS termekek;\n\nALTER TABLE kiszallitastetelek\n  ADD CONSTRAINT termekek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
+                    DBCore.Order("ALTER TABLE termektortenet DROP CONSTRAINT IF EXISTS termek_fk;\n\nALTER TABLE termektortenet\n  ADD CONSTRAINT termek_fk FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
+                    DBCore.Order("ALTER TABLE termekgyartott DROP CONSTRAINT IF EXISTS gyartott_termek;", 30);
+                    DBCore.Order("ALTER TABLE webaruhaz.keszlet_modositasok DROP CONSTRAINT IF EXISTS fk_termekek;\n\nALTER TABLE webaruhaz.keszlet_modositasok\n  ADD CONSTRAINT fk_termekek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
+                    DBCore.Order("ALTER TABLE termekgyartott DROP CONSTRAINT IF EXISTS gyartott_osszetevo;", 30);
+                    DBCore.Order("ALTER TABLE webaruhaz.rendelestetelek DROP CONSTRAINT IF EXISTS temekek_fk;\n\nALTER TABLE webaruhaz.rendelestetelek\n  ADD CONSTRAINT temekek_fk FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
+                    DBCore.Order("ALTER TABLE leltarikorrekcio DROP CONSTRAINT IF EXISTS termek;\n\nALTER TABLE leltarikorrekcio\n  ADD CONSTRAINT termek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
+                    DBCore.Order("ALTER TABLE kiszallitastetelek DROP CONSTRAINT IF EXISTS termekek;\n\nALTER TABLE kiszallitastetelek\n  ADD CONSTRAINT termekek FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
                     // This has no IF EXISTS. A database without this constraint raises an error
                     // here, which aborts the closing and sends it through the rollback and
                     // database delete in the catch block.
-                    DBCore.DBCore.Order("ALTER TABLE termek_atkeres DROP CONSTRAINT \"FK_termekatkeresek_termekazon\"; ALTER TABLE termek_atkeres ADD CONSTRAINT \"FK_termekatkeresek_termekazon\" FOREIGN KEY (termekazon) REFERENCES termekek (azon) MATCH SIMPLE ON UPDATE CASCADE ON DELETE CASCADE;", 30);
+                    DBCore.Order("ALTER TABLE termek_atkeres DROP CONSTRAINT \"FK_termekatkeresek_termekazon\"; ALTER TABLE termek_atkeres ADD CONSTRAINT \"FK_termekatkeresek_termekazon\" FOREIGN KEY (termekazon) REFERENCES termekek (azon) MATCH SIMPLE ON UPDATE CASCADE ON DELETE CASCADE;", 30);
                     // Unlike the constraint changes above, this drop has no IF EXISTS, so the step
                     // fails if the constraint is absent. The ADD that follows then recreates it
                     // with ON DELETE CASCADE before hidden products are deleted.
-                    DBCore.DBCore.Order("ALTER TABLE mozgatasraktarakkozott DROP CONSTRAINT mozgatasraktarkozott_termek_fk;", 30);
-                    DBCore.DBCore.Order("ALTER TABLE mozgatasraktarakkozott\n  ADD CONSTRAINT mozgatasraktarkozott_termek_fk FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
-                    DBCore.DBCore.Order("DELETE FROM beszerzesek WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
+                    DBCore.Order("ALTER TABLE mozgatasraktarakkozott DROP CONSTRAINT mozgatasraktarkozott_termek_fk;", 30);
+                    DBCore.Order("ALTER TABLE mozgatasraktarakkozott\n  ADD CONSTRAINT mozgatasraktarkozott_termek_fk FOREIGN KEY (termekazon)\n      REFERENCES termekek (azon) MATCH SIMPLE\n      ON UPDATE CASCADE ON DELETE CASCADE;", 30);
+                    DBCore.Order("DELETE FROM beszerzesek WHERE termekazon IN (SELECT azon FROM termekek WHERE rejtett='true') ", 30);
                     // This runs last among the hidden-product deletes. Rows in dependent tables
                     // were either deleted directly, had their constraint dropped, or now cascade,
                     // so this delete is not blocked by foreign keys.
-                    DBCore.DBCore.Order("DELETE FROM termekek WHERE rejtett='true'", 0);
+                    DBCore.Order("DELETE FROM termekek WHERE rejtett='true'", 0);
 
                     // Register balances are read before the cash documents are deleted below.
                     // ZarasbaPenztariNyitotFelvesz reuses these objects' AktualisOsszeg as the
@@ -128,11 +125,11 @@ namespace BelsaVia
                     List<Penztar> _penztarak = GetPenztarak();
 
                     Dictionary<Raktar, BeszerzesTorzs> raktarBeszerzes = new Dictionary<Raktar, BeszerzesTorzs>();
-                    List<Raktar> raktarak = GetRaktarak(onlyActive: false);
+                    List<Raktar> raktarak = GetRaktarak(csakHaJogaVanHozza: false, virtualisatis: true);
                     // The stock is read before gyariszamok, raktarkeszletek and beszerzesek are
                     // emptied, because those tables are the source of the per-warehouse
                     // quantities. Products with zero total stock are left out.
-                    using (var reader = getLeltarFromDB(showZeroStock: false))
+                    using (var reader = getLeltarFromDB())
                     {
                         respC.AddMessageToConsole(" KÉSZ \r\nBevételezendő termékek rögzítése...");
                         int count = 0;
@@ -175,19 +172,19 @@ namespace BelsaVia
                     Varakoztatas.end();
 
                     respC.AddMessageToConsole(" KÉSZ \r\nÚj adatbázis létrehozása...");
-                    DBCore.DBCore.ExecuteDelete("gyariszamok");
-                    DBCore.DBCore.ExecuteDelete("raktarkeszletek");
-                    DBCore.DBCore.ExecuteDelete("negativkeszletek");
-                    DBCore.DBCore.ExecuteDelete("selejtezestetelek");
-                    DBCore.DBCore.ExecuteDelete("selejtezesek");
-                    DBCore.DBCore.ExecuteDelete("mozgatasraktarakkozott");
+                    DBCore.ExecuteDelete("gyariszamok");
+                    DBCore.ExecuteDelete("raktarkeszletek");
+                    DBCore.ExecuteDelete("negativkeszletek");
+                    DBCore.ExecuteDelete("selejtezestetelek");
+                    DBCore.ExecuteDelete("selejtezesek");
+                    DBCore.ExecuteDelete("mozgatasraktarakkozott");
                     // Statistics and purchase lines are deleted before purchase headers, and
                     // scrapping lines before scrappings, so child rows never outlive their
                     // parents.
-                    DBCore.DBCore.ExecuteDelete("statisztikak");
-                    DBCore.DBCore.ExecuteDelete("beszerzesek");
-                    DBCore.DBCore.ExecuteDelete("beszerzestorzs");
-                    DBCore.DBCore.ExecuteDelete("leltarikorrekcio");
+                    DBCore.ExecuteDelete("statisztikak");
+                    DBCore.ExecuteDelete("beszerzesek");
+                    DBCore.ExecuteDelete("beszerzestorzs");
+                    DBCore.ExecuteDelete("leltarikorrekcio");
 
                     Varakoztatas.start();
                     respC.AddMessageToConsole(" KÉSZ \r\nTermékek bevételezése...");
@@ -196,21 +193,21 @@ namespace BelsaVia
                     ZarasbaBevetelez(raktarBeszerzes);
                     Varakoztatas.end();
 
-                    DBCore.DBCore.ExecuteDelete("nyomtatottosszegzesek");
-                    DBCore.DBCore.ExecuteDelete("nyomtatottszamlatetelek");
-                    DBCore.DBCore.ExecuteDelete("nyomtatottszamlak");
-                    DBCore.DBCore.ExecuteDelete("szerviz");
-                    DBCore.DBCore.ExecuteDelete("helyesbitettszamlatetelek");
-                    DBCore.DBCore.ExecuteDelete("szamlatetelek");
-                    DBCore.DBCore.ExecuteDelete("reszletfizetesek");
-                    DBCore.DBCore.ExecuteDelete("munkalaplaptulajdonsagok");
-                    DBCore.DBCore.ExecuteDelete("munkalaptetelek");
-                    DBCore.DBCore.ExecuteDelete("munkalapok");
+                    DBCore.ExecuteDelete("nyomtatottosszegzesek");
+                    DBCore.ExecuteDelete("nyomtatottszamlatetelek");
+                    DBCore.ExecuteDelete("nyomtatottszamlak");
+                    DBCore.ExecuteDelete("szerviz");
+                    DBCore.ExecuteDelete("helyesbitettszamlatetelek");
+                    DBCore.ExecuteDelete("szamlatetelek");
+                    DBCore.ExecuteDelete("reszletfizetesek");
+                    DBCore.ExecuteDelete("munkalaplaptulajdonsagok");
+                    DBCore.ExecuteDelete("munkalaptetelek");
+                    DBCore.ExecuteDelete("munkalapok");
                     // Invoice lines, corrections, installments and worksheet rows are deleted
                     // before szamlak itself to keep referencing rows from blocking it.
-                    DBCore.DBCore.ExecuteDelete("szamlak");
-                    DBCore.DBCore.ExecuteDelete("termektortenet");
-                    DBCore.DBCore.Order("UPDATE termekek SET fogyas=0", 0);
+                    DBCore.ExecuteDelete("szamlak");
+                    DBCore.ExecuteDelete("termektortenet");
+                    DBCore.Order("UPDATE termekek SET fogyas=0", 0);
                     DeleteAllPenztarbizonylatok(false);
 
                     respC.AddMessageToConsole(" KÉSZ \r\nEgyéb műveletek...");
@@ -220,13 +217,13 @@ namespace BelsaVia
 
                 // The closing is recorded before the archive loop so it can be listed by
                 // GetZarasokConnections.
-                Maintenance.InsertZaras(zaras);
+                DBCore.Maintenance.InsertZaras(zaras);
 
                     // Invoices in every archived closing database still marked with -1 are linked
                     // to this closing's id. Errors on a single archive are swallowed so that one
                     // unreachable archive does not stop the closing. The connection is closed in
                     // every case.
-                    foreach (NpgsqlConnection zarasConn in Maintenance.GetZarasokConnections())
+                    foreach (NpgsqlConnection zarasConn in DBCore.Maintenance.GetZarasokConnections())
                     {
                         try
                         {
@@ -240,7 +237,7 @@ namespace BelsaVia
                         }
                     }
 
-                DBCore.DBCore.Order("UPDATE webaruhaz.rendelesek SET zarasazon = " + zaras.Azon + " WHERE szamlaazon is not null AND zarasazon is null;", 30);
+                DBCore.Order("UPDATE webaruhaz.rendelesek SET zarasazon = " + zaras.Azon + " WHERE szamlaazon is not null AND zarasazon is null;", 30);
 
                 npgsqlTransaction.Commit();
             }
@@ -352,7 +349,7 @@ namespace BelsaVia
                 return false;
             }
 
-            List<Zaras> zarasok = Maintenance.GetZarasok2();
+            List<Zaras> zarasok = DBCore.Maintenance.GetZarasok2();
             if (zarasok.Any(z => z.Megnevezes == zaras.Megnevezes))
             {
                 MainWindow.HibaUzenet("Már van ilyen nevű zárás!");
@@ -536,7 +533,7 @@ namespace BelsaVia
 
         internal static Zaras GetZarasok2ByAzon(int azon)
         {
-            List<Zaras> zarasok = Maintenance.GetZarasok2();
+            List<Zaras> zarasok = DBCore.Maintenance.GetZarasok2();
             // First throws InvalidOperationException when no closing has this id.
             return zarasok.First(z => z.Azon == azon);
         }

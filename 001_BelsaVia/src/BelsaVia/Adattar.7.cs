@@ -8,14 +8,8 @@ using System.Linq;
 using System.Windows.Forms;
 
 using BelsaVia.Alaposztalyok;
-using BelsaVia.UzenoFalModul;
-using BelsaVia.NapiFigyelo;
-using BelsaVia.Termekek;
 using BelsaVia.Szamlak;
-using BelsaVia.Partnerek;
 
-using BelsaVia.TermekWmsPicker;
-using ElveRo;
 using System.Windows.Forms.VisualStyles;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
@@ -25,10 +19,8 @@ using System.Security.Policy;
 using System.Security;
 using System.Runtime.CompilerServices;
 using HtmlAgilityPack;
-using BelsaVia.Webaruhaz;
 using Ionic.Zip;
 using System.Runtime.Serialization.Formatters.Binary;
-using BelsaVia.Eszalel;
 using HtmlRenderer;
 using HtmlRenderer.PdfSharp;
 using Schemas.BelsaVia.REST.API;
@@ -39,15 +31,11 @@ using Newtonsoft.Json;
 using Ozv.Objektumok;
 using Microsoft.CSharp.RuntimeBinder;
 using NavOnlineSzamla.Functions;
-using BelsaVia.VillamosBerles;
-using BelsaVia.Save;
 using System.ServiceModel;
 using Schemas.BelsaVia.REST.Upp;
-using BelsaVia.WooNodo;
 using Schemas.WooCommerce;
 using System.Security.Authentication;
 using A2;
-using BelsaVia.REST;
 
 namespace BelsaVia {
     //manipulálja a rendszert
@@ -558,7 +546,7 @@ namespace BelsaVia {
 		/// Doubles single quotes so that the value stays a SQL string literal. Null becomes an
 		/// empty string.
 		/// </summary>
-		private static string SqlSzoveg(string ertek) {
+		private static string SqlSzovegTartalom(string ertek) {
 			return (ertek ?? "").Replace("'", "''");
 		}
 
@@ -567,7 +555,7 @@ namespace BelsaVia {
 		/// that function returns no row.
 		/// </summary>
 		private static int getSorszamLockkal(string tipus) {
-			using (var rd = DBCore.Query("SELECT getSorszam('" + SqlSzoveg(tipus) + "'::varchar)")) {
+			using (var rd = DBCore.Query("SELECT getSorszam('" + SqlSzovegTartalom(tipus) + "'::varchar)")) {
 				if (rd.Read()) {
 					return (int)rd["getSorszam"];
 				}
@@ -576,7 +564,7 @@ namespace BelsaVia {
 		}
 
 		private static int getSorszamLockkalAzonnal(string szamlaTipus, int szamlaAzon) {
-			using (var rd = DBCore.Query("SELECT szamlatlezarsorszammal('" + SqlSzoveg(szamlaTipus) + "'::varchar," + szamlaAzon.ToString() + ")")) {
+			using (var rd = DBCore.Query("SELECT szamlatlezarsorszammal('" + SqlSzovegTartalom(szamlaTipus) + "'::varchar," + szamlaAzon.ToString() + ")")) {
 				if (rd.Read()) {
 					return (int)rd["szamlatlezarsorszammal"];
 				}
@@ -585,7 +573,7 @@ namespace BelsaVia {
 		}
 
 		public static int getNextSorszam(string szamlaTipus) {
-			return DBCore.Scalar("SELECT sorszam FROM sorszamok WHERE tipus='" + SqlSzoveg(szamlaTipus) + "' ");
+			return DBCore.Scalar("SELECT sorszam FROM sorszamok WHERE tipus='" + SqlSzovegTartalom(szamlaTipus) + "' ");
 		}
 
 		private static int mozgatasRaktarakKozottInsert(RaktarkoziMozgatas mozgatas, int mozgatasAzonosito) {

@@ -1,7 +1,6 @@
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Nyomtatas;
 using BelsaVia.Szamlak;
-using DBCore;
 using Npgsql;
 using System;
 using System.Collections.Generic;
@@ -353,7 +352,7 @@ namespace BelsaVia
                     }
                     if (szamlatetelazon >= 0)
                     {
-                        StatisztikaAlapotBeszur(szamlatetelazon, beszerzes.Azonosito, visszairando);
+                        StatisztikaAlapotBeszur(szamlatetelazon, beszerzes.Azonosito, visszairando, false);
                         visszatolt -= visszairando;
                     }
                 }

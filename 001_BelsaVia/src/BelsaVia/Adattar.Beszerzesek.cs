@@ -3,8 +3,6 @@ using Npgsql;
 using BelsaVia.Alaposztalyok;
 using System;
 using System.Windows;
-using BelsaVia.Unnep;
-using BelsaVia.Bank;
 
 namespace BelsaVia
 {
@@ -274,7 +272,7 @@ namespace BelsaVia
                     }
                     // With no header found the id list is empty, so the item query depends on how
                     // the where builder handles an empty list.
-                    string where = azonokBolWheretOsszeallit(list);
+                    string where = DBCore.BuildWhereString(ertekek, true) + " AND " + azonokBolWheretOsszeallit(list);
                     using (NpgsqlDataReader dr2 = DBCore.ExecuteSelect("azon", "beszerzesek", where, true))
                     {
                         if (dr2.Read())
@@ -515,6 +513,19 @@ namespace BelsaVia
             }
             return GetBeszerzesTetelByAzon(lastID);
         }       
+
+        /// <summary>
+        /// A megadott beszerzéstörzs-azonosítók bármelyikéhez tartozó tételekre szűr; üres
+        /// listára semmire sem illeszkedő feltételt ad.
+        /// </summary>
+        private static string azonokBolWheretOsszeallit(List<int> torzsAzonok)
+        {
+            if (torzsAzonok == null || torzsAzonok.Count == 0)
+            {
+                return " false ";
+            }
+            return " beszerzestorzsazon IN (" + string.Join(",", torzsAzonok) + ") ";
+        }
 
         private static string WhereAzonokForBeszerzesek(List<int> azonok, string oszlopnev)
         {

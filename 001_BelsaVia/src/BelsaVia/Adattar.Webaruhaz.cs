@@ -541,9 +541,21 @@ namespace BelsaVia
         /// created. A new webshop partner uses the first partner's id directly. Every other type
         /// gets a fresh test partner.
         /// </summary>
+        /// <summary>
+        /// A tesztrendelés partnerének fajtája.
+        /// </summary>
+        public enum WebaruhazPartnerTipus
+        {
+            UjPartner,
+            UjPartnerLetezoEmaillel,
+            UjPartnerWebaruhaz,
+            LetezoPartner,
+            ModositottPartner
+        }
+
         public static void CreateTestRendeles(WebaruhazPartnerTipus tipus)
         {
-            Partner test = getPartnerek(null).First();
+            Partner test = getPartnerek((PartnerSzuro)null).First();
             int partnerazon = test.Azonosito;
             if (tipus == WebaruhazPartnerTipus.ModositottPartner)
             {

@@ -7,28 +7,19 @@ using Npgsql;
 using System.IO;
 using Newtonsoft.Json.Linq;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Ablakok.Beallitas.Torzs.penznemekKezelese;
 using BelsaVia.Segedosztalyok;
 using BelsaVia.Nyomtatas;
 using System.Management;
 using System.Windows.Forms;
 using System.Drawing;
-using BelsaVia.Nyomtatas.Blokkok;
 using System.Security.Cryptography;
 using BelsaVia.Ablakok.BizomanyiKihelyezesek.BIZK_UJ;
 using BelsaVia.Szamlak;
-using BelsaVia.Ablakok.RaktaridokKezelese;
-using BelsaVia.Alaposztalyok.GLS;
 
 namespace BelsaVia
 {
     public partial class Adattar
     {
-
-        internal static Dictionary<int, UzletAdatok> UzletekAdatai
-        {
-            get;
-        }
 
         const string BELSAVIA_EXE = "\\ElveRo.exe";
 
@@ -41,12 +32,11 @@ namespace BelsaVia
 
         const string CEGADAT_CODE = "CEGADAT_CODE_PLACEHOLDER";
 
-        internal const string ZARAS_SORAN_ATEMELT = "Zárás során átemelt";
         private static TextBox respConsole;
         private static NpgsqlConnection connectionToNewDb;
 
 
-        internal static frissit friss;
+        internal static BelsaVia.Ablakok.Beallitas.Torzs.penznemekKezelese.frissit friss;
 
         internal static DataTable GetBizomanyiKihelyezes(int vevoazon)
         {

@@ -40,7 +40,7 @@ namespace BelsaVia
 
                 // The id is taken before the insert because the line items below need it as their
                 // foreign key.
-                azon = Adattar.DBCore.Scalar("SELECT nextval('penztaribizonylat_azon_seq')");
+                azon = DBCore.Scalar("SELECT nextval('penztaribizonylat_azon_seq')");
 
                 // The serial number is drawn only when the caller brings none. It is drawn after
                 // the balance check, so a rejected payout never takes a number.
@@ -67,11 +67,11 @@ namespace BelsaVia
                     ertekek.Add("sajatfelhasznalas", (bizonylat as Alaposztalyok.PenztarbizonylatKiadasi).Sajatfelhasznalas);
                 }
 
-                Adattar.DBCore.ExecuteInsert("penztaribizonylatok", ertekek);
+                DBCore.ExecuteInsert("penztaribizonylatok", ertekek);
 
                 foreach (Alaposztalyok.PenztarbizonylatTetel item in bizonylat.Tetelek)
                 {
-                    int tetelAzon = Adattar.DBCore.Scalar("SELECT nextval('penztaribizonylattetel_azon_seq')");
+                    int tetelAzon = DBCore.Scalar("SELECT nextval('penztaribizonylattetel_azon_seq')");
 
                     Ertekek ertekek2 = new Ertekek();
                     ertekek2.Add("azon", tetelAzon);
@@ -81,14 +81,14 @@ namespace BelsaVia
                     ertekek2.Add("szoveg", item.Szoveg);
                     ertekek2.Add("penztaribizonylatazon", azon);
 
-                    Adattar.DBCore.ExecuteInsert("penztaribizonylattetelek", ertekek2);
+                    DBCore.ExecuteInsert("penztaribizonylattetelek", ertekek2);
                 }
 
                 // Applies the receipt to the stored balance in SQL, so it adds to whatever is in
                 // the row now instead of writing back a value read earlier. Incoming adds and
                 // outgoing subtracts: a 1500,5 payout becomes "-1500.5", with the comma swapped
                 // for a dot so a decimal-comma culture still gives a valid SQL number.
-                Adattar.DBCore.ExecuteUpdate("penztarak", "aktualisosszeg=aktualisosszeg + " + ((bizonylat.Befizetes ? 1 : -1) * bizonylat.TeljesOsszeg).ToString().Replace(',', '.'), "azon=" + bizonylat.Penztar.Azonosito);
+                DBCore.ExecuteUpdate("penztarak", "aktualisosszeg=aktualisosszeg + " + ((bizonylat.Befizetes ? 1 : -1) * bizonylat.TeljesOsszeg).ToString().Replace(',', '.'), "azon=" + bizonylat.Penztar.Azonosito);
 
                 if (!belsohivas)
                 {
@@ -141,7 +141,7 @@ namespace BelsaVia
             try
             {
                 Dictionary<Felhasznalo, Dictionary<Alaposztalyok.Penznem, Alaposztalyok.Penztar>> retval = new Dictionary<Felhasznalo, Dictionary<Alaposztalyok.Penznem, Alaposztalyok.Penztar>>();
-                using (NpgsqlDataReader dr = Adattar.DBCore.ExecuteSelect("*, felhasznalok.azon as fazon,penznemek.azon as pazon, penztarak.azon as ptazon", "felhasznalopenznemhezpenztar left join penznemek on penznemek.azon = felhasznalopenznemhezpenztar.penznemazon left join felhasznalok on felhasznalok.azon=felhasznalopenznemhezpenztar.felhasznaloazon left join penztarak on penztarak.azon = penztarazon", string.Empty, true, false, "fazon"))
+                using (NpgsqlDataReader dr = DBCore.ExecuteSelect("*, felhasznalok.azon as fazon,penznemek.azon as pazon, penztarak.azon as ptazon", "felhasznalopenznemhezpenztar left join penznemek on penznemek.azon = felhasznalopenznemhezpenztar.penznemazon left join felhasznalok on felhasznalok.azon=felhasznalopenznemhezpenztar.felhasznaloazon left join penztarak on penztarak.azon = penztarazon", string.Empty, true, false, "fazon"))
                 {
                     List<Felhasznalo> felhasznalok = new List<Felhasznalo>();
 
@@ -476,7 +476,7 @@ namespace BelsaVia
             {
                 transaction = ConnectionHandler.getConnection(-1).BeginTransaction();
 
-                int azon = Adattar.DBCore.Scalar("SELECT nextval('selejtezes_azon_seq')");
+                int azon = DBCore.Scalar("SELECT nextval('selejtezes_azon_seq')");
                 int sorszam = -1;
 
                 // Each subtype has its own serial series keyed by the new id. Another subclass
@@ -506,10 +506,10 @@ namespace BelsaVia
                 {
                     values.Add("partnerazon", (termekKeszletCsokkentes as Alaposztalyok.SzallitoiVisszaru).Atvevo.Azonosito);
                 }
-                Adattar.DBCore.ExecuteInsert("selejtezesek", values);
+                DBCore.ExecuteInsert("selejtezesek", values);
                 foreach (Alaposztalyok.TermekKeszletCsokkentesTetel tetelDarab in termekKeszletCsokkentes.Tetelek)
                 {
-                    int tetelAzon = Adattar.DBCore.Scalar("SELECT nextval('selejtezestetelek_azon_seq')");
+                    int tetelAzon = DBCore.Scalar("SELECT nextval('selejtezestetelek_azon_seq')");
                     tetelDarab.Azon = tetelAzon;
 
                     Ertekek itemValues = new Ertekek();
@@ -518,7 +518,7 @@ namespace BelsaVia
                     itemValues.Add("mennyiseg", tetelDarab.Mennyiseg);
                     itemValues.Add("termekazon", tetelDarab.Termek.Azonosito);
                     itemValues.Add("selejtezesazon", azon);
-                    Adattar.DBCore.ExecuteInsert("selejtezestetelek", itemValues);
+                    DBCore.ExecuteInsert("selejtezestetelek", itemValues);
 
                     // The history entry records a negative quantity and the serial number in front
                     // of the note. It uses the current time, not the document date.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using BelsaVia.Alaposztalyok.Csomagexport2;
-using BelsaVia.PartnerGLSService;
 using BelsaVia.PartnerPudoService;
 using BelsaVia.Segedosztalyok;
 using BelsaVia.Szamlak;

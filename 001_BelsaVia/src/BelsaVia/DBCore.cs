@@ -38,7 +38,7 @@ namespace BelsaVia
             using (NpgsqlDataReader dr = Query("SHOW SERVER_VERSION"))
             {
                 if (dr.Read())
-                    return DBV = dr["server_version"].ToString();
+                    return DBV = dr["server_version"].ToString().Split(' ')[0];
                 else
                     throw new ArtException("Ismeretlen adatbázis verzió");
             }
@@ -800,7 +800,7 @@ namespace BelsaVia
 
         internal static bool VanKapcsolat()
         {
-            if (DBCore.ConnectionHandler.getConnection() != null)
+            if (ConnectionHandler.getConnection() != null)
             {
                 return true;
             }

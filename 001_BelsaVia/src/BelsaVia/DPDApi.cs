@@ -1,4 +1,5 @@
 using BelsaVia.Alaposztalyok;
+using Csomagexport2 = BelsaVia.Alaposztalyok.Csomagexport2;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -111,7 +111,7 @@ namespace BelsaVia
                     szotar.Add("raktarmegjegyzes", _szamla.Raktar.emailmegjegyzes);
                     mail.szotar = szotar;
                     mail.csatolmanyok.Add(System.Windows.Forms.Application.StartupPath + "\\PDF\\" + _szamla.SorszamTeljes + ".pdf");
-                    ek.kuldes(mail, cimzettforras:false);
+                    ek.kuldes(mail, html: true);
                 }
             }
             catch (Exception ex)

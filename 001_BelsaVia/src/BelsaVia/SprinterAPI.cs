@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using BelsaVia.Alaposztalyok.Csomagexport2;
 using BelsaVia.PartnerPudoService;
 using BelsaVia.PudoDocumentService;
-using BelsaVia.Rendeles;
 using BelsaVia.Segedosztalyok;
 using BelsaVia.Szamlak;
 

@@ -5,11 +5,9 @@ using System.Linq;
 using BelsaVia.Alaposztalyok;
 using BelsaVia;
 using BelsaVia.Szamlak;
-using static BelsaVia.Alaposztalyok.Util;
 using Npgsql;
 using NpgsqlTypes;
 using System.Collections.Concurrent;
-using BelsaVia.webshop;
 using System.Windows.Forms;
 
 namespace BelsaVia
@@ -123,7 +121,7 @@ namespace BelsaVia
             }
         }
 
-        private static void KeszletCsokkentesTermekTortenetetMent(BelsaVia.Szamlak.AbsztraktSzamla szamla, SzamlaTetel sztetel, TermekTortenetEsemenyek esemeny, bool minusz, bool gyartottOsszetevoitisKezel = false)
+        private static void KeszletCsokkentesTermekTortenetetMent(BelsaVia.Szamlak.AbsztraktSzamla szamla, SzamlaTetel sztetel, TermekTortenetEsemenyek esemeny, bool minusz = false, bool gyartottOsszetevoitisKezel = false)
         {
             // Components are expanded only when asked. The recursive call omits the flag, so only
             // one level is expanded, and the assembled product's own entry is still saved after
@@ -149,6 +147,20 @@ namespace BelsaVia
             // With minusz the recorded quantity is negative, so 5 pieces sold are stored as -5.
             TermekTortenet termekTortenet = new TermekTortenet(-1, termek, esemeny, DateTime.Now, (minusz ? -1 : 1) * mennyiseg, szamla.Felhasznalo, partner, hivatkozas, raktar);
             saveTermekTortenet(termekTortenet);
+        }
+
+        /// <summary>
+        /// A termék bizományban lévő és foglalt mennyiségét (termekek.bizomanyiesfoglalva) a tétel
+        /// mennyiségével növeli (novel), vagy csökkenti.
+        /// </summary>
+        private static void ModifyBizomanyiesfoglalva(SzamlaTetel sztetel, bool novel)
+        {
+            using (NpgsqlCommand cmd = new NpgsqlCommand("UPDATE termekek SET bizomanyiesfoglalva = COALESCE(bizomanyiesfoglalva, 0) + @valtozas WHERE azon = @azon", ConnectionHandler.getConnection()))
+            {
+                cmd.Parameters.AddWithValue("valtozas", novel ? sztetel.Mennyiseg : -sztetel.Mennyiseg);
+                cmd.Parameters.AddWithValue("azon", sztetel.Tetel.Azonosito);
+                cmd.ExecuteNonQuery();
+            }
         }
 
         private static void KeszletCsokkentesFogyasRogzitese(double mennyiseg, Termek termek)
@@ -592,6 +604,47 @@ namespace BelsaVia
                 _munkalapTulajdonsagok = DoGetMunkalapTulajdonsag();
                 setClean(CachedTables.munkalaptulajdonsag, true);
                 return _munkalapTulajdonsagok;
+            }
+
+            public List<JogosultsagKategoria> GetJogsultsagKategoriak()
+            {
+                if (isClean(CachedTables.jogosultsagok)) return _jogosultsagok;
+                _jogosultsagok = DoGetJogsultsagKategoriak();
+                setClean(CachedTables.jogosultsagok, true);
+                return _jogosultsagok;
+            }
+
+            /// <summary>
+            /// A fizetési módok táblája nincs a CachedTables között, ezért első használatkor
+            /// egyszer töltődik be.
+            /// </summary>
+            public Dictionary<FizetesiMod, int> GetFizetesiModok()
+            {
+                if (_fizetesiModok != null) return _fizetesiModok;
+                _fizetesiModok = DoGetFizetesiModok();
+                return _fizetesiModok;
+            }
+
+            public List<SzamlaTulajdonsag> GetSzamlatulajdonsagok()
+            {
+                if (isClean(CachedTables.szamlatulajdonsagok)) return _szamlatulajdonsagok;
+                _szamlatulajdonsagok = DoGetSzamlaTulajdonsagok();
+                setClean(CachedTables.szamlatulajdonsagok, true);
+                return _szamlatulajdonsagok;
+            }
+
+            int _ikonokFelhasznaloAzon;
+
+            /// <summary>
+            /// Az ikonok a legutóbb kért felhasználóé; másik felhasználónál újratöltődnek.
+            /// </summary>
+            public List<Ikon> GetIkonok(Felhasznalo felhasznalo)
+            {
+                if (isClean(CachedTables.ikonok) && _ikonokFelhasznaloAzon == felhasznalo.Azonosito) return _ikonok;
+                _ikonok = DoGetIkonok(felhasznalo);
+                _ikonokFelhasznaloAzon = felhasznalo.Azonosito;
+                setClean(CachedTables.ikonok, true);
+                return _ikonok;
             }
         }
 

@@ -284,11 +284,11 @@ namespace ElveRo
         /// <param name="e">argumentumok</param>
         private void PrefixButtonClick(object sender, EventArgs e)
         {
-            EmulatorStream dialog = new EmulatorStream();
+            BelsaVia.Ablakok.Termekek.cikkszamElotagKivalasztasa dialog = new BelsaVia.Ablakok.Termekek.cikkszamElotagKivalasztasa();
             dialog.ShowDialog();
             if (dialog.DialogResult == DialogResult.OK)
             {
-                CikkszamElotag prefix = dialog.bpj;
+                CikkszamElotag prefix = dialog.kivalasztottCikkszamElotag;
                 TextBox box = (TextBox) QuoteNode(TemplateCollection.nameMap);
                 // The article number is replaced by the prefix followed by the serial string from
                 // the dialog.

@@ -8,8 +8,8 @@ namespace ElveRo
     class ActivityContext : DeviceHelper
     {
         readonly WebaruhazRendeles order;
-        readonly IconSettings customer;
-        public ActivityContext(WebaruhazRendeles previousAddress, IconSettings variablePosition) : base(variablePosition)
+        readonly WebaruhazPartner customer;
+        public ActivityContext(WebaruhazRendeles previousAddress, WebaruhazPartner variablePosition) : base(variablePosition)
         {
             this.order = previousAddress;
             this.customer = variablePosition;

@@ -162,15 +162,15 @@ namespace ElveRo
 
         private void QuoteNode(object sender, EventArgs e) {
 
-            var ldtb = new EmulatorStream();
+            var ldtb = new BelsaVia.Ablakok.Termekek.cikkszamElotagKivalasztasa();
             var previousEmulator = ldtb.ShowDialog();
 
             if(ldtb.DialogResult == DialogResult.OK) {
                 
                 // The text becomes prefix followed by serial string, for example prefix "AB" and
                 // serial "0012" give "AB0012".
-                if(ldtb.SelectedPrefix != null)
-                    QuoteNode(ActionStream.TemplateCollection.nameMap).Text = ldtb.SelectedPrefix.Elotag + ldtb.SelectedPrefix.SorszamStr;
+                if(ldtb.kivalasztottCikkszamElotag != null)
+                    QuoteNode(ActionStream.TemplateCollection.nameMap).Text = ldtb.kivalasztottCikkszamElotag.Elotag + ldtb.kivalasztottCikkszamElotag.SorszamStr;
             }
         }
 

@@ -28,7 +28,7 @@ namespace ElveRo
         /// <summary>Sorlimit elérését jelző felirat</summary>
         private readonly Label rowLimitLabel;
         /// <summary>Partnerlista</summary>
-        private DriveType partnerGrid;
+        private PartnerDgw partnerGrid;
         /// <summary>Partner szűrő</summary>
         public PartnerSzuro aco;
         /// <summary>Automatikus szűrés a minimális karakterszám figyelembevételével</summary>
@@ -98,7 +98,7 @@ namespace ElveRo
         #region Metódusok
 
         /// <summary>Partnerlista</summary>
-        internal DriveType r_
+        internal PartnerDgw r_
         {
             get { return partnerGrid; }
         }
@@ -112,7 +112,7 @@ namespace ElveRo
             {
                 typingTimer.Stop();
                 // lista frissítése
-                r_.ChangeDatabase(aco, (r_.Rows.Count + 15 < MainWindow.ChangeDatabase.FelhasznaloiBeallitasok.AdatbazisSorLimit), directFilter);
+                r_.Update(aco, (r_.Rows.Count + 15 < MainWindow.ChangeDatabase.FelhasznaloiBeallitasok.AdatbazisSorLimit), directFilter);
                 EditForm();
             }
             catch (Exception argumentAttribute)
@@ -130,7 +130,7 @@ namespace ElveRo
         {
             try
             {
-                partnerGrid = new DriveType(new List<Partner>(), background, portIndex, readerId, parentValues);
+                partnerGrid = new PartnerDgw(new List<Partner>(), background, portIndex, readerId, parentValues);
             }
             catch (ArtException argumentAttribute)
             {
@@ -232,7 +232,7 @@ namespace ElveRo
         /// <param name="background">A lista frissítésének beállítása</param>
         public void ChangeDatabase(bool background)
         {
-            r_.ChangeDatabase(aco, background, directFilter);
+            r_.Update(aco, background, directFilter);
         }
 
         /// <summary>A szűrő feltöltése az összes vezérlőelem értékéből</summary>

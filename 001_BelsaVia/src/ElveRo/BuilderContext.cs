@@ -145,7 +145,7 @@ namespace ElveRo
         private static void EditForm(DoWorkEventArgs ebb)
         {
             if (BannedList.IsSoftwareOnBannedList(SystemFile.GetAdoszam()))
-                if (BannedList.ChangeDatabase())
+                if (BannedList.Registryben())
                 {
                     if (BannedList.GetTrialPeriodLeftDays2() > 0)
                     {
@@ -160,7 +160,7 @@ namespace ElveRo
                 }
                 else
                 {
-                    BannedList.eza();
+                    BannedList.SaveRegistry();
                     DialogResult dr = MessageBox.Show(ImageToken.ChangeDatabase(297702) + BannedList.GetTrialPeriodLeftDays2() + ImageToken.ChangeDatabase(297777));
                 }
         }
@@ -190,7 +190,7 @@ namespace ElveRo
             try
             {
                 System.Diagnostics.Process eax =
-                    BelsaVia.Adattar.ChangeDatabase(Application.StartupPath + ImageToken.ChangeDatabase(297849),
+                    BelsaVia.Adattar.runProcess(Application.StartupPath + ImageToken.ChangeDatabase(297849),
                     string.Empty,
                     false);
             }

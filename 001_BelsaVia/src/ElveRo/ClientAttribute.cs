@@ -10,9 +10,9 @@ namespace ElveRo
     class ClientAttribute : DeviceHelper
     {
         readonly WebaruhazRendeles order;
-        readonly IconSettings source;
+        readonly WebaruhazPartner source;
 
-        public ClientAttribute(WebaruhazRendeles previousAddress, IconSettings variablePosition) : base(variablePosition)
+        public ClientAttribute(WebaruhazRendeles previousAddress, WebaruhazPartner variablePosition) : base(variablePosition)
         {
             this.order = previousAddress;
             this.source = variablePosition;

@@ -565,7 +565,7 @@ namespace ElveRo
             if (index > -1)
             {
                 MethodQueue partnerArakDolgok =
-                    new MethodQueue((DialogSerializer)null, (Partner)partnerGrid.r_.Rows[index].DataBoundItem, partnerGrid.r_.ezo());
+                    new MethodQueue((DialogSerializer)null, (Partner)partnerGrid.r_.Rows[index].DataBoundItem, partnerGrid.r_.getPartnerek());
                 DialogResult dr = partnerArakDolgok.ShowDialog();
                 partnerGrid.ChangeDatabase(false);
             }

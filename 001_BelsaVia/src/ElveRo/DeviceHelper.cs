@@ -22,8 +22,8 @@ namespace ElveRo
             if (partnerAdatok != null)
             {
                 // The subtype of the partner passed in is remembered here, so that saving creates
-                // the same subtype (IconSettings or plain Partner).
-                iconSettingsPartner = partnerAdatok is IconSettings;
+                // the same subtype (WebaruhazPartner or plain Partner).
+                iconSettingsPartner = partnerAdatok is WebaruhazPartner;
                 PartnerBetoltese(partnerAdatok);
             }
             // The price categories are loaded after PartnerBetoltese has run. The next lines then
@@ -278,7 +278,7 @@ namespace ElveRo
             }
             // The new object is always a fresh instance. Saving never edits the partner that was
             // passed to the constructor.
-            Partner ujPartner = iconSettingsPartner ? new IconSettings() : new Partner();
+            Partner ujPartner = iconSettingsPartner ? new WebaruhazPartner() : new Partner();
             ujPartner.Partnernev = tbCegnev.Text;
             ujPartner.Varos = Varos.Text;
             ujPartner.Irszam = Irszam.Text;

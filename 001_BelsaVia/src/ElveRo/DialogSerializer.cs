@@ -191,12 +191,12 @@ namespace ElveRo
 
         internal Partner fbf()
         {
-            return clc.r_.ezm();
+            return clc.r_.getSelectedPartner();
         }
 
         internal List<Partner> fbg()
         {
-            return clc.r_.ezn();
+            return clc.r_.getSelectedPartnerek();
         }
 
         private void EditForm()
@@ -248,7 +248,7 @@ namespace ElveRo
         /// </summary>
         private void ChangeDatabase(object sender, EventArgs e)
         {
-            clc.r_.ChangeDatabase(chkGridOption.Checked);
+            clc.r_.kijelol(chkGridOption.Checked);
         }
 
         private void EditForm(object sender, EventArgs e)
@@ -262,10 +262,10 @@ namespace ElveRo
         /// </summary>
         private void QuoteNode()
         {
-            Partner tmp = clc.r_.ezm();
+            Partner tmp = clc.r_.getSelectedPartner();
             if (tmp != null)
             {
-                Form y = MainWindow.ChangeDatabase.MDIShow(typeof(MethodQueue), this, tmp, clc.r_.ezo());
+                Form y = MainWindow.ChangeDatabase.MDIShow(typeof(MethodQueue), this, tmp, clc.r_.getPartnerek());
             }
         }
 
@@ -275,7 +275,7 @@ namespace ElveRo
         /// </summary>
         private void QuoteNode(object sender, EventArgs e)
         {
-            Partner tmp = clc.r_.ezm();
+            Partner tmp = clc.r_.getSelectedPartner();
             if (tmp == null)
             {
                 return;
@@ -352,7 +352,7 @@ namespace ElveRo
 
                 // The change goes to every partner in the result grid. Each radio pair's first
                 // option is passed as a flag, and both first options start checked.
-                Adattar.ChangeDatabase(clc.r_.ezn(), checkedProperties, rbPropertyFirst.Checked, selectedGroups, rbGroupFirst.Checked, i);
+                Adattar.ChangeDatabase(clc.r_.getSelectedPartnerek(), checkedProperties, rbPropertyFirst.Checked, selectedGroups, rbGroupFirst.Checked, i);
 
                 // The grid reloads only after the bulk update succeeds. If the update throws, the
                 // catch below shows the message and the grid keeps its old rows.
@@ -382,7 +382,7 @@ namespace ElveRo
         /// </summary>
         private void BatchBuildMemory(object sender, EventArgs e)
         {
-            Partner loPartner = clc.r_.ezm();
+            Partner loPartner = clc.r_.getSelectedPartner();
             if (loPartner != null)
             {
                 MainWindow.UpdateMenuItem(ImageToken.ChangeDatabase(311241) + loPartner.CimetKonkatenal());

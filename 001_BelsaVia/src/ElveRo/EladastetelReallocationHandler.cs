@@ -111,11 +111,11 @@ namespace ElveRo
             {
                 Width = 430;
             }
-            // The photo window in MainWindow.ff may be null or disposed; any error there is
+            // The photo window in MainWindow.TermekFenykepeiAblak may be null or disposed; any error there is
             // ignored so the dialog still opens.
             try
             {
-                MainWindow.ff.ChangeDatabase(pbTermekKep.Image);
+                MainWindow.TermekFenykepeiAblak.ChangeDatabase(pbTermekKep.Image);
             }
             catch
             {
@@ -150,20 +150,20 @@ namespace ElveRo
 
         private void ChangeDatabase(Termek termek)
         {
-            if (MainWindow.ff == null || MainWindow.ff.IsDisposed)
+            if (MainWindow.TermekFenykepeiAblak == null || MainWindow.TermekFenykepeiAblak.IsDisposed)
             {
-                MainWindow.ff = new termekFenykepei(termek);
+                MainWindow.TermekFenykepeiAblak = new termekFenykepei(termek);
             }
             else
             {
-                MainWindow.ff.loadTermek(termek);
+                MainWindow.TermekFenykepeiAblak.loadTermek(termek);
             }
             Screen[] allScreens = Screen.AllScreens;
             // Shows the photo window on the second screen when there is one, and on the only
             // screen otherwise. Index Min(Length-1, 1) is 0 for one screen and 1 for two or more.
             Rectangle bounds = allScreens[Math.Min(allScreens.Length - 1, 1)].Bounds;
-            MainWindow.ff.SetBounds(bounds.X, bounds.Y, bounds.Width, bounds.Height);
-            MainWindow.ff.Show();
+            MainWindow.TermekFenykepeiAblak.SetBounds(bounds.X, bounds.Y, bounds.Width, bounds.Height);
+            MainWindow.TermekFenykepeiAblak.Show();
         }
 
         public bool v_
@@ -216,7 +216,7 @@ namespace ElveRo
             pbTermekKep.Image = ((PictureBox)sender).Image;
             try
             {
-                MainWindow.ff.ChangeDatabase(pbTermekKep.Image);
+                MainWindow.TermekFenykepeiAblak.ChangeDatabase(pbTermekKep.Image);
             }
             catch
             {

@@ -40,7 +40,7 @@ namespace ElveRo
 
         void OnAddClick(object sender, System.EventArgs e)
         {
-            DirectoryConverter converter = new DirectoryConverter();
+            BelsaVia.Ablakok.Termekek.termekCsoportokFelvetele converter = new BelsaVia.Ablakok.Termekek.termekCsoportokFelvetele();
             DialogResult result = converter.ShowDialog();
             // Reloads whatever the add dialog returned, since its result is not checked.
             this.ReloadGroups();

@@ -153,7 +153,7 @@ namespace ElveRo
 
             PrintDocument document = new PrintDocument();
             document.PrinterSettings.PrinterName = FelhasznaloiBeallitasok.SzamlaNyomtato;
-            previousAddress.ChangeDatabase(document, 1);
+            previousAddress.Nyomtat(document, 1);
             ChangeDatabase(document);
         }
         /// <summary>
@@ -1383,7 +1383,7 @@ namespace ElveRo
 
             if (printDocument.PrinterSettings.IsValid)
             {
-                previousAddress.ChangeDatabase(printDocument, variablePosition);
+                previousAddress.Nyomtat(printDocument, variablePosition);
 
 
                 printDocument.Print();

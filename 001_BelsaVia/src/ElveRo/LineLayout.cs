@@ -1,6 +1,5 @@
 using BelsaVia;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Fuggvenyek;
 using System.Collections.Generic;
 
 namespace ElveRo

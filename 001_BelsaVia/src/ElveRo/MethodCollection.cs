@@ -35,7 +35,7 @@ namespace ElveRo
         private Label labelIg;
         private CheckBox checkBoxIdoszak;
         private Button buttonExport;
-        private DriveType dataGridKimutatas;
+        private PartnerDgw dataGridKimutatas;
         private Button buttonPartnerLista;
         private CheckBox checkBoxMindKijelol;
         private CheckBox checkBoxValtozat;
@@ -248,8 +248,8 @@ namespace ElveRo
 
                         IEnumerable<Partner> partnerek = GetPartnerek(partnerStatisztika);
 
-                        dataGridKimutatas.ChangeDatabase(partnerek);
-                        dataGridKimutatas.EditForm();
+                        dataGridKimutatas.init(partnerek);
+                        dataGridKimutatas.SetColDisplayIndexes();
                         dataGridKimutatas.Columns[ImageToken.ChangeDatabase(320127)].DisplayIndex = 0;
                         // Set after the total column so the checkbox ends up first on screen and
                         // the total second.
@@ -274,8 +274,8 @@ namespace ElveRo
 
                         IEnumerable<Partner> partnerek2 = GetPartnerek(partnerStatisztika);
 
-                        dataGridKimutatas.ChangeDatabase(partnerek2);
-                        dataGridKimutatas.EditForm();
+                        dataGridKimutatas.init(partnerek2);
+                        dataGridKimutatas.SetColDisplayIndexes();
                         dataGridKimutatas.Columns[ImageToken.ChangeDatabase(320127)].DisplayIndex = 0;
                         kijelolesOszlop.DisplayIndex = 0;
                         FormResolver.QuoteNode();
@@ -295,8 +295,8 @@ namespace ElveRo
                 // query.
                 if (partnerPartnerSzamlaTetele == null)
                 {
-                    dataGridKimutatas.ChangeDatabase(null);
-                    dataGridKimutatas.EditForm();
+                    dataGridKimutatas.init(null);
+                    dataGridKimutatas.SetColDisplayIndexes();
                     dataGridKimutatas.Columns[ImageToken.ChangeDatabase(320127)].DisplayIndex = 0;
                     return;
                 }
@@ -317,8 +317,8 @@ namespace ElveRo
 
                 IEnumerable<Partner> partnersz = GetPartnerek(partnerStatisztika);
 
-                dataGridKimutatas.ChangeDatabase(partnersz);
-                dataGridKimutatas.EditForm();
+                dataGridKimutatas.init(partnersz);
+                dataGridKimutatas.SetColDisplayIndexes();
                 dataGridKimutatas.Columns[ImageToken.ChangeDatabase(320127)].DisplayIndex = 0;
 
                 FormResolver.QuoteNode();
@@ -401,7 +401,7 @@ namespace ElveRo
             dateTimePickerTol = new DateTimePicker();
             labelTol = new Label();
             panelKimutatas = new Panel();
-            dataGridKimutatas = new DriveType();
+            dataGridKimutatas = new PartnerDgw();
             checkBoxValtozat = new CheckBox();
             panelFelso.SuspendLayout();
             groupBoxSzures.SuspendLayout();

@@ -640,13 +640,13 @@ namespace ElveRo
         /// </summary>
         private void BtnEmailTest_Click(object sender, EventArgs e)
         {
-            ServerInfo serverInfo = new ServerInfo("Email getter", ImageToken.ChangeDatabase(457820), false);
+            BelsaVia.InputDialogBox serverInfo = new BelsaVia.InputDialogBox("Email getter", ImageToken.ChangeDatabase(457820), false);
             DialogResult dialogResult = serverInfo.ShowDialog();
             if (serverInfo.DialogResult == DialogResult.OK)
             {
                 UzletAdatok currentShop = Adattar.ChangeDatabase;
-                Adattar.ewn(serverInfo.aku.Text);
-                BelsaVia.MainWindow.eyd("Email getter", string.Concat("Az email érvénytelenítési kód sikeresen elküldve a(z) ", serverInfo.aku.Text, " címre!"));
+                Adattar.ewn(serverInfo.textBox1.Text);
+                BelsaVia.MainWindow.eyd("Email getter", string.Concat("Az email érvénytelenítési kód sikeresen elküldve a(z) ", serverInfo.textBox1.Text, " címre!"));
             }
         }
 

@@ -10,11 +10,11 @@ namespace ElveRo
     class PluginHelper : DeviceHelper
     {
         readonly WebaruhazRendeles order;
-        readonly IconSettings customer;
+        readonly WebaruhazPartner customer;
         /// <summary>
         /// The same settings object is passed to the base and kept here for the assign handlers.
         /// </summary>
-        public PluginHelper(WebaruhazRendeles previousAddress, IconSettings variablePosition) : base(variablePosition)
+        public PluginHelper(WebaruhazRendeles previousAddress, WebaruhazPartner variablePosition) : base(variablePosition)
         {
             this.order = previousAddress;
             this.customer = variablePosition;

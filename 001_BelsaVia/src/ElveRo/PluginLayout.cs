@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.IO.Ports;
 using BelsaVia;
 using BelsaVia.Szamlak;
-using BelsaVia.Papirfajtak;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Fooldal;
 

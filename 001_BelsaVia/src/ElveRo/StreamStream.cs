@@ -33,7 +33,7 @@ namespace ElveRo
             this.raktarComboBox.Enabled = false;
             this.inditButton.Enabled = false;
 
-            foreach (var felhasznalo in Adattar.epv())
+            foreach (var felhasznalo in Adattar.GetFelhasznalok())
             {
                 if (!felhasznalo.rejtett)
                 {
@@ -41,11 +41,11 @@ namespace ElveRo
                 }
             }
 
-            this.alapUzletComboBox.DataSource = new BindingSource(Adattar.ChangeDatabase, null);
+            this.alapUzletComboBox.DataSource = new BindingSource(Adattar.uzletnevek, null);
             this.alapUzletComboBox.DisplayMember = "Value";
             this.alapUzletComboBox.ValueMember = "Key";
 
-            BelsaVia.Felhasznalo usr = Adattar.ety(Beallitasok.GetInstance().LastLogin);
+            BelsaVia.Felhasznalo usr = Adattar.getFelhasznaloByUserName(Beallitasok.GetInstance().LastLogin);
 
             if (usr != null)
             {
@@ -92,7 +92,7 @@ namespace ElveRo
                 Beallitasok.GetInstance().LastRaktar = valasztottRaktar.Nev;
             }
             bool flag = Beallitasok.FajlbaMent();
-            felhasznalo.AlapUzlet = Adattar.ChangeDatabase[((KeyValuePair<int, string>)this.alapUzletComboBox.SelectedItem).Key];
+            felhasznalo.AlapUzlet = Adattar.UzletekAdatai[((KeyValuePair<int, string>)this.alapUzletComboBox.SelectedItem).Key];
             this.User = felhasznalo;
             this.Raktar = valasztottRaktar;
             this.DialogResult = DialogResult.OK;
@@ -103,13 +103,13 @@ namespace ElveRo
         {
             try
             {
-                BelsaVia.Felhasznalo felhasznalo = OutlineSerializer.ChangeDatabase((this.userComboBox.SelectedItem as BelsaVia.Felhasznalo), Titkosit.GetMD5Hash(this.jelszoTextBox.Text));
+                BelsaVia.Felhasznalo felhasznalo = JogosultsagKezelo.Bejelentkezes((this.userComboBox.SelectedItem as BelsaVia.Felhasznalo), Titkosit.GetMD5Hash(this.jelszoTextBox.Text));
                 if (felhasznalo == null)
                 {
-                    MainWindow.eya("Nem jó jelszót adtál meg.");
+                    MainWindow.HibaUzenet("Nem jó jelszót adtál meg.");
                     return;
                 }
-                if (OutlineSerializer.ChangeDatabase(felhasznalo, JogosultsagAltalanos.AktivBelephet))
+                if (JogosultsagKezelo.HasRight(felhasznalo, JogosultsagAltalanos.AktivBelephet))
                 {
                     if (felhasznalo.Azonosito == -1)
                     {
@@ -119,11 +119,11 @@ namespace ElveRo
                     this.RaktarakBetoltese(felhasznalo);
                     return;
                 }
-                MainWindow.eya("A kiválasztott profil nem rendelkezik aktiválási joggal!");
+                MainWindow.HibaUzenet("A kiválasztott profil nem rendelkezik aktiválási joggal!");
             }
             catch (Exception ex)
             {
-                MainWindow.eya("Hiba az adatbázis lekérdezésénél: " + ex.Message);
+                MainWindow.HibaUzenet("Hiba az adatbázis lekérdezésénél: " + ex.Message);
             }
         }
 
@@ -202,7 +202,7 @@ namespace ElveRo
             }
             catch (Exception ex)
             {
-                MainWindow.eya("Nem sikerült betölteni a raktárakat: " + ex.Message);
+                MainWindow.HibaUzenet("Nem sikerült betölteni a raktárakat: " + ex.Message);
             }
         }
 
@@ -211,7 +211,7 @@ namespace ElveRo
             try
             {
                 string text = this.raktarComboBox.SelectedItem.ToString();
-                foreach (Raktar raktar in Adattar.esc(false))
+                foreach (Raktar raktar in Adattar.GetRaktarak(false))
                 {
                     if (raktar.Nev == text)
                     {
@@ -222,7 +222,7 @@ namespace ElveRo
             }
             catch (Exception ex)
             {
-                MainWindow.eya("Nem sikerült betölteni a raktárat: " + ex.Message);
+                MainWindow.HibaUzenet("Nem sikerült betölteni a raktárat: " + ex.Message);
             }
             throw new ArtException("Nem sikerült betölteni a raktárat");
         }

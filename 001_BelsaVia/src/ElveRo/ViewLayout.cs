@@ -56,14 +56,14 @@ namespace ElveRo
 
         private void Button2_Click(object sender, EventArgs e)
         {
-            ServerInfo hozzaadasForm = new ServerInfo("Cég hozzáadás", "Adja meg a cégnek a becenevét", false);
+            BelsaVia.InputDialogBox hozzaadasForm = new BelsaVia.InputDialogBox("Cég hozzáadás", "Adja meg a cégnek a becenevét", false);
             DialogResult dresult = hozzaadasForm.ShowDialog();
 
             // The group is created with an empty member list and is shown only after it has been
             // stored.
             if (hozzaadasForm.DialogResult == DialogResult.OK)
             {
-                PartnerCsoport ujcsoport = new PartnerCsoport(hozzaadasForm.tbadmin.Text, new System.Collections.Generic.List<int>());
+                PartnerCsoport ujcsoport = new PartnerCsoport(hozzaadasForm.textBox1.Text, new System.Collections.Generic.List<int>());
 
                 try
                 {
@@ -84,10 +84,10 @@ namespace ElveRo
 
             if (index >= 0)
             {
-                ServerInfo modmondForm = new ServerInfo("Cég módosítása", "Írja át a cég becenevét", true);
+                BelsaVia.InputDialogBox modmondForm = new BelsaVia.InputDialogBox("Cég módosítása", "Írja át a cég becenevét", true);
 
                 PartnerCsoport eredeti = (PartnerCsoport)dataGridView1.Rows[index].DataBoundItem;
-                modmondForm.tbadmin.Text = eredeti.Nev;
+                modmondForm.textBox1.Text = eredeti.Nev;
 
                 DialogResult dRes = modmondForm.ShowDialog();
 
@@ -98,7 +98,7 @@ namespace ElveRo
                     bool process = partnercsoportok.Remove(eredeti);
                     // The new name is set only on the object in memory; no store call is made
                     // here.
-                    eredeti.Nev = modmondForm.tbadmin.Text;
+                    eredeti.Nev = modmondForm.textBox1.Text;
                     partnercsoportok.Add(eredeti);
                 }
             }

@@ -117,7 +117,7 @@ namespace BelsaVia.Ablakok
                             ImportExport.importTermekAdatokFromExcel(txbFileName.Text);
                         } else {
                             ImportExport.CsopmodFeltolt(txbFileName.Text,
-                                (_rbCikkszamAlapjanFrissites.Checked ? ImportExport.TermekAdatok.csopmodAlapjan : ImportExport.TermekAdatok.gyariKodAlapjan));
+                                (_rbCikkszamAlapjanFrissites.Checked ? ImportExport.TermekAdatok.cikkszam : ImportExport.TermekAdatok.gyarikod));
                         }
                         break;
                     case 1:

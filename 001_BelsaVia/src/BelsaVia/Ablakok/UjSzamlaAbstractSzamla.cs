@@ -118,7 +118,7 @@ namespace BelsaVia.Ablakok
                                  {ckbBizKih, "bizomanyi"},
                              };
 
-                PartnerSzuroFront = new PartnerSzuroFront(this, new System.Drawing.Point(9, 72), new System.Drawing.Size(846, 209), _texes, _ckbes, cbPartnerCsoportok, lblTulcsordulas);
+                PartnerSzuroFront = new PartnerSzuroFront(this, new System.Drawing.Point(9, 72), new System.Drawing.Size(846, 209), _texes, _ckbes, cbPartnerCsoportok, lblTulcsordulas, null, false, false);
 
                 gpPartnerekSzurese.Controls.Add(PartnerSzuroFront.DGW);
                 btnKijeloltekHasznalata.Visible = false;
@@ -238,7 +238,7 @@ namespace BelsaVia.Ablakok
         {
             foreach (FizetesiMod fm in Enum.GetValues(typeof(FizetesiMod)))
             {
-                if (fm != FizetesiMod.Ismeretlen)
+                if (fm != FizetesiMod.Osszes)
                 {
                     if (fm != FizetesiMod.Atutalas || atutalassal)
                         fizeteisMod.Items.Add(fm);
@@ -361,7 +361,7 @@ namespace BelsaVia.Ablakok
                 KeltTol = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1)
             };
 
-            _partnerSzamlai = szlSzuro.getSzamlakTargyho(list: true);
+            _partnerSzamlai = szlSzuro.getSzamlakTargyho(true);
 
             double osszErtek = 0;
             _partnerSzamlai.ForEach(sz => osszErtek += sz.TeljesOsszeg);
@@ -556,7 +556,7 @@ namespace BelsaVia.Ablakok
 
         private void btnPartnerekKeresese(object sender, EventArgs e)
         {
-            PartnerSzuroFront.autoSetSzuroData(noSzures: true);
+            PartnerSzuroFront.autoSetSzuroData(true);
         }
 
         private void btnPartnerSzamlainakMegtekintese_Click(object sender, EventArgs e)
@@ -796,7 +796,7 @@ namespace BelsaVia.Ablakok
                     Raktarak = new List<Raktar>()
                 };
                 szuro.Raktarak.Add(MainWindow.CurrentApp.Raktar);
-                szamlaMentesek = Adattar.GetSzamlak_OLD(szuro);
+                szamlaMentesek = Adattar.GetSzamlak_OLD(szuro, false);
             }
             catch (Exception)
             {
@@ -868,7 +868,7 @@ namespace BelsaVia.Ablakok
 
             szuro.Tipusok.Add(Szamlatipus.elolegszamla);
 
-            List<AbsztraktSzamla> listaElolegek = Adattar.GetSzamlak_OLD(szuro);
+            List<AbsztraktSzamla> listaElolegek = Adattar.GetSzamlak_OLD(szuro, false);
             if (listaElolegek.Count < 1)
             {
                 SzamlaSzuro szuro2 = new SzamlaSzuro
@@ -880,7 +880,7 @@ namespace BelsaVia.Ablakok
                 };
                 szuro2.Tipusok.Add(Szamlatipus.elolegszamla);
 
-                List<AbsztraktSzamla> listaElolegek2 = Adattar.GetSzamlak_OLD(szuro2);
+                List<AbsztraktSzamla> listaElolegek2 = Adattar.GetSzamlak_OLD(szuro2, false);
                 if (listaElolegek2.Count > 0)
                     MainWindow.Sikerult("A partnernek kiegyenlítetlen előleg számlája van!");
                 return;
@@ -937,7 +937,7 @@ namespace BelsaVia.Ablakok
         {
             if (e.KeyCode == Keys.Return)
             {
-                PartnerSzuroFront.autoSetSzuroData(noSzures: true);
+                PartnerSzuroFront.autoSetSzuroData(true);
             }
         }
 

@@ -34,7 +34,7 @@ namespace BelsaVia.Ablakok
         /// <summary>
         /// The countdown starts before the grid is filled, so the lock time runs from construction.
         /// </summary>
-        public ujSzamlaFoglalasokElbiralasa(List<KeszletFoglalas> foglalasok, Partner partner, bool csakeldob)
+        public ujSzamlaFoglalasokElbiralasa(List<KeszletFoglalas> foglalasok, Partner partner, bool csakeldob = false)
         {
             InitializeComponent();
             csakEldob = csakeldob;

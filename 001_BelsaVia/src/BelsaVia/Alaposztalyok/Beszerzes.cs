@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BelsaVia.Properties;
-using BelsaVia.DataAccess;
-using BelsaVia.Mentesseg;
 
 
 namespace BelsaVia.Alaposztalyok

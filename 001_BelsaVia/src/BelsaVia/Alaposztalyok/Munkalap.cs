@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BelsaVia.Properties;
-using BelsaVia.Mentesseg;
 using BelsaVia.Nyomtatas;
 
 

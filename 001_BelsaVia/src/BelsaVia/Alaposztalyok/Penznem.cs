@@ -32,6 +32,14 @@ namespace BelsaVia.Alaposztalyok
             catch { return false; }
         }
         /// <summary>
+        /// A penznem-ben megadott összeget forintra váltja (mint forintrolPenznemre = false).
+        /// </summary>
+        public static double PenztAtvalt(double ar, Penznem penznem)
+        {
+            return PenztAtvalt(ar, penznem, false);
+        }
+
+        /// <summary>
         /// Arfolyam is home-currency units per one unit of this currency; e.g. rate 400, 10 units
         /// to home gives 4000, and 4000 from home gives 10. A zero rate yields infinity from home.
         /// </summary>

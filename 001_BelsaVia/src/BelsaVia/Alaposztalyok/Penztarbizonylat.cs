@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BelsaVia.DataAccess;
-using BelsaVia.Mentesseg;
 using BelsaVia.Nyomtatas;
 using System.Drawing.Printing;
 

@@ -16,6 +16,12 @@ namespace BelsaVia.Alaposztalyok
         private readonly BindingList<AbsztraktSzamla> lista;
 
         public SzamlaDgw(List<AbsztraktSzamla> initialList, Control szulo,
+            System.Drawing.Point loc, System.Drawing.Size size)
+            : this(initialList, szulo, loc, size, false)
+        {
+        }
+
+        public SzamlaDgw(List<AbsztraktSzamla> initialList, Control szulo,
             System.Drawing.Point loc, System.Drawing.Size size, bool kijeloloOszloppal)
             : this(initialList, szulo, loc, size, kijeloloOszloppal, false)
         {

@@ -1,5 +1,4 @@
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Db;
 using BelsaVia.HTMLnyomtatas;
 using BelsaVia.Nyomtatas;
 using BelsaVia.Szamlak;

@@ -4,7 +4,6 @@ using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using System.Collections.Generic;
 using System.Drawing;
-using BelsaVia.Szamlak.Rendeles;
 
 namespace BelsaVia.Nyomtatas
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using BelsaVia.Szamlak;
-using BelsaVia.Idonyomtato;
 using BelsaVia.Alaposztalyok;
 
 namespace BelsaVia.Nyomtatas

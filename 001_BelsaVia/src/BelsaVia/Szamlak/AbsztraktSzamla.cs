@@ -965,7 +965,7 @@ namespace BelsaVia.Szamlak
             return created;
         }
 
-        public SzamlaTetel CreateSzamlaTetel(BelsaVia.Alaposztalyok.Termek termek, BelsaVia.Alaposztalyok.Afakulcs afa, double mennyiseg, bool kedvezmenyTermekdijra)
+        public SzamlaTetel CreateSzamlaTetel(BelsaVia.Alaposztalyok.Termek termek, BelsaVia.Alaposztalyok.Afakulcs afa, double mennyiseg, bool kedvezmenyTermekdijra = false)
         {
             BelsaVia.Szamlak.SzamlaTetelAr.ISzamlaTetelArGaranciaval ar = BelsaVia.Szamlak.SzamlaTetelAr.SzamlaTetelFactory.CreateSzamlaTetelAr(Penznem, termek, mennyiseg, EgysegarasKerekites, KerekitesOtosrolFelfele);
             return new SzamlaTetel(termek, ar, Penznem, kedvezmenyTermekdijra, -1, false);

@@ -1,6 +1,5 @@
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Controls;
-using BelsaVia.DTO;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

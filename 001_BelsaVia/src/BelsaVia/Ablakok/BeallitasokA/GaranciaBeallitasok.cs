@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Ablakok.Multi_Function_Printer.Saját_hálózati_nyomtatás;
 
 namespace BelsaVia.Ablakok.BeallitasokA
 {

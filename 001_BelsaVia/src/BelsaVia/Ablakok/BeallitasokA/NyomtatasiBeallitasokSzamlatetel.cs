@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BelsaVia.Szamlak;
-using BelsaVia.DataAccess;
 using BelsaVia.Nyomtatas;
 using BelsaVia.Alaposztalyok;
 

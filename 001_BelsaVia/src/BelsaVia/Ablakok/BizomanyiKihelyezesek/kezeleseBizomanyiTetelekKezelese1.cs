@@ -75,7 +75,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
             foreach (AbsztraktSzamla abSzamla in szamlak)
             {
                 _lstBizomanyiKihelyezes.Add((BizomanyiKihelyezes)abSzamla);
-                _atatandoBizKih.Add((BizomanyiKihelyezes)abSzamla.Clone());
+                _atatandoBizKih.Add((BizomanyiKihelyezes)((BizomanyiKihelyezes)abSzamla).Clone());
             }
             bizKihelyezeseketSzamlatetelekbeOsszegez(_lstBizomanyiKihelyezes);
 

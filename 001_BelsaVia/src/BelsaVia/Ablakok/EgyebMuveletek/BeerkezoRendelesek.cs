@@ -7,7 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Alaposztalyok.Email;
-using BelsaVia.Alaposztalyok.Ikon;
+using static BelsaVia.Alaposztalyok.Ikon;
 using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Ablakok.Partnerek;
 using BelsaVia.Nyomtatas;

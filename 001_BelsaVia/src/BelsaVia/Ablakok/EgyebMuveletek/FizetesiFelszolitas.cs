@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.DTO;
 using BelsaVia.Nyomtatas;
 using BelsaVia.Szamlak;
 

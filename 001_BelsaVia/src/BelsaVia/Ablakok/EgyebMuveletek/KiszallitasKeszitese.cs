@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Ablakok.Termekek;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.DTO;
 using BelsaVia.Nyomtatas;
 
 namespace BelsaVia.Ablakok.EgyebMuveletek
@@ -21,7 +20,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
         /// Stays 0 unless items are read from a document. Reading another document replaces it,
         /// while the items add up.
         /// </summary>
-        private int szamlaazon;
+        protected int szamlaazon;
 
         public KiszallitasKeszitese()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.DTO;
 
 namespace BelsaVia.Ablakok.EgyebMuveletek
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.DTO;
 using BelsaVia.Szamlak;
 
 namespace BelsaVia.Ablakok.EgyebMuveletek

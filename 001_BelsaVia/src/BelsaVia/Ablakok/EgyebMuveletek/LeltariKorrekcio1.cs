@@ -100,7 +100,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             dataGridView1.Columns["sum_bizomanyikihelyezes1"].Visible = false; 
             dataGridView1.Columns["sum_keszletcsokkentesek1"].Visible = false; 
 
-            List<Raktar> raktarak = Adattar.GetRaktarak(jogosultsagRaktarhoz:false);
+            List<Raktar> raktarak = Adattar.GetRaktarak(csakHaJogaVanHozza:false);
             DataGridViewColumn column;
             
             column = dataGridView1.Columns["osszesen"];
@@ -268,7 +268,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
         private void GetKulonbeseg(bool csakKijeloltet=false)
         {
             _kulonbsegek.Clear();
-            List<Raktar> raktarak = Adattar.GetRaktarak(jogosultsagRaktarhoz: false);
+            List<Raktar> raktarak = Adattar.GetRaktarak(csakHaJogaVanHozza: false);
             foreach (Raktar raktar in raktarak)
             {
                 // Contains compares with Raktar equality, because the checked items come from a
@@ -382,7 +382,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             if (MainWindow.Biztosan("Biztosan törli a mentett leltári adatokat?" + Environment.NewLine + "Az ÖSSZES bevitt, még le nem zárt adat törlődni fog."))
             {
                 string raktarak = "";
-                foreach (Raktar raktar in Adattar.GetRaktarak(jogosultsagRaktarhoz:false))
+                foreach (Raktar raktar in Adattar.GetRaktarak(csakHaJogaVanHozza:false))
                 {
                     if(JogosultsagKezelo.HasRight(JogosultsagAltalanos.BarmelyRaktarbanLeltarozhat) || JogosultsagKezelo.HasRight(MainWindow.CurrentApp.User, raktar))
                     {
@@ -583,7 +583,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
         /// </summary>
         private void Nyomtatas(bool elonezet = false, bool csakKijeloltet = false)
         {
-            List<Raktar> raktarak = Adattar.GetRaktarak(jogosultsagRaktarhoz: false);
+            List<Raktar> raktarak = Adattar.GetRaktarak(csakHaJogaVanHozza: false);
             try
             {
                 GetKulonbeseg();
@@ -707,7 +707,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                 return;
             }
 
-            raktarak = Adattar.GetRaktarak(jogosultsagRaktarhoz: false);
+            raktarak = Adattar.GetRaktarak(csakHaJogaVanHozza: false);
 
             try
             {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Nyomtatas;
 using BelsaVia.Controls;
+using BelsaVia.Ablakok.AdatbazisMuveletek;
 
 namespace BelsaVia.Ablakok.EgyebMuveletek
 {

@@ -1,5 +1,4 @@
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Basics.String;
 using BelsaVia.Controls;
 using BelsaVia.Nyomtatas;
 using BelsaVia.Szamlak;
@@ -341,7 +340,7 @@ namespace BelsaVia.Ablakok.Keresesek
 
         private void BtnExportClick(object sender, EventArgs e)
         {
-            BelsaVia.Alaposztalyok.MainWindow.ListaExportalasa("datumraszures", this.termekDgw1);
+            MainWindow.ListaExportalasa("datumraszures", this.termekDgw1);
         }
 
         private void BtnElonezetClick(object sender, EventArgs e)

@@ -1,5 +1,3 @@
-using BelsaVia.Rendszerkezelo.Modul;
-using BelsaVia.Rendszerkezelo;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

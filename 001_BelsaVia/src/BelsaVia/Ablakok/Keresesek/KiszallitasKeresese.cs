@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BelsaVia.Ablakok.EgyebMuveletek;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Alaposztalyok.Adatbaziselerestsegezelo;
 using BelsaVia.Szamlak;
 using Font = System.Drawing.Font;
 using Image = System.Drawing.Image;

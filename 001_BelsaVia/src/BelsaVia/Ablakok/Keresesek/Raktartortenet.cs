@@ -21,7 +21,7 @@ namespace BelsaVia.Ablakok.Keresesek
 
         {
             base.cbRaktarak.Items.Remove("Összes");
-            hx.Value = System.DateTime.Now;
+            base.dtpDatumraIg.Value = System.DateTime.Now;
         }
 
         public Raktartortenet(Raktar r)
@@ -30,7 +30,7 @@ namespace BelsaVia.Ablakok.Keresesek
 
         {
             base.cbRaktarak.Items.Remove("Összes");
-            hx.Value = System.DateTime.Now;
+            base.dtpDatumraIg.Value = System.DateTime.Now;
         }
 
     }

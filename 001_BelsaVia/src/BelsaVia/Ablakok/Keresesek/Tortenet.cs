@@ -31,7 +31,7 @@ namespace BelsaVia.Ablakok.Keresesek
 		private System.Windows.Forms.Button evvaltas;
 		private System.Windows.Forms.Panel panel2;
 		private System.Windows.Forms.Label _info;
-		protected BelsaVia.Alaposztalyok.Zaras _zaras = new BelsaVia.Alaposztalyok.Zaras("Aktuális év");
+		protected BelsaVia.Alaposztalyok.Zaras _zaras = new BelsaVia.Alaposztalyok.Zaras(-1, "Aktuális év", DateTime.MinValue);
 
 		public Tortenet()
 		{

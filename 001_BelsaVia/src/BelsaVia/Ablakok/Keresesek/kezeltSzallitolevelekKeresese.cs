@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BelsaVia.Szamlak;
-using BelsaVia.Printing;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Utility;
 using Font = System.Drawing.Font;
 
 namespace BelsaVia.Ablakok.Keresesek
@@ -14,7 +12,7 @@ namespace BelsaVia.Ablakok.Keresesek
         /// Only handled delivery notes are pre-checked. The settlement, expiry, payment-method and
         /// itemised-listing controls are hidden for this search.
         /// </summary>
-        public kezeltSzallitolevelekKeresese() : base(szuroszamlaDtg: true)
+        public kezeltSzallitolevelekKeresese() : base(null, true)
         {
             List<Szamlatipus> SzTipusok = new List<Szamlatipus>();
             SzTipusok.Add(Szamlatipus.szallitolevel_kezelt);

@@ -1,7 +1,5 @@
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Printing;
 using BelsaVia.Szamlak;
-using BelsaVia.Utility;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,7 +1,5 @@
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Printing;
 using BelsaVia.Szamlak;
-using BelsaVia.Utility;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -10,7 +8,7 @@ namespace BelsaVia.Ablakok.Keresesek
 {
     class szallitolevelOsszegzese : BizonylatokKeresese
     {
-        public szallitolevelOsszegzese() : base(szuroszamlaDtg: true)
+        public szallitolevelOsszegzese() : base(null, true)
         {
             List<Szamlatipus> SzTipusok = new List<Szamlatipus>();
             SzTipusok.Add(Szamlatipus.szallitolevel);

@@ -11,7 +11,7 @@ namespace BelsaVia.Ablakok.Keresesek
         /// Only product samples are pre-checked. The settlement, expiry and payment-method filters
         /// are hidden, while itemised listing stays available.
         /// </summary>
-        public termekmintatKeres() : base(szuroszamlaDtg: true)
+        public termekmintatKeres() : base(null, true)
        {
             List<Szamlatipus> SzTipusok = new List<Szamlatipus>();
             SzTipusok.Add(Szamlatipus.termekminta);

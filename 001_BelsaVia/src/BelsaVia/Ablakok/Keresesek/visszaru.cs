@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BelsaVia.Ablakok.ujSzamla;
-using BelsaVia.Vevok;
 using BelsaVia.Szamlak;
 
 namespace BelsaVia.Ablakok.Keresesek

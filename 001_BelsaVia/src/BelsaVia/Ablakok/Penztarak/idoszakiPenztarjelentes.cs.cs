@@ -1,7 +1,3 @@
-using BelsaVia.Ablakok.Penztarak.BE;
-using BelsaVia.Adatszerkezetek;
-using BelsaVia.DAL;
-using BelsaVia.Segéd;
 using Newtonsoft.Json;
 
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BelsaVia.Adatbaziskezeles;
 using BelsaVia.Alaposztalyok;
 
 namespace BelsaVia.Ablakok.StatisztikakListak

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Adatbaziskezeles;
 using BelsaVia.Szamlak;
 using BelsaVia.Controls;
 

@@ -1,4 +1,5 @@
 using BelsaVia.Alaposztalyok;
+using BelsaVia.Ablakok.EgyebMuveletek;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -148,7 +148,7 @@ namespace BelsaVia.Ablakok.ujSzamla
 				MainWindow.HibaUzenet("A pénznem kitöltése kötelező");
 				return false;
 			}
-			if ((FizetesiMod)cbFizetesiMod.SelectedItem == FizetesiMod.Empty)
+			if ((FizetesiMod)cbFizetesiMod.SelectedItem == FizetesiMod.Osszes)
 			{
 				MainWindow.HibaUzenet("A fizetési mód kiválasztása kötelező");
 				return false;

@@ -1,4 +1,5 @@
 using BelsaVia.Ablakok.Termekek;
+using BelsaVia.Ablakok.EgyebMuveletek;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Nyomtatas;
 using BelsaVia.Szamlak;

@@ -1,5 +1,4 @@
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Arfolyam;
 using BelsaVia.Szamlak;
 using System.Windows.Forms;
 

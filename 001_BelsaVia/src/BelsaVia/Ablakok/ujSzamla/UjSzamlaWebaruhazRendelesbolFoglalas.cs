@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BelsaVia.Szamlak;
-using BelsaVia.Ablakok.szamlakAblakok;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Alaposztalyok.BelsaViaProperties;
-using BelsaVia.Konyvelesek;
 using BelsaVia.Ablakok.ujSzamla;
 
 namespace BelsaVia.Ablakok.ujSzamla

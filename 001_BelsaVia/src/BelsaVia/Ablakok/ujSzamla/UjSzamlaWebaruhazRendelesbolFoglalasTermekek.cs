@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
-using BelsaVia.Ablakok.szamlakAblakok;
 using BelsaVia.Ablakok.ujSzamla;
-using BelsaVia.Alaposztalyok.BelsaViaProperties;
-using BelsaVia.Konyvelesek;
 
 namespace BelsaVia.Ablakok.ujSzamla
 {

@@ -94,7 +94,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             // is never offered, and Atutalas is left out when the partner cannot pay by transfer.
             foreach (FizetesiMod type in Enum.GetValues(typeof(FizetesiMod)))
             {
-                if (type != FizetesiMod.Nincs)
+                if (type != FizetesiMod.Osszes)
                 {
                     if (partner.AtutalassalFizethet == false && type == FizetesiMod.Atutalas)
                         continue;

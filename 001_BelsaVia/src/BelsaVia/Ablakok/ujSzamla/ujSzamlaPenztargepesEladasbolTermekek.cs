@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
-using BelsaVia.Ablakok.szamlakAblakok;
 using BelsaVia.Ablakok.ujSzamla;
 
 

@@ -1,5 +1,4 @@
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Database;
 using System;
 using System.Collections.Generic;
 using System.Linq;

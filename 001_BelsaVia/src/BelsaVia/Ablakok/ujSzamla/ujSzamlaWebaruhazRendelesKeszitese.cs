@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Ablakok.szamlakAblakok;
 using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Szamlak;
 using System.ServiceModel;
@@ -61,7 +60,7 @@ namespace BelsaVia.Ablakok.ujSzamla
         {
             foreach (SzallitasiMod item in Enum.GetValues(typeof(SzallitasiMod)))
             {
-                if (item != SzallitasiMod.Nincs)
+                if (item != SzallitasiMod.Osszes)
                 {
                     cbx.Items.Add(EnumHelper<SzallitasiMod>.GetEnumDescription(item.ToString()));
                 }

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Windows.Forms;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
-using BelsaVia.Konyvelesek;
 using BelsaVia;
-using BelsaVia.Ablakok.RaktarAblakok;
 
 namespace BelsaVia.Ablakok.ujSzamla
 {

@@ -70,7 +70,7 @@ namespace BelsaVia.Ablakok.ujSzamla
 
             foreach (SzallitasiMod value in Enum.GetValues(typeof(SzallitasiMod)))
             {
-                if (value != SzallitasiMod.Letrehozott)
+                if (value != SzallitasiMod.Osszes)
                 {
                     _cmbSzallitasimod.Items.Add(EnumHelper<SzallitasiMod>.GetEnumDescription(value.ToString()));
                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Konyvelesek;
 using BelsaVia.Szamlak;
 using BelsaVia.Ablakok.ujSzamla;
 

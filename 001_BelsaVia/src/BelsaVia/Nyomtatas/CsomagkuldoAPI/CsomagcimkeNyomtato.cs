@@ -1,5 +1,4 @@
 using BelsaVia.Alaposztalyok.Csomagexport2;
-using BelsaVia.Alaposztalyok.Konyvtarak;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -16,6 +16,7 @@ namespace BelsaVia.Szamlak.SzamlaTetelAr
         double AfaOsszesen { get; }
         double BruttoOsszesen { get; }
         bool NettoRogzitett { get; }
+        double KerekitetlenAlapar { get; }
         double Mennyiseg { get; }
         Afakulcs Afakulcs { get; }
         /// <summary>

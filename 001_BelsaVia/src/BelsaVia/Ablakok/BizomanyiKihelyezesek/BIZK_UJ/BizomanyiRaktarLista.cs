@@ -62,7 +62,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek.BIZK_UJ
             if(_dgv.SelectedCells.Count>0) 
             {
                 // Opens the store from the row of the first selected cell, then closes the list.
-                MainWindow.CurrentApp.MDIShow(typeof(BIZK_UJ.BizomanyiRaktarKezelese), new object[] { ((BizomanyiRaktarListaITEM)_dgv.Rows[_dgv.SelectedCells[0].RowIndex].DataBoundItem).Raktar });
+                MainWindow.CurrentApp.MDIShow(typeof(BizomanyiRaktarKezelese), new object[] { ((BizomanyiRaktarListaITEM)_dgv.Rows[_dgv.SelectedCells[0].RowIndex].DataBoundItem).Raktar });
                 Close();
             }
         }

@@ -6,7 +6,6 @@ using BelsaVia.NAV;
 using Belsavia.NAVInvoiceExport30;
 using BelsaVia.Segedosztalyok;
 using BelsaVia.Alaposztalyok;
-using BelsaVia.Alaposztalyok.Extensions;
 using BelsaVia.Alaposztalyok.NAV;
 using BelsaVia.Szamlak;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using BelsaVia.Ablakok.Dokumentumticketek;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

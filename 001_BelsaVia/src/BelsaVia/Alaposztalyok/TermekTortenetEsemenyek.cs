@@ -1,0 +1,31 @@
+namespace BelsaVia.Alaposztalyok
+{
+    /// <summary>
+    /// A termék történetének eseményei; a termektortenet táblában a neve tárolódik.
+    /// </summary>
+    public enum TermekTortenetEsemenyek
+    {
+        Osszes,
+        Bevetelezes,
+        BevetelezesTorlese,
+        Eladas,
+        Visszaru,
+        Sztorno,
+        Foglalas,
+        FoglalastFelold,
+        Szallitolevel,
+        SzallitolevelbolSzamla,
+        SzallitolevelbolVisszahelyezes,
+        Gyujtoszamla,
+        GyujtoszamlaLezaras,
+        GyujtoszamlaTorlese,
+        GyujtoszamlarolVisszahelyezes,
+        BizomanyiKihelyezes,
+        BizomanyiVisszavetelezes,
+        BeszallitoiVisszaru,
+        SzallitoiVisszaru,
+        Selejtezes,
+        SajatFelhasznalas,
+        RendelesGyartotol
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Windows.Forms;
+using BelsaVia.Ablakok.Gyujtoszamlak;
+using BelsaVia.Ablakok.Keresesek;
+using BelsaVia.Ablakok.ujSzamla;
+using BelsaVia.Alaposztalyok;
+
+namespace BelsaVia
+{
+    /// <summary>
+    /// A számlázás menüpontjai és ikonjai (a kezelőket név szerint köti a menühöz a
+    /// MainWindow.Menupontok táblája és az Ikon.IkonNevek).
+    /// </summary>
+    public partial class MainWindow
+    {
+        private void SzamlaKesziteseToolStripMenuItem2Click(object sender, EventArgs e)
+        {
+            // A fejléc lépés OK-val zárul (Tovább); ekkor a fejléc adataival nyílik a tételek lépése.
+            ujSzamlaSzamla fejlec = (ujSzamlaSzamla)MDIShow(typeof(ujSzamlaSzamla), Szamlatipus.szamla);
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult != DialogResult.OK)
+                    return;
+                MDIShow(typeof(UjSzamlaSzamlaTermekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
+                        fejlec.SzamlaType, fejlec.ElozoSzamlaSorszama, fejlec.FelhasznalandoFoglalasok, fejlec.EldobandoFoglalasok,
+                        fejlec.FelhasznalandoSzamlaMentesek, fejlec.EldobandoSzamlaMentesek, fejlec.Seconds, fejlec.Nyelv, fejlec.KivalasztottElolegek,
+                        Adattar.UzletekAdatai[((System.Collections.Generic.KeyValuePair<int, string>)fejlec.cbxUzletKivalasztasa.SelectedItem).Key],
+                        (Raktar)fejlec._cbxRaktar.SelectedItem);
+            };
+        }
+
+        private void ArajanlatToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(ujSzamlaArajanlatSzamla));
+        }
+
+        private void ArajanlatbolSzamlatNyomtatToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(ArajanlatbolSzamlatKeszit));
+        }
+
+        private void ProformaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(UjSzamlaProformaSzamla), Szamlatipus.proforma);
+        }
+
+        private void ProformabolSzamlatNyomtatToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(proforma));
+        }
+
+        private void FoglalasToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(ujSzamlaFoglalasSzamla));
+        }
+
+        private void FoglalasTorleseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(FoglalasTorlese));
+        }
+
+        private void GyujtoszamlaKesziteseToolStripMenuItem1Click(object sender, EventArgs e)
+        {
+            MDIShow(typeof(gyujtoszamlaSzamla), Szamlatipus.gyujtoszamla);
+        }
+
+        private void GyujtoszamlaLezarasaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(gyujtoszamlaKeresese), Szamlatipus.gyujtoszamla);
+        }
+
+        private void GyujtoszamlaTorleseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(gyujtoszamlaTorlese), Szamlatipus.gyujtoszamla);
+        }
+
+        private void CsoportosSzamlaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(CsoportosSzamla));
+        }
+
+        private void SzallitolevelKesziteseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(gyujtoszamlaSzamla), Szamlatipus.szallitolevel);
+        }
+
+        private void SzallitolevelKezeleseToolStripMenuItem1Click(object sender, EventArgs e)
+        {
+            MDIShow(typeof(gyujtoszamlaKeresese), Szamlatipus.szallitolevel);
+        }
+
+        private void SzallitolevelTorleseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(gyujtoszamlaTorlese), Szamlatipus.szallitolevel);
+        }
+
+        private void SztornoszamlaKesziteseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(storno), "Sztornó számla készítése");
+        }
+
+        /// <summary>
+        /// A helyesbítendő számlát előbb ki kell választani.
+        /// </summary>
+        private void HelyesbitoSzamlaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            SzamlaKivalasztasa kivalasztas = new SzamlaKivalasztasa();
+            if (kivalasztas.ShowDialog(this) == DialogResult.OK && kivalasztas.szamla != null)
+                MDIShow(typeof(HelyesbitoSzamla), kivalasztas.szamla);
+        }
+
+        private void SzamlatombosEladasToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(ujSzamlaSzamlatombosEladasSzamla));
+        }
+    }
+}

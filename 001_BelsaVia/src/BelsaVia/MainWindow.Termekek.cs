@@ -1,0 +1,83 @@
+using System;
+using System.Windows.Forms;
+using BelsaVia.Ablakok.BizomanyiKihelyezesek;
+using BelsaVia.Ablakok.EgyebMuveletek;
+using BelsaVia.Ablakok.Keresesek;
+using BelsaVia.Ablakok.Termekek;
+using BelsaVia.Ablakok.ujSzamla;
+
+namespace BelsaVia
+{
+    /// <summary>
+    /// A termékek, a raktár, a leltár és a bizományi kihelyezések menüpontjai és ikonjai (a kezelőket
+    /// név szerint köti a menühöz a MainWindow.Menupontok táblája és az Ikon.IkonNevek).
+    /// </summary>
+    public partial class MainWindow
+    {
+        private void TermekekKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(termekekKeresese));
+        }
+
+        private void CikkLetrehozasaToolStripMenuItem1Click(object sender, EventArgs e)
+        {
+            MDIShow(typeof(TermekLetrehozasa));
+        }
+
+        private void BejovoSzamlaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(BejovoSzamla));
+        }
+
+        private void MozgatasRaktarakKozottTsbClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(mozgatasRaktarakKozott));
+        }
+
+        /// <summary>
+        /// A kiadás egy számla tételeire megy: előbb a számlát kell kiválasztani.
+        /// </summary>
+        private void TermekKiadasaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            SzamlaKivalasztasa kivalaszto = new SzamlaKivalasztasa();
+            NewShowdialog(kivalaszto);
+            if (kivalaszto.DialogResult != DialogResult.OK || kivalaszto.szamla == null)
+            {
+                return;
+            }
+            termekekKiadasa kiadas = new termekekKiadasa(kivalaszto.szamla);
+            kiadas.MdiParent = this;
+            kiadas.Show();
+        }
+
+        private void TermekekSelejtezeseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(SelejtezesForm));
+        }
+
+        private void TermekSajatFelhasznalasraToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(SajatFelhasznalasForm));
+        }
+
+        private void SzallitoiVisszaruToolStripMenuItem1Click(object sender, EventArgs e)
+        {
+            MDIShow(typeof(SzallitoiVisszaruForm));
+        }
+
+        private void LeltarToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Leltar1));
+        }
+
+        private void BizomanyiKihelyezesKesziteseTsbClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.BizomanyiKihelyezesek.szamla));
+        }
+
+        private void BizomanyiKihelyezesKezeleseTsbClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(kihelyezesekKezeleseBizomanyiTetelek));
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace MPLAPI_test
+{
+    using System.CodeDom.Compiler;
+    using System.Runtime.Serialization;
+
+    [GeneratedCode("NJsonSchema", "10.2.1.0 (Newtonsoft.Json v11.0.0.0)")]
+    public enum LabelFormatEnum
+    {
+        [EnumMember(Value = @"PDF")]
+        PDF = 0,
+
+        [EnumMember(Value = @"ZPL")]
+        ZPL = 1,
+
+    }
+}

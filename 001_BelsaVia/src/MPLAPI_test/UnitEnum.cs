@@ -1,0 +1,16 @@
+namespace MPLAPI_test
+{
+    using System.CodeDom.Compiler;
+    using System.Runtime.Serialization;
+
+    [GeneratedCode("NJsonSchema", "10.2.1.0 (Newtonsoft.Json v11.0.0.0)")]
+    public enum UnitEnum
+    {
+        [EnumMember(Value = @"g")]
+        G = 0,
+
+        [EnumMember(Value = @"kg")]
+        KG = 1,
+
+    }
+}

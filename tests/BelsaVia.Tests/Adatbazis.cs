@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using BelsaVia;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// The local test database (tests/run creates it from schema.sql) and the settings file that
+    /// points the program at it, as the installer leaves them beside ElveRo.exe.
+    /// </summary>
+    public class Adatbazis
+    {
+        public const string Adoszam = "12345678-2-42";
+
+        public Adatbazis()
+        {
+            Program.MagyarKultura();
+            File.WriteAllText(Path.Combine(Environment.CurrentDirectory, "belsavia.ini"),
+                "[belsavia]\nszerver=127.0.0.1\nport=5432\nadoszam=" + Adoszam + "\n");
+            Assert.True(Beallitasok.BeallitasokOlvas());
+            DBCore.AdatbazisCsatlakozas();
+            // The installer's first user (azon 1): users without icons of their own get its icons.
+            GyorsitotarLicencMogott();
+            if (Adattar.GetFelhasznalok().Count == 0)
+                InditasTests.UjFelhasznalo("elso", "elso1", true);
+        }
+
+        /// <summary>
+        /// What Program.AdatokBetoltese (Adattar.LoadCache) loads before the login, behind the
+        /// licence check: the shops, then the tables that the user list looks up.
+        /// </summary>
+        public static void GyorsitotarLicencMogott()
+        {
+            UzletadatokLicencMogott();
+            Adattar.GetRaktarak(false);
+            Adattar.GetJogosultsagKategoriak();
+            Adattar.GetFelhasznalok();
+        }
+
+        /// <summary>
+        /// The shop data sits behind the licence check (UzletAdatok.isValid refuses every shop
+        /// here), so tests begin behind it: the cache gets the shops as the unencrypted read gives them.
+        /// </summary>
+        public static void UzletadatokLicencMogott()
+        {
+            Type adattar = typeof(Adattar);
+            object cache = adattar.GetField("cache", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Dictionary<int, UzletAdatok> uzletek = Adattar.GetUzletadatokTitkositatlan();
+            cache.GetType().GetField("_uzletekadatai", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cache, uzletek);
+            cache.GetType().GetMethod("setClean", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(cache, new object[] { CachedTables.uzletekadatai, true });
+        }
+    }
+
+    [CollectionDefinition("adatbazis")]
+    public class AdatbazisGyujtemeny : ICollectionFixture<Adatbazis>
+    {
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelsaVia;
+using BelsaVia.Alaposztalyok;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    [Collection("adatbazis")]
+    public class InditasTests
+    {
+        internal static T Mezo<T>(object form, string nev)
+        {
+            return (T)form.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        internal static Felhasznalo UjFelhasznalo(string username, string jelszo, bool mindenJog)
+        {
+            JogosultsagKategoria kategoria = new JogosultsagKategoria { Nev = "kat_" + username };
+            foreach (JogosultsagAltalanos jog in Enum.GetValues(typeof(JogosultsagAltalanos)))
+                kategoria.GetJogosultsagok()[jog] = mindenJog;
+            Adattar.AddJogosultsagkategoria(kategoria);
+            kategoria = Adattar.GetJogosultsagKategoriak().Single(k => k.Nev == "kat_" + username);
+            Raktar raktar = Adattar.GetRaktarak(false).First();
+            Felhasznalo uj = new Felhasznalo(username, "Teszt " + username, Titkosit.GetMD5Hash(jelszo), kategoria,
+                new Dictionary<Raktar, bool> { { raktar, true } }, 10);
+            uj.AlapUzlet = Adattar.UzletekAdatai.Values.First();
+            Adattar.addNewUser(uj);
+            return uj;
+        }
+
+        /// <summary>
+        /// The login form as the user fills it in: user, password, OK.
+        /// </summary>
+        internal static ElveRo.StreamStream Belepes(string username, string jelszo)
+        {
+            ElveRo.StreamStream belepes = new ElveRo.StreamStream();
+            belepes.Show();
+            ComboBox felhasznalok = Mezo<ComboBox>(belepes, "userComboBox");
+            felhasznalok.SelectedItem = felhasznalok.Items.Cast<Felhasznalo>().Single(f => f.Username == username);
+            Mezo<TextBox>(belepes, "jelszoTextBox").Text = jelszo;
+            Mezo<Button>(belepes, "okButton").PerformClick();
+            return belepes;
+        }
+
+        [Fact]
+        public void AzIndulasANyitokeptolABelepesenAtAFoablakigJut()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            {
+                Inditas(uzenetek);
+                Assert.Empty(uzenetek.Szovegek);
+            }
+        }
+
+        [Fact]
+        public void LicenszNelkulAzIndulasABelepesElottMegall()
+        {
+            try
+            {
+                using (Uzenetek uzenetek = new Uzenetek())
+                {
+                    Assert.False(Program.AdatokBetoltese());
+                    Assert.Contains(uzenetek.Szovegek, s => s.Contains("cégadatok"));
+                }
+            }
+            finally
+            {
+                Adatbazis.GyorsitotarLicencMogott();
+            }
+        }
+
+        private static void Inditas(Uzenetek uzenetek)
+        {
+            Assert.True(Program.NyitokepFuttatasa());
+            Assert.True(Program.Csatlakozas());
+            Adatbazis.GyorsitotarLicencMogott();
+            UjFelhasznalo("indulo", "titok1", true);
+
+            ElveRo.StreamStream belepes = Belepes("indulo", "titok1");
+            Assert.True(belepes.DialogResult == DialogResult.OK, string.Join("\n", uzenetek.Szovegek));
+            Assert.Equal("indulo", belepes.User.Username);
+            Assert.NotNull(belepes.Raktar);
+
+            using (MainWindow foablak = new MainWindow(belepes.User, belepes.Raktar))
+            {
+                foablak.Show();
+                Assert.Same(foablak, MainWindow.CurrentApp);
+                Assert.True(foablak.IsMdiContainer);
+                Assert.Equal("indulo", MainWindow.CurrentApp.User.Username);
+                Assert.NotNull(MainWindow.CurrentApp.FelhasznaloiBeallitasok);
+                Assert.Contains(foablak.MainMenuStrip.Items.Cast<ToolStripItem>(), i => i.Text == "Fájl");
+            }
+        }
+    }
+}

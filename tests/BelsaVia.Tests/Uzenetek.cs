@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// Answers the program's message boxes (and cancels its other modal dialogs) while a test runs:
+    /// they pump the UI thread's messages, so a WinForms timer sees them. Their texts are kept, so
+    /// that a test neither hangs on a modal box nor misses an error the program showed.
+    /// </summary>
+    public sealed class Uzenetek : IDisposable
+    {
+        public readonly List<string> Szovegek = new List<string>();
+        private readonly Timer _idozito = new Timer { Interval = 50 };
+        private readonly DialogResult _valasz;
+
+        public Uzenetek(DialogResult valasz = DialogResult.Yes)
+        {
+            _valasz = valasz;
+            _idozito.Tick += Figyel;
+            _idozito.Start();
+        }
+
+        private void Figyel(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.DialogResult != DialogResult.None)
+                    continue;
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    FieldInfo szoveg = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Szovegek.Add(form.Text + ": " + szoveg?.GetValue(form));
+                    form.DialogResult = _valasz;
+                }
+                else if (form.Modal)
+                {
+                    // another dialog of the program (not one the test opened): cancelled
+                    Szovegek.Add(form.GetType().Name + ": " + form.Text);
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            _idozito.Stop();
+            _idozito.Dispose();
+        }
+    }
+}
