@@ -57,6 +57,25 @@ namespace BelsaVia.Tests
         }
 
         [Fact]
+        public void RosszJelszovalVagyBelepesiJogNelkulNincsBelepes()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            UjFelhasznalo("jognelkul", "titok2", false);
+            using (Uzenetek uzenetek = new Uzenetek())
+            {
+                ElveRo.StreamStream joNelkul = Belepes("jognelkul", "titok2");
+                Assert.NotEqual(DialogResult.OK, joNelkul.DialogResult);
+                Assert.Contains(uzenetek.Szovegek, s => s.Contains("aktiválási joggal"));
+                uzenetek.Szovegek.Clear();
+                ElveRo.StreamStream rosszJelszo = Belepes("jognelkul", "rossz");
+                Assert.NotEqual(DialogResult.OK, rosszJelszo.DialogResult);
+                Assert.Single(uzenetek.Szovegek);
+                joNelkul.Dispose();
+                rosszJelszo.Dispose();
+            }
+        }
+
+        [Fact]
         public void LicenszNelkulAzIndulasABelepesElottMegall()
         {
             try
