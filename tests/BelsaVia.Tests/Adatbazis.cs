@@ -21,6 +21,10 @@ namespace BelsaVia.Tests
             File.WriteAllText(Path.Combine(Environment.CurrentDirectory, "belsavia.ini"),
                 "[belsavia]\nszerver=127.0.0.1\nport=5432\nadoszam=" + Adoszam + "\n");
             Assert.True(Beallitasok.BeallitasokOlvas());
+            // tests/run uses the database "belsavia"; another one can be named for a parallel run
+            string adatbazis = Environment.GetEnvironmentVariable("BELSAVIA_TESZT_DB");
+            if (!string.IsNullOrEmpty(adatbazis))
+                Beallitasok.GetInstance().D = adatbazis;
             DBCore.AdatbazisCsatlakozas();
             // The installer's first user (azon 1): users without icons of their own get its icons.
             GyorsitotarLicencMogott();
