@@ -21,15 +21,23 @@ namespace BelsaVia.Tests
             File.WriteAllText(Path.Combine(Environment.CurrentDirectory, "belsavia.ini"),
                 "[belsavia]\nszerver=127.0.0.1\nport=5432\nadoszam=" + Adoszam + "\n");
             Assert.True(Beallitasok.BeallitasokOlvas());
-            // tests/run uses the database "belsavia"; another one can be named for a parallel run
-            string adatbazis = Environment.GetEnvironmentVariable("BELSAVIA_TESZT_DB");
-            if (!string.IsNullOrEmpty(adatbazis))
-                Beallitasok.GetInstance().D = adatbazis;
+            SajatAdatbazis();
             DBCore.AdatbazisCsatlakozas();
             // The installer's first user (azon 1): users without icons of their own get its icons.
             GyorsitotarLicencMogott();
             if (Adattar.GetFelhasznalok().Count == 0)
                 InditasTests.UjFelhasznalo("elso", "elso1", true);
+        }
+
+        /// <summary>
+        /// tests/run uses the database "belsavia"; another one can be named for a parallel run
+        /// (again after anything that reads belsavia.ini anew, such as the splash).
+        /// </summary>
+        public static void SajatAdatbazis()
+        {
+            string adatbazis = Environment.GetEnvironmentVariable("BELSAVIA_TESZT_DB");
+            if (!string.IsNullOrEmpty(adatbazis))
+                Beallitasok.GetInstance().D = adatbazis;
         }
 
         /// <summary>

@@ -95,6 +95,7 @@ namespace BelsaVia.Tests
         private static void Inditas(Uzenetek uzenetek)
         {
             Assert.True(Program.NyitokepFuttatasa());
+            Adatbazis.SajatAdatbazis();
             Assert.True(Program.Csatlakozas());
             Adatbazis.GyorsitotarLicencMogott();
             UjFelhasznalo("indulo", "titok1", true);

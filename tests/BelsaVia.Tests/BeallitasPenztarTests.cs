@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelsaVia;
+using BelsaVia.Alaposztalyok;
+using Npgsql;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// Settings jobs (warehouse, permission category) and the incoming cash voucher, through the
+    /// Adattar methods their screens call.
+    /// </summary>
+    [Collection("adatbazis")]
+    public class BeallitasPenztarTests
+    {
+        private static bool KeszletOszlopVan(int raktarAzon)
+        {
+            using (NpgsqlDataReader rdr = DBCore.Query("SELECT 1 FROM information_schema.columns WHERE table_name = 'keszlet_bnx' AND column_name = 'r" + raktarAzon + "'"))
+                return rdr.Read();
+        }
+
+        [Fact]
+        public void AzUjRaktarAListabanVanEsKeszletOszlopotKap()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            // raktarakFelvetele.button1_Click: a plain (not virtual, not consignment) warehouse
+            int azon = Adattar.addRaktar("Teszt raktár C", "megj", "", "", false, false, 0);
+            Assert.Contains(Adattar.GetRaktarak(false), r => r.Azonosito == azon && r.Nev == "Teszt raktár C");
+            Assert.True(KeszletOszlopVan(azon));
+        }
+
+        [Fact]
+        public void AJogosultsagKategoriaModositasaAFelhasznalonalErvenyesul()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            // JogosultsagKategoriakKezelese: a category with no rights, and a user in it
+            InditasTests.UjFelhasznalo("jogkatC", "titok3", false);
+            Felhasznalo felhasznalo = Adattar.getFelhasznaloByUserName("jogkatC");
+            Assert.False(JogosultsagKezelo.HasRight(felhasznalo, JogosultsagAltalanos.PartnerFelvetele));
+
+            // JogosultsagKategoriakModositasa: one right ticked, then saved
+            JogosultsagKategoria kategoria = Adattar.GetJogosultsagKategoriak().Single(k => k.Nev == "kat_jogkatC");
+            kategoria.GetJogosultsagok()[JogosultsagAltalanos.PartnerFelvetele] = true;
+            Adattar.SaveJogosultsagkategoria(kategoria);
+
+            felhasznalo = Adattar.getFelhasznaloByUserName("jogkatC");
+            Assert.True(JogosultsagKezelo.HasRight(felhasznalo, JogosultsagAltalanos.PartnerFelvetele));
+            Assert.False(JogosultsagKezelo.HasRight(felhasznalo, JogosultsagAltalanos.PartnerTorlese));
+        }
+
+        /// <summary>
+        /// A new cash desk in forint; the voucher reads the user's print settings through
+        /// MainWindow.CurrentApp, so the main window of user 1 is opened first.
+        /// </summary>
+        private static Penztar UjPenztar(string nev)
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            if (MainWindow.CurrentApp == null)
+                new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
+            int azon = Adattar.addPenztar(new Penztar(nev, Penznem.Forint));
+            return Adattar.GetPenztarak().Single(p => p.Azonosito == azon);
+        }
+
+        private static Penztarbizonylat Bizonylat(bool befizetes, Penztar penztar, double osszeg)
+        {
+            List<PenztarbizonylatTetel> tetelek = new List<PenztarbizonylatTetel>
+            {
+                new PenztarbizonylatTetel("Számla", "T-1", "Bevétel", osszeg)
+            };
+            return befizetes
+                ? new Penztarbizonylat(true, penztar, "Teszt Kft", "Befizető", "", DateTime.Today, osszeg, tetelek)
+                : new PenztarbizonylatKiadasi(penztar, "Teszt Kft", "Átvevő", "", DateTime.Today, osszeg, tetelek, false);
+        }
+
+        [Fact]
+        public void ABevetelipenztarbizonylatNoveliAPenztarEgyenleget()
+        {
+            Penztar penztar = UjPenztar("Teszt pénztár C1");
+            Assert.Equal(0, penztar.AktualisOsszeg);
+
+            // penztarbizonylat.Lezar: Adattar.savePenztaribizonylat gives the serial number
+            int sorszam = Adattar.savePenztaribizonylat(Bizonylat(true, penztar, 1500.5));
+            Assert.True(sorszam > 0);
+            Assert.Equal(1500.5, Adattar.GetPenztarak().Single(p => p.Azonosito == penztar.Azonosito).AktualisOsszeg);
+        }
+
+        [Fact]
+        public void AKiadasiBizonylatNemVihetiAzEgyenlegetNullaAla()
+        {
+            Penztar penztar = UjPenztar("Teszt pénztár C2");
+            Adattar.savePenztaribizonylat(Bizonylat(true, penztar, 1000));
+            penztar = Adattar.GetPenztarak().Single(p => p.Azonosito == penztar.Azonosito);
+
+            Exception hiba = Assert.ThrowsAny<Exception>(() => Adattar.savePenztaribizonylat(Bizonylat(false, penztar, 1200)));
+            Assert.Contains("Nincs ennyi pénz", hiba.Message);
+            Assert.Equal(1000, Adattar.GetPenztarak().Single(p => p.Azonosito == penztar.Azonosito).AktualisOsszeg);
+
+            Adattar.savePenztaribizonylat(Bizonylat(false, penztar, 400));
+            Assert.Equal(600, Adattar.GetPenztarak().Single(p => p.Azonosito == penztar.Azonosito).AktualisOsszeg);
+        }
+    }
+}
