@@ -1025,7 +1025,7 @@ CREATE TABLE szamlak (
     eddignyomtatvadarab        integer NOT NULL DEFAULT 0,
     szamlaamilezarta           integer,
     elozoszamlaazon            integer,
-    elozoszamlazarasazonja     integer DEFAULT -1,
+    elozoszamlazarasazonja     integer DEFAULT 0,
     sztornosorszama            integer,
     extramegjegyzes            text,
     megjegyzes1                text,
