@@ -31,7 +31,15 @@ namespace BelsaVia
 
         private void ArajanlatToolStripMenuItemClick(object sender, EventArgs e)
         {
-            MDIShow(typeof(ujSzamlaArajanlatSzamla));
+            ujSzamlaArajanlatSzamla fejlec = (ujSzamlaArajanlatSzamla)MDIShow(typeof(ujSzamlaArajanlatSzamla));
+            // Az árajánlat fejlécén a fizetési határidő az érvényesség dátuma.
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult != DialogResult.OK)
+                    return;
+                MDIShow(typeof(UjSzamlaArajanlatTermekek), fejlec.Partner, fejlec.Kelt, fejlec.Penznem, fejlec.FizHat,
+                        FejlecUzlete(fejlec), FejlecRaktara(fejlec));
+            };
         }
 
         private void ArajanlatbolSzamlatNyomtatToolStripMenuItemClick(object sender, EventArgs e)
@@ -41,7 +49,14 @@ namespace BelsaVia
 
         private void ProformaToolStripMenuItemClick(object sender, EventArgs e)
         {
-            MDIShow(typeof(UjSzamlaProformaSzamla), Szamlatipus.proforma);
+            UjSzamlaProformaSzamla fejlec = (UjSzamlaProformaSzamla)MDIShow(typeof(UjSzamlaProformaSzamla), Szamlatipus.proforma);
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult != DialogResult.OK)
+                    return;
+                MDIShow(typeof(UjSzamlaProformaTermekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
+                        fejlec.Nyelv, FejlecUzlete(fejlec), FejlecRaktara(fejlec));
+            };
         }
 
         private void ProformabolSzamlatNyomtatToolStripMenuItemClick(object sender, EventArgs e)
@@ -51,7 +66,15 @@ namespace BelsaVia
 
         private void FoglalasToolStripMenuItemClick(object sender, EventArgs e)
         {
-            MDIShow(typeof(ujSzamlaFoglalasSzamla));
+            ujSzamlaFoglalasSzamla fejlec = (ujSzamlaFoglalasSzamla)MDIShow(typeof(ujSzamlaFoglalasSzamla));
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult != DialogResult.OK)
+                    return;
+                MDIShow(typeof(ujSzamlaFoglalasTermekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
+                        fejlec.SzamlaType, fejlec.Mejgegyzes, fejlec.ElozoSzamlaSorszama, fejlec.FelhasznalandoFoglalasok, fejlec.EldobandoFoglalasok,
+                        fejlec.Seconds, FejlecUzlete(fejlec), FejlecRaktara(fejlec));
+            };
         }
 
         private void FoglalasTorleseToolStripMenuItemClick(object sender, EventArgs e)
@@ -61,7 +84,15 @@ namespace BelsaVia
 
         private void GyujtoszamlaKesziteseToolStripMenuItem1Click(object sender, EventArgs e)
         {
-            MDIShow(typeof(gyujtoszamlaSzamla), Szamlatipus.gyujtoszamla);
+            gyujtoszamlaSzamla fejlec = (gyujtoszamlaSzamla)MDIShow(typeof(gyujtoszamlaSzamla), Szamlatipus.gyujtoszamla);
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult != DialogResult.OK)
+                    return;
+                MDIShow(typeof(gyujtoszamlaTermekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
+                        fejlec.SzamlaType, fejlec.Mejgegyzes, fejlec.ElozoSzamlaSorszama, fejlec.FelhasznalandoFoglalasok, fejlec.EldobandoFoglalasok,
+                        fejlec.Seconds, FejlecUzlete(fejlec), FejlecRaktara(fejlec));
+            };
         }
 
         private void GyujtoszamlaLezarasaToolStripMenuItemClick(object sender, EventArgs e)
@@ -81,7 +112,15 @@ namespace BelsaVia
 
         private void SzallitolevelKesziteseToolStripMenuItemClick(object sender, EventArgs e)
         {
-            MDIShow(typeof(gyujtoszamlaSzamla), Szamlatipus.szallitolevel);
+            gyujtoszamlaSzamla fejlec = (gyujtoszamlaSzamla)MDIShow(typeof(gyujtoszamlaSzamla), Szamlatipus.szallitolevel);
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult != DialogResult.OK)
+                    return;
+                MDIShow(typeof(szallitolevelTermekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
+                        fejlec.SzamlaType, fejlec.Mejgegyzes, fejlec.ElozoSzamlaSorszama, fejlec.FelhasznalandoFoglalasok, fejlec.EldobandoFoglalasok,
+                        fejlec.Seconds, FejlecUzlete(fejlec), FejlecRaktara(fejlec));
+            };
         }
 
         private void SzallitolevelKezeleseToolStripMenuItem1Click(object sender, EventArgs e)
@@ -111,7 +150,30 @@ namespace BelsaVia
 
         private void SzamlatombosEladasToolStripMenuItemClick(object sender, EventArgs e)
         {
-            MDIShow(typeof(ujSzamlaSzamlatombosEladasSzamla));
+            ujSzamlaSzamlatombosEladasSzamla fejlec = (ujSzamlaSzamlatombosEladasSzamla)MDIShow(typeof(ujSzamlaSzamlatombosEladasSzamla));
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult != DialogResult.OK)
+                    return;
+                MDIShow(typeof(ujSzamlaSzamlatombosEladasTermekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
+                        fejlec.Nyelv, fejlec.SzamlaType, fejlec.SorszamFromTextBox, FejlecUzlete(fejlec), FejlecRaktara(fejlec));
+            };
+        }
+
+        /// <summary>
+        /// A fejléc lépésben kiválasztott üzlet (a tételek lépés konstruktorának paramétere).
+        /// </summary>
+        private static UzletAdatok FejlecUzlete(Ablakok.UjSzamlaAbstractSzamla fejlec)
+        {
+            return Adattar.UzletekAdatai[((System.Collections.Generic.KeyValuePair<int, string>)fejlec.cbxUzletKivalasztasa.SelectedItem).Key];
+        }
+
+        /// <summary>
+        /// A fejléc lépésben kiválasztott raktár.
+        /// </summary>
+        private static Raktar FejlecRaktara(Ablakok.UjSzamlaAbstractSzamla fejlec)
+        {
+            return (Raktar)fejlec._cbxRaktar.SelectedItem;
         }
     }
 }
