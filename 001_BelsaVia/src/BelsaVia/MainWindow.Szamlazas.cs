@@ -84,12 +84,20 @@ namespace BelsaVia
 
         private void GyujtoszamlaKesziteseToolStripMenuItem1Click(object sender, EventArgs e)
         {
-            gyujtoszamlaSzamla fejlec = (gyujtoszamlaSzamla)MDIShow(typeof(gyujtoszamlaSzamla), Szamlatipus.gyujtoszamla);
+            GyujtoszamlaFejlecUtanTetelek(Szamlatipus.gyujtoszamla, typeof(gyujtoszamlaTermekek));
+        }
+
+        /// <summary>
+        /// Gyűjtőszámla vagy szállítólevél: a fejléc (gyujtoszamlaSzamla) OK-ja után a tételek ablaka.
+        /// </summary>
+        private void GyujtoszamlaFejlecUtanTetelek(Szamlatipus tipus, Type tetelek)
+        {
+            gyujtoszamlaSzamla fejlec = (gyujtoszamlaSzamla)MDIShow(typeof(gyujtoszamlaSzamla), tipus);
             fejlec.FormClosed += (s, args) =>
             {
                 if (fejlec.DialogResult != DialogResult.OK)
                     return;
-                MDIShow(typeof(gyujtoszamlaTermekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
+                MDIShow(tetelek, fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
                         fejlec.SzamlaType, fejlec.Mejgegyzes, fejlec.ElozoSzamlaSorszama, fejlec.FelhasznalandoFoglalasok, fejlec.EldobandoFoglalasok,
                         fejlec.Seconds, FejlecUzlete(fejlec), FejlecRaktara(fejlec));
             };
@@ -112,15 +120,7 @@ namespace BelsaVia
 
         private void SzallitolevelKesziteseToolStripMenuItemClick(object sender, EventArgs e)
         {
-            gyujtoszamlaSzamla fejlec = (gyujtoszamlaSzamla)MDIShow(typeof(gyujtoszamlaSzamla), Szamlatipus.szallitolevel);
-            fejlec.FormClosed += (s, args) =>
-            {
-                if (fejlec.DialogResult != DialogResult.OK)
-                    return;
-                MDIShow(typeof(szallitolevelTermekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
-                        fejlec.SzamlaType, fejlec.Mejgegyzes, fejlec.ElozoSzamlaSorszama, fejlec.FelhasznalandoFoglalasok, fejlec.EldobandoFoglalasok,
-                        fejlec.Seconds, FejlecUzlete(fejlec), FejlecRaktara(fejlec));
-            };
+            GyujtoszamlaFejlecUtanTetelek(Szamlatipus.szallitolevel, typeof(szallitolevelTermekek));
         }
 
         private void SzallitolevelKezeleseToolStripMenuItem1Click(object sender, EventArgs e)
