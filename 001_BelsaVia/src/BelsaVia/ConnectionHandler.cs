@@ -91,10 +91,13 @@ namespace BelsaVia
         }
 
         /// <summary>
-        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli.
+        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli; zárás nélkül (null, Azon &lt;= 0:
+        /// aktuális időszak) a szál kapcsolata marad.
         /// </summary>
         public void ChangeConnectionToZart(Zaras zaras)
         {
+            if (zaras == null || zaras.Azon <= 0)
+                return;
             int id = translateConnectionID(-1);
             NpgsqlConnection zart = DBCore.Connect(zaras.GetAdatbazisNev());
             lock (_zar)
