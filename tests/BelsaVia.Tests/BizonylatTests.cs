@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using BelsaVia;
 using BelsaVia.Ablakok;
 using BelsaVia.Ablakok.Keresesek;
+using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
@@ -37,6 +39,97 @@ namespace BelsaVia.Tests
             {
                 uzlet.CegNev = uzlet.CegNev ?? "Teszt Kft.";
                 uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
+            }
+        }
+
+        /// <summary>
+        /// The items step: the button as the user presses it, with no copies to print.
+        /// </summary>
+        private static void Lezar(UjSzamlaAbstractTermekek ablak)
+        {
+            ablak.Show();
+            InditasTests.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
+            InditasTests.Mezo<Button>(ablak, "btnSzLezar").PerformClick();
+        }
+
+        private static int AmiLezarta(AbsztraktSzamla bizonylat)
+        {
+            object azon = DBCore.Scalar("SELECT szamlaamilezarta FROM szamlak WHERE azon = " + bizonylat.Azonosito);
+            return azon is int ? (int)azon : 0;
+        }
+
+        [Fact]
+        public void AzArajanlatMentodikEsVisszaolvashato()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                CegAdatok();
+                Szamla minta = SzamlaTests.UjSzamla("arajanlat", 500, 4);
+                // as UjSzamlaArajanlatTermekek.BtnLezarClick builds and saves it
+                Arajanlat aj = new Arajanlat(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, "", DateTime.Today.AddDays(30),
+                    minta.Uzletadatok, minta.Raktar);
+                aj.Penznem = Penznem.Forint;
+                SzamlaReturnVals valasz = Adattar.AddSzamla(aj);
+
+                AbsztraktSzamla olvasott = Adattar.GetBizonylatByAzon(valasz.Azon);
+                Assert.IsType<Arajanlat>(olvasott);
+                Assert.Equal(valasz.Sorszam, olvasott.Sorszam);
+                Assert.Equal(2000, olvasott.TeljesOsszeg, 2);
+            }
+        }
+
+        [Fact]
+        public void AProformabolKeszultSzamlaAProformatLezarja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                CegAdatok();
+                Szamla minta = SzamlaTests.UjSzamla("proforma", 800, 2);
+                // as UjSzamlaProformaTermekek.BtnLezarClick builds and saves it
+                Proforma proforma = new Proforma(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, DateTime.Today.AddDays(8),
+                    FizetesiMod.Keszpenz, "", minta.Nyelv, Penznem.Forint, minta.Uzletadatok, minta.Raktar);
+                proforma.Azonosito = Adattar.AddSzamla(proforma).Azon;
+                proforma = (Proforma)Adattar.GetBizonylatByAzon(proforma.Azonosito);
+
+                ujSzamlaProformabolSzamlatNyomtatTermekek tetelek = new ujSzamlaProformabolSzamlatNyomtatTermekek(proforma.Vevo, DateTime.Today, DateTime.Today,
+                    DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, new string[4], "", proforma, proforma.Nyelv, minta.Uzletadatok, minta.Raktar);
+                Lezar(tetelek);
+
+                int szamlaAzon = AmiLezarta(proforma);
+                Assert.True(szamlaAzon > 0, string.Join("\n", u.Szovegek));
+                AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon(szamlaAzon);
+                Assert.IsType<Szamla>(szamla);
+                Assert.Equal(1600, szamla.TeljesOsszeg, 2);
+            }
+        }
+
+        [Fact]
+        public void AFoglalasMentodikEsATorlesFelszabaditja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                CegAdatok();
+                Szamla minta = SzamlaTests.UjSzamla("foglalas", 300, 5);
+                // as ujSzamlaFoglalasTermekek.BtnLezarClick builds and saves it
+                KeszletFoglalas foglalas = new KeszletFoglalas(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, "",
+                    minta.Uzletadatok, MainWindow.CurrentApp.Raktar);
+                Adattar.AddSzamla(foglalas);
+                List<KeszletFoglalas> foglalasok = UjSzamlaAbstractSzamla.PartnerFoglalasai(minta.Vevo);
+                Assert.Single(foglalasok);
+
+                // FoglalasTorlese opens this window with the partner's reservations
+                using (ujSzamlaFoglalasTorlese torles = new ujSzamlaFoglalasTorlese(foglalasok))
+                {
+                    torles.Show();
+                    InditasTests.Mezo<CheckBox>(torles, "ckbMindentEldob").Checked = true;
+                    InditasTests.Mezo<Button>(torles, "btnTovabb").PerformClick();
+                    Assert.True(torles.DialogResult == DialogResult.OK, string.Join("\n", u.Szovegek));
+                }
+                Assert.Empty(UjSzamlaAbstractSzamla.PartnerFoglalasai(minta.Vevo));
+                Assert.Empty(u.Szovegek);
             }
         }
 

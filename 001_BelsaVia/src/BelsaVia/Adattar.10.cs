@@ -850,7 +850,7 @@ using BelsaVia;
         private static void RaktarbaVisszatesz(BelsaVia.Szamlak.SzamlaTetel szt)
         {
             BelsaVia.Alaposztalyok.Raktar raktar;
-            using (NpgsqlDataReader reader = DBCore.ExecuteSelect("raktarazon", "szamlak left join szamlatetelek on szamlak.azon = szamlatetelek.szamlaazon", "szamlatetelek.azon=" + szt.Azonosito, true))
+            using (NpgsqlDataReader reader = DBCore.ExecuteSelect("raktarazon", "szamlak left join szamlatetelek on szamlak.azon = szamlatetelek.szamlaazon", "szamlatetelek.azon=" + szt.Azonosito, true, false))
             {
                 if (reader.Read())
                 {
