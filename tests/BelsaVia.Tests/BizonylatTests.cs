@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BelsaVia;
 using BelsaVia.Ablakok;
+using BelsaVia.Ablakok.Gyujtoszamlak;
 using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Alaposztalyok;
@@ -130,6 +131,69 @@ namespace BelsaVia.Tests
                 }
                 Assert.Empty(UjSzamlaAbstractSzamla.PartnerFoglalasai(minta.Vevo));
                 Assert.Empty(u.Szovegek);
+            }
+        }
+
+        [Fact]
+        public void ASzallitolevelLezarasaSzamlatKeszitEsASzallitolevelLezarul()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                CegAdatok();
+                Szamla minta = SzamlaTests.UjSzamla("szallitolevel", 250, 6);
+                // as szallitolevelTermekek.BtnLezarClick builds and saves it
+                Szallitolevel szallitolevel = new Szallitolevel(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, DateTime.Today, DateTime.Today, 0, "",
+                    minta.Uzletadatok, minta.Raktar);
+                szallitolevel.Azonosito = Adattar.AddSzamla(szallitolevel).Azon;
+                szallitolevel = (Szallitolevel)Adattar.GetBizonylatByAzon(szallitolevel.Azonosito);
+
+                // gyujtoszamlaLezarSzamla opens the items step with the chosen delivery notes
+                SzallitolevelLezarasaTermekek tetelek = new SzallitolevelLezarasaTermekek(new List<Szallitolevel> { szallitolevel }, szallitolevel.Vevo,
+                    DateTime.Today, DateTime.Today, DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, "", null, null, null, null, 0,
+                    minta.Nyelv, minta.Uzletadatok, minta.Raktar);
+                Lezar(tetelek);
+
+                int szamlaAzon = AmiLezarta(szallitolevel);
+                Assert.True(szamlaAzon > 0, string.Join("\n", u.Szovegek));
+                AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon(szamlaAzon);
+                Assert.IsType<Szamla>(szamla);
+                Assert.Equal(1500, szamla.TeljesOsszeg, 2);
+            }
+        }
+
+        [Fact]
+        public void KetGyujtoszamlaEgySzamlavalZarul()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                CegAdatok();
+                Szamla minta = SzamlaTests.UjSzamla("gyujto", 100, 3);
+                // as gyujtoszamlaTermekek.BtnLezarClick builds and saves them: a first one, then another for the same customer
+                List<Gyujtoszamla> gyujtok = new List<Gyujtoszamla>();
+                for (int i = 0; i < 2; i++)
+                {
+                    Gyujtoszamla gy = new Gyujtoszamla(MainWindow.CurrentApp.User, minta.Vevo, SzamlaTetel.CloneSzamlaTetelList(minta.Tetelek).ToList(), 0,
+                        DateTime.Today, "", minta.Uzletadatok, minta.Raktar);
+                    gy.Azonosito = Adattar.AddSzamla(gy).Azon;
+                    gyujtok.Add((Gyujtoszamla)Adattar.GetBizonylatByAzon(gy.Azonosito));
+                }
+
+                // gyujtoszamlaKeresese opens the header step with the chosen ones; Tovább opens the items step
+                foablak.Show();
+                gyujtoszamlaLezarSzamla fejlec = new gyujtoszamlaLezarSzamla(gyujtok);
+                fejlec.Show();
+                ComboBox penznem = InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaPenznem");
+                penznem.SelectedIndex = penznem.FindStringExact("HUF");
+                InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+                Lezar(foablak.MdiChildren.OfType<gyujtoszamlaLezarSzamlaTermekek>().Single());
+
+                int szamlaAzon = AmiLezarta(gyujtok[0]);
+                Assert.True(szamlaAzon > 0, string.Join("\n", u.Szovegek));
+                Assert.Equal(szamlaAzon, AmiLezarta(gyujtok[1]));
+                Assert.Equal(600, Adattar.GetBizonylatByAzon(szamlaAzon).TeljesOsszeg, 2);
             }
         }
 

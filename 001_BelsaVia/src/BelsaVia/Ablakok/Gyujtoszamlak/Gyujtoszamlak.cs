@@ -440,7 +440,7 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
                 // the new string[4] fills its megjegyzesI parameter.
                 MainWindow.CurrentApp.MDIShow(typeof(gyujtoszamlaLezarSzamlaTermekek), new object[] { gyszamlak[0].Vevo, kelt,
             teljhat, fizhat, fizmod, penznem, Szamlatipus.szamla, new string[4], ElozoSzamlaSorszama,
-                        gyszamlak, Nyelv, Adattar.UzletekAdatai[((KeyValuePair<int, string>)cbxUzletKivalasztasa.SelectedItem).Key] });
+                        gyszamlak, Nyelv, Adattar.UzletekAdatai[((KeyValuePair<int, string>)cbxUzletKivalasztasa.SelectedItem).Key], (Raktar)_cbxRaktar.SelectedItem });
             }
         }
     }
