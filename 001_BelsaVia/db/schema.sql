@@ -1807,6 +1807,20 @@ INSERT INTO fizetesimod (azon, nev) VALUES
 INSERT INTO termekarkategoriaelnevezesei (arkategoria, penznemazon)
 SELECT g, 1 FROM generate_series(1, 10) g;
 
+-- The advance-invoice line's product (Termek.Eloleg, ELOLEG_AZONOSITO -11): a hidden service with
+-- a VAT rate, a unit and a discount category of its own, as FillSzolgaltatasData reads it.
+INSERT INTO afabesorolasok (nev, mertek, sorszam) VALUES ('27%', 27, 1);
+INSERT INTO mennyisegiegysegek (nev) VALUES ('db');
+INSERT INTO kedvezmenykategoriak (azon) VALUES ('-11');
+INSERT INTO termekek (azon, cikkszam, megnevezes, kedvezmenykategoriaazon, afabesorolasazon, mennyisegiegysegazon, szolgaltatas, rejtett)
+VALUES (-11, 'ELOLEG', 'Előleg', '-11', 1, 1, 'Y', true);
+
+-- The product fields an invoice line may show (Termek.SzamlanMegjelenoEgyeniTulajdonsagok reads
+-- every key; the print settings window updates them by tulajdonsag).
+INSERT INTO szamlanmegjelenok (tulajdonsag)
+SELECT unnest(ARRAY['megnevezes', 'cikkszam', 'vtszszj', 'garancia', 'gyarikod', 'vonalkod', 'termekdij'])
+UNION ALL SELECT g::text FROM generate_series(1, 12) g;
+
 -- Invoice properties 0..SzamlaTulajdonsagokSzama-1 (20), updated by azon.
 INSERT INTO szamlatulajdonsagoknevei (azon) SELECT g FROM generate_series(0, 19) g;
 

@@ -197,6 +197,90 @@ namespace BelsaVia.Tests
             }
         }
 
+        private static int UtolsoBizonylat(string tipus)
+        {
+            return (int)DBCore.Scalar("SELECT max(azon) FROM szamlak WHERE tipus = '" + tipus + "'");
+        }
+
+        [Fact]
+        public void AVisszaruATetelReszetVisszaveszi()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Szamla eredeti = (Szamla)Adattar.GetBizonylatByAzon(KeszSzamla("visszaru", 600, 4).Azonosito);
+
+                // the return window (opened by visszaru with the chosen invoice): 1 of the 4 back, no copies
+                UjSzamlaVisszaruKesziteseTermekek ablak = new UjSzamlaVisszaruKesziteseTermekek(eredeti);
+                ablak.Show();
+                InditasTests.Mezo<NumericUpDown>(ablak, "_nudPeldanyszam").Value = 0;
+                InditasTests.Mezo<DataGridView>(ablak, "dgwTetelek").Rows[0].Cells["pluszoszlop"].Value = 1.0;
+                InditasTests.Mezo<Button>(ablak, "_buttonKivalaszt").PerformClick();
+
+                AbsztraktSzamla visszaru = Adattar.GetBizonylatByAzon(UtolsoBizonylat("visszaru"));
+                Assert.IsType<Visszaru>(visszaru);
+                Assert.Equal(eredeti.Azonosito, ((Visszaru)visszaru).AmibolVisszaruzott.Azonosito);
+                Assert.Equal(-600, visszaru.TeljesOsszeg, 2);
+                Assert.Equal(1, Adattar.GetBizonylatByAzon(eredeti.Azonosito).Tetelek[0].VisszaruzottMennyiseg);
+            }
+        }
+
+        [Fact]
+        public void AHelyesbitoSzamlaAzArkulonbsegetSzamlazza()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Szamla eredeti = (Szamla)Adattar.GetBizonylatByAzon(KeszSzamla("helyesbito", 1000, 2).Azonosito);
+
+                // opened by the corrective-invoice menu with the chosen invoice: the new gross unit price, no copies
+                Ablakok.ujSzamla.HelyesbitoSzamla ablak = new Ablakok.ujSzamla.HelyesbitoSzamla(eredeti);
+                ablak.Show();
+                InditasTests.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
+                InditasTests.Mezo<DataGridView>(ablak, "szamlatetelModositoDgw2").Rows[0].Cells["UjBruttoAr"].Value = 800.0;
+                InditasTests.Mezo<Button>(ablak, "btnLezar").PerformClick();
+
+                AbsztraktSzamla helyesbito = Adattar.GetBizonylatByAzon(UtolsoBizonylat("helyesbitoszamla"));
+                Assert.True(helyesbito is Szamlak.HelyesbitoSzamla, string.Join("\n", u.Szovegek));
+                Assert.Equal(-400, helyesbito.TeljesOsszeg, 2);
+                Assert.True(Adattar.IsTartozikhozzaAktivHelyesbito(eredeti.Azonosito));
+            }
+        }
+
+        [Fact]
+        public void AzElolegetAVegszamlaLevonjaEsLezarja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                CegAdatok();
+                Szamla minta = SzamlaTests.UjSzamla("eloleg", 2000, 1);
+                minta.Vevo.Adoszam = "87654321-2-42";
+                // as ElolegSzamla.btnTovabb_Click builds and closes it: one advance line of 500
+                SzamlaTetel elolegTetel = new SzamlaTetel(Termek.Eloleg, 1, Penznem.Forint) { TetelMegjegyzes = "", Afa = minta.Tetelek[0].Afa, Sorszam = 1 };
+                elolegTetel.SetBruttoAr(500);
+                Szamlak.ElolegSzamla eloleg = new Szamlak.ElolegSzamla(MainWindow.CurrentApp.User, minta.Vevo, new List<SzamlaTetel> { elolegTetel },
+                    DateTime.Today, DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, "\n", minta.Nyelv, minta.Uzletadatok, minta.Raktar);
+                UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(eloleg, null, 0, null, null, null, Adattar.LezarTipusok.szamla, null, null,
+                    new List<SzamlaTetel> { elolegTetel }, null, false, false, false, false, NyomtatasTipus.A4es, null, false, null, null, false);
+                AbsztraktSzamla mentettEloleg = Adattar.GetBizonylatByAzon(eloleg.Azonosito);
+                Assert.Equal(500, mentettEloleg.TeljesOsszeg, 2);
+
+                // the customer's reservation of the product, taken over by the final invoice's header step with the chosen advance
+                Adattar.AddSzamla(new KeszletFoglalas(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, "", minta.Uzletadatok,
+                    MainWindow.CurrentApp.Raktar));
+                List<SzamlaTetel> foglalt = UjSzamlaAbstractSzamla.PartnerFoglalasai(minta.Vevo).SelectMany(f => f.Tetelek).ToList();
+                UjSzamlaSzamlaTermekek vegszamla = new UjSzamlaSzamlaTermekek(minta.Vevo, DateTime.Today, DateTime.Today, DateTime.Today,
+                    FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, "", foglalt, new List<SzamlaTetel>(), new List<SzamlaMentes>(),
+                    new List<SzamlaMentes>(), 0, minta.Nyelv, new List<AbsztraktSzamla> { mentettEloleg }, minta.Uzletadatok, minta.Raktar);
+                Lezar(vegszamla);
+
+                int szamlaAzon = AmiLezarta(mentettEloleg);
+                Assert.True(szamlaAzon > 0, string.Join("\n", u.Szovegek));
+                Assert.Equal(1500, Adattar.GetBizonylatByAzon(szamlaAzon).TeljesOsszeg, 2);
+            }
+        }
+
         [Fact]
         public void ASztornoAzEredetiTeteleitNegativanMentiEsAzEredetitLezarja()
         {
