@@ -28,6 +28,7 @@ namespace BelsaVia.Tests
                 { "GetPenztarak", () => Adattar.GetPenztarak() },
                 { "GetFizetesiModok", () => Adattar.GetFizetesiModok() },
                 { "GetTermekArkategoriaElnevezesek", () => Adattar.GetTermekArkategoriaElnevezesek() },
+                { "GetAfaKulcsok", () => Adattar.GetAfaKulcsok() },
                 { "GetMennyisegiEgysegek", () => Adattar.GetMennyisegiEgysegek() },
                 { "GetSzamlaNyelvek", () => Adattar.GetSzamlaNyelvek() },
                 { "getKedvezmenyKategoriak", () => Adattar.getKedvezmenyKategoriak() },

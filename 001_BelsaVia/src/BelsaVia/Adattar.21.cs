@@ -505,7 +505,9 @@ namespace BelsaVia
             var termekek = new List<Termek>();
             try
             {
-                using (var dr = DBCore.ExecuteSelect("*", "termekek", "1=1", true))
+                // FillTermekData reads the discount category columns too.
+                using (var dr = DBCore.ExecuteSelect("termekek.*, egyeni, kat1, kat2, kat3, kat4, kat5, kat6, kat7, kat8, kat9, kat10",
+                    "termekek left join kedvezmenykategoriak on termekek.kedvezmenykategoriaazon = kedvezmenykategoriak.azon", "1=1", true))
                 {
                     while (dr.Read())
                     {
