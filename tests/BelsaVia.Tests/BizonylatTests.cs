@@ -264,6 +264,7 @@ namespace BelsaVia.Tests
                 UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(eloleg, null, 0, null, null, null, Adattar.LezarTipusok.szamla, null, null,
                     new List<SzamlaTetel> { elolegTetel }, null, false, false, false, false, NyomtatasTipus.A4es, null, false, null, null, false);
                 AbsztraktSzamla mentettEloleg = Adattar.GetBizonylatByAzon(eloleg.Azonosito);
+                Assert.IsType<Szamlak.ElolegSzamla>(mentettEloleg);
                 Assert.Equal(500, mentettEloleg.TeljesOsszeg, 2);
 
                 // the customer's reservation of the product, taken over by the final invoice's header step with the chosen advance

@@ -428,7 +428,7 @@ namespace BelsaVia
 
         private static AbsztraktSzamla DoCreateElolegSzamla(NpgsqlDataReader dr, Zaras zaras = null)
         {
-            var szamla = DoCreateSzamla(dr, null);
+            var szamla = DoCreateSzamla(dr, new ElolegSzamla());
             // Advance invoices are always finalized with szsorszam = true, whatever the caller
             // passed in.
             AbsztraktSzamla szamla1 = DoFinalizeAbsztraktSzamlaCreation(dr, szamla, true);

@@ -13,6 +13,12 @@ namespace BelsaVia.Szamlak
     {
         private Szamla amireFelhasznaltak;
 
+        /// <summary>
+        /// Üres előlegszámla, amelyet az adatbázisból olvasás (Adattar.DoCreateElolegSzamla) tölt ki.
+        /// </summary>
+        public ElolegSzamla()
+        {
+        }
 
         public ElolegSzamla(Felhasznalo felhasznalo, Alaposztalyok.Partner vevo, List<SzamlaTetel> tetelek, DateTime kelt, DateTime teljesites, FizetesiMod fizetesiMod,
             Alaposztalyok.Penznem penznem, string megjegyzes, SzamlaNyelv nyelv, UzletAdatok uzletAdatok, Alaposztalyok.Raktar raktar)
