@@ -288,15 +288,23 @@ namespace BelsaVia.Tests
             using (Uzenetek u = new Uzenetek())
             using (MainWindow foablak = SzamlaTests.Foablak())
             {
-                Szamla eredeti = (Szamla)Adattar.GetBizonylatBySorszam(KeszSzamla("sztorno", 1000, 3).SorszamTeljes);
-                // as the storno window does it (szamlaSztornozasa), without the printing
-                Sztornoszamla szt = storno.StronotKeszit(eredeti, false, MainWindow.CurrentApp.Raktar);
-                SzamlaReturnVals valasz = Adattar.Sztornoz(eredeti, szt);
+                Szamla eredeti = KeszSzamla("sztorno", 1000, 3);
+                foablak.Show();
+                typeof(MainWindow).GetMethod("SztornoszamlaKesziteseToolStripMenuItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(foablak, new object[] { null, EventArgs.Empty });
+                storno ablak = foablak.MdiChildren.OfType<storno>().Single();
+                // the invoice found by its number, no copies; the confirmation is answered yes
+                InditasTests.Mezo<TextBox>(ablak, "txbSzamla").Text = eredeti.Sorszam.ToString();
+                InditasTests.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
+                ablak.btnKeres.PerformClick();
+                ablak.DGWSzamlak.Rows.Cast<DataGridViewRow>().Single(r => ((AbsztraktSzamla)r.DataBoundItem).Azonosito == eredeti.Azonosito).Selected = true;
+                InditasTests.Mezo<Button>(ablak, "btnFakultativ").PerformClick();
 
-                AbsztraktSzamla olvasott = Adattar.GetBizonylatByAzon(valasz.Azon);
-                Assert.IsType<Sztornoszamla>(olvasott);
+                AbsztraktSzamla olvasott = Adattar.GetBizonylatByAzon(UtolsoBizonylat("sztornoszamla"));
+                Assert.True(olvasott is Sztornoszamla, string.Join("\n", u.Szovegek));
                 Assert.Equal(-3000, olvasott.TeljesOsszeg, 2);
-                ArtException masodik = Assert.ThrowsAny<ArtException>(() => Adattar.Sztornoz(eredeti, storno.StronotKeszit(eredeti, false, MainWindow.CurrentApp.Raktar)));
+                Szamla ujra = (Szamla)Adattar.GetBizonylatByAzon(eredeti.Azonosito);
+                ArtException masodik = Assert.ThrowsAny<ArtException>(() => Adattar.Sztornoz(ujra, storno.StronotKeszit(ujra, false, MainWindow.CurrentApp.Raktar)));
                 Assert.Contains("már sztornózták", masodik.Message);
             }
         }

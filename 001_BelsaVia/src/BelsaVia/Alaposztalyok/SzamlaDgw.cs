@@ -125,6 +125,19 @@ namespace BelsaVia.Alaposztalyok
         private void initCols(bool lezarasMutatasaval, bool kijeloloOszloppal)
         {
             this.AutoGenerateColumns = false;
+            // A Mono a megjelenéskori újrakötésnél eldobja a generált oszlopokat, ha az
+            // AutoGenerateColumns hamis: helyükre azonos nevű és típusú, kötött oszlopok kerülnek.
+            foreach (DataGridViewColumn generalt in Columns.Cast<DataGridViewColumn>().Where(c => c.IsDataBound).ToList())
+            {
+                DataGridViewColumn oszlop = (DataGridViewColumn)Activator.CreateInstance(generalt.GetType());
+                oszlop.Name = generalt.Name;
+                oszlop.DataPropertyName = generalt.DataPropertyName;
+                oszlop.HeaderText = generalt.HeaderText;
+                oszlop.ValueType = generalt.ValueType;
+                int index = generalt.Index;
+                Columns.Remove(generalt);
+                Columns.Insert(index, oszlop);
+            }
             Columns.Add("FizMod", "Fizetési mód");
             Columns.Add("Orszag", "Ország");
             Columns.Add("TeljesitesiHat", "Teljesítés");
@@ -161,8 +174,8 @@ namespace BelsaVia.Alaposztalyok
             Columns["TeljesOsszeg"].DefaultCellStyle.Font = new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Bold);
             Columns["Penznem"].HeaderText = "Pénznem";
             Columns["Penznem"].Width = 40;
-            Columns["elozoSzamlaSorszamaToString"].HeaderText = "Előző számla sorszáma";
-            Columns["elozoSzamlaSorszamaToString"].Width = 220;
+            Columns["ElozoSzamlaSorszamaToString"].HeaderText = "Előző számla sorszáma";
+            Columns["ElozoSzamlaSorszamaToString"].Width = 220;
             Columns["TeljesitesiHat"].Width = 70;
             Columns["FizMod"].Width = 100;
             Columns["Orszag"].Width = 70;
@@ -177,7 +190,7 @@ namespace BelsaVia.Alaposztalyok
             Columns["NettoAlapuSzamolas"].Visible = false;
             Columns["EgysegarasKerekites"].Visible = false;
             Columns["NyomtatasTipus"].Visible = false;
-            Columns["elozoSzamlaSorszamaToString"].Visible = false;
+            Columns["ElozoSzamlaSorszamaToString"].Visible = false;
             Columns["blokknyomtatas"].Visible = false;
             Columns["maspenznem"].Visible = false;
             Columns["maspenznemErtek"].Visible = false;
@@ -248,7 +261,7 @@ namespace BelsaVia.Alaposztalyok
             Columns["Felhasznalo"].DisplayIndex = idx++;
             Columns["ExtraMegjegyzes"].DisplayIndex = idx++;
             Columns["Raktar"].DisplayIndex = idx++;
-            Columns["elozoSzamlaSorszamaToString"].DisplayIndex = idx++;
+            Columns["ElozoSzamlaSorszamaToString"].DisplayIndex = idx++;
             Columns["Orszag"].DisplayIndex = idx++;
             Columns["Adoszam"].DisplayIndex = idx++;
             Columns["Kedvezmeny"].DisplayIndex = idx++;
@@ -275,7 +288,7 @@ namespace BelsaVia.Alaposztalyok
             {
                 // The earlier-invoice column is shown only when the filter asks for the previous
                 // documents.
-                Columns["elozoSzamlaSorszamaToString"].Visible = szuro.Elozmenyekkel;
+                Columns["ElozoSzamlaSorszamaToString"].Visible = szuro.Elozmenyekkel;
 
                 // The list is cleared before loading, so a failed load leaves the grid empty. The
                 // error is only reported, not thrown on.

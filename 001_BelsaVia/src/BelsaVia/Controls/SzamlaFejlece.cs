@@ -73,7 +73,8 @@ namespace BelsaVia.Controls
             ujdtp = ujdtp.AddDays((double)ad);
             // Only edits to the day count recompute this; changing Kelt later leaves the due date
             // unchanged.
-            this.dtpSzamlaFizetesiHatarido.Text = Convert.ToString(ujdtp);
+            // A Mono DateTimePicker.Text a kijelzett formátumra pontosan illeszt (ParseExact), ezért az érték közvetlenül kerül be.
+            this.dtpSzamlaFizetesiHatarido.Value = ujdtp;
         }
     }
 }
