@@ -53,6 +53,20 @@ namespace BelsaVia.Tests
             InditasTests.Mezo<Button>(ablak, "btnSzLezar").PerformClick();
         }
 
+        /// <summary>
+        /// A control of a base form (private there).
+        /// </summary>
+        private static T AlapMezo<T>(object form, string nev)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo mezo = t.GetField(nev, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (mezo != null)
+                    return (T)mezo.GetValue(form);
+            }
+            throw new MissingFieldException(nev);
+        }
+
         private static int AmiLezarta(AbsztraktSzamla bizonylat)
         {
             object azon = DBCore.Scalar("SELECT szamlaamilezarta FROM szamlak WHERE azon = " + bizonylat.Azonosito);
@@ -279,6 +293,38 @@ namespace BelsaVia.Tests
                 int szamlaAzon = AmiLezarta(mentettEloleg);
                 Assert.True(szamlaAzon > 0, string.Join("\n", u.Szovegek));
                 Assert.Equal(1500, Adattar.GetBizonylatByAzon(szamlaAzon).TeljesOsszeg, 2);
+            }
+        }
+
+        [Fact]
+        public void AzUjSzamlaFejleceAKeresettVevovelNyitjaATetelekLepeset()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Partner vevo = SzamlaTests.UjSzamla("fejlec", 100, 1).Vevo;
+                foablak.Show();
+                typeof(MainWindow).GetMethod("SzamlaKesziteseToolStripMenuItem2Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(foablak, new object[] { null, EventArgs.Empty });
+                ujSzamlaSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaSzamla>().Single();
+
+                // the customer typed into the name filter; the list refreshes after the typing pause
+                AlapMezo<TextBox>(fejlec, "txbPartnerNev").Text = vevo.Partnernev;
+                PartnerDgw partnerek = InditasTests.Mezo<PartnerSzuroFront>(fejlec, "PartnerSzuroFront").DGW;
+                DateTime ig = DateTime.Now.AddSeconds(5);
+                while (partnerek.Rows.Count == 0 && DateTime.Now < ig)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(partnerek.Rows.Count == 1, string.Join("\n", u.Szovegek));
+                // double click on the customer, then Tovább
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(partnerek, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+
+                UjSzamlaSzamlaTermekek tetelek = foablak.MdiChildren.OfType<UjSzamlaSzamlaTermekek>().Single();
+                Assert.Equal(vevo.Azonosito, InditasTests.Mezo<Partner>(tetelek, "partner").Azonosito);
             }
         }
 

@@ -76,6 +76,7 @@ namespace BelsaVia.Alaposztalyok
             AutoGenerateColumns = true;
             DataSource = partners;
             AutoGenerateColumns = false;
+            this.GeneraltOszlopokRogzitese();
             // A Mono oszlopnév szerinti keresése kis- és nagybetűérzékeny: az Akciosarakrajogosult
             // tulajdonság oszlopa az oszlopfelsorolás nevét kapja.
             DataGridViewColumn akcios = Columns["Akciosarakrajogosult"];

@@ -125,19 +125,7 @@ namespace BelsaVia.Alaposztalyok
         private void initCols(bool lezarasMutatasaval, bool kijeloloOszloppal)
         {
             this.AutoGenerateColumns = false;
-            // A Mono a megjelenéskori újrakötésnél eldobja a generált oszlopokat, ha az
-            // AutoGenerateColumns hamis: helyükre azonos nevű és típusú, kötött oszlopok kerülnek.
-            foreach (DataGridViewColumn generalt in Columns.Cast<DataGridViewColumn>().Where(c => c.IsDataBound).ToList())
-            {
-                DataGridViewColumn oszlop = (DataGridViewColumn)Activator.CreateInstance(generalt.GetType());
-                oszlop.Name = generalt.Name;
-                oszlop.DataPropertyName = generalt.DataPropertyName;
-                oszlop.HeaderText = generalt.HeaderText;
-                oszlop.ValueType = generalt.ValueType;
-                int index = generalt.Index;
-                Columns.Remove(generalt);
-                Columns.Insert(index, oszlop);
-            }
+            this.GeneraltOszlopokRogzitese();
             Columns.Add("FizMod", "Fizetési mód");
             Columns.Add("Orszag", "Ország");
             Columns.Add("TeljesitesiHat", "Teljesítés");
