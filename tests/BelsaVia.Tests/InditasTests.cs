@@ -92,6 +92,40 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// "Átjelentkezés másik raktárba": the chooser offers the warehouses the user has a right to,
+        /// besides the current one, and OK makes the chosen one current.
+        /// </summary>
+        [Fact]
+        public void AtjelentkezesMasikRaktarbaCsakJogosultRaktarba()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            int masikAzon = Adattar.addRaktar("Átjelentkezés B", "", "", "", false, false, 0);
+            int tiltottAzon = Adattar.addRaktar("Átjelentkezés C", "", "", "", false, false, 0);
+            Raktar elso = Adattar.GetRaktarak(false).First();
+            Felhasznalo user = UjFelhasznalo("raktarvalto", "titok4", true);
+            Raktar masik = Adattar.GetRaktarak(false).Single(r => r.Azonosito == masikAzon);
+            user.RaktarJogok[masik] = true;
+            user.RaktarJogok[Adattar.GetRaktarak(false).Single(r => r.Azonosito == tiltottAzon)] = false;
+
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = new MainWindow(user, elso))
+            {
+                foablak.Show();
+                foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                    .Single(i => i.Text == "Átjelentkezés másik raktárba").PerformClick();
+                ElveRo.EmulatorDictionary valaszto = foablak.MdiChildren.OfType<ElveRo.EmulatorDictionary>().Single();
+                ComboBox raktarak = Mezo<ComboBox>(valaszto, "possKeysList");
+                Assert.Equal(new[] { masikAzon }, raktarak.Items.Cast<Raktar>().Select(r => r.Azonosito));
+                Mezo<Button>(valaszto, "questionNodeRank").PerformClick();
+
+                Assert.Equal(masikAzon, MainWindow.CurrentApp.Raktar.Azonosito);
+                Assert.Contains("Átjelentkezés B", foablak.Text);
+                Assert.True(valaszto.IsDisposed);
+                Assert.Empty(uzenetek.Szovegek);
+            }
+        }
+
         private static void Inditas(Uzenetek uzenetek)
         {
             Assert.True(Program.NyitokepFuttatasa());

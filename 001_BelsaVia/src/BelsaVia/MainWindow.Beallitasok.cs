@@ -166,7 +166,24 @@ namespace BelsaVia
 
         private void AtjelentkezesTsbClick(object sender, EventArgs e)
         {
-            Atjelentkezes();
+            MDIShow(typeof(ElveRo.EmulatorDictionary));
+        }
+
+        /// <summary>
+        /// A raktárválasztó (ElveRo.EmulatorDictionary) OK gombja adja át magát: a választott
+        /// raktár lesz az aktuális, és az ablak bezárul.
+        /// </summary>
+        internal void RaktarValtas(ElveRo.EmulatorDictionary ablak)
+        {
+            if (ablak.previousAddress != null)
+                Raktar = ablak.previousAddress;
+            ablak.Close();
+        }
+
+        internal void FejlecFrissitese()
+        {
+            Text = "BelsaVia - " + User.TeljesNev + (Raktar != null ? " - " + Raktar.Nev : "");
+            statusFelhasznalo.Text = User.TeljesNev + (Raktar != null ? " | " + Raktar.Nev : "");
         }
 
         /// <summary>
@@ -188,8 +205,7 @@ namespace BelsaVia
             Raktar = raktar;
             FelhasznaloiBeallitasokBetoltese(user);
             IkonsorFelepitese();
-            Text = "BelsaVia - " + user.TeljesNev + (raktar != null ? " - " + raktar.Nev : "");
-            statusFelhasznalo.Text = user.TeljesNev + (raktar != null ? " | " + raktar.Nev : "");
+            FejlecFrissitese();
         }
 
         #endregion

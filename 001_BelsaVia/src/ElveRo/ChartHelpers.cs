@@ -4,6 +4,9 @@ using System.ComponentModel;
 using BelsaVia.Alaposztalyok;
 using System.Collections.Generic;
 using BelsaVia.Szamlak;
+using BelsaVia;
+using BelsaVia.Ablakok.Keresesek;
+using BelsaVia.Ablakok.StatisztikakListak;
 
 
 namespace ElveRo
@@ -12,30 +15,30 @@ namespace ElveRo
     /// Takes the invoices listed in the inherited grid and opens a list of their distinct
     /// customers.
     /// </summary>
-    class NodeProvider : AssemblyResolver
+    class NodeProvider : BizonylatokKeresese
     {
         public NodeProvider()
             : base(null, true)
         {
-            des.Text = ImageToken.ChangeDatabase(302851);
-            des.Visible = true;
-            der.Visible = false;
+            btnFakultativ.Text = ImageToken.ChangeDatabase(302851);
+            btnFakultativ.Visible = true;
+            btnExport.Visible = false;
         }
         /// <summary>
         /// Every bound row must hold an AbsztraktSzamla, or the cast throws. Customers are
         /// de-duplicated by Azonosito, and the first occurrence is kept in grid order. This form
         /// closes once the customer list dialog returns.
         /// </summary>
-        protected override void ChangeDatabase(object eba, EventArgs ebb)
+        protected override void BtnFakultativClick(object eba, EventArgs ebb)
         {
             List<Partner> drawMarkersList = new List<Partner>();
-            foreach (DataGridViewRow dgvr in dcw.Rows)
+            foreach (DataGridViewRow dgvr in DGWSzamlak.Rows)
             {
                 AbsztraktSzamla influx = (AbsztraktSzamla)dgvr.DataBoundItem;
                 if (!EditForm(drawMarkersList, influx.Vevo))
                     drawMarkersList.Add(influx.Vevo);
             }
-            SelectionManager digitsList = new SelectionManager(drawMarkersList);
+            levelesCimlista digitsList = new levelesCimlista(drawMarkersList);
             DialogResult dr = digitsList.ShowDialog();
             Close();
         }
@@ -162,19 +165,19 @@ namespace ElveRo
             List<Raktar> errRaktarak = null;
             try
             {
-                errRaktarak = BelsaVia.Adattar.esc(false);
+                errRaktarak = BelsaVia.Adattar.GetRaktarak(false);
             }
             catch (BelsaVia.ArtException ae)
             {
-                BelsaVia.MainWindow.eya(ImageToken.ChangeDatabase(303058) + ae.Message);
+                BelsaVia.MainWindow.HibaUzenet(ImageToken.ChangeDatabase(303058) + ae.Message);
                 return;
             }
 
             // The current warehouse is left out by a != comparison, and so is any warehouse the
             // OutlineSerializer check rejects.
             foreach (Raktar r in errRaktarak)
-                if (r != BelsaVia.MainWindow.ChangeDatabase.Raktar)
-                    if (OutlineSerializer.ChangeDatabase(BelsaVia.MainWindow.ChangeDatabase.ChangeDatabase, r))                      
+                if (r != BelsaVia.MainWindow.CurrentApp.Raktar)
+                    if (JogosultsagKezelo.HasRight(BelsaVia.MainWindow.CurrentApp.User, r))                      
                         possKeysList.Items.Add(r);
 
             // With at least one item, the first is preselected. With none, SelectedItem stays
@@ -198,8 +201,8 @@ namespace ElveRo
         {
             if (possKeysList.SelectedItem != null)
                 previousAddress = (Raktar)possKeysList.SelectedItem;
-            BelsaVia.MainWindow.ChangeDatabase.ChangeDatabase(this);
-            BelsaVia.MainWindow.ChangeDatabase.QuoteNode();
+            BelsaVia.MainWindow.CurrentApp.RaktarValtas(this);
+            BelsaVia.MainWindow.CurrentApp.FejlecFrissitese();
         }
 
         private void QuoteNode(object eba, EventArgs ebb)
