@@ -458,9 +458,13 @@ namespace BelsaVia
         internal static decimal getTermekKeszlete(int RaktarID, int termekID)
         {
             decimal Keszlet = 0;
-            // The cast requires a numeric column that is not NULL. A missing stock row or a NULL
-            // value throws.
-            Keszlet = (decimal)DBCore.Scalar("SELECT r" + RaktarID + " FROM keszlet_bnx WHERE termekazon=" + termekID);
+            // The numeric column is read as it is (DBCore.Scalar would round it to an int). A
+            // missing stock row or a NULL value throws.
+            using (var dr = DBCore.Query("SELECT r" + RaktarID + " FROM keszlet_bnx WHERE termekazon=" + termekID))
+            {
+                dr.Read();
+                Keszlet = (decimal)dr[0];
+            }
             return Keszlet;
         }
 

@@ -24,6 +24,14 @@ namespace BelsaVia
             MDIShow(typeof(TermekLetrehozasa));
         }
 
+        /// <summary>
+        /// Létező termékek bevételezése fájlból: az importablak a készlet fülön, a létező termékekkel nyílik.
+        /// </summary>
+        private void LetezoTermekBevetelezeseClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.RendszerAdatokImportja), true);
+        }
+
         private void BejovoSzamlaToolStripMenuItemClick(object sender, EventArgs e)
         {
             MDIShow(typeof(BejovoSzamla));
