@@ -298,10 +298,10 @@ namespace BelsaVia
                 // has no correction in that warehouse.
                 join = join + " LEFT JOIN leltarikorrekcio as rt" + r.Azonosito + " on rt" + r.Azonosito + ".termekazon=azon AND rt" + r.Azonosito + ".raktarazon=" + r.Azonosito + Environment.NewLine;
             }
-            // Substring drops the trailing ", " plus the newline added after each warehouse. It
-            // assumes at least one non-virtual warehouse; with none, selectFields is empty and
-            // Substring throws.
-            string query = "select leltar.*, " + selectFields.Substring(0, selectFields.Length - 3) + " FROM GetLeltar(NULL," + rendezes.ToString() + ") as leltar "+join+" WHERE rejtett='false' "+ (csakleltarozandokat ? " AND leltarozando=true" : "") + (csakanemureseket ? " AND azon IN (SELECT DISTINCT termekazon FROM leltarikorrekcio)" : "");
+            // Substring drops the trailing "," plus the newline (one or two characters) added after
+            // each warehouse. It assumes at least one non-virtual warehouse; with none,
+            // selectFields is empty and Substring throws.
+            string query = "select leltar.*, " + selectFields.Substring(0, selectFields.Length - 1 - Environment.NewLine.Length) + " FROM GetLeltar(NULL," + rendezes.ToString() + ") as leltar "+join+" WHERE rejtett='false' "+ (csakleltarozandokat ? " AND leltarozando=true" : "") + (csakanemureseket ? " AND azon IN (SELECT DISTINCT termekazon FROM leltarikorrekcio)" : "");
             using (NpgsqlDataReader dr = DBCore.Query(query))
             {
                 while (dr.Read())

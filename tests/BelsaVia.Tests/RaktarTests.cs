@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelsaVia;
+using BelsaVia.Alaposztalyok;
+using BelsaVia.Szamlak;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// Stock and warehouses (issue #6): the jobs of the stock windows, each through the Adattar
+    /// calls its window makes when the user closes it, on products made here.
+    /// </summary>
+    [Collection("adatbazis")]
+    public class RaktarTests
+    {
+        private static MainWindow Foablak()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            return new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
+        }
+
+        private static string Egyedi(string nev)
+        {
+            return nev + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>
+        /// A product as TermekLetrehozasa saves it (see TermekPartnerTests), read back as the
+        /// product search gives it.
+        /// </summary>
+        private static Termek UjTermek(string megnevezes)
+        {
+            if (Adattar.GetAfaKulcsok().Count == 0)
+                Adattar.AddAfakulcs("27%", 27);
+            if (Adattar.GetMennyisegiEgysegek().Count == 0)
+                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
+            if (Adattar.getKedvezmenyKategoriak().Count == 0)
+                Adattar.SaveKedvezmenyKategoria(new KedvezmenyKategoria("Alap", false, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0));
+            Termek termek = new Termek("", megnevezes, 1000,
+                Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First());
+            termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First();
+            Adattar.TermeketFelvesz(termek, false);
+            return Adattar.GetTermekek(new TermekSzuro { Megnevezes = megnevezes }, true).Single();
+        }
+
+        private static void Bevetelez(Termek termek, Raktar raktar, double mennyiseg)
+        {
+            Felhasznalo felhasznalo = Adattar.getFelhasznaloByAzon(1);
+            Penznem penznem = Adattar.GetPenznemek().First();
+            Beszerzes beszerzes = new Beszerzes(termek, DateTime.Now, raktar, 800, 800, mennyiseg, "BIZ-1", "Szallito Kft",
+                felhasznalo, penznem);
+            Adattar.TermekBevetelezes(new BeszerzesTorzs(felhasznalo, DateTime.Now, raktar, penznem, beszerzes));
+        }
+
+        private static decimal Keszlet(Raktar raktar, Termek termek)
+        {
+            return Adattar.getTermekKeszlete(raktar.Azonosito, termek.Azonosito);
+        }
+
+        private static Raktar MasikRaktar()
+        {
+            Raktar masik = Adattar.GetRaktarak(false).FirstOrDefault(r => r.Nev == "Teszt raktár B");
+            if (masik != null)
+                return masik;
+            int azon = Adattar.addRaktar("Teszt raktár B", "", "", "", false, false, 0);
+            return Adattar.GetRaktarak(false).Single(r => r.Azonosito == azon);
+        }
+
+        [Fact]
+        public void TortMennyisegBevetelezeseUtanAKeszletTortMarad()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Kilos aru"));
+                Raktar raktar = Adattar.GetRaktarak(false).First();
+
+                Bevetelez(termek, raktar, 2.5);
+
+                Assert.Equal(2.5m, Keszlet(raktar, termek));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// mozgatasRaktarakKozott.btnAtmozgat_Click: the transfer is saved and read back for
+        /// printing; RaktarkoziMozgatasEllenorzese then records the count found at the destination.
+        /// </summary>
+        [Fact]
+        public void RaktarkoziMozgatasAtviszAKeszletetEsAzEllenorzesRogzitiAMegtalaltat()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Mozgatott"));
+                Raktar honnan = Adattar.GetRaktarak(false).First();
+                Raktar hova = MasikRaktar();
+                Bevetelez(termek, honnan, 10);
+
+                RaktarkoziMozgatas uj = new RaktarkoziMozgatas(foablak.User, honnan, hova, DateTime.Now);
+                uj.addTetel(new RaktarkoziMozgatasTetel(termek, 4, "") { Ellenorizendo = true });
+                int azon = Adattar.mozgatRaktarakKozott(uj, true, true);
+                RaktarkoziMozgatas mentett = Adattar.GetMozgatasRaktarakKozott(azon);
+
+                Assert.Equal(6, Keszlet(honnan, termek));
+                Assert.Equal(4, Keszlet(hova, termek));
+                Assert.False(mentett.Megerkezett);
+
+                RaktarkoziMozgatasTetel tetel = mentett.Tetelek.Single();
+                SzamlaTetel szt = new SzamlaTetel(tetel.Termek, tetel.Mennyiseg) { Azonosito = tetel.RaktarkoziMozgatasTetelAzon };
+                Adattar.setMegtalaltMennyisegRaktarkoziMozgatasnak(szt, 4, mentett.Hova);
+
+                Assert.True(Adattar.GetMozgatasRaktarakKozott(azon).Megerkezett);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// SelejtezesForm, SajatFelhasznalasForm and SzallitoiVisszaruForm close their list with
+        /// Adattar.SaveTermekKeszletCsokkentes; each takes the items out of the warehouse.
+        /// </summary>
+        [Fact]
+        public void SelejtezesSajatFelhasznalasEsSzallitoiVisszaruCsokkentiAKeszletet()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Csokkentett"));
+                Raktar raktar = Adattar.GetRaktarak(false).First();
+                Bevetelez(termek, raktar, 10);
+                Partner szallito = new Partner(Egyedi("Szallito"), "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
+                Adattar.partnertFelvesz(szallito);
+
+                TermekKeszletCsokkentes selejt = Adattar.SaveTermekKeszletCsokkentes(new Selejtezes(foablak.User, DateTime.Now,
+                    new List<TermekKeszletCsokkentesTetel> { new TermekKeszletCsokkentesTetel(termek, 1, "törött") }, raktar));
+                Adattar.SaveTermekKeszletCsokkentes(new SajatFelhasznalas(foablak.User, DateTime.Now,
+                    new List<TermekKeszletCsokkentesTetel> { new TermekKeszletCsokkentesTetel(termek, 2, "") }, raktar));
+                Adattar.SaveTermekKeszletCsokkentes(new SzallitoiVisszaru(foablak.User, DateTime.Now,
+                    new List<TermekKeszletCsokkentesTetel> { new TermekKeszletCsokkentesTetel(termek, 3, "") }, raktar, szallito));
+
+                Assert.True(selejt.Sorszam > 0);
+                Assert.Equal(4, Keszlet(raktar, termek));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+            /// <summary>
+        /// Leltar1 (stock-take valuation by date): GetLeltar1 gives the product's stock per
+        /// warehouse at the end of the chosen day, none the day before.
+        /// </summary>
+        [Fact]
+        public void ALeltarANapigBevetelezettKeszletetMutatja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Leltarozott"));
+                Raktar raktar = Adattar.GetRaktarak(false).First();
+                Bevetelez(termek, raktar, 5);
+
+                System.Data.DataRow sor = Adattar.GetLeltar1(DateTime.Today, 1, termek).Rows.Cast<System.Data.DataRow>().Single();
+                System.Data.DataRow tegnap = Adattar.GetLeltar1(DateTime.Today.AddDays(-1), 1, termek).Rows.Cast<System.Data.DataRow>().Single();
+
+                Assert.Equal(5, Convert.ToDouble(sor["r" + raktar.Azonosito]));
+                Assert.Equal(0, Convert.ToDouble(tegnap["r" + raktar.Azonosito]));
+                Assert.Equal(5, Convert.ToDouble(sor["osszesen"]));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// TermekKeszletLeltar records the counted quantity (addKeszletKiegyenlites); the
+        /// stock-take correction (LeltariKorrekcio1.BtnKiegyenlitesClick) reads the difference
+        /// from GetLeltar1, books it in one transaction and rebuilds the stock table.
+        /// </summary>
+        [Fact]
+        public void ALeltariKorrekcioAMegszamoltMennyisegreAllitjaAKeszletet()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Megszamolt"));
+                Raktar raktar = Adattar.GetRaktarak(false).First();
+                Bevetelez(termek, raktar, 10);
+                termek = Adattar.GetTermekByAzon(termek.Azonosito);
+
+                Adattar.addKeszletKiegyenlites(7, termek, raktar);
+                System.Data.DataRow sor = Adattar.GetLeltar1(1).Rows.Cast<System.Data.DataRow>()
+                    .Single(r => r["azon"].ToString() == termek.Azonosito.ToString());
+                double kulonbseg = double.Parse(sor["r" + raktar.Azonosito + "_kulonbseg"].ToString());
+                Assert.Equal(-3, kulonbseg);
+
+                Npgsql.NpgsqlTransaction tranzakcio = ConnectionHandler.getConnection().BeginTransaction();
+                Adattar.Kiegyenlites(new Dictionary<int, Dictionary<Termek, double>>
+                {
+                    { raktar.Azonosito, new Dictionary<Termek, double> { { new Termek { Azonosito = termek.Azonosito }, kulonbseg } } }
+                });
+                tranzakcio.Commit();
+                Adattar.KeszletKorrekcioLeltarAlapjan();
+
+                Assert.Equal(7, Keszlet(raktar, termek));
+                Assert.Equal(0, Adattar.getKeszletKiegyenlites(termek, raktar));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// MinMaxKeszletFelt_ltes: an edited level is saved with saveTermekKeszletei, and the
+        /// list gives the quantity missing up to the maximum.
+        /// </summary>
+        [Fact]
+        public void AMinMaxSzintMentveEsAHianyzoMennyisegAMaximumigSzamol()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Minmax"));
+                Raktar raktar = Adattar.GetRaktarak(false).First();
+                Bevetelez(termek, raktar, 5);
+
+                Termek listan = Adattar.GetMinMaxListaRaktarra(raktar).Single(h => h.t.Azonosito == termek.Azonosito).t;
+                listan.minMaxKeszletek[raktar].min = 2;
+                listan.minMaxKeszletek[raktar].max = 20;
+                Adattar.saveTermekKeszletei(listan);
+
+                HianyzoTermek hianyzo = Adattar.GetMinMaxListaRaktarra(raktar).Single(h => h.t.Azonosito == termek.Azonosito);
+                Assert.Equal(2, hianyzo.t.minMaxKeszletek[raktar].min);
+                Assert.Equal(15, hianyzo.HianyzoMennyiseg);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+    }
+}
