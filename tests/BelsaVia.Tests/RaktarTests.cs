@@ -230,5 +230,64 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+            private static List<Termek> CsoportbanKeres(TermekCsoport csoport, string megnevezes)
+        {
+            return Adattar.GetTermekek(new TermekSzuro { Megnevezes = megnevezes, TermekCsoportok = new List<TermekCsoport> { csoport } }, true);
+        }
+
+        /// <summary>
+        /// termekCsoportokFelvetele makes the group, termekCsoporthozRendelese puts a product in
+        /// it and termekCsoportbolTorlese takes it out; the product search filters by the group.
+        /// </summary>
+        [Fact]
+        public void ATermekCsoporthozRendelveEsAbbolTorolveACsoportraSzurtKeresesKovetiAt()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                string nev = Egyedi("Csoportos");
+                Termek termek = UjTermek(nev);
+                string csoportnev = Egyedi("Csoport");
+                Adattar.addTermekCsoport(csoportnev, "leírás");
+                TermekCsoport csoport = Adattar.getTermekCsoportok().Single(c => c.Nev == csoportnev);
+
+                Adattar.addTermekToCsoport(csoport, termek);
+                Assert.Single(CsoportbanKeres(csoport, nev));
+
+                Adattar.removeTermekFromCsoport(csoport, termek);
+                Assert.Empty(CsoportbanKeres(csoport, nev));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// ujKedvezmenyekKezelese.btnSzettMentes_Click saves a set with a percentage discount;
+        /// termekSzettKeresese finds it by a member product, and termekSzettekModositasa deletes it.
+        /// </summary>
+        [Fact]
+        public void ASzazalekosSzettAKedvezmennyelMentodikEsTorolheto()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                Termek tag1 = UjTermek(Egyedi("Szett tag"));
+                Termek tag2 = UjTermek(Egyedi("Szett tag"));
+                string szettnev = Egyedi("Szett");
+                Dictionary<Termek, double> mennyisegek = new Dictionary<Termek, double> { { tag1, 1 }, { tag2, 2 } };
+                // as the window builds it with the percentage button checked and 10 typed in
+                TermekSzett szett = new TermekSzett(szettnev, mennyisegek, false, Convert.ToDouble("10"), 0.0);
+                szett.Aktiv = true;
+                Adattar.AddSzett(szett);
+
+                TermekSzett talalt = Adattar.GetTermekSzettek(szettnev, new List<Termek> { tag2 }).Single();
+                Assert.False(talalt.Fixaras);
+                Assert.Equal(10, talalt.KedvezmenySzazalek);
+                Assert.Equal(2, talalt.Termekek.Count);
+
+                Adattar.DeleteSzett(talalt);
+                Assert.Empty(Adattar.GetTermekSzettek(szettnev));
+                Assert.Empty(u.Szovegek);
+            }
+        }
     }
 }

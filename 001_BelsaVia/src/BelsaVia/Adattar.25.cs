@@ -530,12 +530,14 @@ namespace BelsaVia
          int azon = (int)dr["azon"];
          // fixaras is stored as "Y"/"N" text, so only "Y" counts as true; a NULL price or percent
          // becomes 0.
+         bool fixaras = (string)dr["fixaras"] == "Y";
+         double kedvezmenySzazalek = DBCore.ReadNull(dr["kedvezmenyszazalek"]) == null ? 0 : (double)dr["kedvezmenyszazalek"];
          TermekSzett uj = new TermekSzett(
             (string)dr["nev"],
             termekek,
-            (string)dr["fixaras"] == "Y",
-            DBCore.ReadNull(dr["fixar"]) == null ? 0 : (double)dr["fixar"],
-            DBCore.ReadNull(dr["kedvezmenyszazalek"]) == null ? 0 : (double)dr["kedvezmenyszazalek"]);
+            fixaras,
+            fixaras ? (DBCore.ReadNull(dr["fixar"]) == null ? 0 : (double)dr["fixar"]) : kedvezmenySzazalek,
+            kedvezmenySzazalek);
          uj.Aktiv = (bool)dr["aktiv"];
          uj.Azon = azon;
          return uj;

@@ -9,14 +9,18 @@ namespace BelsaVia.Alaposztalyok
     /// </summary>
     public class TermekSzett
     {
-        public TermekSzett(string nev, Dictionary<Termek, double> termekek, bool fixaras, double fixar, double kedvezmenySzazalek)
+        /// <summary>
+        /// ertek: a kiválasztott mód értéke (a hívók így adják): fix áras szettnél a szett ára,
+        /// különben a kedvezmény százaléka.
+        /// </summary>
+        public TermekSzett(string nev, Dictionary<Termek, double> termekek, bool fixaras, double ertek, double kedvezmenySzazalek)
         {
             Azon = -1;
             Nev = nev;
             Termekek = termekek ?? new Dictionary<Termek, double>();
             Fixaras = fixaras;
-            Fixar = fixar;
-            KedvezmenySzazalek = kedvezmenySzazalek;
+            Fixar = fixaras ? ertek : 0;
+            KedvezmenySzazalek = fixaras ? kedvezmenySzazalek : ertek;
         }
 
         public int Azon { get; set; }
