@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BelsaVia;
+using BelsaVia.Ablakok;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
@@ -286,6 +287,36 @@ namespace BelsaVia.Tests
 
                 Adattar.DeleteSzett(talalt);
                 Assert.Empty(Adattar.GetTermekSzettek(szettnev));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+            /// <summary>
+        /// PartnerKedvezmenytLetrehoz saves a partner's own discount on a product
+        /// (SaveKedvezmeny); an invoice to that partner gets it on the item when its discount
+        /// rules are applied.
+        /// </summary>
+        [Fact]
+        public void APartnerEgyediKedvezmenyeASzamlaTetelereKerul()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Kedvezmenyes"));
+                Partner partner = new Partner(Egyedi("Torzsvevo"), "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
+                Adattar.partnertFelvesz(partner);
+                Adattar.SaveKedvezmeny(partner, new List<PartnerEgyediTermekKedvezmeny>
+                {
+                    new PartnerEgyediTermekKedvezmeny { Partner = partner, Termek = termek, Szazalek = true, Ar = 15 }
+                });
+
+                Szamla szamla = UjSzamlaAbstractTermekek.szamlaFelepiteseAdatokbol(
+                    new List<SzamlaTetel> { new SzamlaTetel(termek, 2, Penznem.Forint) }, 0, partner, DateTime.Today, DateTime.Today,
+                    DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, "", Adattar.GetSzamlaNyelvek().First(), false, true,
+                    SzamlaTetelNyomtatasiTipus.szamla, null, Adattar.UzletekAdatai.Values.First(), Adattar.GetRaktarak(false).First());
+                szamla.KedvezmenySzabalyokatAlkalmaz();
+
+                // the percentage is read back from the rounded prices
+                Assert.Equal(15, szamla.Tetelek.Single().KedvezmenySzazalek, 1);
                 Assert.Empty(u.Szovegek);
             }
         }
