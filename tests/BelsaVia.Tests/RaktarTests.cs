@@ -320,5 +320,54 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+            /// <summary>
+        /// termekekCsoportosModositasa (percentage change): the list price of every selected
+        /// product goes up by the given percent, the others stay.
+        /// </summary>
+        [Fact]
+        public void ACsoportosModositasAKijeloltTermekekListaaratEmeli()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                Termek t1 = UjTermek(Egyedi("Dragulo"));
+                Termek t2 = UjTermek(Egyedi("Dragulo"));
+                Termek marad = UjTermek(Egyedi("Marad"));
+
+                Adattar.csopMod(termekTulajdonsagokModositasai.szazalekosNoveles, new List<Termek> { t1, t2 },
+                    termekTulajdonsagok.listaar, Convert.ToDouble("10"));
+
+                Assert.Equal(1100, Adattar.GetTermekByAzon(t1.Azonosito).Listaar.Kerekitetlen, 2);
+                Assert.Equal(1100, Adattar.GetTermekByAzon(t2.Azonosito).Listaar.Kerekitetlen, 2);
+                Assert.Equal(1000, Adattar.GetTermekByAzon(marad.Azonosito).Listaar.Kerekitetlen, 2);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// TermekekCsoportosTorlese.BtnTorolClick deletes every product of the chosen group.
+        /// </summary>
+        [Fact]
+        public void ACsoportosTorlesACsoportMindenTermeketTorli()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                string nev = Egyedi("Torlendo");
+                string csoportnev = Egyedi("Torlendo csoport");
+                Adattar.addTermekCsoport(csoportnev, "");
+                TermekCsoport csoport = Adattar.getTermekCsoportok().Single(c => c.Nev == csoportnev);
+                Adattar.addTermekToCsoport(csoport, UjTermek(nev + " A"));
+                Adattar.addTermekToCsoport(csoport, UjTermek(nev + " B"));
+
+                TermekSzuro ts = new TermekSzuro();
+                ts.TermekCsoportok = new List<TermekCsoport> { csoport };
+                foreach (Termek t in ts.getTermekek(false))
+                    Adattar.DeleteTermek(t.Azonosito);
+
+                Assert.Empty(Adattar.GetTermekek(new TermekSzuro { Megnevezes = nev }, true));
+                Assert.Empty(u.Szovegek);
+            }
+        }
     }
 }
