@@ -31,7 +31,7 @@ namespace BelsaVia.Tests
         /// A product as TermekLetrehozasa saves it (see TermekPartnerTests), read back as the
         /// product search gives it.
         /// </summary>
-        private static Termek UjTermek(string megnevezes)
+        private static Termek UjTermek(string megnevezes, string cikkszam = "")
         {
             if (Adattar.GetAfaKulcsok().Count == 0)
                 Adattar.AddAfakulcs("27%", 27);
@@ -39,7 +39,7 @@ namespace BelsaVia.Tests
                 Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
             if (Adattar.getKedvezmenyKategoriak().Count == 0)
                 Adattar.SaveKedvezmenyKategoria(new KedvezmenyKategoria("Alap", false, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0));
-            Termek termek = new Termek("", megnevezes, 1000,
+            Termek termek = new Termek(cikkszam, megnevezes, 1000,
                 Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First());
             termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First();
             Adattar.TermeketFelvesz(termek, false);
@@ -366,6 +366,28 @@ namespace BelsaVia.Tests
                     Adattar.DeleteTermek(t.Azonosito);
 
                 Assert.Empty(Adattar.GetTermekek(new TermekSzuro { Megnevezes = nev }, true));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+            /// <summary>
+        /// cikkszamElotag adds a prefix; the product form takes the article number from it
+        /// (cikkszamElotagKivalasztasa: prefix + zero-padded number), and saving the product moves
+        /// the prefix's counter on.
+        /// </summary>
+        [Fact]
+        public void ACikkszamElotagbolKapottCikkszamUtanAzElotagSorszamaLep()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                string elotag = "E" + Guid.NewGuid().ToString("N").Substring(0, 4).ToUpper();
+                Adattar.addCikkszamSorszamElotag(elotag, "Teszt előtag", 10);
+                CikkszamElotag kivalasztott = Adattar.getCikkszamSorszamok().Single(e => e.Elotag == elotag);
+                string cikkszam = kivalasztott.Elotag + kivalasztott.SorszamStr;
+                Assert.Equal(elotag + "00001", cikkszam);
+
+                Assert.Equal(cikkszam, UjTermek(Egyedi("Elotagos"), cikkszam).Cikkszam);
+                Assert.Equal(elotag + "00002", Adattar.getCikkszamSorszamok().Single(e => e.Elotag == elotag).SorszamStr.Insert(0, elotag));
                 Assert.Empty(u.Szovegek);
             }
         }
