@@ -391,5 +391,63 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+            /// <summary>
+        /// BizomanyiKihelyezesek.termekek.BtnLezarClick: the placement of a partner is saved
+        /// (AddSzamla) and read back as the placement search lists it.
+        /// </summary>
+        private static BizomanyiKihelyezes Kihelyezes(MainWindow foablak, Partner partner, Termek termek, Raktar raktar, double mennyiseg)
+        {
+            BizomanyiKihelyezes bom = new BizomanyiKihelyezes(foablak.User, partner, new List<SzamlaTetel> { new SzamlaTetel(termek, mennyiseg, Penznem.Forint) },
+                0, DateTime.Now, DateTime.Now, "", Adattar.UzletekAdatai.Values.First(), raktar);
+            bom.Peldanyszam = Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.bizomanyikihelyezes].Osszpeldanyszam;
+            int azon = Adattar.AddSzamla(bom).Azon;
+            SzamlaSzuro szuro = new SzamlaSzuro();
+            szuro.Tipusok = new List<Szamlatipus> { Szamlatipus.bizomanyikihelyezes };
+            szuro.SzamlaAzonok = new List<int> { azon };
+            return (BizomanyiKihelyezes)szuro.getSzamlak().Single();
+        }
+
+        private static Partner BizomanyiPartner()
+        {
+            Partner partner = new Partner(Egyedi("Bizomanyos"), "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
+            Adattar.partnertFelvesz(partner);
+            return partner;
+        }
+
+        /// <summary>
+        /// A placement takes the goods out of the warehouse; settling it without an invoice
+        /// (kezeleseSzamla.btnTovabb_Click, nothing invoiced) puts the returned part back and
+        /// leaves the rest placed at the partner.
+        /// </summary>
+        [Fact]
+        public void AKihelyezesKiveszAVisszavetelVisszateszAMaradekKihelyezveMarad()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Bizomanyi"));
+                Raktar raktar = foablak.Raktar;
+                Bevetelez(termek, raktar, 10);
+                Partner partner = BizomanyiPartner();
+
+                BizomanyiKihelyezes kihelyezes = Kihelyezes(foablak, partner, termek, raktar, 4);
+                Assert.Equal(6, Keszlet(raktar, termek));
+
+                SzamlaTetel tetel = kihelyezes.Tetelek.Single();
+                SzamlaTetel marad = (SzamlaTetel)tetel.Clone();
+                marad.Mennyiseg = 1;
+                SzamlaTetel vissza = (SzamlaTetel)tetel.Clone();
+                vissza.Mennyiseg = 3;
+                BizomanyiKihelyezes ujKihelyezes;
+                BizomanyiVisszavetelezese visszavetel = Adattar.szamlaNelkulBizomanyitEsVisszahelyezestNyomatat(partner, new List<SzamlaTetel> { marad },
+                    DateTime.Now, "", null, new List<SzamlaTetel> { vissza }, new List<SzamlaTetel>(), raktar,
+                    new List<BizomanyiKihelyezes> { (BizomanyiKihelyezes)kihelyezes.Clone() }, false, false, out ujKihelyezes);
+
+                Assert.NotNull(visszavetel);
+                Assert.Equal(9, Keszlet(raktar, termek));
+                Assert.Equal(1, ujKihelyezes.Tetelek.Single().Mennyiseg);
+                Assert.Empty(u.Szovegek);
+            }
+        }
     }
 }

@@ -510,7 +510,7 @@ namespace BelsaVia
         {
             try
             {
-                kihelyezes = new BizomanyiKihelyezes(MainWindow.CurrentApp.User, partner, bizbanMarad, 0, kelt, kelt, extraMegjegyzes, szamla.Uzletadatok, szamla.Raktar);
+                kihelyezes = new BizomanyiKihelyezes(MainWindow.CurrentApp.User, partner, bizbanMarad, 0, kelt, kelt, extraMegjegyzes, Adattar.UzletAdatok, raktar);
                 BizomanyiVisszavetelezese bizVissza = null;
                 Dictionary<Termek, double> visszaDict = Ablakok.ujSzamla.segedfvBizKihez.szamlateteleketDicsreAlakit(visszarak);
                 if (visszarak != null && visszarak.Count > 0)
