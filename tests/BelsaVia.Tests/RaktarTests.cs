@@ -449,5 +449,44 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+            /// <summary>
+        /// kihelyezesekKezeleseBizomanyiTetelek hands the chosen placements to
+        /// kezeleseBizomanyiTetelekKezelese1; with everything invoiced, kezeleseTermekek closes
+        /// the invoice together with the placement: the goods stay out of the warehouse and the
+        /// placement is settled.
+        /// </summary>
+        [Fact]
+        public void ABizomanyiElszamolasSzamlatKeszitEsAKihelyezestLezarja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Elszamolt"));
+                Raktar raktar = foablak.Raktar;
+                Bevetelez(termek, raktar, 10);
+                Partner partner = BizomanyiPartner();
+                BizomanyiKihelyezes kihelyezes = Kihelyezes(foablak, partner, termek, raktar, 4);
+
+                System.Windows.Forms.Form kezeles = foablak.MDIShow(typeof(Ablakok.BizomanyiKihelyezesek.kezeleseBizomanyiTetelekKezelese1),
+                    new object[] { new List<AbsztraktSzamla> { kihelyezes } });
+                kezeles.Close();
+
+                SzamlaTetel szamlaz = (SzamlaTetel)kihelyezes.Tetelek.Single().Clone();
+                Szamla szamla = UjSzamlaAbstractTermekek.szamlaFelepiteseAdatokbol(new List<SzamlaTetel> { (SzamlaTetel)szamlaz.Clone() }, 0, partner,
+                    DateTime.Today, DateTime.Today, DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, "", Adattar.GetSzamlaNyelvek().First(), false, true,
+                    SzamlaTetelNyomtatasiTipus.szamla, null, Adattar.UzletekAdatai.Values.First(), raktar, false, false, null);
+                AbsztraktSzamla kesz = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, Adattar.LezarTipusok.bizomanyibolSzamla,
+                    new List<SzamlaTetel>(), new List<SzamlaTetel>(), new List<SzamlaTetel> { szamlaz },
+                    new List<BizomanyiKihelyezes> { (BizomanyiKihelyezes)kihelyezes.Clone() }, false, false, false, false, NyomtatasTipus.A4es, null, false, null, partner, false);
+
+                Assert.True(kesz.Azonosito > 0);
+                Assert.Equal(6, Keszlet(raktar, termek));
+                SzamlaSzuro szuro = new SzamlaSzuro();
+                szuro.Tipusok = new List<Szamlatipus> { Szamlatipus.bizomanyikihelyezes };
+                szuro.SzamlaAzonok = new List<int> { kihelyezes.Azonosito };
+                Assert.Empty(szuro.getSzamlak());
+                Assert.Empty(u.Szovegek);
+            }
+        }
     }
 }

@@ -227,7 +227,9 @@ namespace BelsaVia
                     {
                         KeszletCsokkentesTermekTortenetetMent(szamla, szt, TermekTortenetEsemenyek.BizomanyiVisszavetelezes, false, true);
                     }
-                    szamla.Azonosito = Adattar.AddSzamla(szamla, true, LezarTipusok.bizomanyibolSzamla).Azon;
+                    // The goods left the warehouse with the placement: the invoice is saved through
+                    // the consignment overload (int), which does not take them out again.
+                    szamla.Azonosito = Adattar.AddSzamla(szamla, true, (int)LezarTipusok.bizomanyibolSzamla).Azon;
                     BizomanyiKezSzamlatetelekStatisztikaitKezel(szamlaz, szamla.Tetelek);
                 }
                 jelenlegiTranzakcio.Commit();

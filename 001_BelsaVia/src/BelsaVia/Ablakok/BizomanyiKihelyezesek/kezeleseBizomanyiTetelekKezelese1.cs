@@ -323,7 +323,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
             // send edits back through CellValuePushed.
             dgwTetelek.VirtualMode = true;
             dgwTetelek.DataSource = _lstSzamlaTetelek;
-            dgwTetelek.Columns["azonosito"].Visible = false;
+            dgwTetelek.Columns["Azonosito"].Visible = false;
             // Bound columns are hidden and read-only; only mennyiseg is shown again below.
             foreach (DataGridViewColumn dgwc in dgwTetelek.Columns)
             {
@@ -343,8 +343,8 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
             dgwTetelek.Columns.Add("megnevezes", "Megnevezés");
 
             dgwTetelek.Columns["megnevezes"].Width = 270;
-            dgwTetelek.Columns["mennyiseg"].Width = 70;
-            dgwTetelek.Columns["mennyiseg"].Visible = true;
+            dgwTetelek.Columns["Mennyiseg"].Width = 70;
+            dgwTetelek.Columns["Mennyiseg"].Visible = true;
             dgwTetelek.Columns["BruttoErtek"].Width = 80;
             dgwTetelek.Columns["BruttoErtekOsszesen"].Width = 80;
             dgwTetelek.Columns["bizbanMarad"].Width = 80;
@@ -356,7 +356,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
             dgwTetelek.Columns["megnevezes"].DisplayIndex = i++;
             dgwTetelek.Columns["BruttoSzerkesztheto"].DisplayIndex = i++;
             dgwTetelek.Columns["BruttoErtekOsszesenSzamolt"].DisplayIndex = i++;
-            dgwTetelek.Columns["mennyiseg"].DisplayIndex = i++;
+            dgwTetelek.Columns["Mennyiseg"].DisplayIndex = i++;
             dgwTetelek.Columns["szamlaz"].DisplayIndex = i++;
 
             dgwTetelek.Columns["bizbanMarad"].ValueType = typeof(Double);
@@ -380,7 +380,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
 
             foreach (DataGridViewRow dgwr in dgwTetelek.Rows)
             {
-                dgwr.Cells["bizbanMarad"].Value = dgwr.Cells["mennyiseg"].Value;
+                dgwr.Cells["bizbanMarad"].Value = dgwr.Cells["Mennyiseg"].Value;
                 dgwr.Cells["BruttoSzerkesztheto"].Value = dgwr.Cells["BruttoErtek"].Value;
             }
         }

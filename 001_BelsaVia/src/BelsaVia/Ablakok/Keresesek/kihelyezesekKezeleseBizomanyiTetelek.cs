@@ -59,9 +59,9 @@ namespace BelsaVia.Ablakok.Keresesek
                     }
                 }
                 // This form is closed before the handling window opens. The list goes in as the
-                // only element of the argument array.
+                // only element of the argument array, typed as the constructor takes it.
                 Close();
-                MainWindow.CurrentApp.MDIShow(typeof(BizomanyiKihelyezesek.kezeleseBizomanyiTetelekKezelese1), new object[] { gyujtoszamlak });
+                MainWindow.CurrentApp.MDIShow(typeof(BizomanyiKihelyezesek.kezeleseBizomanyiTetelekKezelese1), new object[] { new List<AbsztraktSzamla>(gyujtoszamlak) });
             }
             else
             {
