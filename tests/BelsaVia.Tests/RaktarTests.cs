@@ -488,5 +488,52 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+            /// <summary>
+        /// BizPartnerbolRaktar._befejezes_Click: a partner's placements become the stock of a
+        /// consignment warehouse made for the partner, which the consignment warehouse list
+        /// (BizomanyiRaktarLista) shows.
+        /// </summary>
+        [Fact]
+        public void APartnerKihelyezeseiABizomanyosRaktarKeszleteveValnak()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Raktarba kerulo"));
+                Raktar raktar = foablak.Raktar;
+                Bevetelez(termek, raktar, 10);
+                Partner partner = BizomanyiPartner();
+                Kihelyezes(foablak, partner, termek, raktar, 4);
+
+                // _betoltes_Click
+                SzamlaSzuro sz = new SzamlaSzuro();
+                sz.Tipusok = new List<Szamlatipus> { Szamlatipus.bizomanyikihelyezes };
+                sz.Vevo = partner;
+                List<BizomanyiKihelyezes> szamlak = Adattar.GetSzamlak_OLD(sz, true).Cast<BizomanyiKihelyezes>().ToList();
+                Assert.Single(szamlak);
+
+                // _befejezes_Click
+                int raktarazon = Adattar.addRaktar("BIZO " + partner.Partnernev, "", "", "", false, true, partner.Azonosito);
+                Raktar ujra = Adattar.GetRaktarByAzon(raktarazon);
+                foreach (BizomanyiKihelyezes szamla in szamlak)
+                {
+                    Adattar.BizomanyiKihelyezestTorol(szamla);
+                    RaktarkoziMozgatas mozgatas = new RaktarkoziMozgatas(foablak.User, szamla.Raktar, ujra, DateTime.Now);
+                    foreach (SzamlaTetel tetel in szamla.Tetelek)
+                        mozgatas.addTetel(new RaktarkoziMozgatasTetel(tetel.Tetel, tetel.Mennyiseg, szamla.SorszamTeljes + " bizonylatból átalakítva"));
+                    Adattar.mozgatRaktarakKozott(mozgatas, true, true);
+                    BizomanyiVisszavetelezese visszav = new BizomanyiVisszavetelezese(foablak.User, partner, szamla.Tetelek, DateTime.Now, szamla.Raktar, Adattar.UzletAdatok);
+                    Adattar.BizomanyiKihKezRaktarbaVisszarak(szamla.Tetelek, szamla.Raktar, szamlak, visszav);
+                }
+
+                Assert.Equal(6, Keszlet(raktar, termek));
+                Assert.Equal(4, Keszlet(ujra, termek));
+                Assert.Empty(Adattar.GetSzamlak_OLD(sz, true));
+                BizomanyiRaktarListaITEM sor = Adattar.getBizomanyiRaktarLista().Single(r => r.Raktar.Azonosito == raktarazon);
+                Assert.Equal(partner.Azonosito, sor.Partner.Azonosito);
+                Assert.Equal(4, sor.Osszdarab);
+                Assert.Empty(u.Szovegek);
+            }
+        }
     }
 }

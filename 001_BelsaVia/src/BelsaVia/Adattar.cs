@@ -88,7 +88,8 @@ namespace BelsaVia
         {
             try
             {
-                DBCore.Query("UPDATE szamlak SET tipus='bizomanyikihelyezes_torolt' WHERE azon=" + biz.Azonosito.ToString());
+                // The reader is closed at once: an open one blocks every later command on the connection.
+                using (DBCore.Query("UPDATE szamlak SET tipus='bizomanyikihelyezes_torolt' WHERE azon=" + biz.Azonosito.ToString())) { }
             }
             catch (Exception e)
             {
@@ -108,17 +109,23 @@ namespace BelsaVia
 
             List<BizomanyiRaktarListaITEM> items = new List<BizomanyiRaktarListaITEM>();
             query = query.Replace("%%%RAKTARAK%%%", rows.Substring(0, rows.Length - 6));
+            Dictionary<BizomanyiRaktarListaITEM, int> partnerAzonok = new Dictionary<BizomanyiRaktarListaITEM, int>();
             using (NpgsqlDataReader rdr = DBCore.Query(query))
             {
                 while (rdr.Read())
                 {
                     BizomanyiRaktarListaITEM item = new BizomanyiRaktarListaITEM();
                     item.Raktar = GetRaktarByAzon((int)rdr["raktarazon"]);
-                    item.Partner = getPartnerByAzonosito((int)rdr["bizomanyipartnerazon"]);
+                    partnerAzonok.Add(item, (int)rdr["bizomanyipartnerazon"]);
                     item.Osszdarab = double.Parse(rdr["osszdarab"].ToString());
                     item.Osszertek = double.Parse(rdr["osszertek"].ToString());
                     items.Add(item);
                 }
+            }
+            // The partner is read with its own query, so only after the reader is closed.
+            foreach (BizomanyiRaktarListaITEM item in items)
+            {
+                item.Partner = getPartnerByAzonosito(partnerAzonok[item]);
             }
             return items;
         }
