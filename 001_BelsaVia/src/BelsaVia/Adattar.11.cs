@@ -227,7 +227,9 @@ namespace BelsaVia
                     {
                         KeszletCsokkentesTermekTortenetetMent(szamla, szt, TermekTortenetEsemenyek.BizomanyiVisszavetelezes, false, true);
                     }
-                    szamla.Azonosito = Adattar.AddSzamla(szamla, true, LezarTipusok.bizomanyibolSzamla).Azon;
+                    // The goods left the warehouse with the placement: the invoice is saved through
+                    // the consignment overload (int), which does not take them out again.
+                    szamla.Azonosito = Adattar.AddSzamla(szamla, true, (int)LezarTipusok.bizomanyibolSzamla).Azon;
                     BizomanyiKezSzamlatetelekStatisztikaitKezel(szamlaz, szamla.Tetelek);
                 }
                 jelenlegiTranzakcio.Commit();
@@ -510,7 +512,7 @@ namespace BelsaVia
         {
             try
             {
-                kihelyezes = new BizomanyiKihelyezes(MainWindow.CurrentApp.User, partner, bizbanMarad, 0, kelt, kelt, extraMegjegyzes, szamla.Uzletadatok, szamla.Raktar);
+                kihelyezes = new BizomanyiKihelyezes(MainWindow.CurrentApp.User, partner, bizbanMarad, 0, kelt, kelt, extraMegjegyzes, Adattar.UzletAdatok, raktar);
                 BizomanyiVisszavetelezese bizVissza = null;
                 Dictionary<Termek, double> visszaDict = Ablakok.ujSzamla.segedfvBizKihez.szamlateteleketDicsreAlakit(visszarak);
                 if (visszarak != null && visszarak.Count > 0)
