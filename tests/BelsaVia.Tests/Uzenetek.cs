@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -36,6 +36,9 @@ namespace BelsaVia.Tests
                     Szovegek.Add(form.Text + ": " + szoveg?.GetValue(form));
                     form.DialogResult = _valasz;
                 }
+                else if (Fajlnev != null && form.GetType().Name == "DialogForm" && FajlValasztas(form))
+                {
+                }
                 else if (form.Modal)
                 {
                     // another dialog of the program (not one the test opened): cancelled
@@ -43,6 +46,22 @@ namespace BelsaVia.Tests
                     form.DialogResult = DialogResult.Cancel;
                 }
             }
+        }
+
+        /// <summary>
+        /// Set: the program's file dialogs (Mono's FileDialog window) get this path and are confirmed.
+        /// </summary>
+        public string Fajlnev;
+
+        private bool FajlValasztas(Form form)
+        {
+            FileDialog dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as FileDialog;
+            if (dialog == null)
+                return false;
+            Szovegek.Add(dialog.GetType().Name + ": " + Fajlnev);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = Fajlnev;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            return true;
         }
 
         public void Dispose()
