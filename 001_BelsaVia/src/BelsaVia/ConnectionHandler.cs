@@ -91,10 +91,13 @@ namespace BelsaVia
         }
 
         /// <summary>
-        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli.
+        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli. Az aktuális időszak (nincs zárás,
+        /// vagy Zaras.Default) az aktuális kapcsolaton marad.
         /// </summary>
         public void ChangeConnectionToZart(Zaras zaras)
         {
+            if (zaras == null || zaras.Azon <= 0)
+                return;
             int id = translateConnectionID(-1);
             NpgsqlConnection zart = DBCore.Connect(zaras.GetAdatbazisNev());
             lock (_zar)

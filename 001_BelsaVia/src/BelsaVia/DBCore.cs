@@ -819,7 +819,7 @@ namespace BelsaVia
             }
             //mindezt futtasssuk le a munkantartó táblákban lévő rekordokhoz tartozó adatbázisokban is (bár csak használat esetén változnak, use, insert kevéssé valószínű, de mégis)
             List<string> notDone = new List<string>();
-            List<NpgsqlConnection> conns = _maintenance.GetZarasokConnections();
+            List<NpgsqlConnection> conns = Maintenance.GetZarasokConnections();
             foreach (var conn in conns)
             {
                 try
@@ -847,7 +847,7 @@ namespace BelsaVia
             }
             //mindezt futtasssuk le a munkantartó táblákban lévő rekordokhoz tartozó adatbázisokban is (bár csak használat esetén változnak, use, insert kevéssé valószínű, de mégis)
             List<string> notDone = new List<string>();
-            List<NpgsqlConnection> conns = _maintenance.GetZarasokConnections();
+            List<NpgsqlConnection> conns = Maintenance.GetZarasokConnections();
             foreach (var conn in conns)
             {
                 try
