@@ -1154,7 +1154,7 @@ CREATE TABLE nyomtatottszamlak (
     vevoadoszam                   text,
     vevotelefon                   text,
     alanyiadomentes               text NOT NULL DEFAULT 'N',
-    afatipus                      text NOT NULL DEFAULT '',
+    afatipus                      text NOT NULL DEFAULT 'ismeretlen',
     szallitasicegnev              text,
     szallitasinev                 text,
     szallitasivaros               text,
