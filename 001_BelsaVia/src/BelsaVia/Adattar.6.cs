@@ -214,6 +214,8 @@ namespace BelsaVia
                     szamlaSorszamokNullazasa();
 
                     ZarasbaPenztariNyitotFelvesz(_penztarak);
+                    // The stock table (keszlet_bnx) is rebuilt from what is left: the opening receipts.
+                    KeszletKorrekcioLeltarAlapjan();
 
                 // The closing is recorded before the archive loop so it can be listed by
                 // GetZarasokConnections.

@@ -293,7 +293,7 @@ namespace BelsaVia {
 		}
 
 		private static void DropSchemasAndLanguage(bool zarashoz, string adatbazis, bool schemaTorlesse) {
-			NpgsqlConnection conn = DBCore.Connect(adatbazis);
+			using (NpgsqlConnection conn = DBCore.Connect(adatbazis))
 			// Non-short-circuit OR. The drop happens on an interactive restore, or when
 			// schemaTorlesse is set for a restore into a closing database. Missing schemas or a
 			// missing language are ignored, but failing to recreate public aborts the restore.

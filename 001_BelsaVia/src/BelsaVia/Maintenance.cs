@@ -121,6 +121,8 @@ namespace BelsaVia
 
         public void DeleteDatabase(string adatbazisNev)
         {
+            // a program saját, a készletben (pool) tartott kapcsolatai se tartsák nyitva
+            NpgsqlConnection.ClearAllPools();
             using (NpgsqlCommand cmd = Parancs("DROP DATABASE IF EXISTS " + Azonosito(adatbazisNev)))
             {
                 cmd.ExecuteNonQuery();
