@@ -205,6 +205,7 @@ namespace BelsaVia
             Raktar = raktar;
             FelhasznaloiBeallitasokBetoltese(user);
             IkonsorFelepitese();
+            JogokAlkalmazasa();
             FejlecFrissitese();
         }
 

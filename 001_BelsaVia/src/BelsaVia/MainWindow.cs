@@ -133,6 +133,19 @@ namespace BelsaVia
             { "Súgó", "Súgó", "HelpButtonClick" },
         };
 
+        /// <summary>
+        /// A jogosultsághoz kötött menüpontok és ikonok (kezelőfüggvény neve, jog): akinek nincs
+        /// meg a joga, annak a pont és az ikon nem választható, mint a felületek gombjai.
+        /// </summary>
+        private static readonly Dictionary<string, JogosultsagAltalanos> MenupontJogok = new Dictionary<string, JogosultsagAltalanos>
+        {
+            { "UjPartnerFelveteleTsbClick", JogosultsagAltalanos.PartnerFelvetele },
+            { "bizonylatokKiegyenlítéseToolStripMenuItem_Click", JogosultsagAltalanos.Kiegyenlithet },
+            { "AdatokImportalasaToolStripMenuItemClick", JogosultsagAltalanos.AdatokImportalasa },
+            { "JogosultsagKategoriaFelveteleToolStripMenuItemClick", JogosultsagAltalanos.FelhasznaloiJogosultsagok },
+            { "JogosultsagKategoriaModositasaToolStripMenuItemClick", JogosultsagAltalanos.FelhasznaloiJogosultsagok },
+        };
+
         private IContainer components;
         private MenuStrip menuStrip;
         private ToolStrip toolStrip;
@@ -183,6 +196,7 @@ namespace BelsaVia
             InitializeComponent();
             MenuFelepitese();
             IkonsorFelepitese();
+            JogokAlkalmazasa();
             Text = "BelsaVia - " + user.TeljesNev + (raktar != null ? " - " + raktar.Nev : "");
             statusFelhasznalo.Text = user.TeljesNev + (raktar != null ? " | " + raktar.Nev : "");
             if (FelhasznaloiBeallitasok.TeljesKepernyo)
@@ -311,6 +325,18 @@ namespace BelsaVia
                 if (Kapcsol(gomb, "Click", ikon.Fvnev))
                     toolStrip.Items.Add(gomb);
             }
+        }
+
+        /// <summary>
+        /// A bejelentkezett felhasználó jogai szerint engedi vagy tiltja a menüpontokat és az ikonokat.
+        /// </summary>
+        private void JogokAlkalmazasa()
+        {
+            IEnumerable<ToolStripItem> elemek = menuStrip.Items.OfType<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Concat(toolStrip.Items.Cast<ToolStripItem>());
+            foreach (ToolStripItem elem in elemek)
+                if (MenupontJogok.ContainsKey(elem.Name))
+                    elem.Enabled = JogosultsagKezelo.HasRight(User, MenupontJogok[elem.Name]);
         }
 
         private void MainWindow_Shown(object sender, EventArgs e)

@@ -97,7 +97,7 @@ namespace BelsaVia.Ablakok.Beallitas
             _udmaxkedvezmeny.Value = intermediateUser.MaximumKedvezmeny;
             if (intermediateUser.AlapUzlet != null)
             {
-                _cbxkiallito.SelectedItem = intermediateUser.AlapUzlet;
+                _cbxkiallito.SelectedValue = intermediateUser.AlapUzlet.azon;
             }
             cbxArkatModosithat.Checked = intermediateUser.ArkatModosithat;
             cbxRejtett.Checked = intermediateUser.rejtett;

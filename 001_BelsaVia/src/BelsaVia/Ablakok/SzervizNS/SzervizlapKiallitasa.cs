@@ -39,7 +39,8 @@ namespace BelsaVia.Ablakok.SzervizNS
 			
 			szerv.Azon = Adattar.saveSzerviz(szerv);
 			
-			szerv.Szamla = Adattar.GetSzamlaByAzon(szerv.Szamlaazon);
+			if (szerv.Szamlaazon != 0)
+				szerv.Szamla = Adattar.GetSzamlaByAzon(szerv.Szamlaazon);
 			
 			// Copy count comes from the radio buttons. Zero saves the sheet without printing.
 			for (int i = 0; i < GetNyomtatasiPeldanyszam(); i++)
