@@ -233,6 +233,11 @@ namespace BelsaVia
             MDIShow(typeof(Ablakok.Penztarak.idoszakiPenztarjelentes));
         }
 
+        private void CimletezoToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.Penztarak.Cimletezo));
+        }
+
         private void PenztarakKezeleseToolStripMenuItemClick(object sender, EventArgs e)
         {
             MDIShow(typeof(Ablakok.Penztarak.penztarakKezelese));
