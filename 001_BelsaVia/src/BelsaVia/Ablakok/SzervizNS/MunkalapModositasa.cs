@@ -22,6 +22,9 @@ namespace BelsaVia.Ablakok.SzervizNS
             if (rowid >= 0)
             {
                 var munkalap = dataGridView1.Rows[rowid].DataBoundItem as Munkalap;
+                // The search gives partners and products by id only; they are loaded before the
+                // edit window gets the worksheet, as MunkalapbolSzamla does.
+                munkalap = Adattar.fillMunkalapPartnerrekTermekekkel(munkalap);
 
                 //ha mégsem akarja módosítani mégis megjelenek a kereső, csak a következő ablakot zárom be
                 MainWindow.CurrentApp.MDIShow(typeof(MunkalapKeszitese), munkalap);
