@@ -205,6 +205,7 @@ namespace BelsaVia
             Raktar = raktar;
             FelhasznaloiBeallitasokBetoltese(user);
             IkonsorFelepitese();
+            JogokAlkalmazasa();
             FejlecFrissitese();
         }
 
@@ -230,6 +231,11 @@ namespace BelsaVia
         private void IdoszakiPenztarJelentesToolStripMenuItemClick(object sender, EventArgs e)
         {
             MDIShow(typeof(Ablakok.Penztarak.idoszakiPenztarjelentes));
+        }
+
+        private void CimletezoToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.Penztarak.Cimletezo));
         }
 
         private void PenztarakKezeleseToolStripMenuItemClick(object sender, EventArgs e)
