@@ -1,23 +1,65 @@
 #!/usr/bin/env python3
-# Local stand-in for the couriers' web services (FoxPost REST API, DPD weblabel), for tests only: the
-# database settings (cegadatok.foxpostapiurl, dpdurl) point the clients at http://127.0.0.1:PORT.
-# It answers in the shapes the clients read (FoxPost_API.cs, DPDApi.cs), numbering parcels in order and
-# returning a one-page PDF as the label. It calls no outside address.
+# Local stand-in for the outside services of couriers and exchange rates, for tests only; it calls no
+# outside address. One program on 127.0.0.1 serves what the clients call (written from the clients):
+#   FoxPost REST (FoxPost_API.cs: /api/parcel, /api/label/A6, pickup points apms_en.json),
+#   DPD weblabel (DPDApi.cs: parcel_import, parcel_print, pickup_info, parcel_status, parcel_delete,
+#   parcelshop_info), GLS MyGLS (GLS_RestClient.cs: ParcelService.svc/xml/PrintLabels),
+#   MPL (MPL.cs, MPLAPI_test/MPL_Client.cs: oauth2/token, shipments, shipments/label, shipments/close),
+#   Sprinter / Pick Pack Pont PUDO over SOAP (SprinterAPI.cs: RegisterParcelContainer; pickup points
+#   terkep/data.json) and the MNB exchange-rate ASMX service (hu.mnb.www: GetExchangeRates).
+# It stores parcels, hands out parcel numbers and label PDFs, reports status and pickup points, and
+# answers rates from its own table. The database settings (cegadatok.foxpostapiurl, dpdurl, glsurl,
+# mpl_api_url, sprinterurl) and the MNB app setting point the clients at http(s)://127.0.0.1:PORT; the
+# hosts the code names outright are reached through this program as an HTTP proxy (CONNECT). A client
+# that opens with TLS gets it (self-signed certificate made with openssl at start).
 # Usage: python3 courier_server.py [PORT]   (default 8089)
+import base64
 import json
+import os
+import socket
+import ssl
+import subprocess
 import sys
+import tempfile
 import threading
+import time
+import uuid
+import xml.etree.ElementTree as ET
+from datetime import date, timedelta
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlparse
 
 _lock = threading.Lock()
 _sorszam = [0]
+# the parcels handed in, by parcel number: {"szallito", "allapot", "adatok"}
+_csomagok = {}
+# MPL OAuth tokens handed out: token -> expiry (unix seconds)
+_tokenek = {}
+
+# Pickup points of this stand-in (FoxPost automata, Pick Pack Pont shops, DPD parcel shops): parcels
+# sent to a point not in the list are refused, and the location lists are made from it.
+ATVETELI_PONTOK = [
+    {"id": "1001", "nev": "Csomagpont Belváros", "irsz": "1051", "varos": "Budapest", "utca": "Október 6. utca 7.", "megye": "Budapest"},
+    {"id": "1002", "nev": "Csomagpont Újbuda", "irsz": "1117", "varos": "Budapest", "utca": "Október huszonharmadika utca 8.", "megye": "Budapest"},
+    {"id": "2001", "nev": "Csomagpont Debrecen", "irsz": "4025", "varos": "Debrecen", "utca": "Piac utca 20.", "megye": "Hajdú-Bihar"},
+]
+PONT_IDK = {p["id"] for p in ATVETELI_PONTOK}
+
+# Exchange rates of this stand-in (HUF for one unit) on its base day; each day after it moves by a
+# fixed step, so a range of days gives a rate for each day.
+ARFOLYAMOK = {"EUR": 390.50, "USD": 360.25, "GBP": 455.10, "CHF": 410.80, "CZK": 15.60, "RON": 78.40, "PLN": 90.15}
+ARFOLYAM_ALAPNAP = date(2024, 1, 1)
 
 
 def kovetkezo(elotag):
     with _lock:
         _sorszam[0] += 1
         return "%s%08d" % (elotag, _sorszam[0])
+
+
+def rogzit(szallito, szam, adatok):
+    with _lock:
+        _csomagok[szam] = {"szallito": szallito, "allapot": "Adatrögzítés", "adatok": adatok}
 
 
 def cimke_pdf(szoveg):
@@ -43,7 +85,37 @@ def cimke_pdf(szoveg):
     return out
 
 
+def arfolyam(deviza, nap):
+    alap = ARFOLYAMOK.get(deviza.upper())
+    if alap is None:
+        return None
+    return round(alap + 0.05 * (nap - ARFOLYAM_ALAPNAP).days, 2)
+
+
+def xml_szoveg(szoveg):
+    return szoveg.replace("&", "&amp;").replace("<", "&lt;").replace(">", "&gt;")
+
+
+def helyi(elem):
+    """The element's name without its namespace."""
+    return elem.tag.rsplit("}", 1)[-1]
+
+
+def gyerek(elem, nev):
+    for g in elem:
+        if helyi(g) == nev:
+            return g
+    return None
+
+
+def gyerek_szoveg(elem, nev):
+    g = gyerek(elem, nev)
+    return (g.text or "") if g is not None else ""
+
+
 class Kezelo(BaseHTTPRequestHandler):
+    protocol_version = "HTTP/1.1"
+
     def _valasz(self, kod, tipus, test):
         self.send_response(kod)
         self.send_header("Content-Type", tipus)
@@ -54,43 +126,394 @@ class Kezelo(BaseHTTPRequestHandler):
     def _json(self, obj, kod=200):
         self._valasz(kod, "application/json", json.dumps(obj).encode("utf-8"))
 
-    def do_POST(self):
+    def _xml(self, szoveg, kod=200, tipus="text/xml; charset=utf-8"):
+        self._valasz(kod, tipus, szoveg.encode("utf-8"))
+
+    def _test(self):
         hossz = int(self.headers.get("Content-Length") or 0)
-        test = self.rfile.read(hossz)
-        ut = urlparse(self.path).path
+        return self.rfile.read(hossz)
+
+    # A proxy tunnel to a host the code names outright: the tunnel is served here, over TLS.
+    def do_CONNECT(self):
+        self.send_response(200, "Connection established")
+        self.end_headers()
+        self.wfile.flush()
+        self.close_connection = True
+        try:
+            tls = self.server.tls.wrap_socket(self.connection, server_side=True)
+        except (ssl.SSLError, OSError) as hiba:
+            sys.stderr.write("courier_server: TLS: %s\n" % hiba)
+            return
+        Kezelo(tls, self.client_address, self.server)
+
+    def do_GET(self):
+        url = urlparse(self.path)
+        ut = url.path
+        q = parse_qs(url.query)
+
+        # Pickup points: FoxPost automata list and the Pick Pack Pont map data.
+        if ut.endswith("/apms_en.json") or ut.endswith("/apms.json"):
+            return self._json([{"place_id": int(p["id"]), "operator_id": p["id"], "name": p["nev"], "vapt": p["id"],
+                                "group": "A", "address": "%s %s, %s" % (p["irsz"], p["varos"], p["utca"]),
+                                "zip": p["irsz"], "city": p["varos"], "street": p["utca"], "findme": p["nev"],
+                                "geolat": 47.5, "geolng": 19.05} for p in ATVETELI_PONTOK])
+        if ut.endswith("/terkep/data.json"):
+            return self._json([{"shopCode": p["id"], "county": p["megye"], "city": p["varos"], "lat": "47.5",
+                                "lng": "19.05", "address": p["utca"], "shopName": p["nev"], "shopType": "PPP",
+                                "zipCode": p["irsz"]} for p in ATVETELI_PONTOK])
+
+        # MPL: shipment status and labels by tracking number.
+        if ut.endswith("/shipments/label") or ut.endswith("/shipments"):
+            if not self._mpl_token():
+                return self._json({"error": "invalid_token"}, 401)
+            szamok = q.get("trackingNumbers", [])
+            if ut.endswith("/label"):
+                return self._json([self._mpl_cimke(sz) for sz in szamok])
+            valasz = []
+            with _lock:
+                talalt = [(sz, c) for sz, c in _csomagok.items() if c["szallito"] == "MPL"
+                          and (not szamok or sz in szamok) and (not q.get("tag") or c["adatok"].get("tag") in q["tag"])]
+            for sz, c in talalt:
+                valasz.append({"trackingNumber": sz, "state": c["allapot"], "webshopId": c["adatok"].get("webshopId"),
+                               "orderId": c["adatok"].get("orderId"), "tag": c["adatok"].get("tag")})
+            return self._json(valasz)
+
+        self._json({"error": "unknown path " + ut}, 404)
+
+    def do_POST(self):
+        test = self._test()
+        url = urlparse(self.path)
+        ut = url.path
 
         # FoxPost: parcel registration (JSON array in, {valid, parcels[]} out) and label PDF.
         if ut == "/api/parcel":
             if not self.headers.get("Authorization") or not self.headers.get("Api-key"):
                 return self._json({"error": "unauthorized"}, 401)
             csomagok = json.loads(test.decode("utf-8") or "[]")
+            ervenyes = True
             for c in csomagok:
-                c["clFoxId"] = kovetkezo("CLFOX")
-                c["errors"] = None
-            return self._json({"valid": True, "parcels": csomagok})
+                hibak = []
+                if not c.get("recipientName"):
+                    hibak.append({"field": "recipientName", "message": "REQUIRED"})
+                if c.get("destination") and c["destination"] not in PONT_IDK:
+                    hibak.append({"field": "destination", "message": "INVALID_APM"})
+                if hibak:
+                    ervenyes = False
+                    c["errors"] = hibak
+                else:
+                    c["clFoxId"] = kovetkezo("CLFOX")
+                    c["errors"] = None
+                    rogzit("FoxPost", c["clFoxId"], c)
+            return self._json({"valid": ervenyes, "parcels": csomagok})
         if ut.startswith("/api/label/"):
             azonositok = json.loads(test.decode("utf-8") or "[]")
+            with _lock:
+                ismeretlen = [a for a in azonositok if a not in _csomagok]
+            if ismeretlen:
+                return self._json({"error": "unknown parcel " + " ".join(ismeretlen)}, 404)
             return self._valasz(200, "application/pdf", cimke_pdf(" ".join(azonositok)))
 
         # DPD weblabel: form POST, JSON answer.
-        if ut.endswith("/parcel_import.php"):
-            urlap = parse_qs(test.decode("utf-8"))
-            if not urlap.get("username") or not urlap.get("password"):
-                return self._json({"status": "err", "errmsg": "Missing username or password"})
-            darab = int((urlap.get("num_of_parcel") or ["1"])[0] or 1)
-            return self._json({"status": "ok", "errmsg": "", "pl_number": [kovetkezo("1650") for _ in range(max(darab, 1))]})
-        if ut.endswith("/parcel_print.php"):
-            urlap = parse_qs(test.decode("utf-8"))
-            return self._valasz(200, "application/pdf", cimke_pdf(" ".join(urlap.get("parcels", [""]))))
-        if ut.endswith("/pickup_info.php"):
-            return self._json({"status": "ok", "errmsg": "", "pickup_dates": []})
+        if ut.endswith(".php"):
+            return self._dpd(ut.rsplit("/", 1)[-1], parse_qs(test.decode("utf-8")))
+
+        # GLS MyGLS: PrintLabels with a DataContract XML request.
+        if ut.endswith("/PrintLabels"):
+            return self._gls(test)
+
+        # MPL: OAuth2 token, shipments, closing.
+        if ut.endswith("/oauth2/token"):
+            return self._mpl_token_kiadas(test)
+        if ut.endswith("/shipments/close"):
+            if not self._mpl_token():
+                return self._json({"error": "invalid_token"}, 401)
+            return self._mpl_zaras(json.loads(test.decode("utf-8") or "{}"))
+        if ut.endswith("/shipments"):
+            if not self._mpl_token():
+                return self._json({"error": "invalid_token"}, 401)
+            return self._mpl_feladas(json.loads(test.decode("utf-8") or "[]"))
+
+        # SOAP: MNB exchange rates, Pick Pack Pont PUDO.
+        soapaction = (self.headers.get("SOAPAction") or "").strip('"')
+        if soapaction.endswith("/GetExchangeRates"):
+            return self._mnb(test)
+        if soapaction.endswith("/RegisterParcelContainer"):
+            return self._pudo(test)
 
         self._json({"error": "unknown path " + ut}, 404)
+
+    # ---- DPD ----
+    def _dpd(self, muvelet, urlap):
+        def mezo(nev):
+            return (urlap.get(nev) or [""])[0]
+        if muvelet == "parcel_status.php":
+            szam = mezo("parcel_number")
+            with _lock:
+                c = _csomagok.get(szam) or next((c for c in _csomagok.values() if c["szallito"] == "DPD"
+                                                  and c["adatok"].get("order_number") == szam), None)
+            if c is None:
+                return self._json({"errmsg": "Unknown parcel number: " + szam})
+            return self._json({"parcel_status": c["allapot"]})
+        if muvelet == "parcelshop_info.php":
+            pontok = [p for p in ATVETELI_PONTOK if (not mezo("id") or p["id"] == mezo("id"))
+                      and (not mezo("city") or p["varos"].lower() == mezo("city").lower())
+                      and (not mezo("pcode") or p["irsz"] == mezo("pcode"))]
+            return self._json({"status": "ok", "errmsg": "", "parcelshops": [
+                {"parcelshop": {"id": p["id"], "company": p["nev"], "street": p["utca"], "city": p["varos"],
+                                "pcode": p["irsz"]}} for p in pontok]})
+        if not mezo("username") or not mezo("password"):
+            return self._json({"status": "err", "errmsg": "Missing username or password", "errlog": "Missing username or password"})
+        if muvelet == "parcel_import.php":
+            hianyzo = [n for n in ("name1", "street", "city", "pcode") if not mezo(n)]
+            if hianyzo:
+                return self._json({"status": "err", "errmsg": "Missing field: " + ", ".join(hianyzo)})
+            darab = int(mezo("num_of_parcel") or 1)
+            szamok = [kovetkezo("1650") for _ in range(max(darab, 1))]
+            adatok = {k: v[0] for k, v in urlap.items() if k != "password"}
+            for sz in szamok:
+                rogzit("DPD", sz, adatok)
+            return self._json({"status": "ok", "errmsg": "", "pl_number": szamok})
+        if muvelet == "parcel_print.php":
+            szamok = [s for s in mezo("parcels").split("|") if s]
+            with _lock:
+                ismeretlen = [s for s in szamok if s not in _csomagok]
+                for s in szamok:
+                    if s in _csomagok:
+                        _csomagok[s]["allapot"] = "Címke nyomtatva"
+            if not szamok or ismeretlen:
+                return self._json({"status": "err", "errmsg": "Unknown parcel number: " + " ".join(ismeretlen)})
+            return self._valasz(200, "application/pdf", cimke_pdf(" ".join(szamok)))
+        if muvelet == "parcel_delete.php":
+            szamok = [s for s in mezo("parcels").split("|") if s]
+            with _lock:
+                torolt = [s for s in list(_csomagok) if _csomagok[s]["szallito"] == "DPD"
+                          and (s in szamok or _csomagok[s]["adatok"].get("order_number") in szamok)]
+                for s in torolt:
+                    del _csomagok[s]
+            if not torolt:
+                return self._json({"status": "err", "errlog": "Nothing to delete"})
+            return self._json({"status": "ok", "errlog": ""})
+        if muvelet == "parcel_datasend.php":
+            with _lock:
+                kuldott = [c for c in _csomagok.values() if c["szallito"] == "DPD" and c["allapot"] != "Elküldve"]
+                for c in kuldott:
+                    c["allapot"] = "Elküldve"
+            return self._json({"status": "ok", "errlog": "", "sent": len(kuldott)})
+        if muvelet == "pickup_info.php":
+            nap = date.today()
+            return self._json({"status": "ok", "errmsg": "", "pickup_dates": [
+                (nap + timedelta(days=i)).isoformat() for i in range(1, 8) if (nap + timedelta(days=i)).weekday() < 5]})
+        return self._json({"status": "err", "errmsg": "unknown call " + muvelet})
+
+    # ---- GLS ----
+    def _gls(self, test):
+        ns = "http://schemas.datacontract.org/2004/07/GLS.MyGLS.ServiceData.APIDTOs.LabelOperations"
+        hibak = []
+        szamok = []
+        try:
+            keres = ET.fromstring(test)
+        except ET.ParseError as hiba:
+            return self._xml(xml_szoveg(str(hiba)), 400)
+        if not gyerek_szoveg(keres, "Username") or not gyerek_szoveg(keres, "Password"):
+            hibak.append("Unauthorized: missing username or password")
+        lista = gyerek(keres, "ParcelList")
+        csomagok = list(lista) if lista is not None else []
+        if not csomagok:
+            hibak.append("ParcelList is empty")
+        if not hibak:
+            for p in csomagok:
+                cim = gyerek(p, "DeliveryAddress")
+                if cim is None or not gyerek_szoveg(cim, "ZipCode") or not gyerek_szoveg(cim, "City") or not gyerek_szoveg(cim, "Name"):
+                    hibak.append("DeliveryAddress: name, city and zip code are required")
+                    continue
+                darab = int(gyerek_szoveg(p, "Count") or 1)
+                adatok = {"ClientReference": gyerek_szoveg(p, "ClientReference"), "CODAmount": gyerek_szoveg(p, "CODAmount"),
+                          "Name": gyerek_szoveg(cim, "Name"), "City": gyerek_szoveg(cim, "City")}
+                for _ in range(max(darab, 1)):
+                    with _lock:
+                        _sorszam[0] += 1
+                        szam = str(50000000000 + _sorszam[0])
+                    rogzit("GLS", szam, adatok)
+                    szamok.append(szam)
+        valasz = '<PrintLabelsResponse xmlns="%s" xmlns:i="http://www.w3.org/2001/XMLSchema-instance">' % ns
+        if szamok and not hibak:
+            valasz += "<Labels>%s</Labels>" % base64.b64encode(cimke_pdf(" ".join(szamok))).decode("ascii")
+        else:
+            valasz += '<Labels i:nil="true"/>'
+        valasz += "<PrintLabelsErrorList>%s</PrintLabelsErrorList>" % "".join(
+            "<ErrorInfo><ErrorDescription>%s</ErrorDescription></ErrorInfo>" % xml_szoveg(h) for h in hibak)
+        valasz += "<PrintLabelsInfoList>%s</PrintLabelsInfoList>" % "".join(
+            "<PrintLabelsInfo><ParcelNumber>%s</ParcelNumber></PrintLabelsInfo>" % sz for sz in (szamok if not hibak else []))
+        valasz += "</PrintLabelsResponse>"
+        return self._xml(valasz, tipus="application/xml; charset=utf-8")
+
+    # ---- MPL ----
+    def _mpl_token_kiadas(self, test):
+        urlap = parse_qs(test.decode("utf-8"))
+        auth = self.headers.get("Authorization") or ""
+        try:
+            kulcs, titok = base64.b64decode(auth.split(" ", 1)[1]).decode("utf-8").split(":", 1)
+        except (IndexError, ValueError):
+            kulcs = titok = ""
+        if not auth.startswith("Basic ") or not kulcs or not titok:
+            return self._json({"error": "invalid_client"}, 401)
+        if (urlap.get("grant_type") or [""])[0] != "client_credentials":
+            return self._json({"error": "unsupported_grant_type"}, 400)
+        token = uuid.uuid4().hex
+        most = time.time()
+        with _lock:
+            _tokenek[token] = most + 1800
+        return self._json({"access_token": token, "issued_at": int(most * 1000), "expires_in": 1800, "token_type": "Bearer"})
+
+    def _mpl_token(self):
+        auth = self.headers.get("Authorization") or ""
+        if not auth.startswith("Bearer "):
+            return False
+        with _lock:
+            lejar = _tokenek.get(auth[7:])
+        return lejar is not None and lejar > time.time()
+
+    def _mpl_cimke(self, szam):
+        with _lock:
+            c = _csomagok.get(szam)
+        if c is None or c["szallito"] != "MPL":
+            return {"trackingNumber": szam, "errors": [{"code": "NOT_FOUND", "text": "Ismeretlen küldemény: " + szam}]}
+        return {"trackingNumber": szam, "label": base64.b64encode(cimke_pdf(szam)).decode("ascii")}
+
+    def _mpl_feladas(self, keresek):
+        eredmenyek = []
+        for k in keresek:
+            hibak = []
+            felado = k.get("sender") or {}
+            cimzett = k.get("recipient") or {}
+            if not felado.get("agreement"):
+                hibak.append({"code": "SENDER_AGREEMENT", "text": "Hiányzó megállapodáskód"})
+            cim = cimzett.get("address") or {}
+            if not cim.get("postCode") or not cim.get("city") or not cim.get("address"):
+                hibak.append({"code": "RECIPIENT_ADDRESS", "text": "Hiányos címzett cím"})
+            if not (cimzett.get("contact") or {}).get("name"):
+                hibak.append({"code": "RECIPIENT_NAME", "text": "Hiányzó címzett név"})
+            if not k.get("item"):
+                hibak.append({"code": "ITEM", "text": "Nincs tétel"})
+            if hibak:
+                eredmenyek.append({"webshopId": k.get("webshopId"), "errors": hibak})
+                continue
+            szam = kovetkezo("JJH")
+            tetelek = [szam] + [kovetkezo("JJH") for _ in k["item"][1:]]
+            rogzit("MPL", szam, k)
+            eredmenyek.append({"webshopId": k.get("webshopId"), "trackingNumber": szam,
+                               "packageTrackingNumbers": tetelek, "dispatchId": None,
+                               "label": base64.b64encode(cimke_pdf(" ".join(tetelek))).decode("ascii")})
+        return self._json(eredmenyek)
+
+    def _mpl_zaras(self, keres):
+        szamok = keres.get("trackingNumbers") or []
+        with _lock:
+            ismeretlen = [s for s in szamok if s not in _csomagok]
+            for s in szamok:
+                if s in _csomagok:
+                    _csomagok[s]["allapot"] = "Jegyzékzárva"
+        if not szamok or ismeretlen:
+            return self._json([{"errors": [{"code": "NOT_FOUND", "text": "Ismeretlen küldemény: " + " ".join(ismeretlen)}]}])
+        return self._json([{"dispatchId": kovetkezo("D"), "manifest": base64.b64encode(cimke_pdf("Jegyzek " + " ".join(szamok))).decode("ascii")}])
+
+    # ---- MNB ----
+    def _mnb(self, test):
+        torzs = ET.fromstring(test)
+        kerdes = next((e for e in torzs.iter() if helyi(e) == "GetExchangeRates"), None)
+        kezdo = date.fromisoformat(gyerek_szoveg(kerdes, "startDate"))
+        veg = date.fromisoformat(gyerek_szoveg(kerdes, "endDate"))
+        devizak = [d.strip() for d in gyerek_szoveg(kerdes, "currencyNames").split(",") if d.strip()]
+        napok = ""
+        nap = kezdo
+        while nap <= veg:
+            if nap.weekday() < 5:
+                ertekek = "".join('<Rate unit="1" curr="%s">%s</Rate>' % (d, str(arfolyam(d, nap)).replace(".", ","))
+                                  for d in devizak if arfolyam(d, nap) is not None)
+                if ertekek:
+                    napok = '<Day date="%s">%s</Day>' % (nap.isoformat(), ertekek) + napok
+            nap += timedelta(days=1)
+        eredmeny = "<MNBExchangeRates>%s</MNBExchangeRates>" % napok
+        return self._xml('<?xml version="1.0" encoding="utf-8"?><soap:Envelope xmlns:soap="http://schemas.xmlsoap.org/soap/envelope/">'
+                         '<soap:Body><GetExchangeRatesResponse xmlns="http://www.mnb.hu/webservices/">'
+                         "<GetExchangeRatesResult>%s</GetExchangeRatesResult></GetExchangeRatesResponse></soap:Body></soap:Envelope>"
+                         % xml_szoveg(eredmeny))
+
+    # ---- Pick Pack Pont PUDO ----
+    def _pudo(self, test):
+        torzs = ET.fromstring(test)
+        keres = next((e for e in torzs.iter() if helyi(e) == "request"), None)
+        tartaly = gyerek(keres, "ParcelContainer") if keres is not None else None
+        eredmenyek = []
+        fej = "PSR_OK"
+        if keres is None or not gyerek_szoveg(keres, "PartnerCode") or not gyerek_szoveg(keres, "Token"):
+            fej = "PSR_AUTH"
+        for p in (list(tartaly) if tartaly is not None and fej == "PSR_OK" else []):
+            vonalkod = gyerek_szoveg(p, "BarCode")
+            hiba = ""
+            if not vonalkod or not gyerek_szoveg(p, "CustomerName") or not gyerek_szoveg(p, "CustomerPostalCode"):
+                hiba = "Hiányzó vonalkód, név vagy irányítószám"
+            elif gyerek_szoveg(p, "ServiceType") == "Normal" and gyerek_szoveg(p, "DestinationLocationId") not in PONT_IDK:
+                hiba = "Ismeretlen átvételi pont: " + gyerek_szoveg(p, "DestinationLocationId")
+            with _lock:
+                if vonalkod in _csomagok:
+                    hiba = "A vonalkód már szerepel: " + vonalkod
+            if hiba:
+                eredmenyek.append({"ErrorCode": "PSR_ERROR", "ErrorMessageInternational": hiba, "OriginalBarCode": vonalkod})
+                continue
+            iranyszam = gyerek_szoveg(p, "CustomerPostalCode")[:2] + gyerek_szoveg(p, "DestinationLocationId")[-2:]
+            uj = kovetkezo("PPP")
+            rogzit("Sprinter", vonalkod, {"uj": uj, "nev": gyerek_szoveg(p, "CustomerName")})
+            eredmenyek.append({"DirectionNumber": iranyszam, "DirectionNumberSender": "HD" + iranyszam,
+                               "ErrorCode": "PSR_OK", "ErrorMessageInternational": "", "IsDelayedDelivery": "false",
+                               "NewBarCode": uj, "OriginalBarCode": vonalkod, "ShipmentID": kovetkezo("S")})
+        mezok = ["DirectionNumber", "DirectionNumberSender", "ErrorCode", "ErrorMessageInternational", "IsDelayedDelivery",
+                 "NewBarCode", "NewDirectPackageBarCode", "OriginalBarCode", "OriginalDirectPackageBarCode", "ShipmentID"]
+        eredmeny_xml = "".join("<b:ParcelResult>%s</b:ParcelResult>" % "".join(
+            "<b:%s>%s</b:%s>" % (m, xml_szoveg(e[m]), m) for m in mezok if m in e) for e in eredmenyek)
+        return self._xml('<s:Envelope xmlns:s="http://schemas.xmlsoap.org/soap/envelope/"><s:Body>'
+                         '<RegisterParcelContainerResponse xmlns="http://tempuri.org/">'
+                         '<RegisterParcelContainerResult xmlns:a="http://Lapker.Pudo.PudoService.Interface.PartnerPudo.Messages" '
+                         'xmlns:i="http://www.w3.org/2001/XMLSchema-instance">'
+                         '<a:ErrorCode>%s</a:ErrorCode>'
+                         '<a:ParcelResults xmlns:b="http://Lapker.Pudo.PudoService.Interface.PartnerPudo.Classes">%s</a:ParcelResults>'
+                         '</RegisterParcelContainerResult></RegisterParcelContainerResponse></s:Body></s:Envelope>'
+                         % (fej, eredmeny_xml))
 
     def log_message(self, fmt, *args):
         sys.stderr.write("courier_server: " + (fmt % args) + "\n")
 
 
+class Kiszolgalo(ThreadingHTTPServer):
+    daemon_threads = True
+
+    def __init__(self, cim):
+        super().__init__(cim, Kezelo)
+        # self-signed certificate for the TLS clients (BasicHttpsBinding, the tunnelled hosts)
+        mappa = tempfile.mkdtemp(prefix="courier_server")
+        kulcs, tanusitvany = os.path.join(mappa, "kulcs.pem"), os.path.join(mappa, "tanusitvany.pem")
+        subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-keyout", kulcs, "-out", tanusitvany,
+                        "-days", "2", "-subj", "/CN=127.0.0.1"], check=True, capture_output=True)
+        self.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+        self.tls.load_cert_chain(tanusitvany, kulcs)
+
+    def finish_request(self, request, client_address):
+        # a client that opens with a TLS handshake record (0x16) gets TLS on the same port
+        try:
+            elso = request.recv(1, socket.MSG_PEEK)
+        except OSError:
+            return
+        if elso == b"\x16":
+            try:
+                request = self.tls.wrap_socket(request, server_side=True)
+            except (ssl.SSLError, OSError) as hiba:
+                sys.stderr.write("courier_server: TLS: %s\n" % hiba)
+                return
+        Kezelo(request, client_address, self)
+
+
 if __name__ == "__main__":
     port = int(sys.argv[1]) if len(sys.argv) > 1 else 8089
-    ThreadingHTTPServer(("127.0.0.1", port), Kezelo).serve_forever()
+    kiszolgalo = Kiszolgalo(("127.0.0.1", port))
+    print("listening on 127.0.0.1:%d" % port, flush=True)
+    kiszolgalo.serve_forever()
