@@ -1810,6 +1810,13 @@ SELECT g, 1 FROM generate_series(1, 10) g;
 -- Invoice properties 0..SzamlaTulajdonsagokSzama-1 (20), updated by azon.
 INSERT INTO szamlatulajdonsagoknevei (azon) SELECT g FROM generate_series(0, 19) g;
 
+-- What an invoice line shows of its product (Termek.SzamlanMegjelenoEgyeniTulajdonsagok reads every
+-- key); the print settings update the rows by tulajdonsag. The name shows by default.
+INSERT INTO szamlanmegjelenok (tulajdonsag, megjelenike)
+SELECT t, t = 'megnevezes' FROM unnest(ARRAY['megnevezes', 'cikkszam', 'vtszszj', 'garancia', 'gyarikod',
+    'vonalkod', 'termekdij']) t
+UNION ALL SELECT g::text, false FROM generate_series(1, 12) g;
+
 -- GetDefaultSzamlaNyelv() takes the first language.
 INSERT INTO szamlanyelvek (azon, nyelvneve) VALUES (1, 'Magyar');
 ALTER SEQUENCE szamlanyelv_azon_seq RESTART WITH 2;

@@ -11,7 +11,8 @@
 # answers rates from its own table. The database settings (cegadatok.foxpostapiurl, dpdurl, glsurl,
 # mpl_api_url, sprinterurl) and the MNB app setting point the clients at http(s)://127.0.0.1:PORT; the
 # hosts the code names outright are reached through this program as an HTTP proxy (CONNECT). A client
-# that opens with TLS gets it (self-signed certificate made with openssl at start).
+# that opens with TLS gets it: a self-signed certificate made with openssl at start for 127.0.0.1 and
+# those hosts; its subject hash and path (PEM) are printed on the first line, for the caller to trust it.
 # Usage: python3 courier_server.py [PORT]   (default 8089)
 import base64
 import json
@@ -44,6 +45,10 @@ ATVETELI_PONTOK = [
     {"id": "2001", "nev": "Csomagpont Debrecen", "irsz": "4025", "varos": "Debrecen", "utca": "Piac utca 20.", "megye": "Hajdú-Bihar"},
 ]
 PONT_IDK = {p["id"] for p in ATVETELI_PONTOK}
+
+# the hosts the clients name outright (reached through the proxy tunnel)
+NEVESITETT_HOSZTOK = ["sandbox.api.posta.hu", "core.api.posta.hu", "cdn.foxpost.hu", "online.sprinter.hu",
+                      "weblabel.dpd.hu", "www.mnb.hu"]
 
 # Exchange rates of this stand-in (HUF for one unit) on its base day; each day after it moves by a
 # fixed step, so a range of days gives a rate for each day.
@@ -492,8 +497,13 @@ class Kiszolgalo(ThreadingHTTPServer):
         # self-signed certificate for the TLS clients (BasicHttpsBinding, the tunnelled hosts)
         mappa = tempfile.mkdtemp(prefix="courier_server")
         kulcs, tanusitvany = os.path.join(mappa, "kulcs.pem"), os.path.join(mappa, "tanusitvany.pem")
+        nevek = ",".join(["IP:127.0.0.1", "DNS:localhost"] + ["DNS:" + h for h in NEVESITETT_HOSZTOK])
         subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-keyout", kulcs, "-out", tanusitvany,
-                        "-days", "2", "-subj", "/CN=127.0.0.1"], check=True, capture_output=True)
+                        "-days", "2", "-subj", "/CN=127.0.0.1", "-addext", "subjectAltName=" + nevek],
+                       check=True, capture_output=True)
+        self.tanusitvany = tanusitvany
+        self.tanusitvany_hash = subprocess.run(["openssl", "x509", "-subject_hash", "-noout", "-in", tanusitvany],
+                                               check=True, capture_output=True, text=True).stdout.strip()
         self.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
         self.tls.load_cert_chain(tanusitvany, kulcs)
 
@@ -515,5 +525,5 @@ class Kiszolgalo(ThreadingHTTPServer):
 if __name__ == "__main__":
     port = int(sys.argv[1]) if len(sys.argv) > 1 else 8089
     kiszolgalo = Kiszolgalo(("127.0.0.1", port))
-    print("listening on 127.0.0.1:%d" % port, flush=True)
+    print("listening on 127.0.0.1:%d certificate %s %s" % (port, kiszolgalo.tanusitvany_hash, kiszolgalo.tanusitvany), flush=True)
     kiszolgalo.serve_forever()

@@ -93,5 +93,7 @@ namespace BelsaVia.PartnerPudoService
 
     public enum CustomerType
     {
+        // the value a parcel carries when the caller sets none (the serializer sends it)
+        Private,
     }
 }

@@ -48,7 +48,9 @@ namespace BelsaVia.Ablakok.Keresesek
             _dgwKiszallitasok.Columns["Teljesitve"].Width = 40;
             _dgwKiszallitasok.Columns["Teljesitve"].HeaderText = "Teljesítve";
             _dgwKiszallitasok.Columns["Azon"].Width = 40;
-            _dgwKiszallitasok.Columns["Tetelek"].Visible = false;
+            // Mono makes no column of the dictionary property; where there is one, it is hidden.
+            if (_dgwKiszallitasok.Columns.Contains("Tetelek"))
+                _dgwKiszallitasok.Columns["Tetelek"].Visible = false;
             // Turned off after setup so later DataSource assignments keep this layout instead of
             // regenerating columns.
             _dgwKiszallitasok.AutoGenerateColumns = false;
