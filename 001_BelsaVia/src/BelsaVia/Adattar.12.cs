@@ -431,9 +431,13 @@ namespace BelsaVia
             }
             // One row per delivery item, so the same delivery arrives several times. It is added
             // to the list once and its items are attached to it by id.
-            using (NpgsqlDataReader reader = DBCore.ExecuteSelect("kiszallitasok.azon as kazon,*", "kiszallitastetelek left join kiszallitasok on kiszallitasok.azon = kiszallitastetelek.kiszallitasazon", where, true, false, "kelt desc"))
+            using (NpgsqlDataReader olvaso = DBCore.ExecuteSelect("kiszallitasok.azon as kazon,*", "kiszallitastetelek left join kiszallitasok on kiszallitasok.azon = kiszallitastetelek.kiszallitasazon", where, true, false, "kelt desc"))
             {
-                while (reader.Read())
+                // The rows are read in first: the partner, product and update calls below use the
+                // same connection, which runs one command at a time.
+                System.Data.DataTable sorok = new System.Data.DataTable();
+                sorok.Load(olvaso);
+                foreach (System.Data.DataRow reader in sorok.Rows)
                 {
                     Alaposztalyok.Kiszallitas k = new Alaposztalyok.Kiszallitas(getFelhasznaloByAzon((int)reader["felhasznaloazon"]),
                         GetRaktarByAzon((int)reader["raktarazon"]), (DateTime)reader["kelt"],

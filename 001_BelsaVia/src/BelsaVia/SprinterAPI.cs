@@ -71,8 +71,8 @@ namespace BelsaVia
             {
                 throw new Exception("A(z) " + szamla.SorszamTeljes + " sorszámú bizonylat szállítási adata hibás: " + c);
             }
-            // In the house number, a slash is written as PER and dots become NUL characters.
-            c = c.Substring(cim.Length).Replace('.', '\0').Replace("/", "PER");    //PER = jel
+            // In the house number, a slash is written as PER and dots are dropped.
+            c = c.Substring(cim.Length).Replace(".", "").Replace("/", "PER");    //PER = jel
 
             if (HDval == false)
             {
