@@ -506,6 +506,7 @@ class Kiszolgalo(ThreadingHTTPServer):
                                                check=True, capture_output=True, text=True).stdout.strip()
         self.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
         self.tls.load_cert_chain(tanusitvany, kulcs)
+        os.remove(kulcs)
 
     def finish_request(self, request, client_address):
         # a client that opens with a TLS handshake record (0x16) gets TLS on the same port
