@@ -39,7 +39,7 @@ namespace BelsaVia.Tests
                 else if (Fajlnev != null && form.GetType().Name == "DialogForm" && FajlValasztas(form))
                 {
                 }
-                else if (form.Modal)
+                else if (form.Modal && !Kihagyott.Contains(form.GetType().Name))
                 {
                     // another dialog of the program (not one the test opened): cancelled
                     Szovegek.Add(form.GetType().Name + ": " + form.Text);
@@ -47,6 +47,11 @@ namespace BelsaVia.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Dialogs (by type name) that the test answers itself; they are not cancelled.
+        /// </summary>
+        public readonly List<string> Kihagyott = new List<string>();
 
         /// <summary>
         /// Set: the program's file dialogs (Mono's FileDialog window) get this path and are confirmed.
