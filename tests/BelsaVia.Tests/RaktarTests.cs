@@ -31,7 +31,7 @@ namespace BelsaVia.Tests
         /// A product as TermekLetrehozasa saves it (see TermekPartnerTests), read back as the
         /// product search gives it.
         /// </summary>
-        private static Termek UjTermek(string megnevezes, string cikkszam = "")
+        private static Termek UjTermek(string megnevezes, string cikkszam = "", double listaar = 1000)
         {
             if (Adattar.GetAfaKulcsok().Count == 0)
                 Adattar.AddAfakulcs("27%", 27);
@@ -39,7 +39,7 @@ namespace BelsaVia.Tests
                 Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
             if (Adattar.getKedvezmenyKategoriak().Count == 0)
                 Adattar.SaveKedvezmenyKategoria(new KedvezmenyKategoria("Alap", false, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0));
-            Termek termek = new Termek(cikkszam, megnevezes, 1000,
+            Termek termek = new Termek(cikkszam, megnevezes, listaar,
                 Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First());
             termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First();
             Adattar.TermeketFelvesz(termek, false);
@@ -532,6 +532,25 @@ namespace BelsaVia.Tests
                 BizomanyiRaktarListaITEM sor = Adattar.getBizomanyiRaktarLista().Single(r => r.Raktar.Azonosito == raktarazon);
                 Assert.Equal(partner.Azonosito, sor.Partner.Azonosito);
                 Assert.Equal(4, sor.Osszdarab);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+            /// <summary>
+        /// termekekCsoportosModositasa.Kerekites: the list prices of the selected products are
+        /// rounded to whole numbers, and the program goes on working with the database.
+        /// </summary>
+        [Fact]
+        public void ACsoportosKerekitesEgeszreKerekitiAListaarat()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                string nev = Egyedi("Kerekitett");
+                Termek termek = UjTermek(nev, "", 1234.56);
+
+                Adattar.csopMod(termekTulajdonsagokModositasai.kerekitesEgeszre, new List<Termek> { termek }, termekTulajdonsagok.listaar, 0.ToString());
+
+                Assert.Equal(1235, Adattar.GetTermekByAzon(termek.Azonosito).Listaar.Kerekitetlen, 2);
                 Assert.Empty(u.Szovegek);
             }
         }

@@ -424,7 +424,8 @@ using BelsaVia;
                     int.TryParse(ujErtek, out jegyek);
                     // When ujErtek does not parse, jegyek stays 0, so the value is rounded to
                     // whole numbers.
-                    DBCore.Query("UPDATE termekek SET " + attrib + " = (SELECT round(CAST(" + termekTulajdonsag.ToString() + " AS NUMERIC), " + jegyek + ") FROM termekek as t2 WHERE t2.azon = termekek.azon) WHERE " + wherestr + ";");
+                    // The reader is closed at once: an open one blocks every later command on the connection.
+                    using (DBCore.Query("UPDATE termekek SET " + attrib + " = (SELECT round(CAST(" + termekTulajdonsag.ToString() + " AS NUMERIC), " + jegyek + ") FROM termekek as t2 WHERE t2.azon = termekek.azon) WHERE " + wherestr + ";")) { }
                     break;
 
                 default:
