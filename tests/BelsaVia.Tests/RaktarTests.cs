@@ -554,5 +554,32 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+            /// <summary>
+        /// Létező termék bevételezése: the menu opens the import window on the stock tab with
+        /// existing products; its import reads the file (ImportExport.KeszletBovites) and books
+        /// the receipt into the warehouse named in the row.
+        /// </summary>
+        [Fact]
+        public void ALetezoTermekekFajlbolBevetelezveAKeszletNo()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string cikkszam = "LT" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+                Termek termek = UjTermek(Egyedi("Fajlbol"), cikkszam);
+                Raktar raktar = foablak.Raktar;
+                string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), cikkszam + ".txt");
+                System.IO.File.WriteAllText(fajl,
+                    "cikkszam\tdatum\tbeszallito\traktar\tbizonylatszam\tvalutasar\tpenznem\ttenylegesbeszerzesiar\tgyariszamok\tmennyiseg\n" +
+                    cikkszam + "\t" + DateTime.Today.ToShortDateString() + "\tSzallito Kft\t" + raktar.Nev + "\tBIZ-9\t\t\t500\t\t7\n",
+                    System.Text.Encoding.UTF8);
+
+                ImportExport.KeszletBovites(fajl);
+                System.IO.File.Delete(fajl);
+
+                Assert.Equal(7, Keszlet(raktar, termek));
+                Assert.Empty(u.Szovegek);
+            }
+        }
     }
 }
