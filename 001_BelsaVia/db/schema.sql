@@ -1807,6 +1807,10 @@ INSERT INTO fizetesimod (azon, nev) VALUES
 INSERT INTO termekarkategoriaelnevezesei (arkategoria, penznemazon)
 SELECT g, 1 FROM generate_series(1, 10) g;
 
+-- Custom product properties 0..11 (columns termekek.e1..e12): the settings screen renames them,
+-- and TermekSzuro and TermekDgw read twelve.
+INSERT INTO egyenitermektulajdonsagok (azon, nev, tipus) SELECT g, '', 'string' FROM generate_series(0, 11) g;
+
 -- Invoice properties 0..SzamlaTulajdonsagokSzama-1 (20), updated by azon.
 INSERT INTO szamlatulajdonsagoknevei (azon) SELECT g FROM generate_series(0, 19) g;
 

@@ -245,7 +245,7 @@ namespace BelsaVia.Alaposztalyok
             PartnerOszlopSzelesseg[PartnerDGWOszlopok.Bizomanyi] = 45;
             PartnerOszlopSzelesseg[PartnerDGWOszlopok.CimlistabanSzerepel] = 45;
             PartnerOszlopSzelesseg[PartnerDGWOszlopok.AtutalassalFizethet] = 45;
-            PartnerOszlopSzelesseg[PartnerDGWOszlopok.AkciosArakraJogosult] = 100;
+            PartnerOszlopSzelesseg[PartnerDGWOszlopok.Akciosarakrajogosult] = 100;
             PartnerOszlopSzelesseg[PartnerDGWOszlopok.SzallitasicimCegnev] = 100;
             PartnerOszlopSzelesseg[PartnerDGWOszlopok.SzallitasicimNev] = 100;
             PartnerOszlopSzelesseg[PartnerDGWOszlopok.SzallitasicimVaros] = 100;

@@ -25,7 +25,7 @@ namespace BelsaVia.Alaposztalyok
         Bizomanyi,
         CimlistabanSzerepel,
         AtutalassalFizethet,
-        AkciosArakraJogosult,
+        Akciosarakrajogosult,
         SzallitasicimCegnev,
         SzallitasicimNev,
         SzallitasicimVaros,

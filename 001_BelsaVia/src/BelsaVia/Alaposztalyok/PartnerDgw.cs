@@ -128,8 +128,8 @@ namespace BelsaVia.Alaposztalyok
             Columns[PartnerDGWOszlopok.CimlistabanSzerepel.ToString()].Width = widths[PartnerDGWOszlopok.CimlistabanSzerepel];
             Columns[PartnerDGWOszlopok.AtutalassalFizethet.ToString()].HeaderText = "Átutalással fizethet?";
             Columns[PartnerDGWOszlopok.AtutalassalFizethet.ToString()].Width = widths[PartnerDGWOszlopok.AtutalassalFizethet];
-            Columns[PartnerDGWOszlopok.AkciosArakraJogosult.ToString()].HeaderText = "Akciosra jog.?";
-            Columns[PartnerDGWOszlopok.AkciosArakraJogosult.ToString()].Width = widths[PartnerDGWOszlopok.AkciosArakraJogosult];
+            Columns[PartnerDGWOszlopok.Akciosarakrajogosult.ToString()].HeaderText = "Akciosra jog.?";
+            Columns[PartnerDGWOszlopok.Akciosarakrajogosult.ToString()].Width = widths[PartnerDGWOszlopok.Akciosarakrajogosult];
             Columns[PartnerDGWOszlopok.SzallitasicimCegnev.ToString()].HeaderText = "Szállítási cég";
             Columns[PartnerDGWOszlopok.SzallitasicimCegnev.ToString()].Width = widths[PartnerDGWOszlopok.SzallitasicimCegnev];
             Columns[PartnerDGWOszlopok.SzallitasicimNev.ToString()].HeaderText = "Szállítási név";
@@ -204,7 +204,7 @@ namespace BelsaVia.Alaposztalyok
             Columns[PartnerDGWOszlopok.Bizomanyi.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.CimlistabanSzerepel.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.AtutalassalFizethet.ToString()].DisplayIndex = index++;
-            Columns[PartnerDGWOszlopok.AkciosArakraJogosult.ToString()].DisplayIndex = index++;
+            Columns[PartnerDGWOszlopok.Akciosarakrajogosult.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.PartnerCsoportok.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.Megye.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.Fax.ToString()].DisplayIndex = index++;
