@@ -1810,6 +1810,12 @@ SELECT g, 1 FROM generate_series(1, 10) g;
 -- Custom product properties 0..11 (columns termekek.e1..e12): the settings screen renames them,
 -- and TermekSzuro and TermekDgw read twelve.
 INSERT INTO egyenitermektulajdonsagok (azon, nev, tipus) SELECT g, '', 'string' FROM generate_series(0, 11) g;
+-- Which of them, and of the named fields, the invoice line text shows (Termek.SzamlanMegjeleno-
+-- EgyeniTulajdonsagok reads every key; the print settings screen only updates the rows).
+INSERT INTO szamlanmegjelenok (tulajdonsag, megjelenike)
+SELECT g::text, false FROM generate_series(1, 12) g
+UNION ALL VALUES ('megnevezes', true), ('garancia', false), ('cikkszam', false), ('vtszszj', false),
+    ('termekdij', false), ('vonalkod', false), ('gyarikod', false);
 
 -- Invoice properties 0..SzamlaTulajdonsagokSzama-1 (20), updated by azon.
 INSERT INTO szamlatulajdonsagoknevei (azon) SELECT g FROM generate_series(0, 19) g;

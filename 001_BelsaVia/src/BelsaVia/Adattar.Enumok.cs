@@ -3,15 +3,21 @@ namespace BelsaVia
     public partial class Adattar
     {
         /// <summary>
-        /// A haszonkimutatás (getHaszon) csoportosítása.
+        /// A haszonkimutatás (getHaszon) csoportosítása; a leírást a haszon_javitott listája mutatja.
         /// </summary>
         internal enum haszonCsoportositas
         {
+            [System.ComponentModel.Description("Nincs csoportosítás")]
             nincsSemmiSzerint,
+            [System.ComponentModel.Description("Nap szerint")]
             napSzerint,
+            [System.ComponentModel.Description("Hónap szerint")]
             honapSzerint,
+            [System.ComponentModel.Description("Partnerek szerint")]
             partnerekSzerint,
+            [System.ComponentModel.Description("Raktárak szerint")]
             raktarakSzerint,
+            [System.ComponentModel.Description("Üzlet szerint")]
             uzletSzerint
         }
 
@@ -20,8 +26,11 @@ namespace BelsaVia
         /// </summary>
         internal enum haszonBeszarAlapja
         {
+            [System.ComponentModel.Description("Aktuális beszerzési ár")]
             aktBeszar,
+            [System.ComponentModel.Description("Utolsó beszerzési ár")]
             utolsoBeszar,
+            [System.ComponentModel.Description("Súlyozott beszerzési ár")]
             sulyzottBeszar
         }
     }

@@ -8,10 +8,10 @@ namespace BelsaVia.Ablakok.Keresesek
     class termekmintatKeres : BizonylatokKeresese
     {
         /// <summary>
-        /// Only product samples are pre-checked. The settlement, expiry and payment-method filters
+        /// Only product samples are listed and checked (the default type list leaves them out). The settlement, expiry and payment-method filters
         /// are hidden, while itemised listing stays available.
         /// </summary>
-        public termekmintatKeres() : base(null, true)
+        public termekmintatKeres() : base(null, true, false, new List<Szamlatipus> { Szamlatipus.termekminta }, false)
        {
             List<Szamlatipus> SzTipusok = new List<Szamlatipus>();
             SzTipusok.Add(Szamlatipus.termekminta);
