@@ -26,6 +26,8 @@ namespace BelsaVia.Alaposztalyok
         SzallitoiVisszaru,
         Selejtezes,
         SajatFelhasznalas,
-        RendelesGyartotol
+        RendelesGyartotol,
+        // getTermekTortenete lists the transfers between warehouses under this name
+        MozgatasRaktarakKozott
     }
 }
