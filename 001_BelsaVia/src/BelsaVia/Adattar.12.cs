@@ -430,8 +430,12 @@ namespace BelsaVia
                 where += " AND felhasznaloazon=" + felhasznalo.Azonosito;
             }
             // One row per delivery item, so the same delivery arrives several times. It is added
-            // to the list once and its items are attached to it by id.
-            using (NpgsqlDataReader reader = DBCore.ExecuteSelect("kiszallitasok.azon as kazon,*", "kiszallitastetelek left join kiszallitasok on kiszallitasok.azon = kiszallitastetelek.kiszallitasazon", where, true, false, "kelt desc"))
+            // to the list once and its items are attached to it by id. The rows are read in full
+            // first: the partner and product lookups below query the same connection.
+            System.Data.DataTable sorok = new System.Data.DataTable();
+            using (NpgsqlDataReader dr = DBCore.ExecuteSelect("kiszallitasok.azon as kazon,*", "kiszallitastetelek left join kiszallitasok on kiszallitasok.azon = kiszallitastetelek.kiszallitasazon", where, true, false, "kelt desc"))
+                sorok.Load(dr);
+            using (System.Data.DataTableReader reader = sorok.CreateDataReader())
             {
                 while (reader.Read())
                 {
