@@ -455,7 +455,7 @@ namespace BelsaVia
 
         private static AbsztraktSzamla DoCreateSzamlaMentes(NpgsqlDataReader dr)
         {
-            return (SzamlaMentes)DoCreateSzamla(dr, null);
+            return DoCreateSzamla(dr, new SzamlaMentes());
         }
 
 

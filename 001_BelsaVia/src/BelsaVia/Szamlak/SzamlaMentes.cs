@@ -18,6 +18,13 @@ namespace BelsaVia.Szamlak
             this.TeljesitesDatuma = DateTime.MinValue;
         }
 
+        /// <summary>
+        /// Empty draft for Adattar.DoCreateSzamlaMentes, which fills it from the database row.
+        /// </summary>
+        public SzamlaMentes()
+        {
+        }
+
         public override Szamlatipus Tipus => Szamlatipus.szamlamentes;
 
         public override string TipusNev()
