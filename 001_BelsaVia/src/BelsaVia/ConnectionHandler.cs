@@ -95,6 +95,9 @@ namespace BelsaVia
         /// </summary>
         public void ChangeConnectionToZart(Zaras zaras)
         {
+            // az aktuális időszaknak (nincs zárás, vagy Zaras.Default) nincs külön adatbázisa
+            if (zaras == null || zaras.Azon <= 0)
+                return;
             int id = translateConnectionID(-1);
             NpgsqlConnection zart = DBCore.Connect(zaras.GetAdatbazisNev());
             lock (_zar)
