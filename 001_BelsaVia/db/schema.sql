@@ -1810,8 +1810,22 @@ SELECT g, 1 FROM generate_series(1, 10) g;
 -- Invoice properties 0..SzamlaTulajdonsagokSzama-1 (20), updated by azon.
 INSERT INTO szamlatulajdonsagoknevei (azon) SELECT g FROM generate_series(0, 19) g;
 
--- GetDefaultSzamlaNyelv() takes the first language.
-INSERT INTO szamlanyelvek (azon, nyelvneve) VALUES (1, 'Magyar');
+-- The item columns each document prints (Nyomtato.TetelekNyomtatasaHagyomanyos): one row per
+-- MegjelenitettSzamlaTetel property and document type; the settings screen only updates them.
+-- pozicio 0 hides a column; the visible widths fill the 744-point item table; igazitas 2 = right.
+INSERT INTO szamlatetelnyomtatasibeallitasai (bizonylattipus, tulajdonsag, pozicio, szelesseg, igazitas)
+SELECT t.tipus, m.tulajdonsag, m.pozicio, m.szelesseg, m.igazitas
+FROM unnest(ARRAY['szamla', 'szamla2', 'arajanlat', 'proforma', 'szallitolevel', 'raktarjegy', 'gyartoigarancia',
+        'bizomanyikihelyezes', 'termekrendelese', 'raktarkozimozgatas', 'Brutto', 'Netto']) AS t(tipus)
+CROSS JOIN (VALUES ('Sorszam', 1, 30, 0), ('Cikkszam', 2, 90, 0), ('Megnevezes', 3, 230, 0), ('Mennyiseg', 4, 60, 2),
+        ('MennyEgyseg', 5, 40, 0), ('NettoEgysegar', 6, 80, 2), ('Afa', 7, 50, 2), ('NettoErtek', 8, 80, 2),
+        ('BruttoErtek', 9, 84, 2), ('Vtszszj', 0, 60, 0), ('Afastr', 0, 50, 0), ('AfaErtek', 0, 80, 2),
+        ('BruttoEgysegar', 0, 80, 2), ('NettoEredetiAr', 0, 80, 2), ('BruttoEredetiListaar', 0, 80, 2),
+        ('TermekdijEredeti', 0, 60, 2), ('SzamlatetelAzon', 0, 60, 0), ('Kedvezmeny', 0, 50, 2),
+        ('Megjegyzes', 0, 100, 0), ('GyariKod', 0, 80, 0), ('Vonalkod', 0, 80, 0)) AS m(tulajdonsag, pozicio, szelesseg, igazitas);
+
+-- GetDefaultSzamlaNyelv() takes the first language; the print code knows Hungarian by the name 'magyar'.
+INSERT INTO szamlanyelvek (azon, nyelvneve) VALUES (1, 'magyar');
 ALTER SEQUENCE szamlanyelv_azon_seq RESTART WITH 2;
 
 -- SaveNAVBeallitasok updates the single row.
