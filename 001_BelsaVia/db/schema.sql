@@ -1824,6 +1824,12 @@ CROSS JOIN (VALUES ('Sorszam', 1, 30, 0), ('Cikkszam', 2, 90, 0), ('Megnevezes',
         ('TermekdijEredeti', 0, 60, 2), ('SzamlatetelAzon', 0, 60, 0), ('Kedvezmeny', 0, 50, 2),
         ('Megjegyzes', 0, 100, 0), ('GyariKod', 0, 80, 0), ('Vonalkod', 0, 80, 0)) AS m(tulajdonsag, pozicio, szelesseg, igazitas);
 
+-- Which product properties an item's remark line shows (Termek.SzamlanMegjelenoEgyeniTulajdonsagok,
+-- the print settings screen's boxes; the screen only updates them): none by default.
+INSERT INTO szamlanmegjelenok (tulajdonsag, megjelenike)
+SELECT k, false FROM unnest(ARRAY['1', '2', '3', '4', '5', '6', '7', '8', '9', '10', '11', '12', 'megnevezes', 'garancia',
+        'cikkszam', 'vtszszj', 'termekdij', 'vonalkod', 'gyarikod']) AS k;
+
 -- GetDefaultSzamlaNyelv() takes the first language; the print code knows Hungarian by the name 'magyar'.
 INSERT INTO szamlanyelvek (azon, nyelvneve) VALUES (1, 'magyar');
 ALTER SEQUENCE szamlanyelv_azon_seq RESTART WITH 2;
