@@ -45,6 +45,12 @@ namespace BelsaVia
             CenterAlign.Alignment = StringAlignment.Center;
             LeftAlign = new StringFormat();
             LeftAlign.Alignment = StringAlignment.Near;
+            // Mono (libgdiplus) a nyomtató PostScript felületén a téglalapba írt szöveget teljesen
+            // levágja; ott a téglalap nem vág.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                RightAlign.FormatFlags = CenterAlign.FormatFlags = LeftAlign.FormatFlags = StringFormatFlags.NoClip;
+            }
         }
 
         internal static int HosszuMegjegyzesekkelElokeszit(int linesPerPage, int fixedLines, Dictionary<double, List<BelsaVia.Szamlak.SzamlaTetel>> afaGroups, int reservedLines, List<BelsaVia.Szamlak.SzamlaTetel> tetelek, ref string megjegyzes)
