@@ -20,7 +20,8 @@ namespace BelsaVia.Ablakok
             {
                 cbxNyomtato.Items.Add(printer);
             }
-            if (cbxNyomtato.Items.Contains(MainWindow.CurrentApp.FelhasznaloiBeallitasok.cimkeNyomtato))
+            // a felhasználónak ezen a gépen még nincs mentett nyomtatója: cimkeNyomtato null
+            if (MainWindow.CurrentApp.FelhasznaloiBeallitasok.cimkeNyomtato != null && cbxNyomtato.Items.Contains(MainWindow.CurrentApp.FelhasznaloiBeallitasok.cimkeNyomtato))
                 cbxNyomtato.SelectedItem = MainWindow.CurrentApp.FelhasznaloiBeallitasok.cimkeNyomtato;
             else if (cbxNyomtato.Items.Count > 0)
                 cbxNyomtato.SelectedIndex = 0;
