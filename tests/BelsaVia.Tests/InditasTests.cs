@@ -126,6 +126,41 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// The screens that nothing else opens have their menu item: each opens without an error.
+        /// (Screens whose product grid has a tick column cannot be built: TermekDgw names those
+        /// columns through hidden strings, see the README.)
+        /// </summary>
+        [Theory]
+        [InlineData("Számlázás", "Árajánlat visszaigazolása", "Kezelt szállítólevelek keresése", "Szállítólevelek összegzése",
+            "Számla újranyomtatása", "Számlák mentéseinek keresése", "Pénztárgépes eladásból számla",
+            "Pénztárgépes eladás sztornó", "Termékminták keresése")]
+        [InlineData("Raktár", "Bevételezések keresése", "Bejövő számla adatai", "Bejövő számlák keresése",
+            "Bevételezési költségleosztás", "Raktártörténet", "Leltári korrekció", "Termék készlet leltár",
+            "Termék készlet ellenőrzés", "Raktárankénti MinMax készlet", "Csoportok kezelése",
+            "Termékek csoportos törlése", "Termékek összevont módosítása", "Egyedi partnerkedvezményt létrehoz",
+            "Cikkszám előtagok", "Raktárhely kezelő", "Bizományi raktár lista")]
+        [InlineData("Kiszállítás", "Csomagküldő export", "Csomagkövetés")]
+        public void AMenuKepernyoiHibaNelkulNyilnak(string menu, params string[] feliratok)
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First()))
+            {
+                foablak.Show();
+                ToolStripMenuItem fomenu = foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == menu);
+                foreach (string felirat in feliratok)
+                {
+                    fomenu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == felirat).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(foablak.MdiChildren.Length == 1, felirat + ": " + string.Join("\n", uzenetek.Szovegek));
+                    Assert.True(uzenetek.Szovegek.Count == 0, felirat + ": " + string.Join("\n", uzenetek.Szovegek));
+                    foablak.MdiChildren[0].Close();
+                    foablak.MdiChildren.ToList().ForEach(f => f.Dispose());
+                }
+            }
+        }
+
         private static void Inditas(Uzenetek uzenetek)
         {
             Assert.True(Program.NyitokepFuttatasa());

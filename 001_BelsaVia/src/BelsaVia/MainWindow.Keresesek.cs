@@ -1,4 +1,5 @@
 using System;
+using BelsaVia.Alaposztalyok;
 using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Ablakok.lekerdezesek;
 using BelsaVia.Ablakok.Partnerek;
@@ -47,6 +48,86 @@ namespace BelsaVia
         {
             // Lista nélkül a címlistában szereplőnek jelölt partnerek töltődnek be.
             MDIShow(typeof(levelesCimlista), new object[] { null });
+        }
+
+        private void ArajanlatVisszaigazolasaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(ArajanlatKereseseVisszaigazolasa));
+        }
+
+        private void KezeltSzallitolevelekKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(kezeltSzallitolevelekKeresese));
+        }
+
+        private void SzallitolevelekOsszegzeseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(szallitolevelOsszegzese));
+        }
+
+        private void SzamlaUjranyomtatasaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(szamlaUjraNyomtatasaKereses));
+        }
+
+        private void SzamlakMenteseinekKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(szamlakMenteseinekKeresese));
+        }
+
+        private void PenztargepesEladasbolSzamlaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(penztargepesEladasbolSzamla));
+        }
+
+        private void PenztargepesEladasSztornoToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(SzamlatombosEladasSztorno));
+        }
+
+        private void TermekmintakKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(termekmintatKeres));
+        }
+
+        private void BevetelezesekKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Bevetelezesek));
+        }
+
+        private void BejovoSzamlaAdataiToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(BevetelezesekKeresese));
+        }
+
+        private void BejovoSzamlakKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(BejovoSzamlakKeresese));
+        }
+
+        private void SelejtezesekKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(SelejtezesekKeresese), TermekTortenetEsemenyek.Selejtezes);
+        }
+
+        private void SajatFelhasznalasokKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(SelejtezesekKeresese), TermekTortenetEsemenyek.SajatFelhasznalas);
+        }
+
+        private void SzallitoiVisszaruKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(SelejtezesekKeresese), TermekTortenetEsemenyek.SzallitoiVisszaru);
+        }
+
+        private void RaktartortenetToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Raktartortenet));
+        }
+
+        private void CsomagkuldoExportToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.Keresesek.CsomagkuldoExport));
         }
     }
 }

@@ -87,5 +87,85 @@ namespace BelsaVia
         {
             MDIShow(typeof(kihelyezesekKezeleseBizomanyiTetelek));
         }
+
+        private void BevetelezesiKoltsegleosztasToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(bevetelezesiKoltsegleosztas));
+        }
+
+        private void LeltariKorrekcioToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(LeltariKorrekcio1));
+        }
+
+        private void TermekKeszletLeltarToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(TermekKeszletLeltar));
+        }
+
+        private void TermekKeszletEllenorzesToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(TermekKeszletEllenorzes));
+        }
+
+        private void MinMaxKeszletToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(MinMaxKeszletFeltöltes));
+        }
+
+        private void TermekCsoportokKezeleseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(termekCsoportokKezelese));
+        }
+
+        private void TermekekCsoporthozRendeleseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(termekCsoporthozRendelese));
+        }
+
+        private void TermekekCsoportosModositasaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(termekekCsoportosModositasa));
+        }
+
+        private void TermekekCsoportosTorleseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(TermekekCsoportosTorlese));
+        }
+
+        private void OsszevontModositasToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(OsszevontModositas));
+        }
+
+        private void KedvezmenyekKezeleseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(ujKedvezmenyekKezelese));
+        }
+
+        private void PartnerKedvezmenyToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(PartnerKedvezmenytLetrehoz));
+        }
+
+        private void TermekSzettekKereseseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(termekSzettKeresese));
+        }
+
+        private void CikkszamElotagokToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(cikkszamElotag));
+        }
+
+        private void RaktarhelykezeloToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.Raktarozas.Raktarhelykezelo));
+        }
+
+        private void BizomanyiRaktarListaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.BizomanyiKihelyezesek.BIZK_UJ.BizomanyiRaktarLista));
+        }
     }
 }

@@ -33,7 +33,9 @@ namespace BelsaVia.Ablakok.Termekek
 
             dgwTermekCsoportok.Columns["Azonosito"].Visible = false;
 
-            dgwTermekCsoportok.Columns["DarabszamKedvezmeny"].Visible = false;
+            // Mono generates no column for the dictionary property.
+            if (dgwTermekCsoportok.Columns.Contains("DarabszamKedvezmeny"))
+                dgwTermekCsoportok.Columns["DarabszamKedvezmeny"].Visible = false;
 
             dgwTermekCsoportok.Columns["Nev"].DisplayIndex = 0;
             dgwTermekCsoportok.Columns["Nev"].HeaderText = "Név";
