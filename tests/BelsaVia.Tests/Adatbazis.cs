@@ -19,7 +19,7 @@ namespace BelsaVia.Tests
         {
             Program.MagyarKultura();
             File.WriteAllText(Path.Combine(Environment.CurrentDirectory, "belsavia.ini"),
-                "[belsavia]\nszerver=127.0.0.1\nport=5432\nadoszam=" + Adoszam + "\n");
+                "[belsavia]\nszerver=127.0.0.1\nport=5432\nadoszam=" + Adoszam + "\nzaras=\n");
             Assert.True(Beallitasok.BeallitasokOlvas());
             SajatAdatbazis();
             DBCore.AdatbazisCsatlakozas();

@@ -651,7 +651,7 @@ namespace BelsaVia.Ablakok
             }
             DateTime fhatarido = dtpSzamlaKelt.Value;
             fhatarido = fhatarido.AddDays(days);
-            dtpSzamlaFizetesiHatarido.Text = Convert.ToString(fhatarido);
+            dtpSzamlaFizetesiHatarido.Value = fhatarido;
             if (isReady())
             {
                 btnTovabb.Enabled = true;

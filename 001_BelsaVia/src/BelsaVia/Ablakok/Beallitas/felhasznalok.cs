@@ -132,7 +132,8 @@ namespace BelsaVia.Ablakok.Beallitas
             // selected user.
             Felhasznalo user = getSelectedUser();
 
-            if (user != null)
+            // Mono raises SelectionChanged while the grid is being bound, before the rights column exists.
+            if (user != null && dgwRaktarJogok.Columns.Contains("eladhat"))
             {
                 currentSelectedUser = getSelectedUser();
                 jogokMegjelenitese(currentSelectedUser);

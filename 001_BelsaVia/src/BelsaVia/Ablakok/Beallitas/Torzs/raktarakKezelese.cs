@@ -57,12 +57,12 @@ namespace BelsaVia.Ablakok.Beallitas.Torzs
       dgwRaktarak.Columns["Megjegyzes"].DisplayIndex = 2;
       dgwRaktarak.Columns["Megjegyzes"].HeaderText = "Megjegyzés";
       dgwRaktarak.Columns["Megjegyzes"].Width = 180;
-      dgwRaktarak.Columns["Email"].DisplayIndex = 3;
-      dgwRaktarak.Columns["Email"].HeaderText = "E-mail cím";
-      dgwRaktarak.Columns["Email"].Width = 180;
-      dgwRaktarak.Columns["Emailmegjegyzes"].DisplayIndex = 4;
-      dgwRaktarak.Columns["Emailmegjegyzes"].HeaderText = "E-mail megjegyzés";
-      dgwRaktarak.Columns["Emailmegjegyzes"].Width = 180;
+      dgwRaktarak.Columns["email"].DisplayIndex = 3;
+      dgwRaktarak.Columns["email"].HeaderText = "E-mail cím";
+      dgwRaktarak.Columns["email"].Width = 180;
+      dgwRaktarak.Columns["emailmegjegyzes"].DisplayIndex = 4;
+      dgwRaktarak.Columns["emailmegjegyzes"].HeaderText = "E-mail megjegyzés";
+      dgwRaktarak.Columns["emailmegjegyzes"].Width = 180;
     }
     private void RaktartFelvesz(object sender, EventArgs e)
     {
