@@ -1827,6 +1827,9 @@ INSERT INTO navszigoruexport (adatszolgaltatoadoszam) VALUES (NULL);
 -- The percentage warranty row (azon 0) of the warranty settings.
 INSERT INTO garanciasavok (azon) VALUES (0);
 
+-- The partner window selects the first cash discount (a partner's keszpenzeskedvezmeny defaults to 0).
+INSERT INTO keszpenzeskedvezmenyek (kedvezmeny) VALUES (0);
+
 -- Accountant export columns, updated by oszlopnev (KonyveloiExportOszlop names).
 INSERT INTO konyveloexport (oszlopnev, pozicio)
 SELECT n, o::integer - 1 FROM unnest(ARRAY['EddigiTorlesztes', 'Felhasznalo', 'FizetesiHatarido',

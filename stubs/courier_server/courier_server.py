@@ -6,18 +6,23 @@
 #   parcelshop_info), GLS MyGLS (GLS_RestClient.cs: ParcelService.svc/xml/PrintLabels),
 #   MPL (MPL.cs, MPLAPI_test/MPL_Client.cs: oauth2/token, shipments, shipments/label, shipments/close),
 #   Sprinter / Pick Pack Pont PUDO over SOAP (SprinterAPI.cs: RegisterParcelContainer; pickup points
-#   terkep/data.json) and the MNB exchange-rate ASMX service (hu.mnb.www: GetExchangeRates).
+#   terkep/data.json), the MNB exchange-rate ASMX service (hu.mnb.www: GetExchangeRates), the company
+#   registry (Alaposztalyok/Ceg.cs: nemzeticegtar/lista, nemzeticegtar/cegadat/ID pages) and, on a second
+#   port, an SMTP receiver (Alaposztalyok/Email/Email.cs) that stores each message as an .eml file.
 # It stores parcels, hands out parcel numbers and label PDFs, reports status and pickup points, and
-# answers rates from its own table. The database settings (cegadatok.foxpostapiurl, dpdurl, glsurl,
+# answers rates and company data from its own tables. The database settings (cegadatok.foxpostapiurl, dpdurl, glsurl,
 # mpl_api_url, sprinterurl) and the MNB app setting point the clients at http(s)://127.0.0.1:PORT; the
 # hosts the code names outright are reached through this program as an HTTP proxy (CONNECT). A client
 # that opens with TLS gets it: a self-signed certificate made with openssl at start for 127.0.0.1 and
-# those hosts; its subject hash and path (PEM) are printed on the first line, for the caller to trust it.
+# those hosts; its subject hash and path (PEM) are printed on the first line, for the caller to trust it,
+# followed by the SMTP address. The mails received are kept in the folder "levelek" beside the certificate.
 # Usage: python3 courier_server.py [PORT]   (default 8089)
 import base64
+import binascii
 import json
 import os
 import socket
+import socketserver
 import ssl
 import subprocess
 import sys
@@ -54,6 +59,38 @@ NEVESITETT_HOSZTOK = ["sandbox.api.posta.hu", "core.api.posta.hu", "cdn.foxpost.
 # fixed step, so a range of days gives a rate for each day.
 ARFOLYAMOK = {"EUR": 390.50, "USD": 360.25, "GBP": 455.10, "CHF": 410.80, "CZK": 15.60, "RON": 78.40, "PLN": 90.15}
 ARFOLYAM_ALAPNAP = date(2024, 1, 1)
+
+# Companies of this stand-in's registry, found by name (part of it) or by tax number.
+CEGEK = [
+    {"id": "0109123456", "rovid": "Minta Kereskedelmi Kft.", "teljes": "Minta Kereskedelmi Korlátolt Felelősségű Társaság",
+     "szekhely": "1051 Budapest, Október 6. utca 7.", "telephelyek": 2, "alapitas": 2004, "adoszam": "12345676-2-41",
+     "fotevekenyseg": "4690 Vegyes termékkörű nagykereskedelem", "poz": ["Nyereséges az utolsó két évben"],
+     "neg": ["Nincs negatív információ"], "jogosultak": "Kovács Anna ügyvezető (önálló)", "javaslat": "Üzletkötés javasolt."},
+    {"id": "0909654321", "rovid": "Alföldi Szerviz Bt.", "teljes": "Alföldi Szerviz Betéti Társaság",
+     "szekhely": "4025 Debrecen, Piac utca 20.", "telephelyek": 0, "alapitas": 1998, "adoszam": "87654323-1-09",
+     "fotevekenyseg": "4520 Gépjárműjavítás, -karbantartás", "poz": ["Hosszú ideje működik"],
+     "neg": ["Csökkenő árbevétel"], "jogosultak": "Nagy Péter beltag (önálló)", "javaslat": "Üzletkötés megfontolandó."},
+]
+
+
+def ceg_keres(szoveg):
+    szoveg = szoveg.strip().lower()
+    szamjegyek = "".join(c for c in szoveg if c.isdigit())
+    if not szoveg:
+        return []
+    return [c for c in CEGEK if szoveg in c["rovid"].lower() or szoveg in c["teljes"].lower()
+            or (len(szamjegyek) >= 8 and c["adoszam"].replace("-", "").startswith(szamjegyek[:8]))]
+
+
+def ceg_lap(c):
+    mezok = [("Rövidített név", c["rovid"]), ("Teljes név", c["teljes"]), ("Székhely", c["szekhely"]),
+             ("Telephelyek száma", c["telephelyek"]), ("Alapítás éve", c["alapitas"]), ("Adószám", c["adoszam"]),
+             ("Főtevékenység", c["fotevekenyseg"])]
+    return ('<html><body><div class="adatlap"><dl>%s</dl><ul class="poz">%s</ul><ul class="neg">%s</ul>'
+            '<div id="pluscont">Cégjegyzésre jogosult személyek: %s</div></div><div>%s</div></body></html>' % (
+                "".join('<dt class="cim">%s</dt><dd class="ertek">%s</dd>' % (n, xml_szoveg(str(e))) for n, e in mezok),
+                "".join("<li>%s</li>" % xml_szoveg(i) for i in c["poz"]), "".join("<li>%s</li>" % xml_szoveg(i) for i in c["neg"]),
+                xml_szoveg(c["jogosultak"]), xml_szoveg(c["javaslat"])))
 
 
 def kovetkezo(elotag):
@@ -217,6 +254,17 @@ class Kezelo(BaseHTTPRequestHandler):
             if ismeretlen:
                 return self._json({"error": "unknown parcel " + " ".join(ismeretlen)}, 404)
             return self._valasz(200, "application/pdf", cimke_pdf(" ".join(azonositok)))
+
+        # Company registry: the search list (links to the company pages) and a company's page.
+        if ut == "/nemzeticegtar/lista":
+            nev = (parse_qs(test.decode("utf-8")).get("cname") or [""])[0]
+            return self._valasz(200, "text/html; charset=utf-8", ("<html><body><ul>%s</ul></body></html>" % "".join(
+                '<li><a href="/nemzeticegtar/cegadat/%s">%s</a></li>' % (c["id"], xml_szoveg(c["rovid"])) for c in ceg_keres(nev))).encode("utf-8"))
+        if ut.startswith("/nemzeticegtar/cegadat/"):
+            c = next((c for c in CEGEK if c["id"] == ut.rsplit("/", 1)[-1]), None)
+            if c is None:
+                return self._valasz(404, "text/html; charset=utf-8", "<html><body>Nincs ilyen cég</body></html>".encode("utf-8"))
+            return self._valasz(200, "text/html; charset=utf-8", ceg_lap(c).encode("utf-8"))
 
         # DPD weblabel: form POST, JSON answer.
         if ut.endswith(".php"):
@@ -489,6 +537,101 @@ class Kezelo(BaseHTTPRequestHandler):
         sys.stderr.write("courier_server: " + (fmt % args) + "\n")
 
 
+class SmtpKezelo(socketserver.StreamRequestHandler):
+    """One SMTP session (RFC 5321, the commands System.Net.Mail sends): the message is stored as an .eml file."""
+
+    def _sor(self, szoveg):
+        self.wfile.write((szoveg + "\r\n").encode("ascii"))
+        self.wfile.flush()
+
+    def _olvas(self):
+        return self.rfile.readline().decode("utf-8", "replace").rstrip("\r\n")
+
+    def handle(self):
+        felado, cimzettek = None, []
+        self._sor("220 127.0.0.1 ESMTP courier_server")
+        while True:
+            sor = self._olvas()
+            if not sor:
+                return
+            parancs = sor.split(" ", 1)[0].upper()
+            ertek = sor[len(parancs):].strip()
+            if parancs == "EHLO":
+                self._sor("250-127.0.0.1")
+                self._sor("250-AUTH PLAIN LOGIN")
+                self._sor("250 8BITMIME")
+            elif parancs == "HELO":
+                self._sor("250 127.0.0.1")
+            elif parancs == "AUTH":
+                reszek = ertek.split()
+                try:
+                    if reszek[0].upper() == "PLAIN":
+                        if len(reszek) < 2:
+                            self._sor("334 ")
+                            reszek.append(self._olvas())
+                        _, nev, jelszo = base64.b64decode(reszek[1]).decode("utf-8").split("\0")
+                    elif reszek[0].upper() == "LOGIN":
+                        self._sor("334 VXNlcm5hbWU6")
+                        nev = base64.b64decode(self._olvas()).decode("utf-8")
+                        self._sor("334 UGFzc3dvcmQ6")
+                        jelszo = base64.b64decode(self._olvas()).decode("utf-8")
+                    else:
+                        self._sor("504 Unrecognized authentication type")
+                        continue
+                except (IndexError, ValueError, binascii.Error):
+                    self._sor("501 Syntax error in parameters")
+                    continue
+                self._sor("235 Authentication successful" if nev and jelszo else "535 Authentication credentials invalid")
+            elif parancs == "MAIL" and ertek.upper().startswith("FROM:"):
+                felado, cimzettek = ertek[5:].strip(), []
+                self._sor("250 OK")
+            elif parancs == "RCPT" and ertek.upper().startswith("TO:"):
+                if felado is None:
+                    self._sor("503 Bad sequence of commands")
+                    continue
+                cimzettek.append(ertek[3:].strip())
+                self._sor("250 OK")
+            elif parancs == "DATA":
+                if not cimzettek:
+                    self._sor("503 Bad sequence of commands")
+                    continue
+                self._sor("354 End data with <CR><LF>.<CR><LF>")
+                level = []
+                while True:
+                    adat = self.rfile.readline()
+                    if not adat or adat.rstrip(b"\r\n") == b".":
+                        break
+                    level.append(adat[1:] if adat.startswith(b"..") else adat)
+                with _lock:
+                    _sorszam[0] += 1
+                    nev = os.path.join(self.server.mappa, "%06d.eml" % _sorszam[0])
+                with open(nev + ".tmp", "wb") as f:
+                    f.write(("X-Envelope-From: %s\r\nX-Envelope-To: %s\r\n" % (felado, ", ".join(cimzettek))).encode("utf-8"))
+                    f.write(b"".join(level))
+                os.rename(nev + ".tmp", nev)
+                felado, cimzettek = None, []
+                self._sor("250 OK queued as " + os.path.basename(nev))
+            elif parancs == "RSET":
+                felado, cimzettek = None, []
+                self._sor("250 OK")
+            elif parancs == "NOOP":
+                self._sor("250 OK")
+            elif parancs == "QUIT":
+                self._sor("221 Bye")
+                return
+            else:
+                self._sor("502 Command not implemented")
+
+
+class SmtpKiszolgalo(socketserver.ThreadingTCPServer):
+    daemon_threads = True
+
+    def __init__(self, cim, mappa):
+        super().__init__(cim, SmtpKezelo)
+        self.mappa = mappa
+        os.makedirs(mappa, exist_ok=True)
+
+
 class Kiszolgalo(ThreadingHTTPServer):
     daemon_threads = True
 
@@ -526,5 +669,8 @@ class Kiszolgalo(ThreadingHTTPServer):
 if __name__ == "__main__":
     port = int(sys.argv[1]) if len(sys.argv) > 1 else 8089
     kiszolgalo = Kiszolgalo(("127.0.0.1", port))
-    print("listening on 127.0.0.1:%d certificate %s %s" % (port, kiszolgalo.tanusitvany_hash, kiszolgalo.tanusitvany), flush=True)
+    smtp = SmtpKiszolgalo(("127.0.0.1", 0), os.path.join(os.path.dirname(kiszolgalo.tanusitvany), "levelek"))
+    threading.Thread(target=smtp.serve_forever, daemon=True).start()
+    print("listening on 127.0.0.1:%d certificate %s %s smtp 127.0.0.1:%d" % (port, kiszolgalo.tanusitvany_hash, kiszolgalo.tanusitvany,
+                                                                          smtp.server_address[1]), flush=True)
     kiszolgalo.serve_forever()
