@@ -25,9 +25,119 @@ namespace BelsaVia.Tests
             _szerver = szerver;
         }
 
-        private static void Katt(object ablak, string metodus)
+        private static void Katt(object ablak, string metodus, object kuldo = null)
         {
-            ablak.GetType().GetMethod(metodus, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ablak, new object[] { null, EventArgs.Empty });
+            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(metodus, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (m != null)
+                {
+                    m.Invoke(ablak, new object[] { kuldo, EventArgs.Empty });
+                    return;
+                }
+            }
+            throw new MissingMethodException(ablak.GetType().Name, metodus);
+        }
+
+        /// <summary>
+        /// A web-shop order of an existing partner (with an e-mail address) for one product, paid
+        /// in cash, as the shop writes it into the shared schema.
+        /// </summary>
+        private static int Rendeles(string nev, double mennyiseg)
+        {
+            AbsztraktSzamla minta = FutarTests.Szamla(nev);
+            int azon = DBCore.Scalar("SELECT nextval('webaruhaz.rendelesazon_seq')");
+            Ertekek rendeles = new Ertekek();
+            rendeles.Add("azon", azon);
+            rendeles.Add("partnerazon", minta.Vevo.Azonosito);
+            rendeles.Add("datum", DateTime.Now);
+            rendeles.Add("raktarazon", Adattar.GetRaktarak(false).First().Azonosito);
+            rendeles.Add("fizetesimodazon", (int)FizetesiMod.Keszpenz);
+            rendeles.Add("info", "webes rendelés " + azon);
+            DBCore.ExecuteInsert("webaruhaz.rendelesek", rendeles);
+            Ertekek tetel = new Ertekek();
+            tetel.Add("rendelesazon", azon);
+            tetel.Add("termekazon", minta.Tetelek.First().Tetel.Azonosito);
+            tetel.Add("mennyiseg", mennyiseg);
+            tetel.Add("ar", 5000);
+            DBCore.ExecuteInsert("webaruhaz.rendelestetelek", tetel);
+            return azon;
+        }
+
+        /// <summary>The incoming orders dashboard with the order selected in its grid.</summary>
+        private static BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek Iranyitopult(MainWindow foablak, int azon)
+        {
+            var ablak = (BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek)foablak.MDIShow(typeof(BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek));
+            DataGridView racs = InditasTests.Mezo<DataGridView>(ablak, "_dgvRendelesek");
+            racs.CurrentCell = racs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["azonosito"].Value.ToString() == azon.ToString()).Cells["azonosito"];
+            return ablak;
+        }
+
+        [Fact]
+        public void ARendelesReszleteiMegjelennek()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = FutarTests.Foablak())
+            {
+                int azon = Rendeles("reszletek", 2);
+                var ablak = Iranyitopult(foablak, azon);
+                Katt(ablak, "BtnReszletekClick");
+                Form reszletek = foablak.MdiChildren.OfType<BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesReszletek>().Single();
+                Assert.Contains("Rendelés azonosító: " + azon, InditasTests.Mezo<TextBox>(reszletek, "_txbAdatok").Text);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        [Fact]
+        public void ARendelesbolSzallitolevelKeszul()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = FutarTests.Foablak())
+            {
+                int azon = Rendeles("szallitolevel", 2);
+                var ablak = Iranyitopult(foablak, azon);
+                Katt(ablak, "button2_Click", InditasTests.Mezo<Button>(ablak, "_btnSzallitolevelKeszitese"));
+                Form tetelek = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.UjSzamlaWebaruhazRendelesbolSzallitolevelTermekek>().Single();
+                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Katt(tetelek, "BtnLezarClick");
+                Assert.True(Adattar.getRendelesMindennel(azon).Szamlaazon != 0, string.Join("\n", u.Szovegek));
+            }
+        }
+
+        [Fact]
+        public void ARendelesbolPenztargepesEladasKeszul()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = FutarTests.Foablak())
+            {
+                int azon = Rendeles("pgeladas", 2);
+                var ablak = Iranyitopult(foablak, azon);
+                Katt(ablak, "button2_Click", InditasTests.Mezo<Button>(ablak, "_btnPenztargepesEladasKeszitese"));
+                Form tetelek = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.ujSzamlaWebaruhazRendelesbolPenztargepesEladas>().Single();
+                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Katt(tetelek, "BtnLezarClick");
+                Assert.True(Adattar.getRendelesMindennel(azon).Szamlaazon != 0, string.Join("\n", u.Szovegek));
+            }
+        }
+
+        [Fact]
+        public void AzAutomatikusSzamlazasARendelesbolSzamlatKeszit()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = FutarTests.Foablak())
+            {
+                int azon = Rendeles("autoszamla", 3);
+                var ablak = Iranyitopult(foablak, azon);
+                // the order is marked "Számlázható" in the dashboard's status box
+                InditasTests.Mezo<ComboBox>(ablak, "cbxStatusz").SelectedValue = rendelesStatusz.szamlazhato;
+                Katt(ablak, "cbxStatusz_statusChanged");
+                Katt(ablak, "_btnAutoszamla_Click");
+                Form auto = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.autoSzamla>().Single();
+                Katt(auto, "_tmrAutoSzamla_Tick");
+                Assert.True(Adattar.getRendelesMindennel(azon).Szamlaazon != 0, string.Join("\n", u.Szovegek));
+                AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon(Adattar.getRendelesMindennel(azon).Szamlaazon);
+                Assert.Equal(3, szamla.Tetelek.Single().Mennyiseg);
+            }
         }
 
         [Fact]
@@ -83,6 +193,8 @@ namespace BelsaVia.Tests
                 Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(pdf)), level);
                 File.Delete(pdf);
             }
+            foreach (UzletAdatok uzlet in Adattar.GetUzletadatokTitkositatlan().Values)
+                DBCore.ExecuteUpdate("cegadatok", new Ertekek("smtpszerver", ""), uzlet.azon);
         }
 
         [Fact]
