@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-# Local stand-in for the outside services of couriers and exchange rates, for tests only; it calls no
+# Local stand-in for the outside services (couriers, exchange rates, company registry, mail), for tests only; it calls no
 # outside address. One program on 127.0.0.1 serves what the clients call (written from the clients):
 #   FoxPost REST (FoxPost_API.cs: /api/parcel, /api/label/A6, pickup points apms_en.json),
 #   DPD weblabel (DPDApi.cs: parcel_import, parcel_print, pickup_info, parcel_status, parcel_delete,
@@ -10,11 +10,11 @@
 #   registry (Alaposztalyok/Ceg.cs: nemzeticegtar/lista, nemzeticegtar/cegadat/ID pages) and, on a second
 #   port, an SMTP receiver (Alaposztalyok/Email/Email.cs) that stores each message as an .eml file.
 # It stores parcels, hands out parcel numbers and label PDFs, reports status and pickup points, and
-# answers rates and company data from its own tables. The database settings (cegadatok.foxpostapiurl, dpdurl, glsurl,
-# mpl_api_url, sprinterurl) and the MNB app setting point the clients at http(s)://127.0.0.1:PORT; the
-# hosts the code names outright are reached through this program as an HTTP proxy (CONNECT). A client
-# that opens with TLS gets it: a self-signed certificate made with openssl at start for 127.0.0.1 and
-# those hosts; its subject hash and path (PEM) are printed on the first line, for the caller to trust it,
+# answers rates and company data from its own tables. The database settings (cegadatok.foxpostapiurl, dpdurl,
+# glsurl, mpl_api_url, sprinterurl, smtpszerver/smtpport) and the MNB app setting point the clients at
+# 127.0.0.1; the hosts the code names outright are reached through this program as an HTTP proxy (CONNECT,
+# or a proxied http:// request). A client that opens with TLS gets it: a self-signed certificate made with
+# openssl at start for 127.0.0.1 and those hosts; its subject hash and path (PEM) are printed on the first line, for the caller to trust it,
 # followed by the SMTP address. The mails received are kept in the folder "levelek" beside the certificate.
 # Usage: python3 courier_server.py [PORT]   (default 8089)
 import base64
