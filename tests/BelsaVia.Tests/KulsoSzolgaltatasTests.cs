@@ -12,8 +12,9 @@ using Xunit;
 namespace BelsaVia.Tests
 {
     /// <summary>
-    /// Outside services other than the couriers: the company registry, e-mail over SMTP and the
-    /// update check, through the program's own classes; the stand-in (FutarSzerver) plays the servers.
+    /// Outside services other than the couriers (the company registry, e-mail over SMTP, the update
+    /// check; the stand-in FutarSzerver plays the servers) and the incoming web-shop orders
+    /// dashboard's actions, through the program's own classes.
     /// </summary>
     [Collection("adatbazis")]
     public class KulsoSzolgaltatasTests : IClassFixture<FutarSzerver>
@@ -101,6 +102,7 @@ namespace BelsaVia.Tests
                 InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
                 Katt(tetelek, "BtnLezarClick");
                 Assert.True(Adattar.getRendelesMindennel(azon).Szamlaazon != 0, string.Join("\n", u.Szovegek));
+                Assert.IsType<Szallitolevel>(Adattar.GetBizonylatByAzon(Adattar.getRendelesMindennel(azon).Szamlaazon));
             }
         }
 
@@ -117,6 +119,7 @@ namespace BelsaVia.Tests
                 InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
                 Katt(tetelek, "BtnLezarClick");
                 Assert.True(Adattar.getRendelesMindennel(azon).Szamlaazon != 0, string.Join("\n", u.Szovegek));
+                Assert.IsType<SzamlatombosEladas>(Adattar.GetBizonylatByAzon(Adattar.getRendelesMindennel(azon).Szamlaazon));
             }
         }
 
