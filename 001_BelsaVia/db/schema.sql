@@ -1834,6 +1834,12 @@ CROSS JOIN (VALUES ('Sorszam', 1, 30, 0), ('Cikkszam', 2, 90, 0), ('Megnevezes',
         ('TermekdijEredeti', 0, 60, 2), ('SzamlatetelAzon', 0, 60, 0), ('Kedvezmeny', 0, 50, 2),
         ('Megjegyzes', 0, 100, 0), ('GyariKod', 0, 80, 0), ('Vonalkod', 0, 80, 0)) AS m(tulajdonsag, pozicio, szelesseg, igazitas);
 
+-- The product card needs a VAT rate to choose from and no screen adds them: the Hungarian rates.
+INSERT INTO afabesorolasok (nev, mertek, sorszam) VALUES ('27%', 27, 1), ('18%', 18, 2), ('5%', 5, 3);
+
+-- The settings window shows the default client version: the build's own (BelsaVia.csproj <Version>).
+INSERT INTO kliensverziok (verzio, isdefault) VALUES ('1.0.0.0', true);
+
 -- GetDefaultSzamlaNyelv() takes the first language; the print code knows Hungarian by the name 'magyar'.
 INSERT INTO szamlanyelvek (azon, nyelvneve) VALUES (1, 'magyar');
 ALTER SEQUENCE szamlanyelv_azon_seq RESTART WITH 2;

@@ -127,7 +127,8 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
-        /// The screens that nothing else opens have their menu item: each opens without an error.
+        /// The screens that nothing else opens have their menu item, and screens that failed to open
+        /// under Mono or on a new database: each opens without an error.
         /// (Screens whose product grid has a tick column cannot be built: TermekDgw names those
         /// columns through hidden strings, see the README.)
         /// </summary>
@@ -139,7 +140,10 @@ namespace BelsaVia.Tests
             "Bevételezési költségleosztás", "Raktártörténet", "Leltári korrekció", "Termék készlet leltár",
             "Termék készlet ellenőrzés", "Raktárankénti MinMax készlet", "Csoportok kezelése",
             "Termékek csoportos törlése", "Termékek összevont módosítása", "Egyedi partnerkedvezményt létrehoz",
-            "Cikkszám előtagok", "Raktárhely kezelő", "Bizományi raktár lista")]
+            "Cikkszám előtagok", "Raktárhely kezelő", "Bizományi raktár lista", "Akciós címke készítése",
+            "Bizományi partnerből raktárba")]
+        [InlineData("Beállítások", "Rendszerbeállítások", "Felhasználók", "Raktárak")]
+        [InlineData("Partnerek", "Új partner felvétele")]
         [InlineData("Kiszállítás", "Csomagküldő export", "Csomagkövetés")]
         public void AMenuKepernyoiHibaNelkulNyilnak(string menu, params string[] feliratok)
         {

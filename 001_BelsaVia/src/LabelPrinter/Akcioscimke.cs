@@ -27,7 +27,7 @@ namespace LabelPrinter
             {
                 cbxNyomtato.Items.Add(printer);
             }
-            if (cbxNyomtato.Items.Contains(MainWindow.CurrentApp.FelhasznaloiBeallitasok.cimkeNyomtato))
+            if (MainWindow.CurrentApp.FelhasznaloiBeallitasok.cimkeNyomtato != null && cbxNyomtato.Items.Contains(MainWindow.CurrentApp.FelhasznaloiBeallitasok.cimkeNyomtato))
                 cbxNyomtato.SelectedItem = MainWindow.CurrentApp.FelhasznaloiBeallitasok.cimkeNyomtato;
             else if (cbxNyomtato.Items.Count > 0)
                 cbxNyomtato.SelectedIndex = 0;

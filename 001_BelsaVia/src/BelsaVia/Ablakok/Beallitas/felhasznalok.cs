@@ -93,9 +93,11 @@ namespace BelsaVia.Ablakok.Beallitas
             dgwFelhasznalok.Columns["TeljesNev"].HeaderText = "Teljes név";
             dgwFelhasznalok.Columns["TeljesNev"].DisplayIndex = 1;
             dgwFelhasznalok.Columns["TeljesNev"].Width = 180;
-            dgwFelhasznalok.Columns["azonosito"].Visible = false;
-            dgwFelhasznalok.Columns["RaktarJogok"].Visible = false;
-            dgwFelhasznalok.Columns["UzletJogok"].Visible = false;
+            dgwFelhasznalok.Columns["Azonosito"].Visible = false;
+            // Mono generates no column for the dictionary properties.
+            foreach (string nev in new[] { "RaktarJogok", "UzletJogok" })
+                if (dgwFelhasznalok.Columns.Contains(nev))
+                    dgwFelhasznalok.Columns[nev].Visible = false;
             dgwFelhasznalok.Columns["MaximumKedvezmeny"].HeaderText = "Maximum adható kedvezmény %";
             dgwFelhasznalok.Columns["MaximumKedvezmeny"].Width = 120;
             dgwFelhasznalok.Columns["ArkatModosithat"].HeaderText = "Árkategóriát módosíthat";
