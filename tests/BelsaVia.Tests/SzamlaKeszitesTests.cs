@@ -21,6 +21,21 @@ namespace BelsaVia.Tests
     public class SzamlaKeszitesTests
     {
         /// <summary>
+        /// The main window; the unencrypted read of the shop data (Adatbazis) leaves the encrypted
+        /// name and tax number empty, the printed image stores them as the decoded read gives them.
+        /// </summary>
+        private static MainWindow Foablak()
+        {
+            MainWindow foablak = SzamlaTests.Foablak();
+            foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+            {
+                uzlet.CegNev = uzlet.CegNev ?? "Teszt Kft.";
+                uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
+            }
+            return foablak;
+        }
+
+        /// <summary>
         /// The header step: forint, cash, then Tovább (which opens the items step in the main window).
         /// </summary>
         private static T Tovabb<T>(MainWindow foablak, UjSzamlaAbstractSzamla fejlec) where T : Form
@@ -44,6 +59,19 @@ namespace BelsaVia.Tests
             InditasTests.Mezo<Button>(ablak, "btnSzLezar").PerformClick();
         }
 
+        private static object Hiv(object ablak, string nev, params object[] args)
+        {
+            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.MethodInfo m = t.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic
+                    | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == nev && x.GetParameters().Length == args.Length);
+                if (m != null)
+                    return m.Invoke(ablak, args);
+            }
+            throw new MissingMethodException(nev);
+        }
+
         private static int AmiLezarta(AbsztraktSzamla bizonylat)
         {
             object azon = DBCore.Scalar("SELECT szamlaamilezarta FROM szamlak WHERE azon = " + bizonylat.Azonosito);
@@ -54,7 +82,7 @@ namespace BelsaVia.Tests
         public void AzArajanlatbolKeszultSzamlaAzArajanlatotLezarja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = SzamlaTests.Foablak())
+            using (MainWindow foablak = Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("arajanlatbol", 400, 3);
                 Arajanlat aj = new Arajanlat(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, "", DateTime.Today.AddDays(30),
@@ -69,6 +97,73 @@ namespace BelsaVia.Tests
                 AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon(szamlaAzon);
                 Assert.IsType<Szamla>(szamla);
                 Assert.Equal(1200, szamla.TeljesOsszeg, 2);
+            }
+        }
+        /// <summary>
+        /// The receipt-book sale as the menu item runs it: header (partner, receipt number), items, closing.
+        /// </summary>
+        [Fact]
+        public void ASzamlatombosEladasABlokkSorszamavalMentodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("szamlatombos", 250, 2);
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+                foablak.Show();
+                Hiv(foablak, "SzamlatombosEladasToolStripMenuItemClick", foablak, EventArgs.Empty);
+                ujSzamlaSzamlatombosEladasSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasSzamla>().Single();
+                Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
+                InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                InditasTests.Mezo<TextBox>(fejlec, "txbSzamlaSorszama").Text = "B-77";
+                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+                ujSzamlaSzamlatombosEladasTermekek tetelek = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasTermekek>().Single();
+                Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
+                Lezar(tetelek);
+
+                int azon = (int)DBCore.Scalar("SELECT max(azon) FROM szamlak");
+                AbsztraktSzamla eladas = Adattar.GetBizonylatByAzon(azon);
+                Assert.True(eladas is SzamlatombosEladas, string.Join("\n", u.Szovegek));
+                Assert.Equal(500, eladas.TeljesOsszeg, 2);
+                Assert.Contains("B.sz.: B-77", eladas.ExtraMegjegyzes);
+            }
+        }
+
+        /// <summary>
+        /// An invoice from a cash-register sale: the sale is reversed and its items go onto a new invoice.
+        /// </summary>
+        [Fact]
+        public void APenztargepesEladasbolSzamlaKeszulEsAzEladasSztornozodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("penztargepbol", 300, 2);
+                // with no tax number the invoice's items step asks for one
+                minta.Vevo.Adoszam = "12345676-2-41";
+                Adattar.modifyPartner(minta.Vevo);
+                SzamlatombosEladas eladas = new SzamlatombosEladas(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, DateTime.Today,
+                    DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, "B.sz.: 12\n", minta.Nyelv, minta.Uzletadatok, minta.Raktar) { Kiegyenlitett = true };
+                eladas = (SzamlatombosEladas)Adattar.GetBizonylatByAzon(Adattar.AddSzamla(eladas).Azon);
+
+                foablak.Show();
+                penztargepesEladasbolSzamla kereses = new penztargepesEladasbolSzamla { MdiParent = foablak };
+                Hiv(kereses, "RefreshDatagridviewAndLoadData", eladas.SorszamTeljes);
+                DataGridView sorok = kereses.DGWSzamlak;
+                sorok.Rows.Cast<DataGridViewRow>().Single(r => ((AbsztraktSzamla)r.DataBoundItem).Azonosito == eladas.Azonosito).Selected = true;
+                Hiv(kereses, "BtnFakultativClick", kereses, EventArgs.Empty);
+                ujSzamlaPenztargepesEladasbolSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaPenztargepesEladasbolSzamla>().SingleOrDefault();
+                Assert.True(fejlec != null, string.Join("\n", u.Szovegek));
+                Hiv(fejlec, "partnertKivalaszt", eladas.Vevo);
+                ujSzamlaPenztargepesEladasbolTermekek tetelek = Tovabb<ujSzamlaPenztargepesEladasbolTermekek>(foablak, fejlec);
+                Lezar(tetelek);
+
+                int azon = (int)DBCore.Scalar("SELECT max(azon) FROM szamlak");
+                AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon(azon);
+                Assert.True(szamla.GetType() == typeof(Szamla), string.Join("\n", u.Szovegek));
+                Assert.Equal(600, szamla.TeljesOsszeg, 2);
+                Assert.Contains(eladas.SorszamTeljes, szamla.ExtraMegjegyzes);
+                Assert.True(AmiLezarta(eladas) > 0);
             }
         }
     }

@@ -161,8 +161,8 @@ namespace BelsaVia.Alaposztalyok
             Columns["TeljesOsszeg"].DefaultCellStyle.Font = new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Bold);
             Columns["Penznem"].HeaderText = "Pénznem";
             Columns["Penznem"].Width = 40;
-            Columns["elozoSzamlaSorszamaToString"].HeaderText = "Előző számla sorszáma";
-            Columns["elozoSzamlaSorszamaToString"].Width = 220;
+            Columns["ElozoSzamlaSorszamaToString"].HeaderText = "Előző számla sorszáma";
+            Columns["ElozoSzamlaSorszamaToString"].Width = 220;
             Columns["TeljesitesiHat"].Width = 70;
             Columns["FizMod"].Width = 100;
             Columns["Orszag"].Width = 70;
@@ -177,7 +177,7 @@ namespace BelsaVia.Alaposztalyok
             Columns["NettoAlapuSzamolas"].Visible = false;
             Columns["EgysegarasKerekites"].Visible = false;
             Columns["NyomtatasTipus"].Visible = false;
-            Columns["elozoSzamlaSorszamaToString"].Visible = false;
+            Columns["ElozoSzamlaSorszamaToString"].Visible = false;
             Columns["blokknyomtatas"].Visible = false;
             Columns["maspenznem"].Visible = false;
             Columns["maspenznemErtek"].Visible = false;
@@ -248,7 +248,7 @@ namespace BelsaVia.Alaposztalyok
             Columns["Felhasznalo"].DisplayIndex = idx++;
             Columns["ExtraMegjegyzes"].DisplayIndex = idx++;
             Columns["Raktar"].DisplayIndex = idx++;
-            Columns["elozoSzamlaSorszamaToString"].DisplayIndex = idx++;
+            Columns["ElozoSzamlaSorszamaToString"].DisplayIndex = idx++;
             Columns["Orszag"].DisplayIndex = idx++;
             Columns["Adoszam"].DisplayIndex = idx++;
             Columns["Kedvezmeny"].DisplayIndex = idx++;
@@ -275,7 +275,7 @@ namespace BelsaVia.Alaposztalyok
             {
                 // The earlier-invoice column is shown only when the filter asks for the previous
                 // documents.
-                Columns["elozoSzamlaSorszamaToString"].Visible = szuro.Elozmenyekkel;
+                Columns["ElozoSzamlaSorszamaToString"].Visible = szuro.Elozmenyekkel;
 
                 // The list is cleared before loading, so a failed load leaves the grid empty. The
                 // error is only reported, not thrown on.
