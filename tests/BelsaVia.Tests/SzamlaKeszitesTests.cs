@@ -166,5 +166,41 @@ namespace BelsaVia.Tests
                 Assert.True(AmiLezarta(eladas) > 0);
             }
         }
+        /// <summary>
+        /// An order row of the web shop (as the partial fulfilment saves the rest of an order), read
+        /// back as the incoming-orders window reads it.
+        /// </summary>
+        private static WebaruhazRendeles UjRendeles(Szamla minta)
+        {
+            WebaruhazRendeles rendeles = new WebaruhazRendeles("", DateTime.Today, FizetesiMod.Keszpenz, minta.Vevo.Azonosito, minta.Vevo.Partnernev,
+                "webes rendelés", rendelesStatusz.feldolgozas_alatt) { Raktar = minta.Raktar };
+            rendeles.Tetelek.Add(minta.Tetelek[0]);
+            // the program's start loads the payment modes into the cache (Adattar.LoadCache)
+            Adattar.GetFizetesiModok();
+            return Adattar.getRendelesMindennel(Adattar.AddRendeles(rendeles).Azon);
+        }
+
+        [Fact]
+        public void AWebesRendelesbolKeszultSzamlaARendelestLezarja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("webrendelesbol", 700, 2);
+                minta.Vevo.Adoszam = "12345676-2-41";
+                Adattar.modifyPartner(minta.Vevo);
+                WebaruhazRendeles rendeles = UjRendeles(minta);
+
+                // BeerkezoRendelesek opens the header step with the chosen order
+                Lezar(Tovabb<ujSzamlaWebaruhazRendelesbolTermekek>(foablak, new ujSzamlaWebaruhazRendelesbolSzamla(rendeles)));
+
+                WebaruhazRendeles olvasott = Adattar.getRendelesMindennel(rendeles.Azon);
+                Assert.True(olvasott.Szamlaazon > 0, string.Join("\n", u.Szovegek));
+                Assert.Equal(rendelesStatusz.szamlazva, olvasott.statusz);
+                AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon(olvasott.Szamlaazon);
+                Assert.Equal(1400, szamla.TeljesOsszeg, 2);
+                Assert.Contains("Rendelésazonosító: " + rendeles.Azon, szamla.ExtraMegjegyzes);
+            }
+        }
     }
 }
