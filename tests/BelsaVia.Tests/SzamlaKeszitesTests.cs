@@ -6,6 +6,7 @@ using BelsaVia;
 using BelsaVia.Ablakok;
 using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Ablakok.ujSzamla;
+using BelsaVia.Ablakok.ujSzamla.BizomanyiRaktarak;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
@@ -200,6 +201,36 @@ namespace BelsaVia.Tests
                 AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon(olvasott.Szamlaazon);
                 Assert.Equal(1400, szamla.TeljesOsszeg, 2);
                 Assert.Contains("Rendelésazonosító: " + rendeles.Azon, szamla.ExtraMegjegyzes);
+            }
+        }
+        /// <summary>
+        /// An invoice from a consignment warehouse: BizomanyiRaktarKezelese hands the partner, the
+        /// warehouse and the items to be invoiced to the header step; the invoice takes them from there.
+        /// </summary>
+        [Fact]
+        public void ABizomanyiRaktarbolKeszultSzamlaAzOttaniKeszletetCsokkenti()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("bizomanyi", 900, 2);
+                minta.Vevo.Adoszam = "12345676-2-41";
+                Adattar.modifyPartner(minta.Vevo);
+                int raktarAzon = Adattar.addRaktar("Bizományi raktár", "", "", "", false, true, minta.Vevo.Azonosito);
+                Raktar raktar = Adattar.GetRaktarak(false).Single(r => r.Azonosito == raktarAzon);
+                Termek termek = minta.Tetelek[0].Tetel as Termek;
+                Penznem forint = Adattar.GetPenznemek().First();
+                Adattar.TermekBevetelezes(new BeszerzesTorzs(MainWindow.CurrentApp.User, DateTime.Now, raktar, forint,
+                    new Beszerzes(termek, DateTime.Now, raktar, 500, 500, 5, "BIZ-2", "Szallito Kft", MainWindow.CurrentApp.User, forint)));
+
+                BizoUjSzamlaTermekek tetelek = Tovabb<BizoUjSzamlaTermekek>(foablak, new BizoUjSzamlaSzamla(minta.Vevo, raktar, minta.Tetelek));
+                Lezar(tetelek);
+
+                AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.True(szamla.GetType() == typeof(Szamla), string.Join("\n", u.Szovegek));
+                Assert.Equal(1800, szamla.TeljesOsszeg, 2);
+                Assert.Equal(raktarAzon, szamla.Raktar.Azonosito);
+                Assert.Equal(3m, Adattar.getTermekKeszlete(raktarAzon, termek.Azonosito));
             }
         }
     }
