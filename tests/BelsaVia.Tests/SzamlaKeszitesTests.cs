@@ -233,5 +233,40 @@ namespace BelsaVia.Tests
                 Assert.Equal(3m, Adattar.getTermekKeszlete(raktarAzon, termek.Azonosito));
             }
         }
+        /// <summary>
+        /// A group invoice: the same items go to every partner of the list, one invoice each.
+        /// </summary>
+        [Fact]
+        public void ACsoportosSzamlaMindenPartnernekKulonSzamlatKeszit()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("csoportos1", 150, 4);
+                Partner masik = SzamlaTests.UjSzamla("csoportos2", 10, 1).Vevo;
+                int elotte = (int)DBCore.Scalar("SELECT count(*) FROM szamlak");
+
+                foablak.Show();
+                Hiv(foablak, "CsoportosSzamlaToolStripMenuItemClick", foablak, EventArgs.Empty);
+                CsoportosSzamla fejlec = foablak.MdiChildren.OfType<CsoportosSzamla>().Single();
+                // as the partner search dialog of "Partner hozzáadása" hands them over
+                PartnerDgw partnerek = InditasTests.Mezo<PartnerDgw>(fejlec, "partnerDgw");
+                partnerek.AddPartner(minta.Vevo);
+                partnerek.AddPartner(masik);
+                InditasTests.Mezo<Button>(fejlec, "_btnTovabb").PerformClick();
+                CsoportosSzamlaTermekek tetelek = foablak.MdiChildren.OfType<CsoportosSzamlaTermekek>().SingleOrDefault();
+                Assert.True(tetelek != null, string.Join("\n", u.Szovegek));
+                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                Lezar(tetelek);
+
+                List<AbsztraktSzamla> szamlak = new List<AbsztraktSzamla>();
+                for (int i = 0; i < 2; i++)
+                    szamlak.Add(Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) - " + i + " FROM szamlak")));
+                Assert.True(elotte + 2 == (int)DBCore.Scalar("SELECT count(*) FROM szamlak"), string.Join("\n", u.Szovegek));
+                Assert.Equal(new[] { minta.Vevo.Azonosito, masik.Azonosito }.OrderBy(a => a), szamlak.Select(s => s.Vevo.Azonosito).OrderBy(a => a));
+                Assert.All(szamlak, s => Assert.Equal(600, s.TeljesOsszeg, 2));
+                Assert.NotEqual(szamlak[0].Sorszam, szamlak[1].Sorszam);
+            }
+        }
     }
 }

@@ -51,8 +51,8 @@ namespace BelsaVia.Ablakok.ujSzamla
                 return;
             }
             // The selected Key indexes UzletekAdatai. An empty combo box makes the cast fail. The
-            // literal 0 is passed for the seconds parameter.
-            MainWindow.CurrentApp.MDIShow(typeof(CsoportosSzamlaTermekek), partnerek, this.szamlaFejlece.Kelt, this.szamlaFejlece.Teljesites, this.szamlaFejlece.FizetesiHatarido, this.szamlaFejlece.FizetesiMod, this.szamlaFejlece.Penznem, 0, this.szamlaFejlece.SzamlaNyelv, Adattar.UzletekAdatai[((KeyValuePair<int, string>)cbxUzletKivalasztasa.SelectedItem).Key]);
+            // literal 0 is passed for the seconds parameter; the items leave the current warehouse.
+            MainWindow.CurrentApp.MDIShow(typeof(CsoportosSzamlaTermekek), partnerek, this.szamlaFejlece.Kelt, this.szamlaFejlece.Teljesites, this.szamlaFejlece.FizetesiHatarido, this.szamlaFejlece.FizetesiMod, this.szamlaFejlece.Penznem, 0, this.szamlaFejlece.SzamlaNyelv, Adattar.UzletekAdatai[((KeyValuePair<int, string>)cbxUzletKivalasztasa.SelectedItem).Key], MainWindow.CurrentApp.Raktar);
             Close();
         }
 
