@@ -7,6 +7,7 @@ using BelsaVia.Ablakok;
 using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Ablakok.ujSzamla.BizomanyiRaktarak;
+using BelsaVia.Ablakok.ujSzamla.GarancialisLista;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
@@ -266,6 +267,33 @@ namespace BelsaVia.Tests
                 Assert.Equal(new[] { minta.Vevo.Azonosito, masik.Azonosito }.OrderBy(a => a), szamlak.Select(s => s.Vevo.Azonosito).OrderBy(a => a));
                 Assert.All(szamlak, s => Assert.Equal(600, s.TeljesOsszeg, 2));
                 Assert.NotEqual(szamlak[0].Sorszam, szamlak[1].Sorszam);
+            }
+        }
+        /// <summary>
+        /// The warranty (RMA) list to a manufacturer: header (partner, date), items, closing saves it.
+        /// </summary>
+        [Fact]
+        public void AzRmaListaMentodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("rma", 2000, 1);
+                foablak.Show();
+                UjBizonylatGarlista fejlec = new UjBizonylatGarlista { MdiParent = foablak };
+                fejlec.Show();
+                Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
+                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+                UjBizonylatGarlistaTermekek tetelek = foablak.MdiChildren.OfType<UjBizonylatGarlistaTermekek>().SingleOrDefault();
+                Assert.True(tetelek != null, string.Join("\n", u.Szovegek));
+                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                Lezar(tetelek);
+
+                AbsztraktSzamla rma = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.True(rma is GyartoiGaranciaUj, string.Join("\n", u.Szovegek));
+                Assert.Equal(minta.Vevo.Azonosito, rma.Vevo.Azonosito);
+                Assert.Single(rma.Tetelek);
+                Assert.True(tetelek.IsDisposed, string.Join("\n", u.Szovegek));
             }
         }
     }
