@@ -296,5 +296,49 @@ namespace BelsaVia.Tests
                 Assert.True(tetelek.IsDisposed, string.Join("\n", u.Szovegek));
             }
         }
+        /// <summary>
+        /// A closed cash invoice (SzamlaTests), read back by its id.
+        /// </summary>
+        private static Szamla KeszSzamla(Szamla szamla)
+        {
+            AbsztraktSzamla kesz = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
+                Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
+            return (Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito);
+        }
+
+        /// <summary>
+        /// Reprint with edited notes: the edited item note goes onto the printed copy; the stored
+        /// print image keeps the original.
+        /// </summary>
+        [Fact]
+        public void AzUjranyomtatasAzAtirtTetelmegjegyzessselNyomtat()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("ujranyomtatas", 100, 1);
+                minta.Tetelek[0].TetelMegjegyzes = "eredeti megjegyzés";
+                Szamla szamla = KeszSzamla(minta);
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+
+                // szamlaUjraNyomtatasaKereses opens it with the chosen invoice
+                foablak.Show();
+                szamlaUjranyomtatasa ablak = (szamlaUjranyomtatasa)foablak.MDIShow(typeof(szamlaUjranyomtatasa), szamla);
+                DataGridView megjegyzesek = InditasTests.Mezo<DataGridView>(ablak, "dgwMegjegyzesek");
+                string eredeti = (string)megjegyzesek[0, 0].Value;
+                Assert.StartsWith("eredeti megjegyzés", eredeti);
+                megjegyzesek.CurrentCell = megjegyzesek[1, 0];
+                megjegyzesek.BeginEdit(false);
+                megjegyzesek.EditingControl.Text = "átírt megjegyzés";
+                megjegyzesek.EndEdit();
+                InditasTests.Mezo<Button>(ablak, "btnNyomtat").PerformClick();
+
+                // printing the original also sends it to NAV, whose stand-in this test does not start
+                Assert.All(u.Szovegek, s => Assert.True(s.Contains("NAV") || s.Contains("POST"), s));
+                Assert.Equal("átírt megjegyzés", szamla.NyomtatottSzamla.Szamlatetelek[0].Megjegyzes);
+                Assert.Equal(1, szamla.EddigKinyomtatvaEredeti);
+                Assert.Equal(eredeti, Adattar.GetNyomtatottSzamla(szamla).Szamlatetelek[0].Megjegyzes);
+            }
+        }
     }
 }

@@ -667,7 +667,8 @@ namespace BelsaVia.Szamlak
 
         /// <summary>
         /// With no language stored, the language is read from the saved print image. This also
-        /// caches that image on the invoice.
+        /// caches that image on the invoice; an image already cached (one being reprinted with
+        /// edited notes) is kept.
         /// </summary>
         public SzamlaNyelv Nyelv
         {
@@ -675,7 +676,8 @@ namespace BelsaVia.Szamlak
             {
                 if (_nyelv == null)
                 {
-                    _nyomtatottSzamla = Adattar.GetNyomtatottSzamla(this);
+                    if (_nyomtatottSzamla == null)
+                        _nyomtatottSzamla = Adattar.GetNyomtatottSzamla(this);
                     return _nyomtatottSzamla.Nyelv;
                 }
                 else
