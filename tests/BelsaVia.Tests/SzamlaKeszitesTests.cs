@@ -333,11 +333,32 @@ namespace BelsaVia.Tests
                 megjegyzesek.EndEdit();
                 InditasTests.Mezo<Button>(ablak, "btnNyomtat").PerformClick();
 
-                // printing the original also sends it to NAV, whose stand-in this test does not start
+                // saving the invoice also sent it to NAV, whose stand-in this test does not start
                 Assert.All(u.Szovegek, s => Assert.True(s.Contains("NAV") || s.Contains("POST"), s));
                 Assert.Equal("átírt megjegyzés", szamla.NyomtatottSzamla.Szamlatetelek[0].Megjegyzes);
                 Assert.Equal(1, szamla.EddigKinyomtatvaEredeti);
                 Assert.Equal(eredeti, Adattar.GetNyomtatottSzamla(szamla).Szamlatetelek[0].Megjegyzes);
+            }
+        }
+        /// <summary>
+        /// The details window of a saved invoice, as the toolbar's quick search opens it by serial.
+        /// </summary>
+        [Fact]
+        public void ASzamlaAdataiAGyorskeresobolMegnyilik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla szamla = KeszSzamla(SzamlaTests.UjSzamla("adatlap", 250, 2));
+                foablak.Show();
+                Gyorskereso.handleInput(szamla.SorszamTeljes);
+
+                szamlaAdatai adatlap = foablak.MdiChildren.OfType<szamlaAdatai>().SingleOrDefault();
+                Assert.True(adatlap != null, string.Join("\n", u.Szovegek));
+                Assert.Equal("Bizonylat adatlap: " + szamla.SorszamTeljes, adatlap.Text);
+                Assert.Equal("500", InditasTests.Mezo<TextBox>(adatlap, "txbTeljesOsszeg").Text);
+                Assert.Equal(szamla.Vevo.ToString(), InditasTests.Mezo<TextBox>(adatlap, "txbVevo").Text);
+                Assert.True(InditasTests.Mezo<CheckBox>(adatlap, "ckbKiegyenlitett").Checked);
             }
         }
     }
