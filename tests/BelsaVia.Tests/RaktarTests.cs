@@ -31,7 +31,7 @@ namespace BelsaVia.Tests
         /// A product as TermekLetrehozasa saves it (see TermekPartnerTests), read back as the
         /// product search gives it.
         /// </summary>
-        private static Termek UjTermek(string megnevezes, string cikkszam = "")
+        private static Termek UjTermek(string megnevezes, string cikkszam = "", double listaar = 1000)
         {
             if (Adattar.GetAfaKulcsok().Count == 0)
                 Adattar.AddAfakulcs("27%", 27);
@@ -39,7 +39,7 @@ namespace BelsaVia.Tests
                 Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
             if (Adattar.getKedvezmenyKategoriak().Count == 0)
                 Adattar.SaveKedvezmenyKategoria(new KedvezmenyKategoria("Alap", false, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0));
-            Termek termek = new Termek(cikkszam, megnevezes, 1000,
+            Termek termek = new Termek(cikkszam, megnevezes, listaar,
                 Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First());
             termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First();
             Adattar.TermeketFelvesz(termek, false);
@@ -532,6 +532,52 @@ namespace BelsaVia.Tests
                 BizomanyiRaktarListaITEM sor = Adattar.getBizomanyiRaktarLista().Single(r => r.Raktar.Azonosito == raktarazon);
                 Assert.Equal(partner.Azonosito, sor.Partner.Azonosito);
                 Assert.Equal(4, sor.Osszdarab);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+            /// <summary>
+        /// termekekCsoportosModositasa.Kerekites: the list prices of the selected products are
+        /// rounded to whole numbers, and the program goes on working with the database.
+        /// </summary>
+        [Fact]
+        public void ACsoportosKerekitesEgeszreKerekitiAListaarat()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                string nev = Egyedi("Kerekitett");
+                Termek termek = UjTermek(nev, "", 1234.56);
+
+                Adattar.csopMod(termekTulajdonsagokModositasai.kerekitesEgeszre, new List<Termek> { termek }, termekTulajdonsagok.listaar, 0.ToString());
+
+                Assert.Equal(1235, Adattar.GetTermekByAzon(termek.Azonosito).Listaar.Kerekitetlen, 2);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+            /// <summary>
+        /// Létező termék bevételezése: the menu opens the import window on the stock tab with
+        /// existing products; its import reads the file (ImportExport.KeszletBovites) and books
+        /// the receipt into the warehouse named in the row.
+        /// </summary>
+        [Fact]
+        public void ALetezoTermekekFajlbolBevetelezveAKeszletNo()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string cikkszam = "LT" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+                Termek termek = UjTermek(Egyedi("Fajlbol"), cikkszam);
+                Raktar raktar = foablak.Raktar;
+                string fajl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), cikkszam + ".txt");
+                System.IO.File.WriteAllText(fajl,
+                    "cikkszam\tdatum\tbeszallito\traktar\tbizonylatszam\tvalutasar\tpenznem\ttenylegesbeszerzesiar\tgyariszamok\tmennyiseg\n" +
+                    cikkszam + "\t" + DateTime.Today.ToShortDateString() + "\tSzallito Kft\t" + raktar.Nev + "\tBIZ-9\t\t\t500\t\t7\n",
+                    System.Text.Encoding.UTF8);
+
+                ImportExport.KeszletBovites(fajl);
+                System.IO.File.Delete(fajl);
+
+                Assert.Equal(7, Keszlet(raktar, termek));
                 Assert.Empty(u.Szovegek);
             }
         }
