@@ -76,11 +76,6 @@ namespace BelsaVia.Alaposztalyok
             AutoGenerateColumns = true;
             DataSource = partners;
             AutoGenerateColumns = false;
-            // A Mono oszlopnév szerinti keresése kis- és nagybetűérzékeny: az Akciosarakrajogosult
-            // tulajdonság oszlopa az oszlopfelsorolás nevét kapja.
-            DataGridViewColumn akcios = Columns["Akciosarakrajogosult"];
-            if (akcios != null)
-                akcios.Name = PartnerDGWOszlopok.AkciosArakraJogosult.ToString();
             // SetupColumns runs here and again in the constructor, so when assignable is true each
             // run adds another "Hozzárendelés" checkbox column.
             SetupColumns();
