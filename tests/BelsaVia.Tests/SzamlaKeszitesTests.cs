@@ -361,5 +361,51 @@ namespace BelsaVia.Tests
                 Assert.True(InditasTests.Mezo<CheckBox>(adatlap, "ckbKiegyenlitett").Checked);
             }
         }
+        /// <summary>
+        /// The items step of a new invoice (as the header step's Tovább opens it), with drafts to use.
+        /// </summary>
+        private static UjSzamlaSzamlaTermekek SzamlaTetelek(MainWindow foablak, Szamla minta, List<SzamlaMentes> mentesek)
+        {
+            return (UjSzamlaSzamlaTermekek)foablak.MDIShow(typeof(UjSzamlaSzamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today, DateTime.Today,
+                FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, null, new List<SzamlaTetel>(), new List<SzamlaTetel>(), mentesek,
+                new List<SzamlaMentes>(), 0, minta.Nyelv, new List<AbsztraktSzamla>(), minta.Uzletadatok, MainWindow.CurrentApp.Raktar);
+        }
+
+        /// <summary>
+        /// A saved draft: "Számla mentése" stores it, the header step finds it for the partner, and
+        /// the invoice made from it carries its items and takes its place.
+        /// </summary>
+        [Fact]
+        public void AMentettSzamlaVisszatoltheto()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("mentes", 350, 3);
+                minta.Vevo.Adoszam = "12345676-2-41";
+                Adattar.modifyPartner(minta.Vevo);
+                foablak.Show();
+                UjSzamlaSzamlaTermekek elso = SzamlaTetelek(foablak, minta, new List<SzamlaMentes>());
+                Hiv(elso, "hozzaad", minta.Tetelek[0], true, false, true);
+                InditasTests.Mezo<Button>(elso, "SzamlaMentese").PerformClick();
+                elso.Close();
+
+                // as the header step (szamlakeszitesbolTovabblep) looks them up for the partner
+                SzamlaSzuro szuro = new SzamlaSzuro { Vevo = minta.Vevo, Tipusok = new List<Szamlatipus> { Szamlatipus.szamlamentes },
+                    Raktarak = new List<Raktar> { MainWindow.CurrentApp.Raktar } };
+                List<AbsztraktSzamla> mentesek = Adattar.GetSzamlak_OLD(szuro, false);
+                Assert.True(mentesek.Count == 1, string.Join("\n", u.Szovegek));
+                SzamlaMentes mentes = (SzamlaMentes)mentesek[0];
+
+                UjSzamlaSzamlaTermekek masodik = SzamlaTetelek(foablak, minta, new List<SzamlaMentes> { mentes });
+                Assert.Single(InditasTests.Mezo<System.ComponentModel.BindingList<SzamlaTetel>>(masodik, "lstSzamlaTetelek"));
+                Lezar(masodik);
+
+                AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.True(szamla.GetType() == typeof(Szamla), string.Join("\n", u.Szovegek));
+                Assert.Equal(1050, szamla.TeljesOsszeg, 2);
+                Assert.Empty(Adattar.GetSzamlak_OLD(szuro, false));
+            }
+        }
     }
 }

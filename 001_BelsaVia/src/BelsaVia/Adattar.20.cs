@@ -35,9 +35,9 @@ namespace BelsaVia
                 you_know = ConnectionHandler.getConnection().BeginTransaction();
                 foreach (SzamlaMentes szm in szamlamentesek)
                 {
-                    // The drafts are deleted before the new one is built. A failure further down
-                    // relies on the rollback to bring them back.
-                    DeleteSzamlaMentes(szm);
+                    // The drafts are deleted before the new one is built, inside this transaction
+                    // (belsohivas). A failure further down relies on the rollback to bring them back.
+                    DeleteSzamlaMentes(szm, true);
                 }
 
                 // The customer is taken from the first draft only. Drafts with other customers in
