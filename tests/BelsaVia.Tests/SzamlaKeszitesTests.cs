@@ -407,5 +407,34 @@ namespace BelsaVia.Tests
                 Assert.Empty(Adattar.GetSzamlak_OLD(szuro, false));
             }
         }
+        /// <summary>
+        /// An order confirmation from a quote: printed (one copy on the PDF printer), not stored.
+        /// </summary>
+        [Fact]
+        public void AzArajanlatbolVisszaigazolasNyomtatodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("visszaigazolas", 400, 3);
+                Arajanlat aj = new Arajanlat(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, "", DateTime.Today.AddDays(30),
+                    minta.Uzletadatok, minta.Raktar) { Penznem = Penznem.Forint };
+                aj = (Arajanlat)Adattar.GetBizonylatByAzon(Adattar.AddSzamla(aj).Azon);
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+                int elotte = (int)DBCore.Scalar("SELECT count(*) FROM szamlak");
+
+                // ArajanlatKereseseVisszaigazolasa opens the header step with the chosen quote
+                ujSzamlaArajanlatbolVisszaigazolasTermekek tetelek = Tovabb<ujSzamlaArajanlatbolVisszaigazolasTermekek>(foablak,
+                    new ujSzamlaArajanlatbolVisszaigazolas(aj));
+                Assert.Single(InditasTests.Mezo<System.ComponentModel.BindingList<SzamlaTetel>>(tetelek, "lstSzamlaTetelek"));
+                tetelek.Show();
+                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 1;
+                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+
+                Assert.True(tetelek.DialogResult == DialogResult.OK, string.Join("\n", u.Szovegek));
+                Assert.True(tetelek.IsDisposed);
+                Assert.Equal(elotte, (int)DBCore.Scalar("SELECT count(*) FROM szamlak"));
+            }
+        }
     }
 }
