@@ -436,5 +436,27 @@ namespace BelsaVia.Tests
                 Assert.Equal(elotte, (int)DBCore.Scalar("SELECT count(*) FROM szamlak"));
             }
         }
+        [Fact]
+        public void AWebesRendelesbolKeszultFoglalasARendelestLezarja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("webrendelesbolfoglalas", 200, 5);
+                WebaruhazRendeles rendeles = UjRendeles(minta);
+
+                // BeerkezoRendelesek ("Foglalás készítése") opens the header step with the chosen order
+                UjSzamlaWebaruhazRendelesbolFoglalasTermekek tetelek = Tovabb<UjSzamlaWebaruhazRendelesbolFoglalasTermekek>(foablak,
+                    new UjSzamlaWebaruhazRendelesbolFoglalas(rendeles));
+                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+
+                List<KeszletFoglalas> foglalasok = UjSzamlaAbstractSzamla.PartnerFoglalasai(minta.Vevo);
+                Assert.True(foglalasok.Count == 1, string.Join("\n", u.Szovegek));
+                Assert.Equal(1000, foglalasok[0].TeljesOsszeg, 2);
+                WebaruhazRendeles olvasott = Adattar.getRendelesMindennel(rendeles.Azon);
+                Assert.Equal(foglalasok[0].Azonosito, olvasott.Szamlaazon);
+                Assert.Equal(rendelesStatusz.szamlazva, olvasott.statusz);
+            }
+        }
     }
 }

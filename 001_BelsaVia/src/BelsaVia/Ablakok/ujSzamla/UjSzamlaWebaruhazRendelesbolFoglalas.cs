@@ -69,7 +69,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             var fizetesiDatum = FizHat;
             var fizetesModja = FizetesModja;
             var penznem = Penznem;
-            MainWindow.CurrentApp.MDIShow(typeof(UjSzamlaWebaruhazRendelesbolFoglalasTermekek), _rendeles.Partner, keltDatum, teljesitesDatum, fizetesiDatum, fizetesModja, penznem, ElozoSzamlaSorszama, _rendeles, Nyelv, Adattar.UzletekAdatai[((KeyValuePair<int, string>)this.cbxUzletKivalasztasa.SelectedItem).Key]);
+            MainWindow.CurrentApp.MDIShow(typeof(UjSzamlaWebaruhazRendelesbolFoglalasTermekek), _rendeles.Partner, keltDatum, teljesitesDatum, fizetesiDatum, fizetesModja, penznem, ElozoSzamlaSorszama, _rendeles, Nyelv, Adattar.UzletekAdatai[((KeyValuePair<int, string>)this.cbxUzletKivalasztasa.SelectedItem).Key], (Raktar)_cbxRaktar.SelectedItem);
         }
     }
 }
