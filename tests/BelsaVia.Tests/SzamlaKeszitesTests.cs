@@ -15,9 +15,10 @@ using Xunit;
 namespace BelsaVia.Tests
 {
     /// <summary>
-    /// Invoices made from other documents (quote, cash-register sale, web-shop order, consignment
-    /// warehouse), group and scheduled invoices, and the windows around a saved invoice: each job as
-    /// its window runs it, with printing off.
+    /// Documents made from other documents (quote, cash-register sale, web-shop order, consignment
+    /// warehouse), the receipt-book sale, group invoices, the RMA list, saved drafts and the windows
+    /// around a saved invoice: each job as its windows run it (copies to print set to 0 unless the
+    /// job is the printing).
     /// </summary>
     [Collection("adatbazis")]
     public class SzamlaKeszitesTests
@@ -101,6 +102,7 @@ namespace BelsaVia.Tests
                 Assert.Equal(1200, szamla.TeljesOsszeg, 2);
             }
         }
+
         /// <summary>
         /// The receipt-book sale as the menu item runs it: header (partner, receipt number), items, closing.
         /// </summary>
@@ -168,6 +170,7 @@ namespace BelsaVia.Tests
                 Assert.True(AmiLezarta(eladas) > 0);
             }
         }
+
         /// <summary>
         /// An order row of the web shop (as the partial fulfilment saves the rest of an order), read
         /// back as the incoming-orders window reads it.
@@ -204,6 +207,7 @@ namespace BelsaVia.Tests
                 Assert.Contains("Rendelésazonosító: " + rendeles.Azon, szamla.ExtraMegjegyzes);
             }
         }
+
         /// <summary>
         /// An invoice from a consignment warehouse: BizomanyiRaktarKezelese hands the partner, the
         /// warehouse and the items to be invoiced to the header step; the invoice takes them from there.
@@ -234,6 +238,7 @@ namespace BelsaVia.Tests
                 Assert.Equal(3m, Adattar.getTermekKeszlete(raktarAzon, termek.Azonosito));
             }
         }
+
         /// <summary>
         /// A group invoice: the same items go to every partner of the list, one invoice each.
         /// </summary>
@@ -269,6 +274,7 @@ namespace BelsaVia.Tests
                 Assert.NotEqual(szamlak[0].Sorszam, szamlak[1].Sorszam);
             }
         }
+
         /// <summary>
         /// The warranty (RMA) list to a manufacturer: header (partner, date), items, closing saves it.
         /// </summary>
@@ -296,6 +302,7 @@ namespace BelsaVia.Tests
                 Assert.True(tetelek.IsDisposed, string.Join("\n", u.Szovegek));
             }
         }
+
         /// <summary>
         /// A closed cash invoice (SzamlaTests), read back by its id.
         /// </summary>
@@ -340,6 +347,7 @@ namespace BelsaVia.Tests
                 Assert.Equal(eredeti, Adattar.GetNyomtatottSzamla(szamla).Szamlatetelek[0].Megjegyzes);
             }
         }
+
         /// <summary>
         /// The details window of a saved invoice, as the toolbar's quick search opens it by serial.
         /// </summary>
@@ -361,6 +369,7 @@ namespace BelsaVia.Tests
                 Assert.True(InditasTests.Mezo<CheckBox>(adatlap, "ckbKiegyenlitett").Checked);
             }
         }
+
         /// <summary>
         /// The items step of a new invoice (as the header step's Tovább opens it), with drafts to use.
         /// </summary>
@@ -407,6 +416,7 @@ namespace BelsaVia.Tests
                 Assert.Empty(Adattar.GetSzamlak_OLD(szuro, false));
             }
         }
+
         /// <summary>
         /// An order confirmation from a quote: printed (one copy on the PDF printer), not stored.
         /// </summary>
@@ -436,6 +446,7 @@ namespace BelsaVia.Tests
                 Assert.Equal(elotte, (int)DBCore.Scalar("SELECT count(*) FROM szamlak"));
             }
         }
+
         [Fact]
         public void AWebesRendelesbolKeszultFoglalasARendelestLezarja()
         {
