@@ -75,6 +75,13 @@ namespace BelsaVia.Tests
             throw new MissingMethodException(nev);
         }
 
+        private static ToolStripMenuItem Menupont(MainWindow foablak, string felirat)
+        {
+            foablak.Show();
+            return foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Számlázás")
+                .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == felirat);
+        }
+
         private static int AmiLezarta(AbsztraktSzamla bizonylat)
         {
             object azon = DBCore.Scalar("SELECT szamlaamilezarta FROM szamlak WHERE azon = " + bizonylat.Azonosito);
@@ -285,9 +292,8 @@ namespace BelsaVia.Tests
             using (MainWindow foablak = Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("rma", 2000, 1);
-                foablak.Show();
-                UjBizonylatGarlista fejlec = new UjBizonylatGarlista { MdiParent = foablak };
-                fejlec.Show();
+                Menupont(foablak, "RMA készítése").PerformClick();
+                UjBizonylatGarlista fejlec = foablak.MdiChildren.OfType<UjBizonylatGarlista>().Single();
                 Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
                 UjBizonylatGarlistaTermekek tetelek = foablak.MdiChildren.OfType<UjBizonylatGarlistaTermekek>().SingleOrDefault();
@@ -467,6 +473,26 @@ namespace BelsaVia.Tests
                 WebaruhazRendeles olvasott = Adattar.getRendelesMindennel(rendeles.Azon);
                 Assert.Equal(foglalasok[0].Azonosito, olvasott.Szamlaazon);
                 Assert.Equal(rendelesStatusz.szamlazva, olvasott.statusz);
+            }
+        }
+        /// <summary>
+        /// The scheduled invoice's screen opens from its menu item; its Tovább has no next step in
+        /// the code (README), so opening is all this job reaches.
+        /// </summary>
+        [Fact]
+        public void AzUtemezettSzamlaAMenubolMegnyilik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Menupont(foablak, "Új ütemezett számla").PerformClick();
+                UjUtemezettSzamla fejlec = foablak.MdiChildren.OfType<UjUtemezettSzamla>().SingleOrDefault();
+                Assert.True(fejlec != null, string.Join("\n", u.Szovegek));
+                Assert.Equal("Havonta", InditasTests.Mezo<ComboBox>(fejlec, "cbxIsmetlodes").Text);
+                // the day count sets the due date from the issue date
+                InditasTests.Mezo<TextBox>(fejlec, "txbSzamlaNap").Text = "15";
+                Assert.Equal(fejlec.Kelt.Date.AddDays(15), fejlec.FizHat.Date);
+                Assert.Empty(u.Szovegek);
             }
         }
     }

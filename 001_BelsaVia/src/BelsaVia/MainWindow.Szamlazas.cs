@@ -161,6 +161,19 @@ namespace BelsaVia
         }
 
         /// <summary>
+        /// RMA (gyártói garanciális lista): a fejléc Tovább gombja maga nyitja a tételek lépését.
+        /// </summary>
+        private void RmaKesziteseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.ujSzamla.GarancialisLista.UjBizonylatGarlista));
+        }
+
+        private void UtemezettSzamlaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(UjUtemezettSzamla));
+        }
+
+        /// <summary>
         /// A fejléc lépésben kiválasztott üzlet (a tételek lépés konstruktorának paramétere).
         /// </summary>
         private static UzletAdatok FejlecUzlete(Ablakok.UjSzamlaAbstractSzamla fejlec)

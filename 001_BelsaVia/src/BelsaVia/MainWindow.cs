@@ -54,6 +54,8 @@ namespace BelsaVia
             { "Számlázás", "Pénztárgépes eladásból számla", "PenztargepesEladasbolSzamlaToolStripMenuItemClick" },
             { "Számlázás", "Pénztárgépes eladás sztornó", "PenztargepesEladasSztornoToolStripMenuItemClick" },
             { "Számlázás", "Termékminták keresése", "TermekmintakKereseseToolStripMenuItemClick" },
+            { "Számlázás", "RMA készítése", "RmaKesziteseToolStripMenuItemClick" },
+            { "Számlázás", "Új ütemezett számla", "UtemezettSzamlaToolStripMenuItemClick" },
             { "Raktár", "Termék keresése", "TermekekKereseseToolStripMenuItemClick" },
             { "Raktár", "Új cikk létrehozása", "CikkLetrehozasaToolStripMenuItem1Click" },
             { "Raktár", "Létező termék bevételezése", "LetezoTermekBevetelezeseClick" },

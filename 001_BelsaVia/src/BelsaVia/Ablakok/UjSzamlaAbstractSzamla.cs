@@ -636,8 +636,8 @@ namespace BelsaVia.Ablakok
         /// <summary>
         /// The due date is the issue date plus the typed number of days. For example, "8" gives
         /// Kelt + 8 days, and empty text counts as 0, giving Kelt itself. MaxLength 4 caps the
-        /// offset at 9999 days. The picker is set through its Text, and its ValueChanged then
-        /// updates FizHat.
+        /// offset at 9999 days. The picker's Value is set (Mono's Text setter takes only the
+        /// picker's own display format), and its ValueChanged then updates FizHat.
         /// </summary>
         protected void txbSzamlaNap_TextChanged(object sender, EventArgs e)
         {
@@ -651,7 +651,7 @@ namespace BelsaVia.Ablakok
             }
             DateTime fhatarido = dtpSzamlaKelt.Value;
             fhatarido = fhatarido.AddDays(days);
-            dtpSzamlaFizetesiHatarido.Text = Convert.ToString(fhatarido);
+            dtpSzamlaFizetesiHatarido.Value = fhatarido;
             if (isReady())
             {
                 btnTovabb.Enabled = true;

@@ -73,7 +73,7 @@ namespace BelsaVia.Controls
             ujdtp = ujdtp.AddDays((double)ad);
             // Only edits to the day count recompute this; changing Kelt later leaves the due date
             // unchanged.
-            this.dtpSzamlaFizetesiHatarido.Text = Convert.ToString(ujdtp);
+            this.dtpSzamlaFizetesiHatarido.Value = ujdtp;
         }
     }
 }
