@@ -1,0 +1,266 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography.X509Certificates;
+using System.Windows.Forms;
+using BelsaVia;
+using BelsaVia.Ablakok;
+using BelsaVia.Alaposztalyok;
+using BelsaVia.Alaposztalyok.NAV;
+using BelsaVia.Szamlak;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// The online-invoice service stand-in (stubs/nav_server) on a free port of 127.0.0.1. The client
+    /// names the service's host outright, so the process's web proxy setting points at the stand-in,
+    /// and its self-signed certificate is the one trusted for the tunnel.
+    /// </summary>
+    internal sealed class NavSzerver : IDisposable
+    {
+        private readonly Process _folyamat;
+        private readonly IWebProxy _regiProxy;
+        private readonly System.Net.Security.RemoteCertificateValidationCallback _regiEllenorzes;
+
+        public NavSzerver()
+        {
+            string mappa = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(mappa, "stubs", "nav_server")))
+                mappa = Path.GetDirectoryName(mappa.TrimEnd(Path.DirectorySeparatorChar));
+            _folyamat = Process.Start(new ProcessStartInfo("python3",
+                "\"" + Path.Combine(mappa, "stubs", "nav_server", "nav_server.py") + "\" 0")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            string[] sor = _folyamat.StandardOutput.ReadLine().Split(' ');
+            string tanusitvany = new X509Certificate2(sor[1]).GetCertHashString();
+
+            _regiProxy = WebRequest.DefaultWebProxy;
+            _regiEllenorzes = ServicePointManager.ServerCertificateValidationCallback;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + sor[0]);
+            ServicePointManager.ServerCertificateValidationCallback = (s, cert, lanc, hiba) =>
+                hiba == System.Net.Security.SslPolicyErrors.None || cert.GetCertHashString() == tanusitvany;
+        }
+
+        public void Dispose()
+        {
+            WebRequest.DefaultWebProxy = _regiProxy;
+            ServicePointManager.ServerCertificateValidationCallback = _regiEllenorzes;
+            _folyamat.Kill();
+            _folyamat.WaitForExit();
+            _folyamat.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The tax authority's jobs: the online-invoice window sends saved invoices and asks their status,
+    /// the partner form looks a taxpayer up, the tax-audit (AEA) XML export writes its file.
+    /// </summary>
+    [Collection("adatbazis")]
+    public class NavTests
+    {
+        /// <summary>
+        /// The shop as the settings window leaves it: the tax number and
+        /// name (behind the licence check) and the technical user of the online-invoice service (the
+        /// stand-in's adatok.json).
+        /// </summary>
+        private static MainWindow Foablak()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            foreach (UzletAdatok u in Adattar.UzletekAdatai.Values)
+            {
+                u.CegAdoszam = Adatbazis.Adoszam;
+                u.CegNev = "Minta Kft.";
+                u.NAVOSZLogin = "tesztfelhasznalo1";
+                u.NAVOSZPassword = "Teszt-Jelszo-1";
+                u.NAVOSZXMLSignkey = "a1-b2c3-d4e5f6a7b8c9d0e1f2a3b4c5d6e7";
+                u.NAVOSZXMLExchangekey = "1234ABCD5678EFGH";
+            }
+            return new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
+        }
+
+        /// <summary>
+        /// A saved cash invoice of one product line (as SzamlaTests makes it).
+        /// </summary>
+        private static AbsztraktSzamla MentettSzamla(string nev, double ar, double mennyiseg)
+        {
+            if (!Adattar.GetAfaKulcsok().Any(a => a.Nev == "27%"))
+                Adattar.AddAfakulcs("27%", 27);
+            Termek termek = new Termek("", "Termék " + nev, ar, new KedvezmenyKategoria("-1", true, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0),
+                Adattar.GetAfaKulcsByNev("27%"));
+            if (!Adattar.GetMennyisegiEgysegek().Any(m => m.Nev == "db"))
+                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
+            termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First(m => m.Nev == "db");
+            Adattar.TermeketFelvesz(termek, false);
+            Partner partner = new Partner { Partnernev = "Vevő " + nev, Varos = "Budapest", Irszam = "1111", Utca = "Fő utca 1.", Arkategoria = 0,
+                Orszag = "Magyarország", Kapcsolattarto = "", Adoszam = "", Email = "", Telefon = "", Megjegyzes = "" };
+            Adattar.partnertFelvesz(partner);
+            List<SzamlaTetel> tetelek = new List<SzamlaTetel> { new SzamlaTetel(termek, mennyiseg, Penznem.Forint) };
+            Szamla szamla = UjSzamlaAbstractTermekek.szamlaFelepiteseAdatokbol(tetelek, 0, partner, DateTime.Today, DateTime.Today, DateTime.Today,
+                FizetesiMod.Keszpenz, Penznem.Forint, "", Adattar.GetSzamlaNyelvek().First(), false, true, SzamlaTetelNyomtatasiTipus.szamla,
+                null, Adattar.UzletekAdatai.Values.First(), Adattar.GetRaktarak(false).First());
+            return UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
+                Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
+        }
+
+        private static OnlineSzamlaDgvRow Kijelol(DataGridView dgv, string sorszam)
+        {
+            dgv.ClearSelection();
+            DataGridViewRow sor = dgv.Rows.Cast<DataGridViewRow>().Single(r => ((OnlineSzamlaDgvRow)r.DataBoundItem).Sorszam == sorszam);
+            sor.Selected = true;
+            return (OnlineSzamlaDgvRow)sor.DataBoundItem;
+        }
+
+        private static void Var(Func<bool> feltetel)
+        {
+            DateTime hatarido = DateTime.Now.AddSeconds(30);
+            while (!feltetel() && DateTime.Now < hatarido)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        private static BelsaVia.Ablakok.EgyebMuveletek.NAV.OnlineSzamla OnlineSzamlaAblak()
+        {
+            var ablak = new BelsaVia.Ablakok.EgyebMuveletek.NAV.OnlineSzamla();
+            ablak.Show();
+            InditasTests.Mezo<Button>(ablak, "lekerdez").PerformClick();
+            return ablak;
+        }
+
+        [Fact]
+        public void AzOnlineSzamlaAblakBekuldiAMentettSzamlatEsLekerdeziAzAllapotat()
+        {
+            using (NavSzerver nav = new NavSzerver())
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                // saved while the signing key was mistyped: the report at saving is refused
+                string kulcs = Adattar.UzletekAdatai.Values.First().NAVOSZXMLSignkey;
+                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+                    uzlet.NAVOSZXMLSignkey = "rossz-kulcs";
+                AbsztraktSzamla kesz = MentettSzamla("nav", 1000, 3);
+                Assert.Contains(u.Szovegek, s => s.Contains("Helytelen kérés aláírás"));
+                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+                    uzlet.NAVOSZXMLSignkey = kulcs;
+
+                var ablak = OnlineSzamlaAblak();
+                DataGridView dgv = InditasTests.Mezo<DataGridView>(ablak, "dgv");
+                Assert.Equal("", Kijelol(dgv, kesz.SorszamTeljes).NAVStatus);
+                InditasTests.Mezo<Button>(ablak, "sendToNAV").PerformClick();
+                OnlineSzamlaDgvRow sor = Kijelol(dgv, kesz.SorszamTeljes);
+                Assert.True(sor.NAVStatus == "ELKULDVE", string.Join("\n", u.Szovegek));
+                Assert.Contains(u.Szovegek, s => s.EndsWith("Tranzakciós azonosító: " + sor.NAVTransactionID));
+
+                InditasTests.Mezo<Button>(ablak, "_btnEllenorzes").PerformClick();
+                Var(() => u.Szovegek.Any(s => s.StartsWith("NAV válasz")));
+                sor = Kijelol(dgv, kesz.SorszamTeljes);
+                Assert.True(sor.NAVResponse == "DONE", string.Join("\n", u.Szovegek));
+                ablak.Close();
+            }
+        }
+
+        [Fact]
+        public void AMenteskorBekuldottSzamlaUjraKuldesetANavElutasitja()
+        {
+            using (NavSzerver nav = new NavSzerver())
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                // saving reports the invoice at once
+                AbsztraktSzamla kesz = MentettSzamla("navketszer", 500, 1);
+                var ablak = OnlineSzamlaAblak();
+                DataGridView dgv = InditasTests.Mezo<DataGridView>(ablak, "dgv");
+                OnlineSzamlaDgvRow elso = Kijelol(dgv, kesz.SorszamTeljes);
+                Assert.True(elso.NAVStatus == "ELKULDVE", string.Join("\n", u.Szovegek));
+
+                InditasTests.Mezo<Button>(ablak, "sendToNAV").PerformClick();
+                OnlineSzamlaDgvRow sor = Kijelol(dgv, kesz.SorszamTeljes);
+                Assert.NotEqual(elso.NAVTransactionID, sor.NAVTransactionID);
+                InditasTests.Mezo<Button>(ablak, "_btnEllenorzes").PerformClick();
+                Var(() => u.Szovegek.Any(s => s.StartsWith("NAV válasz")));
+                sor = Kijelol(dgv, kesz.SorszamTeljes);
+                Assert.True(sor.NAVResponse.StartsWith("ABORTED ", StringComparison.Ordinal) && sor.NAVResponse.EndsWith(" " + kesz.SorszamTeljes, StringComparison.Ordinal), sor.NAVResponse);
+                ablak.Close();
+            }
+        }
+
+        [Fact]
+        public void APartnerAblakAzAdoszamotANavnalKeresiMegEsKitoltiACimet()
+        {
+            using (NavSzerver nav = new NavSzerver())
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                // the cash discounts the discounts window keeps (the form offers the first)
+                if (Adattar.getKeszpenzesKedvezmenyek().Count == 0)
+                    Adattar.addKeszpenzesKedvezmeny(0);
+                var ablak = new BelsaVia.Ablakok.Partnerek.partnerFelvetele();
+                ablak.Show();
+                InditasTests.Mezo<TextBox>(ablak, "txbAdoszam").Text = "87654321-2-41";
+                InditasTests.Mezo<Button>(ablak, "btnAdoszamLekeres").PerformClick();
+
+                Assert.True(ablak.txbPartnerNeve.Text == "Példa Bt.", string.Join("\n", u.Szovegek));
+                Assert.Equal("4025", InditasTests.Mezo<TextBox>(ablak, "txbIrszam").Text);
+                Assert.Equal("Debrecen", InditasTests.Mezo<TextBox>(ablak, "txbVaros").Text);
+                Assert.Equal("Piac utca 20 B 2 3", InditasTests.Mezo<TextBox>(ablak, "txbUtcaHazszam").Text);
+                ablak.Close();
+            }
+        }
+
+        /// <summary>
+        /// The save dialog as the user fills it in: the file name typed, then Save.
+        /// </summary>
+        private static void Mentes(SaveFileDialog dialogus, string fajl)
+        {
+            Timer idozito = new Timer { Interval = 20 };
+            idozito.Tick += (s, e) =>
+            {
+                Func<string, object> mezo = nev => typeof(FileDialog).GetField(nev, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialogus);
+                Form form = (Form)mezo("form");
+                if (form == null || !form.Visible)
+                    return;
+                idozito.Stop();
+                ((ComboBox)mezo("fileNameComboBox")).Text = fajl;
+                ((Button)mezo("openSaveButton")).PerformClick();
+            };
+            idozito.Start();
+        }
+
+        [Fact]
+        public void AzAdohatosagiEllenorzesiExportAzUzletSzamlaitXmlFajlbaIrja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                AbsztraktSzamla kesz = MentettSzamla("aea", 2000, 2);
+                var ablak = new BelsaVia.Ablakok.EgyebMuveletek.adohatosagiEllenorzesiAdatszolgaltatas();
+                ablak.Show();
+                InditasTests.Mezo<DateTimePicker>(ablak, "kezdodatum").Value = DateTime.Today.AddDays(-1);
+                InditasTests.Mezo<DateTimePicker>(ablak, "zarodatum").Value = DateTime.Today.AddDays(1);
+                string fajl = Path.Combine(Path.GetTempPath(), "aea_" + Guid.NewGuid().ToString("N") + ".xml");
+                Mentes(InditasTests.Mezo<SaveFileDialog>(ablak, "saveDialog"), fajl);
+                InditasTests.Mezo<Button>(ablak, "_btnExport").PerformClick();
+
+                Assert.True(File.Exists(fajl), string.Join("\n", u.Szovegek));
+                System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+                xml.Load(fajl);
+                System.Xml.XmlNamespaceManager ns = new System.Xml.XmlNamespaceManager(xml.NameTable);
+                ns.AddNamespace("a", "http://schemas.nav.gov.hu/2013/szamla");
+                int darab = xml.SelectNodes("/a:szamlak/a:szamla", ns).Count;
+                Assert.True(darab >= 1, File.ReadAllText(fajl));
+                Assert.Equal(darab.ToString(), xml.SelectSingleNode("/a:szamlak/a:export_szla_db", ns).InnerText);
+                System.Xml.XmlNode szamla = xml.SelectSingleNode("/a:szamlak/a:szamla[a:fejlec/a:szlasorszam='" + kesz.SorszamTeljes + "']", ns);
+                Assert.NotNull(szamla);
+                Assert.Equal("szamla", szamla.SelectSingleNode("a:fejlec/a:szlatipus", ns).InnerText);
+                Assert.Equal(Adatbazis.Adoszam, szamla.SelectSingleNode("a:szamlakibocsato/a:adoszam", ns).InnerText);
+                Assert.Equal("Vevő aea", szamla.SelectSingleNode("a:vevo/a:nev", ns).InnerText);
+                File.Delete(fajl);
+                ablak.Close();
+            }
+        }
+    }
+}
