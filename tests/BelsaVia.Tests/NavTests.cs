@@ -44,8 +44,13 @@ namespace BelsaVia.Tests
                 hiba == System.Net.Security.SslPolicyErrors.None || cert.GetCertHashString() == tanusitvany;
         }
 
+        /// <summary>
+        /// The shops are read anew, so the tax number and the service's user set by a test go (an
+        /// invoice saved later reaches no service).
+        /// </summary>
         public void Dispose()
         {
+            Adatbazis.GyorsitotarLicencMogott();
             WebRequest.DefaultWebProxy = _regiProxy;
             ServicePointManager.ServerCertificateValidationCallback = _regiEllenorzes;
             _folyamat.Kill();
@@ -93,7 +98,7 @@ namespace BelsaVia.Tests
             if (!Adattar.GetMennyisegiEgysegek().Any(m => m.Nev == "db"))
                 Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
             termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First(m => m.Nev == "db");
-            Adattar.TermeketFelvesz(termek, false);
+            termek.Azonosito = Adattar.TermeketFelvesz(termek, false);
             Partner partner = new Partner { Partnernev = "Vevő " + nev, Varos = "Budapest", Irszam = "1111", Utca = "Fő utca 1.", Arkategoria = 0,
                 Orszag = "Magyarország", Kapcsolattarto = "", Adoszam = "", Email = "", Telefon = "", Megjegyzes = "" };
             Adattar.partnertFelvesz(partner);
@@ -211,28 +216,10 @@ namespace BelsaVia.Tests
             }
         }
 
-        /// <summary>
-        /// The save dialog as the user fills it in: the file name typed, then Save.
-        /// </summary>
-        private static void Mentes(SaveFileDialog dialogus, string fajl)
-        {
-            Timer idozito = new Timer { Interval = 20 };
-            idozito.Tick += (s, e) =>
-            {
-                Func<string, object> mezo = nev => typeof(FileDialog).GetField(nev, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialogus);
-                Form form = (Form)mezo("form");
-                if (form == null || !form.Visible)
-                    return;
-                idozito.Stop();
-                ((ComboBox)mezo("fileNameComboBox")).Text = fajl;
-                ((Button)mezo("openSaveButton")).PerformClick();
-            };
-            idozito.Start();
-        }
-
         [Fact]
         public void AzAdohatosagiEllenorzesiExportAzUzletSzamlaitXmlFajlbaIrja()
         {
+            using (NavSzerver nav = new NavSzerver())
             using (Uzenetek u = new Uzenetek())
             using (MainWindow foablak = Foablak())
             {
@@ -242,7 +229,7 @@ namespace BelsaVia.Tests
                 InditasTests.Mezo<DateTimePicker>(ablak, "kezdodatum").Value = DateTime.Today.AddDays(-1);
                 InditasTests.Mezo<DateTimePicker>(ablak, "zarodatum").Value = DateTime.Today.AddDays(1);
                 string fajl = Path.Combine(Path.GetTempPath(), "aea_" + Guid.NewGuid().ToString("N") + ".xml");
-                Mentes(InditasTests.Mezo<SaveFileDialog>(ablak, "saveDialog"), fajl);
+                u.Fajlnev = fajl;
                 InditasTests.Mezo<Button>(ablak, "_btnExport").PerformClick();
 
                 Assert.True(File.Exists(fajl), string.Join("\n", u.Szovegek));
@@ -251,7 +238,7 @@ namespace BelsaVia.Tests
                 System.Xml.XmlNamespaceManager ns = new System.Xml.XmlNamespaceManager(xml.NameTable);
                 ns.AddNamespace("a", "http://schemas.nav.gov.hu/2013/szamla");
                 int darab = xml.SelectNodes("/a:szamlak/a:szamla", ns).Count;
-                Assert.True(darab >= 1, File.ReadAllText(fajl));
+                Assert.True(darab >= 1, string.Join("\n", u.Szovegek));
                 Assert.Equal(darab.ToString(), xml.SelectSingleNode("/a:szamlak/a:export_szla_db", ns).InnerText);
                 System.Xml.XmlNode szamla = xml.SelectSingleNode("/a:szamlak/a:szamla[a:fejlec/a:szlasorszam='" + kesz.SorszamTeljes + "']", ns);
                 Assert.NotNull(szamla);
