@@ -249,5 +249,39 @@ namespace BelsaVia.Tests
                 ablak.Close();
             }
         }
+
+        /// <summary>
+        /// The strict-receipt report's period: a field not typed to its full width (serial 5 for 05)
+        /// is refused; the accepted period goes into the report's header fields.
+        /// </summary>
+        [Fact]
+        public void ASzigoruSzamadasuAdatszolgaltatasIdoszakaTeljesSzelessegbenKerulAJelentesbe()
+        {
+            using (NavSzerver nav = new NavSzerver())
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                AbsztraktSzamla kesz = MentettSzamla("eszig", 800, 1);
+                var idoszak = new BelsaVia.Ablakok.EgyebMuveletek.NAVAdatszolgaltatasIdoszaka();
+                idoszak.Show();
+                idoszak._txbEv.Text = "2026";
+                idoszak._txbNegyedev.Text = "4";
+                idoszak._txbSorszam.Text = "5";
+                InditasTests.Mezo<Button>(idoszak, "_btnExport").PerformClick();
+                Assert.Equal(DialogResult.None, idoszak.DialogResult);
+                Assert.Contains(u.Szovegek, s => s.Contains("sorszámot"));
+                idoszak._txbSorszam.Text = "05";
+                InditasTests.Mezo<Button>(idoszak, "_btnExport").PerformClick();
+                Assert.Equal(DialogResult.OK, idoszak.DialogResult);
+
+                u.Fajlnev = Path.Combine(Path.GetTempPath(), "eszig_" + Guid.NewGuid().ToString("N") + ".xml");
+                ImportExport.NAVImpExport(new List<AbsztraktSzamla> { kesz }, idoszak._txbEv.Text, idoszak._txbNegyedev.Text, idoszak._txbSorszam.Text);
+                string xml = File.ReadAllText(u.Fajlnev);
+                Assert.Contains("eazon=\"0A0001E010A\">2026<", xml);
+                Assert.Contains("eazon=\"0A0001E011A\">4<", xml);
+                Assert.Contains("eazon=\"0A0001E012A\">05<", xml);
+                File.Delete(u.Fajlnev);
+            }
+        }
     }
 }
