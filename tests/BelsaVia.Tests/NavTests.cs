@@ -228,6 +228,8 @@ namespace BelsaVia.Tests
                 ablak.Show();
                 InditasTests.Mezo<DateTimePicker>(ablak, "kezdodatum").Value = DateTime.Today.AddDays(-1);
                 InditasTests.Mezo<DateTimePicker>(ablak, "zarodatum").Value = DateTime.Today.AddDays(1);
+                InditasTests.Mezo<NumericUpDown>(ablak, "kezdosorszam").Value = kesz.Sorszam;
+                InditasTests.Mezo<NumericUpDown>(ablak, "zarosorszam").Value = kesz.Sorszam;
                 string fajl = Path.Combine(Path.GetTempPath(), "aea_" + Guid.NewGuid().ToString("N") + ".xml");
                 u.Fajlnev = fajl;
                 InditasTests.Mezo<Button>(ablak, "_btnExport").PerformClick();
@@ -237,11 +239,10 @@ namespace BelsaVia.Tests
                 xml.Load(fajl);
                 System.Xml.XmlNamespaceManager ns = new System.Xml.XmlNamespaceManager(xml.NameTable);
                 ns.AddNamespace("a", "http://schemas.nav.gov.hu/2013/szamla");
-                int darab = xml.SelectNodes("/a:szamlak/a:szamla", ns).Count;
-                Assert.True(darab >= 1, string.Join("\n", u.Szovegek));
-                Assert.Equal(darab.ToString(), xml.SelectSingleNode("/a:szamlak/a:export_szla_db", ns).InnerText);
-                System.Xml.XmlNode szamla = xml.SelectSingleNode("/a:szamlak/a:szamla[a:fejlec/a:szlasorszam='" + kesz.SorszamTeljes + "']", ns);
-                Assert.NotNull(szamla);
+                Assert.Equal("1", xml.SelectSingleNode("/a:szamlak/a:export_szla_db", ns).InnerText);
+                System.Xml.XmlNode szamla = xml.SelectSingleNode("/a:szamlak/a:szamla", ns);
+                Assert.True(szamla != null, string.Join("\n", u.Szovegek));
+                Assert.Equal(kesz.SorszamTeljes, szamla.SelectSingleNode("a:fejlec/a:szlasorszam", ns).InnerText);
                 Assert.Equal("szamla", szamla.SelectSingleNode("a:fejlec/a:szlatipus", ns).InnerText);
                 Assert.Equal(Adatbazis.Adoszam, szamla.SelectSingleNode("a:szamlakibocsato/a:adoszam", ns).InnerText);
                 Assert.Equal("Vevő aea", szamla.SelectSingleNode("a:vevo/a:nev", ns).InnerText);
