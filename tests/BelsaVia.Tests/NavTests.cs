@@ -61,15 +61,15 @@ namespace BelsaVia.Tests
 
     /// <summary>
     /// The tax authority's jobs: the online-invoice window sends saved invoices and asks their status,
-    /// the partner form looks a taxpayer up, the tax-audit (AEA) XML export writes its file.
+    /// the partner form looks a taxpayer up, the tax-audit (AEA) XML export writes its file, the
+    /// strict-receipt report takes its period.
     /// </summary>
     [Collection("adatbazis")]
     public class NavTests
     {
         /// <summary>
-        /// The shop as the settings window leaves it: the tax number and
-        /// name (behind the licence check) and the technical user of the online-invoice service (the
-        /// stand-in's adatok.json).
+        /// The shop as the settings leave it: its tax number and name (behind the licence check) and
+        /// the technical user of the online-invoice service (one of the stand-in's adatok.json).
         /// </summary>
         private static MainWindow Foablak()
         {
@@ -205,6 +205,12 @@ namespace BelsaVia.Tests
                     Adattar.addKeszpenzesKedvezmeny(0);
                 var ablak = new BelsaVia.Ablakok.Partnerek.partnerFelvetele();
                 ablak.Show();
+                // a number the service holds no taxpayer for: the form says so and stays empty
+                InditasTests.Mezo<TextBox>(ablak, "txbAdoszam").Text = "11111111-1-11";
+                InditasTests.Mezo<Button>(ablak, "btnAdoszamLekeres").PerformClick();
+                Assert.Contains(u.Szovegek, s => s.Contains("nem sikerül beazonosítani"));
+                Assert.Equal("", ablak.txbPartnerNeve.Text);
+
                 InditasTests.Mezo<TextBox>(ablak, "txbAdoszam").Text = "87654321-2-41";
                 InditasTests.Mezo<Button>(ablak, "btnAdoszamLekeres").PerformClick();
 
