@@ -169,6 +169,37 @@ namespace BelsaVia.Tests
         }
 
         [Fact]
+        public void AzOnlineSzamlaAblakAKijeloltSzamlaNavXmljetAValasztottMappabaIrja()
+        {
+            using (NavSzerver nav = new NavSzerver())
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                AbsztraktSzamla kesz = MentettSzamla("navxml", 1270, 2);
+                var ablak = OnlineSzamlaAblak();
+                Kijelol(InditasTests.Mezo<DataGridView>(ablak, "dgv"), kesz.SorszamTeljes);
+                u.Fajlnev = Path.Combine(Path.GetTempPath(), "navxml_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(u.Fajlnev);
+                InditasTests.Mezo<Button>(ablak, "getXML").PerformClick();
+
+                string fajl = Path.Combine(u.Fajlnev, kesz.SorszamTeljes + ".xml");
+                Assert.True(File.Exists(fajl), string.Join("\n", u.Szovegek));
+                System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+                xml.Load(fajl);
+                System.Xml.XmlNamespaceManager ns = new System.Xml.XmlNamespaceManager(xml.NameTable);
+                ns.AddNamespace("d", "http://schemas.nav.gov.hu/OSA/3.0/data");
+                ns.AddNamespace("b", "http://schemas.nav.gov.hu/OSA/3.0/base");
+                Assert.Equal(kesz.SorszamTeljes, xml.SelectSingleNode("/d:InvoiceData/d:invoiceNumber", ns).InnerText);
+                System.Xml.XmlNode szamla = xml.SelectSingleNode("/d:InvoiceData/d:invoiceMain/d:invoice", ns);
+                Assert.Equal("12345678", szamla.SelectSingleNode("d:invoiceHead/d:supplierInfo/d:supplierTaxNumber/b:taxpayerId", ns).InnerText);
+                Assert.Equal("CASH", szamla.SelectSingleNode("d:invoiceHead/d:invoiceDetail/d:paymentMethod", ns).InnerText);
+                Assert.Equal("2540", szamla.SelectSingleNode("d:invoiceSummary/d:summaryGrossData/d:invoiceGrossAmount", ns).InnerText);
+                Directory.Delete(u.Fajlnev, true);
+                ablak.Close();
+            }
+        }
+
+        [Fact]
         public void AMenteskorBekuldottSzamlaUjraKuldesetANavElutasitja()
         {
             using (NavSzerver nav = new NavSzerver())

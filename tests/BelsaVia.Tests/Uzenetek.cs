@@ -54,13 +54,23 @@ namespace BelsaVia.Tests
         public readonly List<string> Kihagyott = new List<string>();
 
         /// <summary>
-        /// Set: the program's file dialogs (Mono's FileDialog window) get this path and are confirmed.
+        /// Set: the program's file dialogs (Mono's FileDialog window) get this path and are confirmed;
+        /// a folder dialog gets it as the folder.
         /// </summary>
         public string Fajlnev;
 
         private bool FajlValasztas(Form form)
         {
-            FileDialog dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as FileDialog;
+            object tulajdonos = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
+            if (tulajdonos is FolderBrowserDialog mappa)
+            {
+                // a folder dialog: Fajlnev is the folder chosen
+                Szovegek.Add(mappa.GetType().Name + ": " + Fajlnev);
+                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mappa, Fajlnev);
+                form.DialogResult = DialogResult.OK;
+                return true;
+            }
+            FileDialog dialog = tulajdonos as FileDialog;
             if (dialog == null)
                 return false;
             Szovegek.Add(dialog.GetType().Name + ": " + Fajlnev);
