@@ -308,8 +308,10 @@ def tranzakcio_allapot(gyoker, adatok):
         e = ET.SubElement(lista, "{%s}processingResult" % API)
         ET.SubElement(e, "{%s}index" % API).text = str(index)
         ET.SubElement(e, "{%s}invoiceStatus" % API).text = allapot
-        for kod, hibakod, uzenet in uzenetek:
-            u = ET.SubElement(e, "{%s}businessValidationMessages" % API)
+        # schema faults are technical validation messages, the rest business ones (technical first)
+        for kod, hibakod, uzenet in sorted(uzenetek, key=lambda m: m[1] != "SCHEMA_VIOLATION"):
+            elem = "technicalValidationMessages" if hibakod == "SCHEMA_VIOLATION" else "businessValidationMessages"
+            u = ET.SubElement(e, "{%s}%s" % (API, elem))
             ET.SubElement(u, "{%s}validationResultCode" % API).text = kod
             ET.SubElement(u, "{%s}validationErrorCode" % API).text = hibakod
             ET.SubElement(u, "{%s}message" % API).text = uzenet
