@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using BelsaVia;
 using Xunit;
@@ -14,10 +15,17 @@ namespace BelsaVia.Tests
     public class Adatbazis
     {
         public const string Adoszam = "12345678-2-42";
+        public const string ZartProxy = "http://127.0.0.1:9";
 
         public Adatbazis()
         {
             Program.MagyarKultura();
+            // Nothing leaves this machine: the outside hosts that the code names are reached only
+            // through a proxy on 127.0.0.1 where nothing listens, unless a test starts its stand-in.
+            WebRequest.DefaultWebProxy = new WebProxy(ZartProxy, false);
+            foreach (string valtozo in new[] { "https_proxy", "http_proxy" })
+                Environment.SetEnvironmentVariable(valtozo, ZartProxy);
+            Environment.SetEnvironmentVariable("no_proxy", "127.0.0.1,localhost");
             File.WriteAllText(Path.Combine(Environment.CurrentDirectory, "belsavia.ini"),
                 "[belsavia]\nszerver=127.0.0.1\nport=5432\nadoszam=" + Adoszam + "\nzaras=\n");
             Assert.True(Beallitasok.BeallitasokOlvas());
