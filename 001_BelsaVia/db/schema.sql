@@ -1154,7 +1154,7 @@ CREATE TABLE nyomtatottszamlak (
     vevoadoszam                   text,
     vevotelefon                   text,
     alanyiadomentes               text NOT NULL DEFAULT 'N',
-    afatipus                      text NOT NULL DEFAULT '',
+    afatipus                      text NOT NULL DEFAULT 'ismeretlen',
     szallitasicegnev              text,
     szallitasinev                 text,
     szallitasivaros               text,
@@ -1808,24 +1808,48 @@ INSERT INTO termekarkategoriaelnevezesei (arkategoria, penznemazon)
 SELECT g, 1 FROM generate_series(1, 10) g;
 
 -- The advance-invoice line's product (Termek.Eloleg, ELOLEG_AZONOSITO -11): a hidden service with
--- a VAT rate, a unit and a discount category of its own, as FillSzolgaltatasData reads it.
-INSERT INTO afabesorolasok (nev, mertek, sorszam) VALUES ('27%', 27, 1);
+-- the 27% rate (afabesorolasok azon 1, seeded below), a unit and a discount category of its own,
+-- as FillSzolgaltatasData reads it.
 INSERT INTO mennyisegiegysegek (nev) VALUES ('db');
 INSERT INTO kedvezmenykategoriak (azon) VALUES ('-11');
 INSERT INTO termekek (azon, cikkszam, megnevezes, kedvezmenykategoriaazon, afabesorolasazon, mennyisegiegysegazon, szolgaltatas, rejtett)
 VALUES (-11, 'ELOLEG', 'Előleg', '-11', 1, 1, 'Y', true);
 
--- The product fields an invoice line may show (Termek.SzamlanMegjelenoEgyeniTulajdonsagok reads
--- every key; the print settings window updates them by tulajdonsag).
-INSERT INTO szamlanmegjelenok (tulajdonsag)
-SELECT unnest(ARRAY['megnevezes', 'cikkszam', 'vtszszj', 'garancia', 'gyarikod', 'vonalkod', 'termekdij'])
-UNION ALL SELECT g::text FROM generate_series(1, 12) g;
+-- Custom product properties 0..11 (columns termekek.e1..e12): the settings screen renames them,
+-- and TermekSzuro and TermekDgw read twelve.
+INSERT INTO egyenitermektulajdonsagok (azon, nev, tipus) SELECT g, '', 'string' FROM generate_series(0, 11) g;
+-- Which of them, and of the named fields, the invoice line text shows (Termek.SzamlanMegjeleno-
+-- EgyeniTulajdonsagok reads every key; the print settings screen only updates the rows).
+INSERT INTO szamlanmegjelenok (tulajdonsag, megjelenike)
+SELECT g::text, false FROM generate_series(1, 12) g
+UNION ALL VALUES ('megnevezes', true), ('garancia', false), ('cikkszam', false), ('vtszszj', false),
+    ('termekdij', false), ('vonalkod', false), ('gyarikod', false);
 
 -- Invoice properties 0..SzamlaTulajdonsagokSzama-1 (20), updated by azon.
 INSERT INTO szamlatulajdonsagoknevei (azon) SELECT g FROM generate_series(0, 19) g;
 
--- GetDefaultSzamlaNyelv() takes the first language.
-INSERT INTO szamlanyelvek (azon, nyelvneve) VALUES (1, 'Magyar');
+-- The item columns each document prints (Nyomtato.TetelekNyomtatasaHagyomanyos): one row per
+-- MegjelenitettSzamlaTetel property and document type; the settings screen only updates them.
+-- pozicio 0 hides a column; the visible widths fill the 744-point item table; igazitas 2 = right.
+INSERT INTO szamlatetelnyomtatasibeallitasai (bizonylattipus, tulajdonsag, pozicio, szelesseg, igazitas)
+SELECT t.tipus, m.tulajdonsag, m.pozicio, m.szelesseg, m.igazitas
+FROM unnest(ARRAY['szamla', 'szamla2', 'arajanlat', 'proforma', 'szallitolevel', 'raktarjegy', 'gyartoigarancia',
+        'bizomanyikihelyezes', 'termekrendelese', 'raktarkozimozgatas', 'Brutto', 'Netto']) AS t(tipus)
+CROSS JOIN (VALUES ('Sorszam', 1, 30, 0), ('Cikkszam', 2, 90, 0), ('Megnevezes', 3, 230, 0), ('Mennyiseg', 4, 60, 2),
+        ('MennyEgyseg', 5, 40, 0), ('NettoEgysegar', 6, 80, 2), ('Afa', 7, 50, 2), ('NettoErtek', 8, 80, 2),
+        ('BruttoErtek', 9, 84, 2), ('Vtszszj', 0, 60, 0), ('Afastr', 0, 50, 0), ('AfaErtek', 0, 80, 2),
+        ('BruttoEgysegar', 0, 80, 2), ('NettoEredetiAr', 0, 80, 2), ('BruttoEredetiListaar', 0, 80, 2),
+        ('TermekdijEredeti', 0, 60, 2), ('SzamlatetelAzon', 0, 60, 0), ('Kedvezmeny', 0, 50, 2),
+        ('Megjegyzes', 0, 100, 0), ('GyariKod', 0, 80, 0), ('Vonalkod', 0, 80, 0)) AS m(tulajdonsag, pozicio, szelesseg, igazitas);
+
+-- The product card needs a VAT rate to choose from and no screen adds them: the Hungarian rates.
+INSERT INTO afabesorolasok (nev, mertek, sorszam) VALUES ('27%', 27, 1), ('18%', 18, 2), ('5%', 5, 3);
+
+-- The settings window shows the default client version: the build's own (BelsaVia.csproj <Version>).
+INSERT INTO kliensverziok (verzio, isdefault) VALUES ('1.0.0.0', true);
+
+-- GetDefaultSzamlaNyelv() takes the first language; the print code knows Hungarian by the name 'magyar'.
+INSERT INTO szamlanyelvek (azon, nyelvneve) VALUES (1, 'magyar');
 ALTER SEQUENCE szamlanyelv_azon_seq RESTART WITH 2;
 
 -- SaveNAVBeallitasok updates the single row.
@@ -1833,6 +1857,9 @@ INSERT INTO navszigoruexport (adatszolgaltatoadoszam) VALUES (NULL);
 
 -- The percentage warranty row (azon 0) of the warranty settings.
 INSERT INTO garanciasavok (azon) VALUES (0);
+
+-- The partner window selects the first cash discount (a partner's keszpenzeskedvezmeny defaults to 0).
+INSERT INTO keszpenzeskedvezmenyek (kedvezmeny) VALUES (0);
 
 -- Accountant export columns, updated by oszlopnev (KonyveloiExportOszlop names).
 INSERT INTO konyveloexport (oszlopnev, pozicio)

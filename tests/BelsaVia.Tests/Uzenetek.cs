@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -36,13 +36,47 @@ namespace BelsaVia.Tests
                     Szovegek.Add(form.Text + ": " + szoveg?.GetValue(form));
                     form.DialogResult = _valasz;
                 }
-                else if (form.Modal)
+                else if (Fajlnev != null && form.GetType().Name == "DialogForm" && FajlValasztas(form))
+                {
+                }
+                else if (form.Modal && !Kihagyott.Contains(form.GetType().Name))
                 {
                     // another dialog of the program (not one the test opened): cancelled
                     Szovegek.Add(form.GetType().Name + ": " + form.Text);
                     form.DialogResult = DialogResult.Cancel;
                 }
             }
+        }
+
+        /// <summary>
+        /// Dialogs (by type name) that the test answers itself; they are not cancelled.
+        /// </summary>
+        public readonly List<string> Kihagyott = new List<string>();
+
+        /// <summary>
+        /// Set: the program's file dialogs (Mono's FileDialog window) get this path and are confirmed;
+        /// a folder dialog gets it as the folder.
+        /// </summary>
+        public string Fajlnev;
+
+        private bool FajlValasztas(Form form)
+        {
+            object tulajdonos = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
+            if (tulajdonos is FolderBrowserDialog mappa)
+            {
+                // a folder dialog: Fajlnev is the folder chosen
+                Szovegek.Add(mappa.GetType().Name + ": " + Fajlnev);
+                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mappa, Fajlnev);
+                form.DialogResult = DialogResult.OK;
+                return true;
+            }
+            FileDialog dialog = tulajdonos as FileDialog;
+            if (dialog == null)
+                return false;
+            Szovegek.Add(dialog.GetType().Name + ": " + Fajlnev);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = Fajlnev;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            return true;
         }
 
         public void Dispose()

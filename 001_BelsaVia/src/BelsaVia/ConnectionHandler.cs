@@ -91,8 +91,8 @@ namespace BelsaVia
         }
 
         /// <summary>
-        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli; zárás nélkül (null, Azon &lt;= 0:
-        /// aktuális időszak) a szál kapcsolata marad.
+        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli. Az aktuális időszak (nincs zárás,
+        /// vagy Zaras.Default) az aktuális kapcsolaton marad.
         /// </summary>
         public void ChangeConnectionToZart(Zaras zaras)
         {

@@ -77,11 +77,6 @@ namespace BelsaVia.Alaposztalyok
             DataSource = partners;
             AutoGenerateColumns = false;
             this.GeneraltOszlopokRogzitese();
-            // A Mono oszlopnév szerinti keresése kis- és nagybetűérzékeny: az Akciosarakrajogosult
-            // tulajdonság oszlopa az oszlopfelsorolás nevét kapja.
-            DataGridViewColumn akcios = Columns["Akciosarakrajogosult"];
-            if (akcios != null)
-                akcios.Name = PartnerDGWOszlopok.AkciosArakraJogosult.ToString();
             // SetupColumns runs here and again in the constructor, so when assignable is true each
             // run adds another "Hozzárendelés" checkbox column.
             SetupColumns();
@@ -134,8 +129,8 @@ namespace BelsaVia.Alaposztalyok
             Columns[PartnerDGWOszlopok.CimlistabanSzerepel.ToString()].Width = widths[PartnerDGWOszlopok.CimlistabanSzerepel];
             Columns[PartnerDGWOszlopok.AtutalassalFizethet.ToString()].HeaderText = "Átutalással fizethet?";
             Columns[PartnerDGWOszlopok.AtutalassalFizethet.ToString()].Width = widths[PartnerDGWOszlopok.AtutalassalFizethet];
-            Columns[PartnerDGWOszlopok.AkciosArakraJogosult.ToString()].HeaderText = "Akciosra jog.?";
-            Columns[PartnerDGWOszlopok.AkciosArakraJogosult.ToString()].Width = widths[PartnerDGWOszlopok.AkciosArakraJogosult];
+            Columns[PartnerDGWOszlopok.Akciosarakrajogosult.ToString()].HeaderText = "Akciosra jog.?";
+            Columns[PartnerDGWOszlopok.Akciosarakrajogosult.ToString()].Width = widths[PartnerDGWOszlopok.Akciosarakrajogosult];
             Columns[PartnerDGWOszlopok.SzallitasicimCegnev.ToString()].HeaderText = "Szállítási cég";
             Columns[PartnerDGWOszlopok.SzallitasicimCegnev.ToString()].Width = widths[PartnerDGWOszlopok.SzallitasicimCegnev];
             Columns[PartnerDGWOszlopok.SzallitasicimNev.ToString()].HeaderText = "Szállítási név";
@@ -210,7 +205,7 @@ namespace BelsaVia.Alaposztalyok
             Columns[PartnerDGWOszlopok.Bizomanyi.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.CimlistabanSzerepel.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.AtutalassalFizethet.ToString()].DisplayIndex = index++;
-            Columns[PartnerDGWOszlopok.AkciosArakraJogosult.ToString()].DisplayIndex = index++;
+            Columns[PartnerDGWOszlopok.Akciosarakrajogosult.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.PartnerCsoportok.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.Megye.ToString()].DisplayIndex = index++;
             Columns[PartnerDGWOszlopok.Fax.ToString()].DisplayIndex = index++;
