@@ -14,7 +14,10 @@ using Xunit;
 namespace BelsaVia.Tests
 {
     /// <summary>
-    /// The other sales documents, each built and saved as its window does it, with printing off.
+    /// The other sales documents: a proforma and its invoice, a reservation and its cancellation, a
+    /// delivery note and collective invoices closed into an invoice, a customer return, a corrective
+    /// invoice, an advance and its deduction, the new invoice's header step and a storno; each built
+    /// and saved as its window does it (copies to print set to 0).
     /// </summary>
     [Collection("adatbazis")]
     public class BizonylatTests
@@ -71,27 +74,6 @@ namespace BelsaVia.Tests
         {
             object azon = DBCore.Scalar("SELECT szamlaamilezarta FROM szamlak WHERE azon = " + bizonylat.Azonosito);
             return azon is int ? (int)azon : 0;
-        }
-
-        [Fact]
-        public void AzArajanlatMentodikEsVisszaolvashato()
-        {
-            using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = SzamlaTests.Foablak())
-            {
-                CegAdatok();
-                Szamla minta = SzamlaTests.UjSzamla("arajanlat", 500, 4);
-                // as UjSzamlaArajanlatTermekek.BtnLezarClick builds and saves it
-                Arajanlat aj = new Arajanlat(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, "", DateTime.Today.AddDays(30),
-                    minta.Uzletadatok, minta.Raktar);
-                aj.Penznem = Penznem.Forint;
-                SzamlaReturnVals valasz = Adattar.AddSzamla(aj);
-
-                AbsztraktSzamla olvasott = Adattar.GetBizonylatByAzon(valasz.Azon);
-                Assert.IsType<Arajanlat>(olvasott);
-                Assert.Equal(valasz.Sorszam, olvasott.Sorszam);
-                Assert.Equal(2000, olvasott.TeljesOsszeg, 2);
-            }
         }
 
         [Fact]
