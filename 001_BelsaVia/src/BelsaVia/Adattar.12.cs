@@ -508,14 +508,16 @@ namespace BelsaVia
                 Dictionary<int, double> retVal = new Dictionary<int, double>();
                 List<int> kiszallitasokAzon = new List<int>();
                 // Single quotes are doubled so the id stays inside the SQL string literal.
-                NpgsqlDataReader reader = DBCore.Query("select azon from kiszallitasok where biz_azon='" + biz_id.Replace("'", "''") + "';");
+                // The readers are closed after use: an open one blocks every later query on the
+                // connection.
+                using (NpgsqlDataReader reader = DBCore.Query("select azon from kiszallitasok where biz_azon='" + biz_id.Replace("'", "''") + "';"))
                 while (reader.Read())
                 {
                     kiszallitasokAzon.Add(int.Parse(reader["azon"].ToString()));
                 }
                 foreach (var azon in kiszallitasokAzon)
                 {
-                    NpgsqlDataReader reader2 = DBCore.Query("select * from kiszallitastetelek where kiszallitasazon=" + azon);
+                    using (NpgsqlDataReader reader2 = DBCore.Query("select * from kiszallitastetelek where kiszallitasazon=" + azon))
                     while (reader2.Read())
                     {
                         if (retVal.ContainsKey((int)reader2["termekazon"]))

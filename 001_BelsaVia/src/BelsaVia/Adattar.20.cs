@@ -65,7 +65,8 @@ namespace BelsaVia
         public static Dictionary<Partner, double> GetPartnerBruttoVasarlasiStatisztikaja(DateTime tol, DateTime ig, int termekcsoport = 0, int termekazon = 0)
         {
             Dictionary<Partner, double> arr = new Dictionary<Partner, double>();
-            // The aggregate is computed in an inner query grouped by partner id only. The outer
+            // szamlatetelek stands last in the FROM list, so that the product-group join can refer
+            // to it. The aggregate is computed in an inner query grouped by partner id only. The outer
             // query then joins partnerek again to get every partner column for fillPartnerData and
             // sorts by the total.
             using (NpgsqlDataReader dr = DBCore.Query(@"
@@ -73,7 +74,7 @@ namespace BelsaVia
             SELECT * FROM (
             SELECT round(sum( CASE WHEN szamlatetelek.bruttoegysegar = 0 THEN szamlatetelek.nettoegysegar*(1+(szamlatetelek.afaszazalek/100)) ELSE szamlatetelek.bruttoegysegar END *szamlatetelek.mennyiseg*penznemertek)) as osszertek, partnerek.azon
             --, partnerek.* 
-            FROM szamlak, szamlatetelek, partnerek   " +
+            FROM szamlak, partnerek, szamlatetelek   " +
             (termekcsoport != 0 ? " INNER JOIN termekcsoporttagsagok ON termekcsoporttagsagok.termekazon=szamlatetelek.termekazon \r\n              AND termekcsoporttagsagok.csoportazon=" + termekcsoport.ToString() : "") + " WHERE szamlatetelek.szamlaazon=szamlak.azon AND szamlak.vevoazon = partnerek.azon " +
             (termekazon != 0 ? "  AND szamlatetelek.termekazon=" + termekazon.ToString() : "") + " AND kelt >= '" + tol.ToShortDateString() + "' AND kelt < '" + ig.AddDays(1).ToShortDateString() + @"' AND
 	            (tipus = 'szamla' OR tipus = 'helyesbitoszamla' OR tipus = 'sztornoszamla' OR tipus = 'visszaru' OR tipus = 'elolegszamla' OR tipus = 'szamlatomboseladas' ) 

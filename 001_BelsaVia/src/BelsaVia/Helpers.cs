@@ -86,9 +86,10 @@ namespace BelsaVia
     {
         public static void Fill<T>(this ComboBox combobox, List<T> items)
         {
-            // Appends to the existing items without clearing them. An empty list throws on First.
+            // Appends to the existing items without clearing them. An empty list selects nothing
+            // (PartnerCsoportKivalasztasa then reports that no group exists).
             items.ForEach((t) => combobox.Items.Add(t));
-            combobox.SelectedItem= items.First();
+            combobox.SelectedItem= items.FirstOrDefault();
         }
         public static void Fill(this ComboBox combobox, Dictionary<int,string> items)
         {
