@@ -91,10 +91,14 @@ namespace BelsaVia
         }
 
         /// <summary>
-        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli.
+        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli. Zárás nélkül (null) vagy az
+        /// aktuális időszakra (Azon &lt;= 0, pl. Zaras.Default) a kapcsolat marad; így hívja
+        /// például a GetNyomtatottSzamla minden bizonylatra.
         /// </summary>
         public void ChangeConnectionToZart(Zaras zaras)
         {
+            if (zaras == null || zaras.Azon <= 0)
+                return;
             int id = translateConnectionID(-1);
             NpgsqlConnection zart = DBCore.Connect(zaras.GetAdatbazisNev());
             lock (_zar)
