@@ -39,7 +39,9 @@ CREATE SEQUENCE szett_azonosito_seq;
 CREATE SEQUENCE selejtezes_azon_seq;
 CREATE SEQUENCE beszerzestorzs_sorszam_seq;
 CREATE SEQUENCE webaruhaz.rendelesazon_seq;
-CREATE SEQUENCE webaruhaz.partnerekazon_seq;
+-- getRendelesMindennel finds an order's partner by azon among the web shop's and BelsaVia's own
+-- partners together, so the web shop's ids start far above BelsaVia's.
+CREATE SEQUENCE webaruhaz.partnerekazon_seq START 100000000;
 -- serial columns below give: termekek_azon_seq, beszerzestorzs_azon_seq, garancialista_azon_seq,
 -- garancialistatetelek_azon_seq, mozgatasraktarakkozott_azon_seq, szerviz_azon_seq,
 -- selejtezestetelek_azon_seq
@@ -630,7 +632,7 @@ CREATE TABLE partnerek (
     atutalassal               text NOT NULL DEFAULT 'N',
     akciosarakrajogosult      text NOT NULL DEFAULT 'N',
     alanyiadomentes           text DEFAULT 'N',
-    adoalanyafatipus          text NOT NULL DEFAULT '',
+    adoalanyafatipus          text NOT NULL DEFAULT 'ismeretlen', -- AdoalanyAFATipus, read with Enum.Parse
     szallitasicim_cegnev      text,
     szallitasicim_irszam      text,
     szallitasicim_nev         text,
