@@ -46,6 +46,9 @@ namespace BelsaVia.Alaposztalyok
             // again.
             szulo.Controls.Add(this);
             lista = new BindingList<AbsztraktSzamla>(initialList);
+            // The handle is made before binding: Mono's grid rebinds when its handle is created
+            // and then drops the generated columns that initCols sets up.
+            CreateHandle();
             this.DataSource = lista;
             initCols(lezarasMutatasaval, kijeloloOszloppal);
             kijeloltek = new List<int>();
