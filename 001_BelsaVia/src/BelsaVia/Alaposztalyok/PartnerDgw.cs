@@ -23,6 +23,9 @@ namespace BelsaVia.Alaposztalyok
             this.DoubleBuffered = true;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             parent.Controls.Add(this);
+            // The handle is made before binding: Mono's grid rebinds when its handle is created
+            // and then drops the generated columns that SetupColumns sets up.
+            CreateHandle();
             init(partnerList);
             SetupColumns();
             ColumnDisplayIndexChanged += OnColumnDisplayIndexChanged;
@@ -300,14 +303,16 @@ namespace BelsaVia.Alaposztalyok
         }
         public void Update(PartnerSzuro filter, bool refresh, bool inactiveToo)
         {
-            // Events are paused on the old list before it is replaced; the new list gets its own
-            // setting and a full reset so the bound grid redraws once.
+            // Events are paused while the bound list is refilled, then a full reset redraws the
+            // grid once. The list is refilled rather than replaced: a new data source makes Mono's
+            // grid drop the generated columns.
             partners.RaiseListChangedEvents = false;
             // The refresh argument is not read; the list is always rebuilt from the filter.
-            partners = new BindingList<Partner>(filter.getPartnerek(inactiveToo));
+            partners.Clear();
+            foreach (Partner partner in filter.getPartnerek(inactiveToo))
+                partners.Add(partner);
             partners.RaiseListChangedEvents = true;
             partners.ResetBindings();
-            DataSource = partners;
             Refresh();
         }
         public void AddPartner(Partner partner)
