@@ -92,6 +92,75 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// "Átjelentkezés másik raktárba": the chooser offers the warehouses the user has a right to,
+        /// besides the current one, and OK makes the chosen one current.
+        /// </summary>
+        [Fact]
+        public void AtjelentkezesMasikRaktarbaCsakJogosultRaktarba()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            int masikAzon = Adattar.addRaktar("Átjelentkezés B", "", "", "", false, false, 0);
+            int tiltottAzon = Adattar.addRaktar("Átjelentkezés C", "", "", "", false, false, 0);
+            Raktar elso = Adattar.GetRaktarak(false).First();
+            Felhasznalo user = UjFelhasznalo("raktarvalto", "titok4", true);
+            Raktar masik = Adattar.GetRaktarak(false).Single(r => r.Azonosito == masikAzon);
+            user.RaktarJogok[masik] = true;
+            user.RaktarJogok[Adattar.GetRaktarak(false).Single(r => r.Azonosito == tiltottAzon)] = false;
+
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = new MainWindow(user, elso))
+            {
+                foablak.Show();
+                foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                    .Single(i => i.Text == "Átjelentkezés másik raktárba").PerformClick();
+                ElveRo.EmulatorDictionary valaszto = foablak.MdiChildren.OfType<ElveRo.EmulatorDictionary>().Single();
+                ComboBox raktarak = Mezo<ComboBox>(valaszto, "possKeysList");
+                Assert.Equal(new[] { masikAzon }, raktarak.Items.Cast<Raktar>().Select(r => r.Azonosito));
+                Mezo<Button>(valaszto, "questionNodeRank").PerformClick();
+
+                Assert.Equal(masikAzon, MainWindow.CurrentApp.Raktar.Azonosito);
+                Assert.Contains("Átjelentkezés B", foablak.Text);
+                Assert.True(valaszto.IsDisposed);
+                Assert.Empty(uzenetek.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// The screens that nothing else opens have their menu item: each opens without an error.
+        /// (Screens whose product grid has a tick column cannot be built: TermekDgw names those
+        /// columns through hidden strings, see the README.)
+        /// </summary>
+        [Theory]
+        [InlineData("Számlázás", "Árajánlat visszaigazolása", "Kezelt szállítólevelek keresése", "Szállítólevelek összegzése",
+            "Számla újranyomtatása", "Számlák mentéseinek keresése", "Pénztárgépes eladásból számla",
+            "Pénztárgépes eladás sztornó", "Termékminták keresése")]
+        [InlineData("Raktár", "Bevételezések keresése", "Bejövő számla adatai", "Bejövő számlák keresése",
+            "Bevételezési költségleosztás", "Raktártörténet", "Leltári korrekció", "Termék készlet leltár",
+            "Termék készlet ellenőrzés", "Raktárankénti MinMax készlet", "Csoportok kezelése",
+            "Termékek csoportos törlése", "Termékek összevont módosítása", "Egyedi partnerkedvezményt létrehoz",
+            "Cikkszám előtagok", "Raktárhely kezelő", "Bizományi raktár lista")]
+        [InlineData("Kiszállítás", "Csomagküldő export", "Csomagkövetés")]
+        public void AMenuKepernyoiHibaNelkulNyilnak(string menu, params string[] feliratok)
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First()))
+            {
+                foablak.Show();
+                ToolStripMenuItem fomenu = foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == menu);
+                foreach (string felirat in feliratok)
+                {
+                    fomenu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == felirat).PerformClick();
+                    Application.DoEvents();
+                    Assert.True(foablak.MdiChildren.Length == 1, felirat + ": " + string.Join("\n", uzenetek.Szovegek));
+                    Assert.True(uzenetek.Szovegek.Count == 0, felirat + ": " + string.Join("\n", uzenetek.Szovegek));
+                    foablak.MdiChildren[0].Close();
+                    foablak.MdiChildren.ToList().ForEach(f => f.Dispose());
+                }
+            }
+        }
+
         private static void Inditas(Uzenetek uzenetek)
         {
             Assert.True(Program.NyitokepFuttatasa());

@@ -91,9 +91,8 @@ namespace BelsaVia
         }
 
         /// <summary>
-        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli. Zárás nélkül (null) vagy az
-        /// aktuális időszakra (Azon &lt;= 0, pl. Zaras.Default) a kapcsolat marad; így hívja
-        /// például a GetNyomtatottSzamla minden bizonylatra.
+        /// A hívó szál kapcsolatát a zárás adatbázisára cseréli. Az aktuális időszak (nincs zárás,
+        /// vagy Zaras.Default) az aktuális kapcsolaton marad.
         /// </summary>
         public void ChangeConnectionToZart(Zaras zaras)
         {

@@ -46,6 +46,14 @@ namespace BelsaVia
             { "Számlázás", "Bizonylatok kiegyenlítése", "bizonylatokKiegyenlítéseToolStripMenuItem_Click" },
             { "Számlázás", "Fizetési felszólítás", "FizetesiFelszolitasToolStripMenuItemClick" },
             { "Számlázás", "Beérkező rendelések", "BeerkezoRendelesekTsbClick" },
+            { "Számlázás", "Árajánlat visszaigazolása", "ArajanlatVisszaigazolasaToolStripMenuItemClick" },
+            { "Számlázás", "Kezelt szállítólevelek keresése", "KezeltSzallitolevelekKereseseToolStripMenuItemClick" },
+            { "Számlázás", "Szállítólevelek összegzése", "SzallitolevelekOsszegzeseToolStripMenuItemClick" },
+            { "Számlázás", "Számla újranyomtatása", "SzamlaUjranyomtatasaToolStripMenuItemClick" },
+            { "Számlázás", "Számlák mentéseinek keresése", "SzamlakMenteseinekKereseseToolStripMenuItemClick" },
+            { "Számlázás", "Pénztárgépes eladásból számla", "PenztargepesEladasbolSzamlaToolStripMenuItemClick" },
+            { "Számlázás", "Pénztárgépes eladás sztornó", "PenztargepesEladasSztornoToolStripMenuItemClick" },
+            { "Számlázás", "Termékminták keresése", "TermekmintakKereseseToolStripMenuItemClick" },
             { "Raktár", "Termék keresése", "TermekekKereseseToolStripMenuItemClick" },
             { "Raktár", "Új cikk létrehozása", "CikkLetrehozasaToolStripMenuItem1Click" },
             { "Raktár", "Létező termék bevételezése", "LetezoTermekBevetelezeseClick" },
@@ -68,6 +76,29 @@ namespace BelsaVia
             { "Raktár", "Bizományi partnerből raktárba", "bizományiPartnerbőlRaktárToolStripMenuItem_Click" },
             { "Raktár", "Garanciális lista nyomtatása", "garlistaNyomtatásaToolStripMenuItem_Click" },
             { "Raktár", "Garanciális lista újranyomtatása", "garlistaÚjranyomtatásaToolStripMenuItem_Click" },
+            { "Raktár", "Bevételezések keresése", "BevetelezesekKereseseToolStripMenuItemClick" },
+            { "Raktár", "Bejövő számla adatai", "BejovoSzamlaAdataiToolStripMenuItemClick" },
+            { "Raktár", "Bejövő számlák keresése", "BejovoSzamlakKereseseToolStripMenuItemClick" },
+            { "Raktár", "Bevételezési költségleosztás", "BevetelezesiKoltsegleosztasToolStripMenuItemClick" },
+            { "Raktár", "Selejtezések keresése", "SelejtezesekKereseseToolStripMenuItemClick" },
+            { "Raktár", "Saját felhasználások keresése", "SajatFelhasznalasokKereseseToolStripMenuItemClick" },
+            { "Raktár", "Szállítói viszáruk keresése", "SzallitoiVisszaruKereseseToolStripMenuItemClick" },
+            { "Raktár", "Raktártörténet", "RaktartortenetToolStripMenuItemClick" },
+            { "Raktár", "Leltári korrekció", "LeltariKorrekcioToolStripMenuItemClick" },
+            { "Raktár", "Termék készlet leltár", "TermekKeszletLeltarToolStripMenuItemClick" },
+            { "Raktár", "Termék készlet ellenőrzés", "TermekKeszletEllenorzesToolStripMenuItemClick" },
+            { "Raktár", "Raktárankénti MinMax készlet", "MinMaxKeszletToolStripMenuItemClick" },
+            { "Raktár", "Csoportok kezelése", "TermekCsoportokKezeleseToolStripMenuItemClick" },
+            { "Raktár", "Termékek csoporthoz rendelése", "TermekekCsoporthozRendeleseToolStripMenuItemClick" },
+            { "Raktár", "Termékek csoportos módosítása", "TermekekCsoportosModositasaToolStripMenuItemClick" },
+            { "Raktár", "Termékek csoportos törlése", "TermekekCsoportosTorleseToolStripMenuItemClick" },
+            { "Raktár", "Termékek összevont módosítása", "OsszevontModositasToolStripMenuItemClick" },
+            { "Raktár", "Kedvezmények kezelése", "KedvezmenyekKezeleseToolStripMenuItemClick" },
+            { "Raktár", "Egyedi partnerkedvezményt létrehoz", "PartnerKedvezmenyToolStripMenuItemClick" },
+            { "Raktár", "Termékszettek keresése", "TermekSzettekKereseseToolStripMenuItemClick" },
+            { "Raktár", "Cikkszám előtagok", "CikkszamElotagokToolStripMenuItemClick" },
+            { "Raktár", "Raktárhely kezelő", "RaktarhelykezeloToolStripMenuItemClick" },
+            { "Raktár", "Bizományi raktár lista", "BizomanyiRaktarListaToolStripMenuItemClick" },
             { "Partnerek", "Partnerek keresése", "PartnerekKereseseTsbClick" },
             { "Partnerek", "Új partner felvétele", "UjPartnerFelveteleTsbClick" },
             { "Partnerek", "Levelezési címlista készítése", "LevelezesiCimlistaKesziteseToolStripMenuItem1Click" },
@@ -89,6 +120,8 @@ namespace BelsaVia
             { "Kiszállítás", "Kiszállítás készítése", "KiszallitasKesziteseTspCick" },
             { "Kiszállítás", "Kiszállítások keresése", "KiszallitasKereseseTspClick" },
             { "Kiszállítás", "Csomagküldő API", "csomagküldőAPIToolStripMenuItem_Click" },
+            { "Kiszállítás", "Csomagküldő export", "CsomagkuldoExportToolStripMenuItemClick" },
+            { "Kiszállítás", "Csomagkövetés", "CsomagkovetesToolStripMenuItemClick" },
             { "Listák", "Haszon számítása", "HaszonSzamitasaToolStripMenuItemClick" },
             { "Listák", "Termék eladási adatai", "TermekEladasiAdataiToolStripMenuItemClick" },
             { "Listák", "Egyedi kimutatások", "egyediKimutatásokToolStripMenuItem_Click" },
@@ -131,6 +164,19 @@ namespace BelsaVia
             { "Fájl", "Felhasználóváltás", "FelhasznalovaltasTsbClick" },
             { "Fájl", "Átjelentkezés másik raktárba", "AtjelentkezesTsbClick" },
             { "Súgó", "Súgó", "HelpButtonClick" },
+        };
+
+        /// <summary>
+        /// A jogosultsághoz kötött menüpontok és ikonok (kezelőfüggvény neve, jog): akinek nincs
+        /// meg a joga, annak a pont és az ikon nem választható, mint a felületek gombjai.
+        /// </summary>
+        private static readonly Dictionary<string, JogosultsagAltalanos> MenupontJogok = new Dictionary<string, JogosultsagAltalanos>
+        {
+            { "UjPartnerFelveteleTsbClick", JogosultsagAltalanos.PartnerFelvetele },
+            { "bizonylatokKiegyenlítéseToolStripMenuItem_Click", JogosultsagAltalanos.Kiegyenlithet },
+            { "AdatokImportalasaToolStripMenuItemClick", JogosultsagAltalanos.AdatokImportalasa },
+            { "JogosultsagKategoriaFelveteleToolStripMenuItemClick", JogosultsagAltalanos.FelhasznaloiJogosultsagok },
+            { "JogosultsagKategoriaModositasaToolStripMenuItemClick", JogosultsagAltalanos.FelhasznaloiJogosultsagok },
         };
 
         private IContainer components;
@@ -183,6 +229,7 @@ namespace BelsaVia
             InitializeComponent();
             MenuFelepitese();
             IkonsorFelepitese();
+            JogokAlkalmazasa();
             Text = "BelsaVia - " + user.TeljesNev + (raktar != null ? " - " + raktar.Nev : "");
             statusFelhasznalo.Text = user.TeljesNev + (raktar != null ? " | " + raktar.Nev : "");
             if (FelhasznaloiBeallitasok.TeljesKepernyo)
@@ -311,6 +358,18 @@ namespace BelsaVia
                 if (Kapcsol(gomb, "Click", ikon.Fvnev))
                     toolStrip.Items.Add(gomb);
             }
+        }
+
+        /// <summary>
+        /// A bejelentkezett felhasználó jogai szerint engedi vagy tiltja a menüpontokat és az ikonokat.
+        /// </summary>
+        private void JogokAlkalmazasa()
+        {
+            IEnumerable<ToolStripItem> elemek = menuStrip.Items.OfType<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Concat(toolStrip.Items.Cast<ToolStripItem>());
+            foreach (ToolStripItem elem in elemek)
+                if (MenupontJogok.ContainsKey(elem.Name))
+                    elem.Enabled = JogosultsagKezelo.HasRight(User, MenupontJogok[elem.Name]);
         }
 
         private void MainWindow_Shown(object sender, EventArgs e)
