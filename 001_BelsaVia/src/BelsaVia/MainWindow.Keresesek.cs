@@ -122,7 +122,9 @@ namespace BelsaVia
 
         private void RaktartortenetToolStripMenuItemClick(object sender, EventArgs e)
         {
-            MDIShow(typeof(Raktartortenet));
+            // A belépési raktárral nyílik: paraméter nélkül az ablak az "Összes" sort is kiveszi,
+            // és nem marad kijelölt raktár a lekérdezéshez.
+            MDIShow(typeof(Raktartortenet), Raktar);
         }
 
         private void CsomagkuldoExportToolStripMenuItemClick(object sender, EventArgs e)
