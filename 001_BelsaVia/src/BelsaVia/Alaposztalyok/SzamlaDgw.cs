@@ -68,10 +68,10 @@ namespace BelsaVia.Alaposztalyok
 
         private void refreshDataGrid()
         {
-            // Swapping DataSource to a type and back forces the grid to rebind and rebuild its
-            // rows after the BindingList has changed.
-            DataSource = typeof(List<>);
-            DataSource = lista;
+            // A reset of the bound list makes the grid rebuild its rows after the BindingList has
+            // changed (Mono's grid binds no type as a data source, and a new binding would drop
+            // the generated columns).
+            lista.ResetBindings();
             Update();
             Refresh();
         }
