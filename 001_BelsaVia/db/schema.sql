@@ -1819,9 +1819,6 @@ SELECT g::text, false FROM generate_series(1, 12) g
 UNION ALL VALUES ('megnevezes', true), ('garancia', false), ('cikkszam', false), ('vtszszj', false),
     ('termekdij', false), ('vonalkod', false), ('gyarikod', false);
 
--- The partner form offers these cash discounts and selects the first; 0 is the partners' default.
-INSERT INTO keszpenzeskedvezmenyek (kedvezmeny) VALUES (0);
-
 -- Invoice properties 0..SzamlaTulajdonsagokSzama-1 (20), updated by azon.
 INSERT INTO szamlatulajdonsagoknevei (azon) SELECT g FROM generate_series(0, 19) g;
 
