@@ -46,6 +46,9 @@ namespace BelsaVia.Alaposztalyok
             // again.
             szulo.Controls.Add(this);
             lista = new BindingList<AbsztraktSzamla>(initialList);
+            // The handle is made before binding: Mono's grid rebinds when its handle is created
+            // and then drops the generated columns that initCols sets up.
+            CreateHandle();
             this.DataSource = lista;
             initCols(lezarasMutatasaval, kijeloloOszloppal);
             kijeloltek = new List<int>();
@@ -65,10 +68,10 @@ namespace BelsaVia.Alaposztalyok
 
         private void refreshDataGrid()
         {
-            // Swapping DataSource to a type and back forces the grid to rebind and rebuild its
-            // rows after the BindingList has changed.
-            DataSource = typeof(List<>);
-            DataSource = lista;
+            // A reset of the bound list makes the grid rebuild its rows after the BindingList has
+            // changed (Mono's grid binds no type as a data source, and a new binding would drop
+            // the generated columns).
+            lista.ResetBindings();
             Update();
             Refresh();
         }
