@@ -163,6 +163,20 @@ namespace BelsaVia
         /// <summary>
         /// RMA (gyártói garanciális lista): a fejléc Tovább gombja maga nyitja a tételek lépését.
         /// </summary>
+        private void TermekmintaToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            ujSzamlaTermekmintaSzamla fejlec = (ujSzamlaTermekmintaSzamla)MDIShow(typeof(ujSzamlaTermekmintaSzamla));
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult != DialogResult.OK)
+                    return;
+                MDIShow(typeof(ujSzamlaTermekmintaTermekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja,
+                        fejlec.Penznem, fejlec.Nyelv, fejlec.SzamlaType,
+                        Adattar.UzletekAdatai[((System.Collections.Generic.KeyValuePair<int, string>)fejlec.cbxUzletKivalasztasa.SelectedItem).Key],
+                        (Raktar)fejlec._cbxRaktar.SelectedItem);
+            };
+        }
+
         private void RmaKesziteseToolStripMenuItemClick(object sender, EventArgs e)
         {
             MDIShow(typeof(Ablakok.ujSzamla.GarancialisLista.UjBizonylatGarlista));

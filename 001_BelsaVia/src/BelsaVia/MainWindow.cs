@@ -42,6 +42,7 @@ namespace BelsaVia
             { "Számlázás", "Sztornó számla készítése", "SztornoszamlaKesziteseToolStripMenuItemClick" },
             { "Számlázás", "Helyesbítő számla", "HelyesbitoSzamlaToolStripMenuItemClick" },
             { "Számlázás", "Számlatömbön eladott tétel rögzítése", "SzamlatombosEladasToolStripMenuItemClick" },
+            { "Számlázás", "Termékminta", "TermekmintaToolStripMenuItemClick" },
             { "Számlázás", "Bizonylatok keresése", "BizonylatokKereseseToolStripMenuItemClick" },
             { "Számlázás", "Bizonylatok kiegyenlítése", "bizonylatokKiegyenlítéseToolStripMenuItem_Click" },
             { "Számlázás", "Fizetési felszólítás", "FizetesiFelszolitasToolStripMenuItemClick" },
