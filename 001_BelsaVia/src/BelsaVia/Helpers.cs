@@ -99,25 +99,5 @@ namespace BelsaVia
             combobox.DisplayMember = "Value";
             combobox.ValueMember = "Key";
         }
-
-        /// <summary>
-        /// A Mono a rács megjelenésekor újraköti az adatforrást, és AutoGenerateColumns = false
-        /// mellett eldobja a generált oszlopokat: helyükre azonos nevű és típusú, kötött (nem
-        /// generált) oszlopok kerülnek, amelyek az újrakötést túlélik.
-        /// </summary>
-        public static void GeneraltOszlopokRogzitese(this DataGridView dgw)
-        {
-            foreach (DataGridViewColumn generalt in dgw.Columns.Cast<DataGridViewColumn>().Where(c => c.IsDataBound).ToList())
-            {
-                DataGridViewColumn oszlop = (DataGridViewColumn)Activator.CreateInstance(generalt.GetType());
-                oszlop.Name = generalt.Name;
-                oszlop.DataPropertyName = generalt.DataPropertyName;
-                oszlop.HeaderText = generalt.HeaderText;
-                oszlop.ValueType = generalt.ValueType;
-                int index = generalt.Index;
-                dgw.Columns.Remove(generalt);
-                dgw.Columns.Insert(index, oszlop);
-            }
-        }
     }
 }

@@ -79,7 +79,6 @@ namespace BelsaVia.Alaposztalyok
             AutoGenerateColumns = true;
             DataSource = partners;
             AutoGenerateColumns = false;
-            this.GeneraltOszlopokRogzitese();
             // SetupColumns runs here and again in the constructor, so when assignable is true each
             // run adds another "Hozzárendelés" checkbox column.
             SetupColumns();

@@ -128,7 +128,6 @@ namespace BelsaVia.Alaposztalyok
         private void initCols(bool lezarasMutatasaval, bool kijeloloOszloppal)
         {
             this.AutoGenerateColumns = false;
-            this.GeneraltOszlopokRogzitese();
             Columns.Add("FizMod", "Fizetési mód");
             Columns.Add("Orszag", "Ország");
             Columns.Add("TeljesitesiHat", "Teljesítés");
