@@ -3319,7 +3319,7 @@ namespace BelsaVia
                         // shop.
                         BizomanyiKihelyezes szamla =
                             new BizomanyiKihelyezes(f1, p, tetelek, kedvezmeny, kelt, kihelyezesIdopontja, r,
-                                                        string.Empty, Adattar.UzletekAdatai[0]);
+                                                        string.Empty, Adattar.UzletekAdatai.Values.First());
                         Adattar.AddSzamla(szamla);
                         osszes++;
 
