@@ -30,11 +30,11 @@ namespace ElveRo
         {
             try
             {
-                pathTextBox.Text = PcitureType.ChangeDatabase(false);
+                pathTextBox.Text = BelsaVia.ImportExport.GetOpenFileName(false);
             }
             catch (Exception exc)
             {
-                BelsaVia.MainWindow.eya(exc.Message);
+                BelsaVia.MainWindow.HibaUzenet(exc.Message);
                 pathTextBox.Text = string.Empty;
             }
         }
@@ -44,17 +44,17 @@ namespace ElveRo
             // The path box is disabled, so it only holds text set through browsing.
             if (pathTextBox.Text == string.Empty)
             {
-                BelsaVia.MainWindow.eya(ImageToken.ChangeDatabase(444066));
+                BelsaVia.MainWindow.HibaUzenet(ImageToken.ChangeDatabase(444066));
                 return;
             }
             try
             {
-                PathInvoker mode = GetSelectedMode();
-                PcitureType.ChangeDatabase(pathTextBox.Text, mode);
+                BelsaVia.BizomanyiImportTipus mode = GetSelectedMode();
+                BelsaVia.ImportExport.ImBizomanyiKihelyezes(pathTextBox.Text, mode);
             }
             catch (Exception e)
             {
-                BelsaVia.MainWindow.eya(e.Message);
+                BelsaVia.MainWindow.HibaUzenet(e.Message);
             }
         }
 
@@ -62,20 +62,20 @@ namespace ElveRo
         /// Maps the checked radio button to a mode; when neither of the first two is checked, the
         /// third mode is returned.
         /// </summary>
-        private PathInvoker GetSelectedMode()
+        private BelsaVia.BizomanyiImportTipus GetSelectedMode()
         {
-            PathInvoker mode;
+            BelsaVia.BizomanyiImportTipus mode;
             if (firstModeRadioButton.Checked)
             {
-                mode = PathInvoker.previousAddress;
+                mode = BelsaVia.BizomanyiImportTipus.cikkszam;
             }
             else if (secondModeRadioButton.Checked)
             {
-                mode = PathInvoker.valuesCache;
+                mode = BelsaVia.BizomanyiImportTipus.megnevezes;
             }
             else
             {
-                mode = PathInvoker.variablePosition;
+                mode = BelsaVia.BizomanyiImportTipus.vonalkod;
             }
             return mode;
         }
@@ -85,7 +85,7 @@ namespace ElveRo
         /// </summary>
         private void DefaultButton_Click(Object sender, EventArgs e)
         {
-            PcitureType.ChangeDatabase(EditorType.lineToken);
+            BelsaVia.ImportExport.ProposeMintaFajl(BelsaVia.ImportTipus.Bizomanyi);
         }
 
         protected override void Dispose(bool disposing)

@@ -421,7 +421,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                 0,
                 wr.Kelt,
                 "",
-                Adattar.UzletekAdatai[0],
+                Adattar.UzletekAdatai.Values.First(),
                 MainWindow.CurrentApp.Raktar
                 );
             szamla.Peldanyszam = 0;

@@ -1,6 +1,7 @@
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -64,7 +65,7 @@ namespace BelsaVia.Ablakok.Keresesek
                 {
                     // The summary is dated today and uses the first shop's data and the current
                     // warehouse.
-                    Szallitolevel osszesito = new Szallitolevel(ko[0].Felhasznalo, ko[0].Vevo, new List<SzamlaTetel>(), DateTime.Now.Date, DateTime.Now.Date, 0, "", Adattar.UzletekAdatai[0], MainWindow.CurrentApp.Raktar);
+                    Szallitolevel osszesito = new Szallitolevel(ko[0].Felhasznalo, ko[0].Vevo, new List<SzamlaTetel>(), DateTime.Now.Date, DateTime.Now.Date, 0, "", Adattar.UzletekAdatai.Values.First(), MainWindow.CurrentApp.Raktar);
 
                     foreach (Szallitolevel sz in ko)
                     {
