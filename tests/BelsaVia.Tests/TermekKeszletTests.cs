@@ -1,0 +1,425 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelsaVia;
+using BelsaVia.Ablakok;
+using BelsaVia.Ablakok.EgyebMuveletek;
+using BelsaVia.Ablakok.Termekek;
+using BelsaVia.Alaposztalyok;
+using BelsaVia.Szamlak;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// Products and stock (issue #6): the service and manufactured-product forms, the tariff-code
+    /// picker, the cost spread and serial numbers of a receipt, issuing products, the stock checks
+    /// by scanning and the photo window, each through its window on products made here.
+    /// </summary>
+    [Collection("adatbazis")]
+    public class TermekKeszletTests
+    {
+        private static MainWindow Foablak()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
+            foablak.Show();
+            return foablak;
+        }
+
+        private static string Egyedi(string nev)
+        {
+            return nev + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        private static object Hiv(object ablak, string nev, params object[] args)
+        {
+            return ablak.GetType().GetMethod(nev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(ablak, args);
+        }
+
+        private static T Mezo<T>(object ablak, string nev)
+        {
+            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null)
+                    return (T)f.GetValue(ablak);
+            }
+            throw new ArgumentException(nev);
+        }
+
+        private static void Enter(object ablak, string kezelo)
+        {
+            Hiv(ablak, kezelo, ablak, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>
+        /// A product as TermekLetrehozasa saves it (see TermekPartnerTests).
+        /// </summary>
+        private static Termek UjTermek(string megnevezes, string cikkszam = "", double listaar = 1000)
+        {
+            AlapAdatok();
+            Termek termek = new Termek(cikkszam, megnevezes, listaar,
+                Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First());
+            termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First();
+            Adattar.TermeketFelvesz(termek, false);
+            return Adattar.GetTermekek(new TermekSzuro { Megnevezes = megnevezes }, true).Single();
+        }
+
+        private static void AlapAdatok()
+        {
+            if (Adattar.GetAfaKulcsok().Count == 0)
+                Adattar.AddAfakulcs("27%", 27);
+            if (Adattar.GetMennyisegiEgysegek().Count == 0)
+                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
+            if (Adattar.getKedvezmenyKategoriak().Count == 0)
+                Adattar.SaveKedvezmenyKategoria(new KedvezmenyKategoria("Alap", false, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0));
+        }
+
+        private static Beszerzes Beszerzes(Termek termek, Raktar raktar, double mennyiseg, double ar, string bizonylat)
+        {
+            Felhasznalo felhasznalo = Adattar.getFelhasznaloByAzon(1);
+            return new Beszerzes(termek, DateTime.Now, raktar, ar, ar, mennyiseg, bizonylat, "Szallito Kft", felhasznalo, Adattar.GetPenznemek().First());
+        }
+
+        private static void Bevetelez(Raktar raktar, params Beszerzes[] beszerzesek)
+        {
+            Felhasznalo felhasznalo = Adattar.getFelhasznaloByAzon(1);
+            // as the import builds it (ImportExport): the document number and supplier go on the head
+            BeszerzesTorzs torzs = new BeszerzesTorzs(felhasznalo, DateTime.Now, raktar, Adattar.GetPenznemek().First(), beszerzesek[0])
+            {
+                BizonylatSzam = beszerzesek[0].BizonylatSzam,
+                Beszallito = beszerzesek[0].Beszallito
+            };
+            foreach (Beszerzes b in beszerzesek.Skip(1))
+                torzs.Beszerzesek.Add(b);
+            Adattar.TermekBevetelezes(torzs);
+        }
+
+        private static decimal Keszlet(Raktar raktar, Termek termek)
+        {
+            return Adattar.getTermekKeszlete(raktar.Azonosito, termek.Azonosito);
+        }
+
+        private static void Kitolt(Form ablak, string mezo, string ertek)
+        {
+            ablak.Controls[mezo].Text = ertek;
+        }
+
+        /// <summary>
+        /// SzolgaltatasLetrehozasa (menu "Szolgáltatás létrehozása"): the filled-in form saves a
+        /// service, a product without stock, which the product search gives back as such.
+        /// </summary>
+        [Fact]
+        public void ASzolgaltatasAUrlaprolMentodikEsKeszletNelkuliTermekkentOlvashatoVissza()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                AlapAdatok();
+                string nev = Egyedi("Kiszallasi dij");
+                Form ablak = foablak.MDIShow(typeof(SzolgaltatasLetrehozasa));
+                Kitolt(ablak, "txbMegnevezes", nev);
+                Kitolt(ablak, "txbBruttoListaar", "5080");
+                Kitolt(ablak, "txbVtszszj", "49.41");
+                Mezo<Button>(ablak, "btnFelvesz").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", u.Szovegek));
+
+                Termek talalt = Adattar.GetTermekek(new TermekSzuro { Megnevezes = nev }, true).Single();
+                Assert.True(talalt.Szolgaltatas);
+                Assert.IsType<Szolgaltatas>(Adattar.GetTermekByAzon(talalt.Azonosito));
+                Assert.Equal("49.41", talalt.Vtszszj);
+                Assert.Equal(5080, talalt.Listaar.Kerekitetlen, 2);
+                Assert.True(ablak.IsDisposed);
+                Assert.Contains("A szolgáltatás felvétele sikerült!", Assert.Single(u.Szovegek));
+            }
+        }
+
+        /// <summary>
+        /// GyartottTermekLetrehozasa saves the product with its bill of materials; selling it
+        /// takes the parts out of the warehouse, not the product itself.
+        /// </summary>
+        [Fact]
+        public void AGyartottTermekEladasaAzOsszetevoketVesziKiARaktarbol()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Raktar raktar = foablak.Raktar;
+                Termek lap = UjTermek(Egyedi("Asztallap"));
+                Termek lab = UjTermek(Egyedi("Asztalláb"));
+                Bevetelez(raktar, Beszerzes(lap, raktar, 5, 800, "GY-1"), Beszerzes(lab, raktar, 20, 100, "GY-1"));
+                string nev = Egyedi("Asztal");
+
+                Form ablak = foablak.MDIShow(typeof(GyartottTermekLetrehozasa));
+                Kitolt(ablak, "txbMegnevezes", nev);
+                Kitolt(ablak, "txbBruttoListaar", "12700");
+                // btnGyartottTermekhezFelvesz_Click: the picked product and the quantity typed in
+                Dictionary<Termek, double> osszetevok = Mezo<Dictionary<Termek, double>>(ablak, "gyartottTermekOsszetevoi");
+                osszetevok.Add(lap, 1);
+                osszetevok.Add(lab, 4);
+                Mezo<Button>(ablak, "btnFelvesz").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", u.Szovegek));
+
+                Termek asztal = Adattar.GetTermekByAzon(Adattar.GetTermekek(new TermekSzuro { Megnevezes = nev, Gyartott = true }, true).Single().Azonosito);
+                TermekGyartott gyartott = Assert.IsType<TermekGyartott>(asztal);
+                Assert.Equal(4, gyartott.Osszetevok.Single(o => o.Key.Azonosito == lab.Azonosito).Value);
+
+                Szamla szamla = SzamlaTests.UjSzamla(Egyedi("gyartott"), 1000, 1);
+                szamla.Tetelek.Clear();
+                szamla.Tetelek.Add(new SzamlaTetel(gyartott, 2, Penznem.Forint));
+                UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
+                    Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
+
+                Assert.True(3 == Keszlet(raktar, lap), Keszlet(raktar, lap) + " " + Keszlet(raktar, lab) + string.Join("\n", u.Szovegek));
+                Assert.Equal(12, Keszlet(raktar, lab));
+            }
+        }
+
+        /// <summary>
+        /// VtszSzjKivalasztasa (the "Kiválaszt" button beside VTSZ/SZJ): the typed words narrow the
+        /// list; the chosen row's code goes into the product form's field.
+        /// </summary>
+        [Fact]
+        public void AVtszValasztoASzukitettListabolValasztottKodotAdjaVissza()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string szo = Guid.NewGuid().ToString("N").Substring(0, 8);
+                Adattar.AddVtszSzj("8471 " + szo, "Számítógép " + szo, true);
+                Adattar.AddVtszSzj("8472 " + szo, "Irodagép " + szo, true);
+
+                using (VtszSzjKivalasztasa valaszto = new VtszSzjKivalasztasa())
+                {
+                    valaszto.Show();
+                    Mezo<TextBox>(valaszto, "txbToredek").Text = "irodagép " + szo;
+                    Hiv(valaszto, "timer_Tick", null, EventArgs.Empty);
+                    DataGridView racs = Mezo<DataGridView>(valaszto, "dataGridView1");
+                    Assert.Equal(1, racs.Rows.Count);
+                    racs.Rows[0].Selected = true;
+                    Mezo<Button>(valaszto, "btnKivalaszt").PerformClick();
+
+                    Assert.Equal(DialogResult.OK, valaszto.DialogResult);
+                    Assert.Equal("8472 " + szo, valaszto.kivalsztottVtszszj);
+                }
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// bevetelezesiKoltsegleosztas: the extra cost of a receipt is spread over its items in
+        /// proportion to their value and added to their actual purchase prices.
+        /// </summary>
+        [Fact]
+        public void ABevetelezesiKoltsegAzErtekekAranyabanAdodikABeszerzesiArakhoz()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Raktar raktar = foablak.Raktar;
+                string bizonylat = Egyedi("KL");
+                Termek t1 = UjTermek(Egyedi("Koltseges A"));
+                Termek t2 = UjTermek(Egyedi("Koltseges B"));
+                Bevetelez(raktar, Beszerzes(t1, raktar, 2, 100, bizonylat), Beszerzes(t2, raktar, 1, 300, bizonylat));
+
+                Form ablak = foablak.MDIShow(typeof(bevetelezesiKoltsegleosztas));
+                Mezo<TextBox>(ablak, "txbBizonylatSzam").Text = bizonylat;
+                Mezo<Button>(ablak, "btnLeker").PerformClick();
+                Mezo<TextBox>(ablak, "txbLeosztandoOsszeg").Text = "1000";
+                Mezo<RadioButton>(ablak, "rbErtekekAlapjan").Checked = true;
+                Mezo<Button>(ablak, "btnLeoszt").PerformClick();
+                Mezo<Button>(ablak, "btnMent").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", u.Szovegek));
+
+                List<Beszerzes> mentett = Adattar.GetBeszerzesek(bizonylat);
+                // weights 2×100 and 1×300: 2 per forint of value, so 200 on each of A and 600 on B
+                Assert.Equal(300, mentett.Single(b => b.Termek.Azonosito == t1.Azonosito).TenylegesBeszAr, 2);
+                Assert.Equal(900, mentett.Single(b => b.Termek.Azonosito == t2.Azonosito).TenylegesBeszAr, 2);
+                Assert.Contains("A beszerezéseket sikeresen módosítottuk!", Assert.Single(u.Szovegek));
+            }
+        }
+
+        /// <summary>
+        /// Serial numbers given on receipt are edited in bevetelezesekGyariszamok (from the receipt
+        /// search) and saved; the receipt search by serial number then finds the receipt.
+        /// </summary>
+        [Fact]
+        public void ABevetelezesGyariszamaiSzerkeszthetokEsAGyariszamraKeresveMegtalalhato()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Raktar raktar = foablak.Raktar;
+                string bizonylat = Egyedi("GYSZ");
+                Termek termek = UjTermek(Egyedi("Sorszamos"));
+                string elso = "SN-" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                string masodik = "SN-" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                Beszerzes b = Beszerzes(termek, raktar, 2, 500, bizonylat);
+                b.Gyariszamok = new List<string> { elso };
+                Bevetelez(raktar, b);
+
+                Beszerzes mentett = Adattar.GetBeszerzesek(bizonylat).Single();
+                Assert.Equal(new[] { elso }, mentett.Gyariszamok);
+
+                // Bevetelezesek.GyariszamSzerkeszteseClick
+                using (bevetelezesekGyariszamok ablak = new bevetelezesekGyariszamok(mentett.Gyariszamok))
+                {
+                    ablak.Show();
+                    DataGridView racs = Mezo<DataGridView>(ablak, "maradek");
+                    racs.Rows.Add(masodik);
+                    Mezo<Button>(ablak, "okButton").PerformClick();
+                    Assert.Equal(DialogResult.OK, ablak.DialogResult);
+                    mentett.Gyariszamok = ablak.Gyariszamok;
+                }
+                Adattar.GyariSzamokatModosit(mentett);
+
+                List<Beszerzes> talalt = Adattar.GetBeszerzesek(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), null, false, null,
+                    null, null, null, masodik, null);
+                Assert.Equal(mentett.Azonosito, talalt.Single().Azonosito);
+                Assert.Equal(new[] { elso, masodik }, Adattar.GetBeszerzesek(bizonylat).Single().Gyariszamok);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// Termék kiadása: the invoice's units get their serial numbers scanned in the issue
+        /// window; closing it saves them on the invoice lines.
+        /// </summary>
+        [Fact]
+        public void ATermekKiadasaAGyariszamokatASzamlaTeteleireMenti()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla szamla = SzamlaTests.UjSzamla(Egyedi("kiadas"), 1000, 2);
+                AbsztraktSzamla kesz = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
+                    Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
+                Szamla olvasott = (Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito);
+                string vonalkod = olvasott.Tetelek.Single().Tetel.Vonalkod;
+
+                termekekKiadasa ablak = new termekekKiadasa(olvasott);
+                ablak.MdiParent = foablak;
+                ablak.Show();
+                Mezo<CheckBox>(ablak, "ckbNyomtatas").Checked = false;
+                DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
+                Assert.Equal(2, racs.Rows.Count);
+                foreach (string gyariszam in new[] { "KI-1", "KI-2" })
+                {
+                    TextBox vonalkodMezo = Mezo<TextBox>(ablak, "txbVonalkod");
+                    vonalkodMezo.Text = vonalkod;
+                    Enter(ablak, "txbVonalkod_KeyDown");
+                    racs.CurrentCell.Value = gyariszam;
+                }
+
+                Assert.True(ablak.IsDisposed, racs.Rows[0].Cells[3].Value + "/" + racs.Rows[1].Cells[3].Value + string.Join("\n", u.Szovegek));
+                Szamla utana = (Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito);
+                Assert.Equal(new[] { "KI-1", "KI-2" }, utana.Tetelek.Single().GyariSzamokList);
+            }
+        }
+
+        /// <summary>
+        /// TermekKeszletEllenorzes: the scanned product shows its stock in the current warehouse;
+        /// the counted quantity typed in is recorded for the stock-take.
+        /// </summary>
+        [Fact]
+        public void AKeszletEllenorzesAMegszamoltMennyisegetRogziti()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Raktar raktar = foablak.Raktar;
+                string cikkszam = "KE" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+                Termek termek = UjTermek(Egyedi("Ellenorzott"), cikkszam);
+                Bevetelez(raktar, Beszerzes(termek, raktar, 6, 100, "KE-1"));
+
+                Form ablak = foablak.MDIShow(typeof(TermekKeszletEllenorzes));
+                Mezo<TextBox>(ablak, "txbAzonosito").Text = cikkszam;
+                Enter(ablak, "txbAzonosito_KeyDown");
+                Assert.StartsWith("6 ", Mezo<Label>(ablak, "_mennyiseg").Text);
+                Assert.Equal("6", Mezo<TextBox>(ablak, "_fellelt").Text);
+
+                Mezo<TextBox>(ablak, "_fellelt").Text = "4";
+                Enter(ablak, "_fellelt_KeyDown");
+
+                Assert.Equal(-2, Adattar.getKeszletKiegyenlites(Adattar.GetTermekByAzon(termek.Azonosito), raktar));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// LeltarAdatgyujtorol: each code the data collector sends (as typed lines ending in Enter)
+        /// becomes a row; the same code again adds to its row; an unknown code is refused.
+        /// </summary>
+        [Fact]
+        public void AzAdatgyujtoKodjaibolLeltarsorokLesznek()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string c1 = "AD" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+                string c2 = "AD" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+                Termek t1 = UjTermek(Egyedi("Adatgyujtott A"), c1);
+                Termek t2 = UjTermek(Egyedi("Adatgyujtott B"), c2);
+
+                Form ablak = foablak.MDIShow(typeof(LeltarAdatgyujtorol));
+                TextBox mezo = Mezo<TextBox>(ablak, "txbAzonosito");
+                foreach (string kod in new[] { c1, c1, c2, "NINCS-" + c1 })
+                {
+                    mezo.Text = kod;
+                    Enter(ablak, "txbAzonosito_KeyDown");
+                }
+
+                List<AdatgyujtoSor> sorok = Mezo<System.ComponentModel.BindingList<AdatgyujtoSor>>(ablak, "_sorok").ToList();
+                Assert.Equal(new[] { t1.Azonosito, t2.Azonosito }, sorok.Select(s => s.Termek.Azonosito));
+                Assert.Equal(new[] { 2.0, 1.0 }, sorok.Select(s => s.Mennyiseg));
+                Assert.True(Mezo<Label>(ablak, "_lblNincsIlyenTermek").Visible, string.Join("\n", u.Szovegek));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// termekFenykepei: the product's picture file (in the folder of the user's settings) is
+        /// shown large.
+        /// </summary>
+        [Fact]
+        public void ATermekFenykepeiAblakAKepfajltMutatja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string mappa = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Egyedi("kepek").Replace(' ', '_')) + System.IO.Path.DirectorySeparatorChar;
+                System.IO.Directory.CreateDirectory(mappa);
+                string fajl = "termek.png";
+                using (System.Drawing.Bitmap kep = new System.Drawing.Bitmap(40, 30))
+                {
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(kep))
+                        g.Clear(System.Drawing.Color.Red);
+                    kep.Save(mappa + fajl, System.Drawing.Imaging.ImageFormat.Png);
+                }
+                string regiMappa = foablak.FelhasznaloiBeallitasok.KepekUtvonala;
+                foablak.FelhasznaloiBeallitasok.KepekUtvonala = mappa;
+                try
+                {
+                    Termek termek = UjTermek(Egyedi("Fenykepes"));
+                    termek.Fenykep = fajl;
+
+                    Form ablak = foablak.MDIShow(typeof(termekFenykepei), termek);
+
+                    PictureBox nagy = Mezo<PictureBox>(ablak, "pbNagy");
+                    Assert.NotNull(nagy.Image);
+                    Assert.Equal(40, nagy.Image.Width);
+                    Assert.False(Mezo<Label>(ablak, "lblNincsKep").Visible);
+                    Assert.Empty(u.Szovegek);
+                }
+                finally
+                {
+                    foablak.FelhasznaloiBeallitasok.KepekUtvonala = regiMappa;
+                    System.IO.Directory.Delete(mappa, true);
+                }
+            }
+        }
+    }
+}
