@@ -173,7 +173,7 @@ namespace BelsaVia.Tests
                 UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
                     Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
 
-                Assert.True(3 == Keszlet(raktar, lap), Keszlet(raktar, lap) + " " + Keszlet(raktar, lab) + string.Join("\n", u.Szovegek));
+                Assert.Equal(3, Keszlet(raktar, lap));
                 Assert.Equal(12, Keszlet(raktar, lab));
             }
         }

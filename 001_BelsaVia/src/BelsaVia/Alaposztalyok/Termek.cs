@@ -154,9 +154,10 @@ namespace BelsaVia.Alaposztalyok
 
         /// <summary>
         /// The stock dictionary, group list, attribute array and min/max map are shared with the
-        /// source by reference, so a change through one object shows in the other. Reading
-        /// Csoportok, minMaxKeszletek, RendelesAlatt and SzettbenSzerepel on the source runs their
-        /// Adattar lookups if they have not been loaded yet.
+        /// source by reference, so a change through one object shows in the other. Csoportok,
+        /// minMaxKeszletek, RendelesAlatt and SzettbenSzerepel are copied as loaded so far (the
+        /// copy is made while the product query's reader is still open); the copy loads the rest
+        /// when they are first read.
         /// </summary>
         public Termek(Termek t)
         {
@@ -174,7 +175,7 @@ namespace BelsaVia.Alaposztalyok
             Azonosito = t.Azonosito;
             BizomanyibanEsFoglalva = t.BizomanyibanEsFoglalva;
             Cikkszam = t.Cikkszam;
-            Csoportok = t.Csoportok;  
+            csoportok = t.csoportok;
             EgyeniTulajdonsagok = t.EgyeniTulajdonsagok;
             EredetiMegnevezes = t.EredetiMegnevezes;
             Fenykep = t.Fenykep;
@@ -191,17 +192,17 @@ namespace BelsaVia.Alaposztalyok
             Megnevezes = t.Megnevezes;
             MennyisegiEgyseg = t.MennyisegiEgyseg;
             MinKeszlet = t.MinKeszlet;
-            minMaxKeszletek = t.minMaxKeszletek;
+            minmaxKeszletek = t.minmaxKeszletek;
             mozgatasalatt = t.mozgatasalatt;
             NettoArARogzitett = t.NettoArARogzitett;
             Rejtett = t.Rejtett;
-            RendelesAlatt = t.RendelesAlatt;
+            rendelesAlatt = t.rendelesAlatt;
             Statusz = t.Statusz;
             Suly = t.Suly;
             EladasiEgyseg= t.EladasiEgyseg;
             SzetosztasiEgyseg = t.SzetosztasiEgyseg;
             RendelesiEgyseg = t.RendelesiEgyseg;
-            SzettbenSzerepel =  t.SzettbenSzerepel;
+            szettbenSzerepel = t.szettbenSzerepel;
             Szolgaltatas = t.Szolgaltatas;
             termekCsoport = t.termekCsoport;
             Termekdij = t.Termekdij;
