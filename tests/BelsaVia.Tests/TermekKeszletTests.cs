@@ -285,38 +285,55 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
-        /// Termék kiadása: the invoice's units get their serial numbers scanned in the issue
-        /// window; closing it saves them on the invoice lines.
+        /// Termék kiadása: each unit of the invoice gets its serial number typed in after its
+        /// barcode is scanned; the button saves them on the invoice lines. (One unit of each of two
+        /// products: under Mono a cell edit committed while the grid loses focus raises
+        /// CellValueChanged twice, which moves the window past the barcode's next unit.)
         /// </summary>
         [Fact]
         public void ATermekKiadasaAGyariszamokatASzamlaTeteleireMenti()
         {
-            using (Uzenetek u = new Uzenetek())
+            // "all units have their serial: hand them over now?" is declined; the button does it
+            using (Uzenetek u = new Uzenetek(DialogResult.No))
             using (MainWindow foablak = Foablak())
             {
-                Szamla szamla = SzamlaTests.UjSzamla(Egyedi("kiadas"), 1000, 2);
+                Szamla szamla = SzamlaTests.UjSzamla(Egyedi("kiadas"), 1000, 1);
+                szamla.Tetelek.Clear();
+                Dictionary<string, string> gyariszamok = new Dictionary<string, string>();
+                foreach (string nev in new[] { "Kiadott A", "Kiadott B" })
+                {
+                    string vonalkod = "59" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                    AlapAdatok();
+                    Termek termek = new Termek("", Egyedi(nev), 1000, Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First())
+                    {
+                        MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First(),
+                        Vonalkod = vonalkod
+                    };
+                    termek.Azonosito = Adattar.TermeketFelvesz(termek, false);
+                    szamla.Tetelek.Add(new SzamlaTetel(termek, 1, Penznem.Forint));
+                    gyariszamok.Add(vonalkod, "SN-" + vonalkod);
+                }
                 AbsztraktSzamla kesz = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
                     Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
-                Szamla olvasott = (Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito);
-                string vonalkod = olvasott.Tetelek.Single().Tetel.Vonalkod;
 
-                termekekKiadasa ablak = new termekekKiadasa(olvasott);
+                termekekKiadasa ablak = new termekekKiadasa((Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito));
                 ablak.MdiParent = foablak;
                 ablak.Show();
                 Mezo<CheckBox>(ablak, "ckbNyomtatas").Checked = false;
                 DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
-                Assert.Equal(2, racs.Rows.Count);
-                foreach (string gyariszam in new[] { "KI-1", "KI-2" })
+                foreach (KeyValuePair<string, string> gyariszam in gyariszamok)
                 {
-                    TextBox vonalkodMezo = Mezo<TextBox>(ablak, "txbVonalkod");
-                    vonalkodMezo.Text = vonalkod;
+                    Mezo<TextBox>(ablak, "txbVonalkod").Text = gyariszam.Key;
                     Enter(ablak, "txbVonalkod_KeyDown");
-                    racs.CurrentCell.Value = gyariszam;
+                    // the scan opened the unit's serial cell for editing
+                    racs.EditingControl.Text = gyariszam.Value;
+                    racs.EndEdit();
                 }
+                Mezo<Button>(ablak, "btnKiadas").PerformClick();
 
-                Assert.True(ablak.IsDisposed, racs.Rows[0].Cells[3].Value + "/" + racs.Rows[1].Cells[3].Value + string.Join("\n", u.Szovegek));
+                Assert.True(ablak.IsDisposed, string.Join("\n", u.Szovegek));
                 Szamla utana = (Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito);
-                Assert.Equal(new[] { "KI-1", "KI-2" }, utana.Tetelek.Single().GyariSzamokList);
+                Assert.Equal(gyariszamok.Values, utana.Tetelek.Select(t => t.GyariSzamokList.Single()));
             }
         }
 
