@@ -179,6 +179,36 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// Quantity tiers (ujKedvezmenyekKezelese.btnDarabszamraMegad_Click: "up to N pieces: P%"
+        /// on a product group, saved with modifyTermekCsoport): an invoice of 7 pieces of a member
+        /// product gets the tier of 6 to 10 pieces when its discount rules are applied.
+        /// </summary>
+        [Fact]
+        public void ADarabszamKedvezmenyAMennyisegSavjanakSzazalekatAdja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Savos"));
+                string csoportnev = Egyedi("Savos csoport");
+                Adattar.addTermekCsoport(csoportnev, "");
+                TermekCsoport csoport = Adattar.getTermekCsoportok().Single(c => c.Nev == csoportnev);
+                Adattar.addTermekToCsoport(csoport, termek);
+                csoport.DarabszamKedvezmeny = new Dictionary<double, double> { { 5, 5 }, { 10, 10 } };
+                Adattar.modifyTermekCsoport(csoport);
+
+                Szamla szamla = SzamlaTests.UjSzamla(Egyedi("savos"), 1000, 1);
+                szamla.Tetelek.Clear();
+                szamla.Tetelek.Add(new SzamlaTetel(Adattar.GetTermekByAzon(termek.Azonosito), 7, Penznem.Forint));
+                szamla.KedvezmenySzabalyokatAlkalmaz();
+
+                // the percentage is read back from the rounded prices
+                Assert.Equal(10, szamla.Tetelek.Single().KedvezmenySzazalek, 0);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
         /// VtszSzjKivalasztasa (the "Kiválaszt" button beside VTSZ/SZJ): the typed words narrow the
         /// list; the chosen row's code goes into the product form's field.
         /// </summary>
