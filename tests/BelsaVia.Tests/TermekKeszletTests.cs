@@ -50,6 +50,16 @@ namespace BelsaVia.Tests
             throw new ArgumentException(nev);
         }
 
+        /// <summary>
+        /// The window that a "Raktár" menu item opens.
+        /// </summary>
+        private static Form Menubol(MainWindow foablak, string felirat)
+        {
+            ToolStripMenuItem fomenu = foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Raktár");
+            fomenu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == felirat).PerformClick();
+            return foablak.ActiveMdiChild ?? foablak.MdiChildren.Last();
+        }
+
         private static void Enter(object ablak, string kezelo)
         {
             Hiv(ablak, kezelo, ablak, new KeyEventArgs(Keys.Return));
@@ -120,7 +130,8 @@ namespace BelsaVia.Tests
             {
                 AlapAdatok();
                 string nev = Egyedi("Kiszallasi dij");
-                Form ablak = foablak.MDIShow(typeof(SzolgaltatasLetrehozasa));
+                Form ablak = Menubol(foablak, "Szolgáltatás létrehozása");
+                Assert.IsType<SzolgaltatasLetrehozasa>(ablak);
                 Kitolt(ablak, "txbMegnevezes", nev);
                 Kitolt(ablak, "txbBruttoListaar", "5080");
                 Kitolt(ablak, "txbVtszszj", "49.41");
@@ -138,7 +149,7 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
-        /// GyartottTermekLetrehozasa saves the product with its bill of materials; selling it
+        /// GyartottTermekLetrehozasa (menu "Gyártott termék létrehozása") saves the product with its bill of materials; selling it
         /// takes the parts out of the warehouse, not the product itself.
         /// </summary>
         [Fact]
@@ -153,7 +164,8 @@ namespace BelsaVia.Tests
                 Bevetelez(raktar, Beszerzes(lap, raktar, 5, 800, "GY-1"), Beszerzes(lab, raktar, 20, 100, "GY-1"));
                 string nev = Egyedi("Asztal");
 
-                Form ablak = foablak.MDIShow(typeof(GyartottTermekLetrehozasa));
+                Form ablak = Menubol(foablak, "Gyártott termék létrehozása");
+                Assert.IsType<GyartottTermekLetrehozasa>(ablak);
                 Kitolt(ablak, "txbMegnevezes", nev);
                 Kitolt(ablak, "txbBruttoListaar", "12700");
                 // btnGyartottTermekhezFelvesz_Click: the picked product and the quantity typed in

@@ -24,6 +24,16 @@ namespace BelsaVia
             MDIShow(typeof(TermekLetrehozasa));
         }
 
+        private void SzolgaltatasLetrehozasaClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(SzolgaltatasLetrehozasa));
+        }
+
+        private void GyartottTermekLetrehozasaClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(GyartottTermekLetrehozasa));
+        }
+
         /// <summary>
         /// Létező termékek bevételezése fájlból: az importablak a készlet fülön, a létező termékekkel nyílik.
         /// </summary>

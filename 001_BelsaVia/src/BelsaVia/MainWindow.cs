@@ -58,6 +58,8 @@ namespace BelsaVia
             { "Számlázás", "Új ütemezett számla", "UtemezettSzamlaToolStripMenuItemClick" },
             { "Raktár", "Termék keresése", "TermekekKereseseToolStripMenuItemClick" },
             { "Raktár", "Új cikk létrehozása", "CikkLetrehozasaToolStripMenuItem1Click" },
+            { "Raktár", "Szolgáltatás létrehozása", "SzolgaltatasLetrehozasaClick" },
+            { "Raktár", "Gyártott termék létrehozása", "GyartottTermekLetrehozasaClick" },
             { "Raktár", "Létező termék bevételezése", "LetezoTermekBevetelezeseClick" },
             { "Raktár", "Bejövő számla rögzítése", "BejovoSzamlaToolStripMenuItemClick" },
             { "Raktár", "Termék kiadása", "TermekKiadasaToolStripMenuItemClick" },
@@ -179,6 +181,8 @@ namespace BelsaVia
             { "AdatokImportalasaToolStripMenuItemClick", JogosultsagAltalanos.AdatokImportalasa },
             { "JogosultsagKategoriaFelveteleToolStripMenuItemClick", JogosultsagAltalanos.FelhasznaloiJogosultsagok },
             { "JogosultsagKategoriaModositasaToolStripMenuItemClick", JogosultsagAltalanos.FelhasznaloiJogosultsagok },
+            { "SzolgaltatasLetrehozasaClick", JogosultsagAltalanos.SzolgaltatasLetrehozasa },
+            { "GyartottTermekLetrehozasaClick", JogosultsagAltalanos.GyartottTermekLetrehozasa },
         };
 
         private IContainer components;
