@@ -440,6 +440,38 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// termekAdatai, as the product search opens it on a row (KereseseBase: the row's product
+        /// and the list found): the card reads the product afresh with its stock per warehouse,
+        /// and "Következő" pages to the next product of the list.
+        /// </summary>
+        [Fact]
+        public void ATermekAdatlapjaAFrissKeszletetMutatjaEsAListabanLapoz()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string nev = Egyedi("Adatlapos");
+                Termek elso = UjTermek(nev + " A");
+                Termek masodik = UjTermek(nev + " B");
+                List<Termek> talalat = Adattar.GetTermekek(new TermekSzuro { Megnevezes = nev }, true);
+                Bevetelez(foablak.Raktar, Beszerzes(elso, foablak.Raktar, 4, 100, "AL-1"));
+
+                Form ablak = foablak.MDIShow(typeof(termekAdatai), talalat.Single(t => t.Azonosito == elso.Azonosito), talalat);
+
+                Assert.Equal(elso.Megnevezes, Mezo<TextBox>(ablak, "txbMegnevezes").Text);
+                DataGridView keszletek = Mezo<DataGridView>(ablak, "dgvKeszletek");
+                DataGridViewRow sor = keszletek.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == foablak.Raktar.Nev);
+                Assert.Equal(4.0, Convert.ToDouble(sor.Cells[1].Value));
+
+                Mezo<Button>(ablak, "btnKovetkezo").PerformClick();
+                Assert.Equal(masodik.Megnevezes, Mezo<TextBox>(ablak, "txbMegnevezes").Text);
+                Assert.True(Mezo<Button>(ablak, "btnElozo").Enabled);
+                Assert.False(Mezo<Button>(ablak, "btnKovetkezo").Enabled);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
         /// termekFenykepei: the product's picture file (in the folder of the user's settings) is
         /// shown large.
         /// </summary>
