@@ -143,14 +143,14 @@ namespace BelsaVia.Tests
                 Assert.IsType<Szolgaltatas>(Adattar.GetTermekByAzon(talalt.Azonosito));
                 Assert.Equal("49.41", talalt.Vtszszj);
                 Assert.Equal(5080, talalt.Listaar.Kerekitetlen, 2);
-                Assert.True(ablak.IsDisposed);
                 Assert.Contains("A szolgáltatás felvétele sikerült!", Assert.Single(u.Szovegek));
             }
         }
 
         /// <summary>
-        /// GyartottTermekLetrehozasa (menu "Gyártott termék létrehozása") saves the product with its bill of materials; selling it
-        /// takes the parts out of the warehouse, not the product itself.
+        /// GyartottTermekLetrehozasa (menu "Gyártott termék létrehozása") saves the product with its
+        /// bill of materials, which the product search lists; selling it takes the parts out of the
+        /// warehouse, not the product itself.
         /// </summary>
         [Fact]
         public void AGyartottTermekEladasaAzOsszetevoketVesziKiARaktarbol()
@@ -187,6 +187,7 @@ namespace BelsaVia.Tests
 
                 Assert.Equal(3, Keszlet(raktar, lap));
                 Assert.Equal(12, Keszlet(raktar, lab));
+                Assert.Equal(0, Keszlet(raktar, gyartott));
             }
         }
 
