@@ -222,6 +222,11 @@ namespace BelsaVia
         {
             // Used as the spool job name and, for automatic PDF, as the file name.
             pd.DocumentName = szamla.SorszamTeljes;
+            // Mono (libgdiplus) a nyomtató PostScript felületén a szöveg helyét az egységváltás nélkül,
+            // pontban (1/72 hüvelyk) veszi; pont egységgel és 72/100-as nagyítással a szöveg, a vonalak
+            // és a képek is az 1/100 hüvelykes helyükre kerülnek (a betűk 72/100-as méretben; előnézetben nem).
+            if (Type.GetType("Mono.Runtime") != null)
+                pd.PrintPage += (s, e) => { if (!pd.PrintController.IsPreview) { e.Graphics.PageUnit = GraphicsUnit.Point; e.Graphics.ScaleTransform(0.72f, 0.72f); } };
             if (szamla is Szamla)
             {
                 switch (szamla.NyomtatasTipus)
