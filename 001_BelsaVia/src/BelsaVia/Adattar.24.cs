@@ -969,6 +969,9 @@ namespace BelsaVia
 		internal static List<Penztar> do_getPenztarak()
 		{
 			List<Penztar> ret = new List<Penztar>();
+			// The currencies are read first: after a currency change their cache is empty, and
+			// reading them inside the open reader below fails (a command already in progress).
+			GetPenznemek();
 			using (NpgsqlDataReader dr =
 				DBCore.ExecuteSelect("penztarak"))
 			{
