@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using OfficeOpenXml;
 
@@ -98,7 +99,8 @@ namespace BelsaVia.Alaposztalyok
                 return ret;
             foreach (string elem in mappings.Trim().TrimStart('{').TrimEnd('}').Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                string[] par = elem.Split(':');
+                // The window's default writes the pairs JSON-like, with the names in quotes.
+                string[] par = elem.Split(':').Select(x => x.Trim().Trim('"')).ToArray();
                 if (par.Length != 2 || par[0].Trim() == string.Empty || par[1].Trim() == string.Empty)
                     throw new ArtException("Hibás oszlopmegfeleltetés: " + elem);
                 ret.Add(new KeyValuePair<string, string>(par[0].Trim().ToLower(), par[1].Trim()));
