@@ -221,14 +221,16 @@ namespace BelsaVia
         {
             try
             {
+                // The voucher is read after this reader is closed: a second command inside an open
+                // reader fails (a command already in progress).
+                int bizonylatAzon;
                 using (NpgsqlDataReader dr = DBCore.ExecuteSelect("penztaribizonylattetelek", "azon=" + pbt.Azon, false))
                 {
-                    if (dr.Read())
-                    {
-                        return getPenztarBizonylatok((int)dr["penztaribizonylatazon"]);
-                    }
+                    if (!dr.Read())
+                        throw new Exception("Nincs ilyen bizonylat!");
+                    bizonylatAzon = (int)dr["penztaribizonylatazon"];
                 }
-                throw new Exception("Nincs ilyen bizonylat!");
+                return getPenztarBizonylatok(bizonylatAzon);
             }
             catch (Exception ex)
             {
