@@ -246,6 +246,9 @@ namespace BelsaVia
         private static List<Alaposztalyok.Penztarbizonylat> getPenztarbizonylat(string where)
         {
             List<Alaposztalyok.Penztarbizonylat> retval = new List<Alaposztalyok.Penztarbizonylat>();
+            // The cash desks are read first: after a saved voucher their cache is empty, and
+            // reading them inside the open reader below fails (a command already in progress).
+            GetPenztarak();
             using (NpgsqlDataReader dr = DBCore.ExecuteSelect("*, penztaribizonylattetelek.azon as pbtazon,penztaribizonylatok.azon as pazon ", "penztaribizonylatok left join penztaribizonylattetelek on penztaribizonylatok.azon = penztaribizonylattetelek.penztaribizonylatazon", where, true, false))
             {
                 int index = 0;
