@@ -452,6 +452,9 @@ namespace BelsaVia
         internal static List<Folozesibizonylat> getFolozesek()
         {
             List<Folozesibizonylat> f = new List<Folozesibizonylat>();
+            // The users are read first: after a user is saved their cache is empty, and reading
+            // them inside the open reader below fails (a command already in progress).
+            GetFelhasznalok();
             using (NpgsqlDataReader reader = DBCore.Query("SELECT folozesek.*,f1.teljesnev,f2.teljesnev, cegadatok.uzletnev FROM folozesek\r\nLEFT JOIN felhasznalok as f1 ON f1.azon=atado\r\nLEFT JOIN felhasznalok as f2 ON f2.azon=atvevo\r\nLEFT JOIN cegadatok ON cegadatok.azon=uzletazon ORDER BY beerkezett ASC, datum DESC"))
             {
                 while (reader.Read())
