@@ -221,14 +221,16 @@ namespace BelsaVia
         {
             try
             {
+                // The voucher is read after this reader is closed: a second command inside an open
+                // reader fails (a command already in progress).
+                int bizonylatAzon;
                 using (NpgsqlDataReader dr = DBCore.ExecuteSelect("penztaribizonylattetelek", "azon=" + pbt.Azon, false))
                 {
-                    if (dr.Read())
-                    {
-                        return getPenztarBizonylatok((int)dr["penztaribizonylatazon"]);
-                    }
+                    if (!dr.Read())
+                        throw new Exception("Nincs ilyen bizonylat!");
+                    bizonylatAzon = (int)dr["penztaribizonylatazon"];
                 }
-                throw new Exception("Nincs ilyen bizonylat!");
+                return getPenztarBizonylatok(bizonylatAzon);
             }
             catch (Exception ex)
             {
@@ -244,6 +246,9 @@ namespace BelsaVia
         private static List<Alaposztalyok.Penztarbizonylat> getPenztarbizonylat(string where)
         {
             List<Alaposztalyok.Penztarbizonylat> retval = new List<Alaposztalyok.Penztarbizonylat>();
+            // The cash desks are read first: after a saved voucher their cache is empty, and
+            // reading them inside the open reader below fails (a command already in progress).
+            GetPenztarak();
             using (NpgsqlDataReader dr = DBCore.ExecuteSelect("*, penztaribizonylattetelek.azon as pbtazon,penztaribizonylatok.azon as pazon ", "penztaribizonylatok left join penztaribizonylattetelek on penztaribizonylatok.azon = penztaribizonylattetelek.penztaribizonylatazon", where, true, false))
             {
                 int index = 0;
