@@ -50,11 +50,12 @@ namespace BelsaVia
                 // stored per shop.
                 Dictionary<Szamlatipus, NyomtatasiPeldanyszamok> peldanyszamok = new Dictionary<Szamlatipus, NyomtatasiPeldanyszamok>();
                 {
-                    NyomtatasiPeldanyszamok szamlapeldanyszamok = new NyomtatasiPeldanyszamok();
                     using (NpgsqlDataReader sqlFelsoReader = DBCore.ExecuteSelect("*", "nyomtatandopeldanyszamok", string.Empty, true, false))
                     {
                         while (sqlFelsoReader.Read())
                         {
+                            // one object per row (one shared object gave every type the last row's counts)
+                            NyomtatasiPeldanyszamok szamlapeldanyszamok = new NyomtatasiPeldanyszamok();
                             szamlapeldanyszamok.Alapertelmezettpeldanyszam = (int)sqlFelsoReader["alapertelmezettpeldanyszam"];
                             szamlapeldanyszamok.Osszpeldanyszam = (int)sqlFelsoReader["osszpeldanyszam"];
                             szamlapeldanyszamok.Tipus = (Szamlatipus)Enum.Parse(typeof(Szamlatipus), (string)sqlFelsoReader["bizonylattipus"]);

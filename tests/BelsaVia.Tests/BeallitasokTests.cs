@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelsaVia;
+using BelsaVia.Alaposztalyok;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// The settings jobs of the "Beállítások" menu, each from its menu item, against the local database.
+    /// </summary>
+    [Collection("adatbazis")]
+    public class BeallitasokTests
+    {
+        private static T Mezo<T>(object form, string nev)
+        {
+            return InditasTests.Mezo<T>(form, nev);
+        }
+
+        /// <summary>
+        /// The main window of user 1, and the screen the "Beállítások" menu item opens.
+        /// </summary>
+        private static MainWindow Foablak()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
+            foablak.Show();
+            return foablak;
+        }
+
+        private static T Menupont<T>(MainWindow foablak, string felirat) where T : Form
+        {
+            foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Beállítások")
+                .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == felirat).PerformClick();
+            Application.DoEvents();
+            return foablak.MdiChildren.OfType<T>().Single();
+        }
+
+        [Fact]
+        public void ARendszerbeallitasokLevelezesiEsFelhasznaloiReszeMegmarad()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                int azon = Adattar.UzletAdatok.azon;
+                Form ablak = Menupont<Form>(foablak, "Rendszerbeállítások");
+                Mezo<TextBox>(ablak, "txtSzerver").Text = "smtp.teszt.local";
+                Mezo<TextBox>(ablak, "txtPort").Text = "2525";
+                Mezo<TextBox>(ablak, "txtFelado").Text = "szamla@teszt.local";
+                Mezo<CheckBox>(ablak, "cbxHitelesites").Checked = true;
+                Mezo<TextBox>(ablak, "txtsmtpFelhasznaloinev").Text = "levelezo";
+                Mezo<TextBox>(ablak, "txtsmtpJelszo").Text = "jelszo9";
+                Mezo<TextBox>(ablak, "txbKepekUtvonala").Text = "/tmp/kepek";
+                Mezo<CheckBox>(ablak, "_ckbAutomataFoglalas").Checked = true;
+                Mezo<TextBox>(ablak, "_txbKliensVerzio").Text = "1.2.3.4";
+                Mezo<Button>(ablak, "btnOK").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
+
+                // the save drops the cached shop data: the next read is behind the licence check again
+                UzletAdatok uzlet = Adattar.GetUzletadatokTitkositatlan()[azon];
+                Assert.Equal("smtp.teszt.local", uzlet.smtpszerver);
+                Assert.Equal(2525, uzlet.smtpport);
+                Assert.Equal("szamla@teszt.local", uzlet.smtpkuldo);
+                Assert.True(uzlet.smtphitelesites);
+                Assert.Equal("levelezo", uzlet.smtpfelhasznaloinev);
+                Assert.Equal("jelszo9", uzlet.smtpjelszo);
+                FelhasznaloiBeallitasok beallitasok = Adattar.GetFelhasznaloiBeallitasok(foablak.User);
+                Assert.Equal("/tmp/kepek", beallitasok.KepekUtvonala);
+                Assert.True(beallitasok.AutomataFoglalas);
+                Assert.Equal(new Version(1, 2, 3, 4), Adattar.GetDefaultVersion());
+            }
+            Adatbazis.GyorsitotarLicencMogott();
+        }
+
+        [Fact]
+        public void AMegjelenitesiBeallitasokAFelhasznalonalMaradnak()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Form ablak = Menupont<Form>(foablak, "Megjelenítési beállítások");
+                foreach (string nev in new[] { "_cbxFelugroBeerkezoRendeles", "_cbxFelugroBevetelezes", "_cbxFelugroRaktarkozimozgas", "_cbxFelugroTermekatkeres" })
+                    Mezo<CheckBox>(ablak, nev).Checked = false;
+                Mezo<TextBox>(ablak, "txbKepekUtvonala").Text = "/tmp/fotok";
+                Mezo<CheckBox>(ablak, "cbxFullScreen").Checked = true;
+                Mezo<Button>(ablak, "mentes").PerformClick();
+                Assert.Single(uzenetek.Szovegek);
+
+                FelhasznaloiBeallitasok beallitasok = Adattar.GetFelhasznaloiBeallitasok(foablak.User);
+                Assert.Equal("/tmp/fotok", beallitasok.KepekUtvonala);
+                Assert.True(beallitasok.TeljesKepernyo);
+                Assert.False(beallitasok.Felugroertesitesrendelesrol);
+            }
+        }
+
+        [Fact]
+        public void ANyomtatasiBeallitasokEsPeldanyszamokMegmaradnak()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Form ablak = Menupont<Form>(foablak, "Nyomtatási beállítások");
+                foreach (string nev in new[] { "cbxSzamlaPrinters", "cbxGaranciaPrinters", "cbxBlokkNyomtato", "cbPDFNyomtato", "cbCimkeNyomtato", "cbCsomagnyomtato" })
+                    Mezo<ComboBox>(ablak, nev).SelectedItem = "PDF";
+                Mezo<RadioButton>(ablak, "_rbBlokkNyomtatas").Checked = true;
+                Mezo<TextBox>(ablak, "txbSzamlairasIdo").Text = "7";
+                CheckedListBox blokk = Mezo<CheckedListBox>(ablak, "ckblSzamlaTipusaBlokkokhoz");
+                blokk.SetItemChecked(blokk.Items.IndexOf(Szamlatipus.szallitolevel), true);
+                DataGridView peldanyszamok = Mezo<DataGridView>(ablak, "dgwNyotmatasiPeldanyszamok");
+                DataGridViewRow sor = peldanyszamok.Rows.Cast<DataGridViewRow>().First(r => (Szamlatipus)r.Cells["tipus"].Value == Szamlatipus.szamla);
+                sor.Cells["osszpeldanyszam"].Value = 4;
+                sor.Cells["alapertelmezett"].Value = 3;
+                int azon = Adattar.UzletAdatok.azon;
+                Mezo<Button>(ablak, "btnMentes").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
+
+                FelhasznaloiBeallitasok beallitasok = Adattar.GetFelhasznaloiBeallitasok(foablak.User);
+                Assert.Equal(NyomtatasTipus.BlokkNyomtatas, beallitasok.SzamlaNyomtatasa);
+                Assert.Equal(7, beallitasok.ZarolasIdoPercben);
+                Assert.True(beallitasok.BlokkotSzamlatipusokhozNyomtat[Szamlatipus.szallitolevel]);
+                NyomtatasiPeldanyszamok szamla = Adattar.GetUzletadatokTitkositatlan()[azon].Peldanyszamok[Szamlatipus.szamla];
+                Assert.Equal(4, szamla.Osszpeldanyszam);
+                Assert.Equal(3, szamla.Alapertelmezettpeldanyszam);
+            }
+            Adatbazis.GyorsitotarLicencMogott();
+        }
+    }
+}
