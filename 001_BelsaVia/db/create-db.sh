@@ -11,7 +11,9 @@ jelszo="$(printf '%s' "$adoszam" | md5sum | cut -d' ' -f1)"
 as_pg() { if [ "$(id -un)" = postgres ]; then "$@"; else su postgres -c "$(printf '%q ' "$@")"; fi; }
 as_pg psql -q -v ON_ERROR_STOP=1 -d postgres -c "DROP DATABASE IF EXISTS $db WITH (FORCE)"
 as_pg psql -q -v ON_ERROR_STOP=1 -d postgres -c "DO \$\$BEGIN IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname='belsavia') THEN CREATE ROLE belsavia LOGIN; END IF; END\$\$"
-as_pg psql -q -v ON_ERROR_STOP=1 -d postgres -c "ALTER ROLE belsavia CREATEDB PASSWORD '$jelszo'"
+as_pg psql -q -v ON_ERROR_STOP=1 -d postgres -c "ALTER ROLE belsavia CREATEDB CREATEROLE PASSWORD '$jelszo'"
+# the web shop's login; the settings window sets its password (DBCore.AdatbazisJelszotModosit)
+as_pg psql -q -v ON_ERROR_STOP=1 -d postgres -c "DO \$\$BEGIN IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname='webaruhaz') THEN CREATE ROLE webaruhaz LOGIN; END IF; END\$\$"
 as_pg psql -q -v ON_ERROR_STOP=1 -d postgres -c "CREATE DATABASE $db OWNER belsavia ENCODING 'UTF8' TEMPLATE template0"
 PGPASSWORD="$jelszo" psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U belsavia -d "$db" -f "$here/schema.sql"
 # the maintenance database (closings, banned status, trial start), kept when it exists

@@ -55,6 +55,8 @@ namespace BelsaVia.Tests
                 Mezo<TextBox>(ablak, "txbKepekUtvonala").Text = "/tmp/kepek";
                 Mezo<CheckBox>(ablak, "_ckbAutomataFoglalas").Checked = true;
                 Mezo<TextBox>(ablak, "_txbKliensVerzio").Text = "1.2.3.4";
+                Mezo<TextBox>(ablak, "_txbWebaruhazJelszo").Text = "bolt'7";
+                Mezo<TextBox>(ablak, "_txbWebaruhazJelszoMegint").Text = "bolt'7";
                 Mezo<Button>(ablak, "btnOK").PerformClick();
                 Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
 
@@ -70,6 +72,9 @@ namespace BelsaVia.Tests
                 Assert.Equal("/tmp/kepek", beallitasok.KepekUtvonala);
                 Assert.True(beallitasok.AutomataFoglalas);
                 Assert.Equal(new Version(1, 2, 3, 4), Adattar.GetDefaultVersion());
+                // the web shop logs in with its new password
+                using (Npgsql.NpgsqlConnection webaruhaz = new Npgsql.NpgsqlConnection("Host=127.0.0.1;Username=webaruhaz;Password=bolt'7;Database=" + Beallitasok.GetInstance().D))
+                    webaruhaz.Open();
             }
             Adatbazis.GyorsitotarLicencMogott();
         }
