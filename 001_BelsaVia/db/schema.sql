@@ -1822,9 +1822,10 @@ INSERT INTO szamlatulajdonsagoknevei (azon) SELECT g FROM generate_series(0, 19)
 
 -- The item columns each document prints (Nyomtato.TetelekNyomtatasaHagyomanyos): one row per
 -- MegjelenitettSzamlaTetel property and document type; the settings screen only updates them.
--- pozicio 0 hides a column; the visible widths fill the 744-point item table; igazitas 2 = right.
+-- pozicio 0 hides a column (width 0, as the settings screen saves it); the visible widths fill the
+-- 744-point item table; igazitas 2 = right.
 INSERT INTO szamlatetelnyomtatasibeallitasai (bizonylattipus, tulajdonsag, pozicio, szelesseg, igazitas)
-SELECT t.tipus, m.tulajdonsag, m.pozicio, m.szelesseg, m.igazitas
+SELECT t.tipus, m.tulajdonsag, m.pozicio, CASE WHEN m.pozicio = 0 THEN 0 ELSE m.szelesseg END, m.igazitas
 FROM unnest(ARRAY['szamla', 'szamla2', 'arajanlat', 'proforma', 'szallitolevel', 'raktarjegy', 'gyartoigarancia',
         'bizomanyikihelyezes', 'termekrendelese', 'raktarkozimozgatas', 'Brutto', 'Netto']) AS t(tipus)
 CROSS JOIN (VALUES ('Sorszam', 1, 30, 0), ('Cikkszam', 2, 90, 0), ('Megnevezes', 3, 230, 0), ('Mennyiseg', 4, 60, 2),

@@ -131,5 +131,29 @@ namespace BelsaVia.Tests
             }
             Adatbazis.GyorsitotarLicencMogott();
         }
+
+        [Fact]
+        public void ASzamlatetelNyomtatasiKepeBizonylattipusonkentMentodik()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Form ablak = Menupont<Form>(foablak, "Számlatétel nyomtatási beállításai");
+                Mezo<ComboBox>(ablak, "cbBizonylatTipus").SelectedItem = MainWindow.GetDescription(SzamlaTetelNyomtatasiTipus.szallitolevel);
+                // the first field shown on the delivery note gets 5 less width
+                GroupBox sorok = Mezo<GroupBox>(ablak, "gpNyomtatasiSzamlatetelOszlopok");
+                ComboBox hely = Mezo<List<ComboBox>>(ablak, "_sorrend").First(c => c.Visible && c.SelectedIndex > 0);
+                string mezo = hely.Name.Substring(2);
+                TextBox szelesseg = sorok.Controls.OfType<TextBox>().Single(t => t.Name == "txb" + mezo);
+                int uj = int.Parse(szelesseg.Text) - 5;
+                int szamlan = Adattar.GetSzamlatetelNyomtatasa(SzamlaTetelNyomtatasiTipus.szamla).Single(m => m.Tulajdonsag == mezo).Szelesseg;
+                szelesseg.Text = uj.ToString();
+                Mezo<Button>(ablak, "button1").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
+
+                Assert.Equal(uj, Adattar.GetSzamlatetelNyomtatasa(SzamlaTetelNyomtatasiTipus.szallitolevel).Single(m => m.Tulajdonsag == mezo).Szelesseg);
+                Assert.Equal(szamlan, Adattar.GetSzamlatetelNyomtatasa(SzamlaTetelNyomtatasiTipus.szamla).Single(m => m.Tulajdonsag == mezo).Szelesseg);
+            }
+        }
     }
 }
