@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BelsaVia;
 using BelsaVia.Alaposztalyok;
+using BelsaVia.Szamlak;
 using Xunit;
 
 namespace BelsaVia.Tests
@@ -153,6 +154,47 @@ namespace BelsaVia.Tests
 
                 Assert.Equal(uj, Adattar.GetSzamlatetelNyomtatasa(SzamlaTetelNyomtatasiTipus.szallitolevel).Single(m => m.Tulajdonsag == mezo).Szelesseg);
                 Assert.Equal(szamlan, Adattar.GetSzamlatetelNyomtatasa(SzamlaTetelNyomtatasiTipus.szamla).Single(m => m.Tulajdonsag == mezo).Szelesseg);
+            }
+        }
+
+        [Fact]
+        public void ASzamlaTulajdonsagNeveEsAlapertekeMegmarad()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Form ablak = Menupont<Form>(foablak, "Számla tulajdonságok");
+                Dictionary<SzamlaTulajdonsag, Control> nevek = Mezo<Dictionary<SzamlaTulajdonsag, Control>>(ablak, "_megnevezesek");
+                Dictionary<SzamlaTulajdonsag, Control> ertekek = Mezo<Dictionary<SzamlaTulajdonsag, Control>>(ablak, "_alapertelmezettErtekek");
+                SzamlaTulajdonsag szoveges = nevek.Keys.First(t => !t.Eldontendo);
+                nevek[szoveges].Text = "Szállítás módja";
+                ertekek[szoveges].Text = "futár";
+                Mezo<Button>(ablak, "_btnMentes").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
+
+                SzamlaTulajdonsag mentett = Adattar.GetSzamlaTulajdonsagok().Single(t => t.Azon == szoveges.Azon);
+                Assert.Equal("Szállítás módja", mentett.Megnevezes);
+                Assert.Equal("futár", mentett.Ertek);
+            }
+        }
+
+        [Fact]
+        public void AzEgyediTermektulajdonsagEsAzArkategoriaNeveMegmarad()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Form ablak = Menupont<Form>(foablak, "Egyedi terméktulajdonságok");
+                Mezo<TextBox>(ablak, "txbArkategoriaElnevezes2").Text = "Viszonteladói";
+                Mezo<Button>(ablak, "btnMentes").PerformClick();
+                Assert.Equal("Viszonteladói", Adattar.GetTermekArkategoriaElnevezesek().Single(a => a.Azonosito == 2).Nev);
+
+                // a new custom property, then OK
+                Mezo<Button>(ablak, "_addNew").PerformClick();
+                Mezo<List<Controls.EgyeniTulajdonsagControl>>(ablak, "egyeniTulajdonsagokControlLista").Last().setValue("Szín");
+                Mezo<Button>(ablak, "btnOk").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
+                Assert.Contains(Adattar.getEgyeniTermektulajdonsagok(), t => t.Nev == "Szín");
             }
         }
     }
