@@ -197,5 +197,28 @@ namespace BelsaVia.Tests
                 Assert.Contains(Adattar.getEgyeniTermektulajdonsagok(), t => t.Nev == "Szín");
             }
         }
+
+        [Fact]
+        public void AKiEsBekapcsoltTermekoszlopAFelhasznaloBeallitasaibanUtolsoLesz()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Form ablak = Menupont<Form>(foablak, "Termék oszlopok");
+                CheckedListBox oszlopok = Mezo<CheckedListBox>(ablak, "cklbOszlopok");
+                TermekOszlopok oszlop = TermekOszlopok.cikkszam;
+                int index = Enumerable.Range(0, oszlopok.Items.Count).First(i => oszlopok.GetItemChecked(i) && Enum.TryParse((string)oszlopok.Items[i], out oszlop));
+                Enum.TryParse((string)oszlopok.Items[index], out oszlop);
+                // a shown column switched off, then on again: it comes last
+                oszlopok.SetItemChecked(index, false);
+                Assert.DoesNotContain(oszlop.ToString(), Mezo<DataGridView>(ablak, "dgwOszlopok").Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                oszlopok.SetItemChecked(index, true);
+                Mezo<Button>(ablak, "btnSave").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
+
+                Dictionary<TermekOszlopok, int> sorrend = Adattar.GetFelhasznaloiBeallitasok(foablak.User).TermekOszlopSorrend;
+                Assert.Equal(sorrend.Values.Max(), sorrend[oszlop]);
+            }
+        }
     }
 }
