@@ -143,8 +143,7 @@ namespace BelsaVia.Tests
                 Mezo<ComboBox>(ablak, "cbBizonylatTipus").SelectedItem = MainWindow.GetDescription(SzamlaTetelNyomtatasiTipus.szallitolevel);
                 // the first field shown on the delivery note gets 5 less width
                 GroupBox sorok = Mezo<GroupBox>(ablak, "gpNyomtatasiSzamlatetelOszlopok");
-                ComboBox hely = Mezo<List<ComboBox>>(ablak, "_sorrend").First(c => c.Visible && c.SelectedIndex > 0);
-                string mezo = hely.Name.Substring(2);
+                string mezo = "Megnevezes";
                 TextBox szelesseg = sorok.Controls.OfType<TextBox>().Single(t => t.Name == "txb" + mezo);
                 int uj = int.Parse(szelesseg.Text) - 5;
                 int szamlan = Adattar.GetSzamlatetelNyomtatasa(SzamlaTetelNyomtatasiTipus.szamla).Single(m => m.Tulajdonsag == mezo).Szelesseg;
@@ -218,6 +217,42 @@ namespace BelsaVia.Tests
 
                 Dictionary<TermekOszlopok, int> sorrend = Adattar.GetFelhasznaloiBeallitasok(foablak.User).TermekOszlopSorrend;
                 Assert.Equal(sorrend.Values.Max(), sorrend[oszlop]);
+            }
+        }
+
+        [Fact]
+        public void ASzamlanyelvFelvehetoEsModosithato()
+        {
+            string nev = "angol " + DateTime.Now.Ticks % 100000;
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Form ablak = Menupont<Form>(foablak, "Számlanyelv felvétele");
+                DataGridView forditas = Mezo<DataGridView>(ablak, "dataGridView1");
+                foreach (DataGridViewRow sor in forditas.Rows)
+                    sor.Cells[1].Value = "en " + sor.Index;
+                Mezo<TextBox>(ablak, "txbNyelvNeve").Text = nev;
+                forditas.Rows[32].Cells[1].Value = "Invoice";
+                Mezo<Button>(ablak, "btnNyelvetFelvesz").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
+
+                SzamlaNyelv angol = Adattar.GetSzamlaNyelvek().Single(n => n.NyelvNeve == nev);
+                Assert.Equal("Invoice", angol.Szamla);
+                Assert.Equal("en 0", angol.Adoalap);
+
+                // "Számlanyelv módosítása": the new language chosen, one text changed
+                ablak = Menupont<Form>(foablak, "Számlanyelv módosítása");
+                Mezo<ComboBox>(ablak, "cbxModositandoNyelv").SelectedItem = nev;
+                forditas = Mezo<DataGridView>(ablak, "dataGridView1");
+                Assert.Equal("Invoice", forditas.Rows[32].Cells[1].Value);
+                forditas.Rows[32].Cells[1].Value = "Bill";
+                uzenetek.Szovegek.Clear();
+                Mezo<Button>(ablak, "btnNyelvetFelvesz").PerformClick();
+                Assert.True(uzenetek.Szovegek.Count == 1 && uzenetek.Szovegek[0].Contains("módosítottuk"), string.Join("\n", uzenetek.Szovegek));
+
+                angol = Adattar.GetSzamlaNyelvek().Single(n => n.NyelvNeve == nev);
+                Assert.Equal("Bill", angol.Szamla);
+                Assert.Equal("en 0", angol.Adoalap);
             }
         }
     }

@@ -367,7 +367,7 @@ namespace BelsaVia
 
       /// <summary>
       /// The column names are mixed case but unquoted, which PostgreSQL folds to lower case;
-      /// online, keszpenzutanvet and hitel are read but never written here.
+      /// online and hitel are read but never written here.
       /// </summary>
       private static void SetValsForAddOrModifySzamlaNyelv(SzamlaNyelv modositandoUjNyelv, Ertekek vals, int szamlaNyelvAzon)
       {
@@ -426,6 +426,7 @@ namespace BelsaVia
          vals.Add("gyarikod", modositandoUjNyelv.GyariKod);
          vals.Add("rogzitette", modositandoUjNyelv.Rogzitette);
          vals.Add("csekk", modositandoUjNyelv.Csekk);
+         vals.Add("keszpenzutanvet", modositandoUjNyelv.KeszpenzUtanvet);
       }
 
       /// <summary>
