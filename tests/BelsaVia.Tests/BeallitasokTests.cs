@@ -255,5 +255,47 @@ namespace BelsaVia.Tests
                 Assert.Equal("en 0", angol.Adoalap);
             }
         }
+
+        private static List<string> Ikonsor(MainWindow foablak)
+        {
+            return Mezo<ToolStrip>(foablak, "toolStrip").Items.Cast<ToolStripItem>().Select(i => i.Name).ToList();
+        }
+
+        /// <summary>
+        /// A user without icons of their own sees user 1's toolbar; dragging the last icon to the
+        /// front and saving gives the user their own order, which the toolbar shows at the next login.
+        /// </summary>
+        [Fact]
+        public void AzIkonokUjSorrendjeAzUjraBelepesUtanLatszik()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            Felhasznalo user = InditasTests.UjFelhasznalo("ikonos" + DateTime.Now.Ticks % 100000, "titok5", true);
+            List<string> regi, vart;
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByUserName(user.Username), Adattar.GetRaktarak(false).First()))
+            {
+                foablak.Show();
+                regi = Ikonsor(foablak);
+                Assert.True(regi.Count > 2);
+                Form ablak = Menupont<Form>(foablak, "Ikonok sorrendje");
+                DataGridView ikonok = Mezo<DataGridView>(ablak, "_dataGridViewIkonok");
+                // the screen shows the toolbar's icons in its order (and the shown icons with no
+                // handler in this build, which the toolbar leaves out)
+                Assert.Equal(regi, ikonok.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name).Where(regi.Contains));
+                ikonok.Columns[regi.Last()].DisplayIndex = 0;
+                vart = ikonok.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name).Where(regi.Contains).ToList();
+                Assert.NotEqual(regi, vart);
+                Mezo<Button>(ablak, "_buttonSave").PerformClick();
+                Assert.True(uzenetek.Szovegek.Count == 1 && uzenetek.Szovegek[0].Contains("elmentettük"), string.Join("\n", uzenetek.Szovegek));
+            }
+            using (MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByUserName(user.Username), Adattar.GetRaktarak(false).First()))
+            {
+                foablak.Show();
+                Assert.Equal(vart, Ikonsor(foablak));
+            }
+            // user 1's toolbar stays as it was
+            using (MainWindow foablak = Foablak())
+                Assert.Equal(regi, Ikonsor(foablak));
+        }
     }
 }

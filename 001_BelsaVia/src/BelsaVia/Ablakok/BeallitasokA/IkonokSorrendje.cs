@@ -20,7 +20,7 @@ namespace BelsaVia.Ablakok.BeallitasokA
         public IkonokSorrendje()
         {
             InitializeComponent();
-            // Positions read from the database are used as item indexes in this list.
+            // The list is sorted by position, shown icons first.
             _checkedListBoxIkonok.DataSource = Adattar.DoGetIkonok(MainWindow.CurrentApp.User);
             _checkedListBoxIkonok.DisplayMember = "Megnevezes";
             // Subscribed before the loop below, so each SetItemChecked there also adds the icon's
@@ -29,13 +29,17 @@ namespace BelsaVia.Ablakok.BeallitasokA
             _dataGridViewIkonok.ColumnHeadersHeight = 50;
             _dataGridViewIkonok.AllowUserToOrderColumns = true;
             //- Az adatbázisból kiolvassa hogy mely ikonok voltak azelőtt bekapcsolva a felhasználónak, ezt bepipálja a táblába
+            // The same sorted list: an icon's item index is its place in it (the stored positions
+            // need not run from 0, the built-in set starts at 1).
+            int index = 0;
             foreach (Ikon ikon in Adattar.DoGetIkonok(MainWindow.CurrentApp.User))
             {
                 // -1 marks an icon that is not shown; saving writes -1 for any unchecked icon.
                 if (ikon.Pozicio > -1)
                 {
-                    _checkedListBoxIkonok.SetItemChecked(ikon.Pozicio, true);
+                    _checkedListBoxIkonok.SetItemChecked(index, true);
                 }
+                index++;
             }
         }
 
