@@ -297,5 +297,31 @@ namespace BelsaVia.Tests
             using (MainWindow foablak = Foablak())
                 Assert.Equal(regi, Ikonsor(foablak));
         }
+
+        /// <summary>
+        /// A hidden column put to a taken place: the column that held it is hidden.
+        /// </summary>
+        [Fact]
+        public void AKonyveloiExportOszlopanakHelyeMentodik()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                List<KonyveloiExport> regi = Adattar.GetKonyveloiExportBeallitasok();
+                KonyveloiExportOszlop rejtett = regi.First(e => e.Pozicio == 0).Tulajdonsag;
+                KonyveloiExportOszlop harmadik = regi.Single(e => e.Pozicio == 3).Tulajdonsag;
+                Form ablak = Menupont<Form>(foablak, "Könyvelői export beállításai");
+                ComboBox hely = Mezo<Dictionary<KonyveloiExportOszlop, ComboBox>>(ablak, "_comboboxok")[rejtett];
+                hely.Focus();
+                hely.SelectedIndex = 3;
+                Mezo<Button>(ablak, "_buttonMentes").Focus();
+                Mezo<Button>(ablak, "_buttonMentes").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
+
+                List<KonyveloiExport> uj = Adattar.GetKonyveloiExportBeallitasok();
+                Assert.Equal(3, uj.Single(e => e.Tulajdonsag == rejtett).Pozicio);
+                Assert.Equal(0, uj.Single(e => e.Tulajdonsag == harmadik).Pozicio);
+            }
+        }
     }
 }
