@@ -323,5 +323,52 @@ namespace BelsaVia.Tests
                 Assert.Equal(0, uj.Single(e => e.Tulajdonsag == harmadik).Pozicio);
             }
         }
+
+        /// <summary>
+        /// Two years handled; the percentage of year 2 and a new price band typed in, then saved.
+        /// </summary>
+        [Fact]
+        public void AGaranciaSavjaiEsSzazalekaiMentodnek()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                int azon = Adattar.UzletAdatok.azon;
+                Form ablak = Menupont<Form>(foablak, "Garancia beállítások");
+                Mezo<NumericUpDown>(ablak, "nudEvekSzama").Value = 2;
+                Mezo<Button>(ablak, "btnKezelendoEvekMentese").PerformClick();
+                Assert.Equal(2, Adattar.GetUzletadatokTitkositatlan()[azon].GarancialisEvekSzama);
+                // the save drops the cached shop data, whose next read (the grids' rebuild) is
+                // behind the licence check: the screen is opened again
+                ablak.Close();
+                Adatbazis.GyorsitotarLicencMogott();
+                uzenetek.Szovegek.Clear();
+                ablak = Menupont<Form>(foablak, "Garancia beállítások");
+
+                DataGridView szazalekos = Mezo<DataGridView>(ablak, "dgwSzazalekosGarancia");
+                Assert.Equal(2, szazalekos.Rows.Count);
+                szazalekos[0, 1].Value = 12.5;
+                DataGridView savos = Mezo<DataGridView>(ablak, "dgwSavosGarancia");
+                Assert.Equal(4, savos.Columns.Count);
+                // typing into the new row's first cell makes it a band of its own
+                int sor = savos.NewRowIndex;
+                savos.CurrentCell = savos[0, sor];
+                savos.BeginEdit(true);
+                savos.EditingControl.Text = "0";
+                savos.NotifyCurrentCellDirty(true);
+                savos.EndEdit();
+                Assert.False(savos.Rows[sor].IsNewRow);
+                savos[1, sor].Value = 10000;
+                savos[3, sor].Value = 1500.0;
+                Mezo<Button>(ablak, "btnMentes").PerformClick();
+                Assert.True(uzenetek.Szovegek.Count == 1 && uzenetek.Szovegek[0].Contains("sikeresen"), string.Join("\n", uzenetek.Szovegek));
+
+                Garancia garancia = Adattar.GaranciaBeallitasok;
+                Assert.Equal(12.5, garancia.SzazalekosAr[1]);
+                KeyValuePair<ArSav, List<double>> sav = garancia.SavosAr.Single();
+                Assert.Equal(10000, sav.Key.Ig);
+                Assert.Equal(1500, sav.Value[1]);
+            }
+        }
     }
 }

@@ -95,7 +95,9 @@ namespace BelsaVia.Ablakok.BeallitasokA
             {
                 DataGridViewRow row = dgwSavosGarancia.Rows[e.RowIndex];
 
-                if (row.IsNewRow && !mapping.ContainsKey(row.Index))
+                // Mono asks no value of the new row, so the entry may first be missed once the
+                // row is committed.
+                if (!mapping.ContainsKey(row.Index))
                 {
                     // Always ten zeros, whatever the year count, so every possible column up to
                     // "ev10" can be looked up.
