@@ -351,23 +351,61 @@ namespace BelsaVia.Tests
                 DataGridView savos = Mezo<DataGridView>(ablak, "dgwSavosGarancia");
                 Assert.Equal(4, savos.Columns.Count);
                 // typing into the new row's first cell makes it a band of its own
+                // (after the bands saved before: the bands must follow each other)
+                double tol = Adattar.GaranciaBeallitasok.SavosAr.Keys.Select(a => a.Ig + 1).DefaultIfEmpty(0).Max();
                 int sor = savos.NewRowIndex;
                 savos.CurrentCell = savos[0, sor];
                 savos.BeginEdit(true);
-                savos.EditingControl.Text = "0";
+                savos.EditingControl.Text = tol.ToString();
                 savos.NotifyCurrentCellDirty(true);
                 savos.EndEdit();
                 Assert.False(savos.Rows[sor].IsNewRow);
-                savos[1, sor].Value = 10000;
+                savos[0, sor].Value = tol;
+                savos[1, sor].Value = tol + 10000;
                 savos[3, sor].Value = 1500.0;
                 Mezo<Button>(ablak, "btnMentes").PerformClick();
                 Assert.True(uzenetek.Szovegek.Count == 1 && uzenetek.Szovegek[0].Contains("sikeresen"), string.Join("\n", uzenetek.Szovegek));
 
                 Garancia garancia = Adattar.GaranciaBeallitasok;
                 Assert.Equal(12.5, garancia.SzazalekosAr[1]);
-                KeyValuePair<ArSav, List<double>> sav = garancia.SavosAr.Single();
-                Assert.Equal(10000, sav.Key.Ig);
+                KeyValuePair<ArSav, List<double>> sav = garancia.SavosAr.Single(a => a.Key.Tol == tol);
+                Assert.Equal(tol + 10000, sav.Key.Ig);
                 Assert.Equal(1500, sav.Value[1]);
+            }
+        }
+
+        /// <summary>
+        /// A work sheet property added in the grid, saved, then removed again.
+        /// </summary>
+        [Fact]
+        public void AMunkalapTulajdonsagFelvehetoEsTorolheto()
+        {
+            string nev = "Sorozatszám " + DateTime.Now.Ticks % 100000;
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Form ablak = Menupont<Form>(foablak, "Munkalap beállítások");
+                DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
+                // a new row of the grid (Mono's grid cannot take one typed into its new row: it
+                // binds a second, empty item at once), as the binding list gets it
+                Mezo<System.ComponentModel.BindingList<MunkalapTulajdonsag>>(ablak, "list")
+                    .Add(new MunkalapTulajdonsag { Megnevezes = nev, MegjelenikNyomtatason = true });
+                Mezo<Button>(ablak, "btnMent").PerformClick();
+                Assert.True(uzenetek.Szovegek.Count == 1 && uzenetek.Szovegek[0].Contains("elmentettük"), string.Join("\n", uzenetek.Szovegek));
+                MunkalapTulajdonsag mentett = Adattar.GetMunkalapTulajdonsag().Single(t => t.Megnevezes == nev);
+                Assert.True(mentett.MegjelenikNyomtatason);
+                Assert.False(mentett.Torolt);
+                ablak.Close();
+
+                ablak = Menupont<Form>(foablak, "Munkalap beállítások");
+                racs = Mezo<DataGridView>(ablak, "dataGridView1");
+                // the row selected and the Delete key pressed
+                DataGridViewRow torlendo = racs.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Megnevezes"].Value == nev);
+                racs.ClearSelection();
+                torlendo.Selected = true;
+                typeof(DataGridView).GetMethod("ProcessDeleteKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(racs, new object[] { Keys.Delete });
+                Mezo<Button>(ablak, "btnMent").PerformClick();
+                Assert.True(Adattar.GetMunkalapTulajdonsag().Single(t => t.Megnevezes == nev).Torolt);
             }
         }
     }
