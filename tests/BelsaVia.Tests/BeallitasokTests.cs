@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BelsaVia;
@@ -406,6 +407,31 @@ namespace BelsaVia.Tests
                 typeof(DataGridView).GetMethod("ProcessDeleteKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(racs, new object[] { Keys.Delete });
                 Mezo<Button>(ablak, "btnMent").PerformClick();
                 Assert.True(Adattar.GetMunkalapTulajdonsag().Single(t => t.Megnevezes == nev).Torolt);
+            }
+        }
+
+        /// <summary>
+        /// The barcode-reader toggle (menu item and toolbar icon) switches the reader use that the
+        /// product and document screens ask, and its icon with it.
+        /// </summary>
+        [Fact]
+        public void AVonalkodolvasoKapcsolojaAtallitjaAHasznalatot()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                bool elotte = foablak.FelhasznaloiBeallitasok.VonalkodLeolvaso;
+                ToolStripButton ikon = MainWindow.GetToolStripButton(Ikon.IkonNevek.TsbVonalkodClick);
+                Assert.Same(ikon, Mezo<ToolStrip>(foablak, "toolStrip").Items[Ikon.IkonNevek.TsbVonalkodClick.ToString()]);
+                Image kep = ikon.Image;
+                foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Beállítások")
+                    .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Vonalkód olvasó ki és bekapcsolása").PerformClick();
+                Assert.Equal(!elotte, foablak.FelhasznaloiBeallitasok.VonalkodLeolvaso);
+                Assert.NotSame(kep, ikon.Image);
+
+                ikon.PerformClick();
+                Assert.Equal(elotte, foablak.FelhasznaloiBeallitasok.VonalkodLeolvaso);
+                Assert.Empty(uzenetek.Szovegek);
             }
         }
     }
