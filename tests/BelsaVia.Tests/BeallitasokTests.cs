@@ -385,8 +385,11 @@ namespace BelsaVia.Tests
             using (Uzenetek uzenetek = new Uzenetek())
             using (MainWindow foablak = Foablak())
             {
+                // Mono's grid cannot take a first row into an empty bound list: the first
+                // property is saved as the screen saves it
+                if (!Adattar.GetMunkalapTulajdonsag().Any(t => !t.Torolt))
+                    Adattar.AddMunkalapTulajdonsag(new MunkalapTulajdonsag { Megnevezes = "Gyári szám" });
                 Form ablak = Menupont<Form>(foablak, "Munkalap beállítások");
-                DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
                 // a new row of the grid (Mono's grid cannot take one typed into its new row: it
                 // binds a second, empty item at once), as the binding list gets it
                 Mezo<System.ComponentModel.BindingList<MunkalapTulajdonsag>>(ablak, "list")
@@ -399,7 +402,7 @@ namespace BelsaVia.Tests
                 ablak.Close();
 
                 ablak = Menupont<Form>(foablak, "Munkalap beállítások");
-                racs = Mezo<DataGridView>(ablak, "dataGridView1");
+                DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
                 // the row selected and the Delete key pressed
                 DataGridViewRow torlendo = racs.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && (string)r.Cells["Megnevezes"].Value == nev);
                 racs.ClearSelection();
