@@ -206,6 +206,8 @@ namespace BelsaVia.Tests
             {
                 Form ablak = Menupont<Form>(foablak, "Termék oszlopok");
                 CheckedListBox oszlopok = Mezo<CheckedListBox>(ablak, "cklbOszlopok");
+                // a custom property's column is listed by its name
+                Assert.Contains(Adattar.getEgyeniTermektulajdonsagok()[0].Nev + " (1)", oszlopok.Items.Cast<string>());
                 TermekOszlopok oszlop = TermekOszlopok.cikkszam;
                 int index = Enumerable.Range(0, oszlopok.Items.Count).First(i => oszlopok.GetItemChecked(i) && Enum.TryParse((string)oszlopok.Items[i], out oszlop));
                 Enum.TryParse((string)oszlopok.Items[index], out oszlop);

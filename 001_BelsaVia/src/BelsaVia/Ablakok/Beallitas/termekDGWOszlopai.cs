@@ -246,8 +246,8 @@ namespace BelsaVia.Ablakok.Beallitas
 
         }
         /// <summary>
-        /// Names starting with "e" are custom properties. For e3 the text is egyenitulok[2] + "
-        /// (3)". The rest of the name must be digits, and the list must hold at least that many
+        /// Names starting with "e" are custom properties. For e3 the text is the name of
+        /// egyenitulok[2] + " (3)". The rest of the name must be digits, and the list must hold at least that many
         /// items.
         /// </summary>
         private string textFor(TermekOszlopok t)
@@ -255,7 +255,7 @@ namespace BelsaVia.Ablakok.Beallitas
             if (t.ToString().StartsWith("e"))
             {
                 int szam = Int32.Parse(t.ToString().Substring(1));
-                return egyenitulok[szam - 1] + " (" + szam + ")";
+                return egyenitulok[szam - 1].Nev + " (" + szam + ")";
             }
             return t.ToString();
         }
@@ -370,7 +370,7 @@ namespace BelsaVia.Ablakok.Beallitas
             if (t.ToString().StartsWith("e"))
             {
                 int szam = Int32.Parse(t.ToString().Substring(1));
-                return egyenitulok[szam - 1] + " (" + szam + ")";
+                return egyenitulok[szam - 1].Nev + " (" + szam + ")";
             }
             return t.ToString();
         }
