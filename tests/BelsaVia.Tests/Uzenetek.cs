@@ -17,6 +17,8 @@ namespace BelsaVia.Tests
         private readonly Timer _idozito = new Timer { Interval = 50 };
         private readonly DialogResult _valasz;
 
+        private readonly List<Form> _elotteNyitottak = Application.OpenForms.Cast<Form>().ToList();
+
         public Uzenetek(DialogResult valasz = DialogResult.Yes)
         {
             _valasz = valasz;
@@ -83,6 +85,10 @@ namespace BelsaVia.Tests
         {
             _idozito.Stop();
             _idozito.Dispose();
+            // the windows the test's jobs left open go with it, so that a later test's message loop
+            // does not paint them
+            foreach (Form form in Application.OpenForms.Cast<Form>().Except(_elotteNyitottak).ToList())
+                form.Dispose();
         }
     }
 }
