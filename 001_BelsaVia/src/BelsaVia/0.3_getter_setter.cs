@@ -371,7 +371,7 @@ namespace BelsaVia
             }
             if (szamla is Szamlak.Sztornoszamla || szamla is Szamlak.TermekmintaSztorno)
             {
-                if (IsTartozikhozzaAktivHelyesbito(((szamla as Szamlak.Sztornoszamla).AmitLezart).Azonosito))
+                if (IsTartozikhozzaAktivHelyesbito(((szamla as Szamlak.Sztornoszamla)?.AmitLezart ?? (szamla as Szamlak.TermekmintaSztorno).AmitLezart).Azonosito))
                     throw new Exception("Ehhez a számlához még érvényben lévő helyesbítők tartoznak! Először azokat sztornózza!");
             }
 
@@ -379,7 +379,7 @@ namespace BelsaVia
             if (szamla is Szamlak.TermekmintaSztorno)
             {
                 vals.Add("tipus", "termekminta_sztorno");
-                vals.Add("elozoszamlaazon", ((Szamlak.Sztornoszamla)szamla).AmitLezart.Azonosito);
+                vals.Add("elozoszamlaazon", ((Szamlak.TermekmintaSztorno)szamla).AmitLezart.Azonosito);
             }
             else if (szamla is Szamlak.SzamlaMentes)
             {

@@ -668,16 +668,16 @@ namespace BelsaVia {
         }
 
         /// <summary>
-        /// The cast to Sztornoszamla assumes every caller passes a cancellation document. Any other
-        /// type would throw a null reference when AmitLezart is read.
+        /// The cancelled document is read from the cancellation invoice or the sample cancellation.
         /// </summary>
         private static void KeszletCsokkentesSztornok(AbsztraktSzamla szamla, SzamlaTetel sztetel, bool tortenettel, bool keszletetKezeljen)
         {
+            Szamla amitLezart = szamla is TermekmintaSztorno ? (Szamla)((TermekmintaSztorno)szamla).AmitLezart : (szamla as Sztornoszamla).AmitLezart;
             // Services were never in stock, and cancelling a correcting invoice reverses nothing
             // because the correcting invoice moved no stock. In both cases only the cancel number
             // below is written.
             if (!sztetel.Tetel.Szolgaltatas // szolg. nem volt benne a raktarban
-                && !((szamla as Sztornoszamla).AmitLezart is HelyesbitoSzamla)) { // helyesbitőhöz nem volt raktarmozgas
+                && !(amitLezart is HelyesbitoSzamla)) { // helyesbitőhöz nem volt raktarmozgas
                 if (keszletetKezeljen)
                 {
                     // A positive cancellation takes goods out of stock again, like a sale. Its
@@ -705,7 +705,7 @@ namespace BelsaVia {
                 }
             }
             // sztornosorszamat mindenképp rögzíteni kell
-            DBCore.ExecuteUpdate("szamlak", "sztornosorszama = " + szamla.Sorszam, "azon = " + (szamla as Sztornoszamla).AmitLezart.Azonosito);
+            DBCore.ExecuteUpdate("szamlak", "sztornosorszama = " + szamla.Sorszam, "azon = " + amitLezart.Azonosito);
         }
 
         private static void KeszletCsokkentesTermekminta(AbsztraktSzamla szamla, int szamlaAzon, SzamlaTetel sztetel)

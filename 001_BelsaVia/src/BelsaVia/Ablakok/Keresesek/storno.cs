@@ -234,8 +234,8 @@ namespace BelsaVia.Ablakok.Keresesek
                 retval.Tetelek.Add(ujtetel);
             }
             // A cash reversal is dated as settled now, and every reversal is marked settled.
-            if (((Sztornoszamla)retval).FizetesiMod == FizetesiMod.Keszpenz)
-                ((Sztornoszamla)retval).KiegyenlitesDatuma = DateTime.Now;
+            if (retval.FizetesiMod == FizetesiMod.Keszpenz)
+                retval.KiegyenlitesDatuma = DateTime.Now;
 
             retval.Forditottafa = orig.Forditottafa;
             retval.Kiegyenlitett = true;

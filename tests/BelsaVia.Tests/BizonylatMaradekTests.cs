@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelsaVia;
+using BelsaVia.Ablakok;
+using BelsaVia.Ablakok.Keresesek;
+using BelsaVia.Ablakok.ujSzamla;
+using BelsaVia.Alaposztalyok;
+using BelsaVia.Szamlak;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// The product-sample document and its cancellation, and delivery notes merged into one: each
+    /// job as its windows run it (copies to print set to 0).
+    /// </summary>
+    [Collection("adatbazis")]
+    public class BizonylatMaradekTests
+    {
+        private static MainWindow Foablak()
+        {
+            MainWindow foablak = SzamlaTests.Foablak();
+            foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+            {
+                uzlet.CegNev = uzlet.CegNev ?? "Teszt Kft.";
+                uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
+            }
+            return foablak;
+        }
+
+        private static object Hiv(object ablak, string nev, params object[] args)
+        {
+            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.MethodInfo m = t.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic
+                    | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == nev && x.GetParameters().Length == args.Length);
+                if (m != null)
+                    return m.Invoke(ablak, args);
+            }
+            throw new MissingMethodException(nev);
+        }
+
+        private static void Bevetelez(Termek termek, Raktar raktar, double mennyiseg)
+        {
+            Penznem forint = Adattar.GetPenznemek().First();
+            Adattar.TermekBevetelezes(new BeszerzesTorzs(MainWindow.CurrentApp.User, DateTime.Now, raktar, forint,
+                new Beszerzes(termek, DateTime.Now, raktar, 100, 100, mennyiseg, "MINTA", "Szallito Kft", MainWindow.CurrentApp.User, forint)));
+        }
+
+        [Fact]
+        public void ATermekmintaKiveszAKeszletbolEsASztornoVisszateszi()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("termekminta", 400, 2);
+                Termek termek = (Termek)minta.Tetelek[0].Tetel;
+                Raktar raktar = MainWindow.CurrentApp.Raktar;
+                Bevetelez(termek, raktar, 5);
+
+                // the menu item opens the header; the customer chosen, cash, Tovább opens the items step
+                foablak.Show();
+                Hiv(foablak, "TermekmintaToolStripMenuItemClick", foablak, EventArgs.Empty);
+                ujSzamlaTermekmintaSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaTermekmintaSzamla>().Single();
+                Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
+                InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+                ujSzamlaTermekmintaTermekek tetelek = foablak.MdiChildren.OfType<ujSzamlaTermekmintaTermekek>().Single();
+                Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
+                tetelek.Show();
+                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+
+                AbsztraktSzamla termekminta = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.True(termekminta.GetType() == typeof(Termekminta), string.Join("\n", u.Szovegek));
+                Assert.Equal(800, termekminta.TeljesOsszeg, 2);
+                Assert.Equal(3m, Adattar.getTermekKeszlete(raktar.Azonosito, termek.Azonosito));
+
+                // the cancellation window's sample branch (its search lists no samples: see README), as BtnFakultativClick runs it
+                using (storno ablak = new storno("Sztornó számla készítése"))
+                {
+                    Termekminta mentett = (Termekminta)Adattar.GetBizonylatByAzon(termekminta.Azonosito);
+                    Termekminta szt = (Termekminta)Hiv(ablak, "termekmintaStornotKeszit", mentett, false, raktar);
+                    Adattar.Sztornoz(mentett, szt);
+                }
+
+                AbsztraktSzamla sztorno = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.True(sztorno is TermekmintaSztorno, string.Join("\n", u.Szovegek));
+                Assert.Equal(-800, sztorno.TeljesOsszeg, 2);
+                Assert.Equal(5m, Adattar.getTermekKeszlete(raktar.Azonosito, termek.Azonosito));
+            }
+        }
+    }
+}
