@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BelsaVia;
 using BelsaVia.Ablakok;
@@ -58,13 +59,13 @@ namespace BelsaVia.Tests
             {
                 Szamla minta = SzamlaTests.UjSzamla("termekminta", 400, 2);
                 Termek termek = (Termek)minta.Tetelek[0].Tetel;
-                Raktar raktar = MainWindow.CurrentApp.Raktar;
-                Bevetelez(termek, raktar, 5);
 
-                // the menu item opens the header; the customer chosen, cash, Tovább opens the items step
+                // the menu item opens the header (5 in stock in its warehouse); the customer chosen, cash, Tovább opens the items step
                 foablak.Show();
                 Hiv(foablak, "TermekmintaToolStripMenuItemClick", foablak, EventArgs.Empty);
                 ujSzamlaTermekmintaSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaTermekmintaSzamla>().Single();
+                Raktar raktar = (Raktar)fejlec._cbxRaktar.SelectedItem;
+                Bevetelez(termek, raktar, 5);
                 Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
                 InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
@@ -91,6 +92,47 @@ namespace BelsaVia.Tests
                 Assert.True(sztorno is TermekmintaSztorno, string.Join("\n", u.Szovegek));
                 Assert.Equal(-800, sztorno.TeljesOsszeg, 2);
                 Assert.Equal(5m, Adattar.getTermekKeszlete(raktar.Azonosito, termek.Azonosito));
+            }
+        }
+
+        /// <summary>
+        /// Two delivery notes of one customer, found by the merge window's search (the customer
+        /// as its picker sets it, all rows ticked), merged by "Összegzés": one summary note printed
+        /// (not saved), the same item's lines added up (2 + 3 = 5).
+        /// </summary>
+        [Fact]
+        public void ASzallitolevelekOsszegzeseEgyOsszesitotNyomtat()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string jel = "osz" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Szamla minta = SzamlaTests.UjSzamla(jel, 400, 2);
+                foreach (double mennyiseg in new[] { 2.0, 3.0 })
+                    Adattar.AddSzamla(new Szallitolevel(MainWindow.CurrentApp.User, minta.Vevo,
+                        new List<SzamlaTetel> { new SzamlaTetel(minta.Tetelek[0].Tetel, mennyiseg, Penznem.Forint) },
+                        DateTime.Today, DateTime.Today, 0, "", minta.Uzletadatok, minta.Raktar));
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+
+                foablak.Show();
+                Hiv(foablak, "SzallitolevelekOsszegzeseToolStripMenuItemClick", foablak, EventArgs.Empty);
+                szallitolevelOsszegzese ablak = foablak.MdiChildren.OfType<szallitolevelOsszegzese>().Single();
+                typeof(BizonylatokKeresese).GetField("partner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(ablak, minta.Vevo);
+                ablak.btnKeres.PerformClick();
+                Assert.True(ablak.DGWSzamlak.Rows.Count == 2, string.Join("\n", u.Szovegek));
+                InditasTests.Mezo<CheckBox>(ablak, "ckbOsszesetKijelol").Checked = true;
+                DateTime kezdet = DateTime.UtcNow.AddSeconds(-2);
+                InditasTests.Mezo<Button>(ablak, "btnFakultativ").PerformClick();
+
+                string szoveg = NyomtatasPdfTests.NyomtatottPdf(kezdet, jel);
+                Assert.True(szoveg != null, string.Join("\n", u.Szovegek));
+                szoveg = Regex.Replace(Regex.Replace(szoveg, @"[\x00-\x08\x0b\x0e-\x1f]", ""), @"\s+", " ");
+                // one item line, quantity 5 (the amounts print through the hidden number formats)
+                Assert.Contains("SZÁLLÍTÓLEVÉL", szoveg);
+                Assert.Contains("Vev " + jel, szoveg);
+                Assert.Single(Regex.Matches(szoveg, "Termék " + jel).Cast<Match>());
+                Assert.Contains(" 5[", szoveg);
             }
         }
     }

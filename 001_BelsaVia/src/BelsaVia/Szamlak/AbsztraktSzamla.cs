@@ -783,7 +783,7 @@ namespace BelsaVia.Szamlak
             get
             {
                 double retOsszeg = 0;
-                foreach (var item in _tetelek)
+                foreach (var item in TetelekSortNelkul())
                 {
                     retOsszeg += item.NettoErtekOsszesen;
                 }

@@ -9,7 +9,7 @@ namespace BelsaVia.Ablakok.Keresesek
 {
     class szallitolevelOsszegzese : BizonylatokKeresese
     {
-        public szallitolevelOsszegzese() : base(null, true)
+        public szallitolevelOsszegzese() : base(null, false)
         {
             List<Szamlatipus> SzTipusok = new List<Szamlatipus>();
             SzTipusok.Add(Szamlatipus.szallitolevel);
@@ -28,9 +28,9 @@ namespace BelsaVia.Ablakok.Keresesek
             btnFakultativ.Visible = true;
             ckbCsakLezaratlan.Checked = true;
             ckbOsszesetKijelol.Visible = true;
-            // The grid is replaced after the base constructor has run, so this search uses its own
-            // grid layout.
+            // This search has its own grid, with tick boxes for the notes to merge.
             this.DGWSzamlak = new SzamlaDgw(new List<AbsztraktSzamla>(), this, new System.Drawing.Point(12, 183), new System.Drawing.Size(894, 375), true, true, true);
+            DGWSzamlakInitBeallitasai();
         }
 
         /// <summary>
