@@ -106,7 +106,7 @@ namespace BelsaVia.Tests
             using (Uzenetek u = new Uzenetek())
             using (MainWindow foablak = Foablak())
             {
-                string jel = "osz" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                string jel = "osz" + Guid.NewGuid().ToString("N").Substring(0, 8).Replace('f', 'x');
                 Szamla minta = SzamlaTests.UjSzamla(jel, 400, 2);
                 foreach (double mennyiseg in new[] { 2.0, 3.0 })
                     Adattar.AddSzamla(new Szallitolevel(MainWindow.CurrentApp.User, minta.Vevo,

@@ -37,7 +37,8 @@ namespace BelsaVia.Tests
 
         private static string Egyedi()
         {
-            return "ny" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // no "ff": the PDF's text gives the ligature glyph for it
+            return "ny" + Guid.NewGuid().ToString("N").Substring(0, 8).Replace('f', 'x');
         }
 
         /// <summary>
