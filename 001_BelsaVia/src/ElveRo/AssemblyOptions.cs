@@ -30,11 +30,11 @@ namespace ElveRo
         {
             try
             {
-                pathTextBox.Text = BelsaVia.ImportExport.GetOpenFileName(false);
+                pathTextBox.Text = PcitureType.ChangeDatabase(false);
             }
             catch (Exception exc)
             {
-                BelsaVia.MainWindow.HibaUzenet(exc.Message);
+                BelsaVia.MainWindow.eya(exc.Message);
                 pathTextBox.Text = string.Empty;
             }
         }
@@ -44,17 +44,17 @@ namespace ElveRo
             // The path box is disabled, so it only holds text set through browsing.
             if (pathTextBox.Text == string.Empty)
             {
-                BelsaVia.MainWindow.HibaUzenet(ImageToken.ChangeDatabase(444066));
+                BelsaVia.MainWindow.eya(ImageToken.ChangeDatabase(444066));
                 return;
             }
             try
             {
-                BelsaVia.BizomanyiImportTipus mode = GetSelectedMode();
-                BelsaVia.ImportExport.ImBizomanyiKihelyezes(pathTextBox.Text, mode);
+                PathInvoker mode = GetSelectedMode();
+                PcitureType.ChangeDatabase(pathTextBox.Text, mode);
             }
             catch (Exception e)
             {
-                BelsaVia.MainWindow.HibaUzenet(e.Message);
+                BelsaVia.MainWindow.eya(e.Message);
             }
         }
 
@@ -62,20 +62,20 @@ namespace ElveRo
         /// Maps the checked radio button to a mode; when neither of the first two is checked, the
         /// third mode is returned.
         /// </summary>
-        private BelsaVia.BizomanyiImportTipus GetSelectedMode()
+        private PathInvoker GetSelectedMode()
         {
-            BelsaVia.BizomanyiImportTipus mode;
+            PathInvoker mode;
             if (firstModeRadioButton.Checked)
             {
-                mode = BelsaVia.BizomanyiImportTipus.cikkszam;
+                mode = PathInvoker.previousAddress;
             }
             else if (secondModeRadioButton.Checked)
             {
-                mode = BelsaVia.BizomanyiImportTipus.megnevezes;
+                mode = PathInvoker.valuesCache;
             }
             else
             {
-                mode = BelsaVia.BizomanyiImportTipus.vonalkod;
+                mode = PathInvoker.variablePosition;
             }
             return mode;
         }
@@ -85,7 +85,7 @@ namespace ElveRo
         /// </summary>
         private void DefaultButton_Click(Object sender, EventArgs e)
         {
-            BelsaVia.ImportExport.ProposeMintaFajl(BelsaVia.ImportTipus.Bizomanyi);
+            PcitureType.ChangeDatabase(EditorType.lineToken);
         }
 
         protected override void Dispose(bool disposing)

@@ -111,7 +111,7 @@ namespace ElveRo
         /// </summary>
         private void EditForm(object ebb, EventArgs ebc)
         {
-            BelsaVia.MainWindow.CurrentApp.MDIShow(typeof(BelsaVia.Ablakok.Beallitas.beallitasok));
+            BelsaVia.MainWindow.ChangeDatabase.BatchBuildMemory();
         }
         /// <summary>
         /// The chooser is closed before the main window opens the warehouse dialog by its type.
@@ -119,7 +119,7 @@ namespace ElveRo
         private void QuoteNode(object ebb, EventArgs ebc)
         {
             Close();
-            BelsaVia.MainWindow.CurrentApp.MDIShow(typeof(EmulatorDictionary));
+            BelsaVia.MainWindow.ChangeDatabase.ChangeDatabase(typeof(EmulatorDictionary));
         }
     }
 }
