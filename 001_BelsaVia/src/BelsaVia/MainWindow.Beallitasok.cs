@@ -297,6 +297,17 @@ namespace BelsaVia
             Adattar.AdatbazisMentesTeljes(string.Empty);
         }
 
+        private void AdatbazisHelyreallitasToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            string fajl = Adattar.GetFileNameToRestore();
+            if (fajl != null) Adattar.AdatbazisHelyreallitasTeljes(fajl);
+        }
+
+        private void EvvegiZarasToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.AdatbazisMuveletek.evvegiZaras));
+        }
+
         private void AdatokExportalasaToolStripMenuItemClick(object sender, EventArgs e)
         {
             MDIShow(typeof(Ablakok.Adatbázis_műveletek.AdatokExportalasa));

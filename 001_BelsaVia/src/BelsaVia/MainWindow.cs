@@ -137,6 +137,8 @@ namespace BelsaVia
             { "Listák", "Adóhatósági ellenőrzési adatszolgáltatás", "AdohatosagiEllenorzesiAdatszolgaltatasToolStripMenuItemClick" },
             { "Listák", "NAV Online számlaexport", "nAVOnlineSzámlaexportToolStripMenuItem_Click" },
             { "Adatbázis", "Adatbázis mentés", "AdatbazisMentesToolStripMenuItemClick" },
+            { "Adatbázis", "Adatbázis helyreállítása", "AdatbazisHelyreallitasToolStripMenuItemClick" },
+            { "Adatbázis", "Évvégi zárás", "EvvegiZarasToolStripMenuItemClick" },
             { "Adatbázis", "Adatok exportálása", "AdatokExportalasaToolStripMenuItemClick" },
             { "Adatbázis", "Adatok importálása", "AdatokImportalasaToolStripMenuItemClick" },
             { "Adatbázis", "Frissítés URL-ből", "frissítésURLbőlToolStripMenuItem_Click" },

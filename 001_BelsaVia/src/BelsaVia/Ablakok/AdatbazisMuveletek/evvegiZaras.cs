@@ -4,13 +4,28 @@ using System.Windows.Forms;
 namespace BelsaVia.Ablakok.AdatbazisMuveletek
 {
     /// <summary>
-    /// Évvégi zárás ablaka: a zárás (Adattar.Zaras2) lépéseinek üzeneteit írja ki a konzolra.
+    /// Évvégi zárás ablaka: a megadott nevű és napú zárást indítja (Adattar.Zaras2), és a lépései
+    /// üzeneteit írja ki a konzolra.
     /// </summary>
     public partial class evvegiZaras : Form
     {
         public evvegiZaras()
         {
             InitializeComponent();
+        }
+
+        private void _btnZaras_Click(object sender, EventArgs e)
+        {
+            _btnZaras.Enabled = false;
+            try
+            {
+                Adattar.Zaras2(new Alaposztalyok.Zaras(0, _txbMegnevezes.Text.Trim(), _dtpDatum.Value.Date), true, true, this);
+            }
+            catch (Exception ex)
+            {
+                MainWindow.HibaUzenet("A zárás nem sikerült: " + ex.Message);
+            }
+            _btnZaras.Enabled = true;
         }
 
         /// <summary>
