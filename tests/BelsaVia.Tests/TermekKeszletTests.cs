@@ -329,9 +329,9 @@ namespace BelsaVia.Tests
 
         /// <summary>
         /// Termék kiadása: each unit of the invoice gets its serial number typed in after its
-        /// barcode is scanned; the button saves them on the invoice lines. (One unit of each of two
-        /// products: under Mono a cell edit committed while the grid loses focus raises
-        /// CellValueChanged twice, which moves the window past the barcode's next unit.)
+        /// barcode is scanned; the button saves them on the invoice line. (Two units of one
+        /// product: the second scan must reach the second unit, though Mono raises CellValueChanged
+        /// twice when the edit ends on the focus change.)
         /// </summary>
         [Fact]
         public void ATermekKiadasaAGyariszamokatASzamlaTeteleireMenti()
@@ -342,20 +342,16 @@ namespace BelsaVia.Tests
             {
                 Szamla szamla = SzamlaTests.UjSzamla(Egyedi("kiadas"), 1000, 1);
                 szamla.Tetelek.Clear();
-                Dictionary<string, string> gyariszamok = new Dictionary<string, string>();
-                foreach (string nev in new[] { "Kiadott A", "Kiadott B" })
+                string vonalkod = "59" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                AlapAdatok();
+                Termek termek = new Termek("", Egyedi("Kiadott"), 1000, Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First())
                 {
-                    string vonalkod = "59" + Guid.NewGuid().ToString("N").Substring(0, 10);
-                    AlapAdatok();
-                    Termek termek = new Termek("", Egyedi(nev), 1000, Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First())
-                    {
-                        MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First(),
-                        Vonalkod = vonalkod
-                    };
-                    termek.Azonosito = Adattar.TermeketFelvesz(termek, false);
-                    szamla.Tetelek.Add(new SzamlaTetel(termek, 1, Penznem.Forint));
-                    gyariszamok.Add(vonalkod, "SN-" + vonalkod);
-                }
+                    MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First(),
+                    Vonalkod = vonalkod
+                };
+                termek.Azonosito = Adattar.TermeketFelvesz(termek, false);
+                szamla.Tetelek.Add(new SzamlaTetel(termek, 2, Penznem.Forint));
+                string[] gyariszamok = { "SN1-" + vonalkod, "SN2-" + vonalkod };
                 AbsztraktSzamla kesz = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
                     Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
 
@@ -364,19 +360,19 @@ namespace BelsaVia.Tests
                 ablak.Show();
                 Mezo<CheckBox>(ablak, "ckbNyomtatas").Checked = false;
                 DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
-                foreach (KeyValuePair<string, string> gyariszam in gyariszamok)
+                foreach (string gyariszam in gyariszamok)
                 {
-                    Mezo<TextBox>(ablak, "txbVonalkod").Text = gyariszam.Key;
+                    Mezo<TextBox>(ablak, "txbVonalkod").Text = vonalkod;
                     Enter(ablak, "txbVonalkod_KeyDown");
                     // the scan opened the unit's serial cell for editing
-                    racs.EditingControl.Text = gyariszam.Value;
+                    racs.EditingControl.Text = gyariszam;
                     racs.EndEdit();
                 }
                 Mezo<Button>(ablak, "btnKiadas").PerformClick();
 
                 Assert.True(ablak.IsDisposed, string.Join("\n", u.Szovegek));
                 Szamla utana = (Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito);
-                Assert.Equal(gyariszamok.Values, utana.Tetelek.Select(t => t.GyariSzamokList.Single()));
+                Assert.Equal(gyariszamok, utana.Tetelek.Single().GyariSzamokList);
             }
         }
 

@@ -163,11 +163,13 @@ namespace BelsaVia.Ablakok.Termekek
             if (e.ColumnIndex == 3)
             {
                 SzamlaTetel tetel = (SzamlaTetel)dataGridView1.Rows[e.RowIndex].DataBoundItem;
+                string elozo = gyariszamok[tetel];
                 gyariszamok[tetel] = ((string)dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue);
                 // Only a non-empty serial counts. It moves that barcode's next-row pointer and
                 // lowers the remaining total, and focus returns to the scan box for the next
-                // barcode.
-                if (this.gyariszamok[tetel] != null && this.gyariszamok[tetel] != string.Empty)
+                // barcode. Mono raises this event a second time, with the same value, when that
+                // focus change ends the edit; the repeat is not counted again.
+                if (this.gyariszamok[tetel] != null && this.gyariszamok[tetel] != string.Empty && this.gyariszamok[tetel] != elozo)
                 {
                     this.eddigBeirtGyariSzamok[tetel.Tetel.Vonalkod]++;
                     
