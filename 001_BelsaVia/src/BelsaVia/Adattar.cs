@@ -374,7 +374,7 @@ namespace BelsaVia
         internal static void FolozesNyomtatasa(Folozesibizonylat bizonylat)
         {
             _folozesibizonylat = bizonylat;
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.BlokkNyomtato;
             pd.PrintPage += new PrintPageEventHandler(pd_PrintFolozesPage);
             pd.Print();

@@ -42,7 +42,7 @@ namespace BelsaVia
         public static void GaranciatNyomtat(AbsztraktSzamla szamla)
         {
 
-            _pd = new PrintDocument();
+            _pd = MonoSzoveghelyJavitas(new PrintDocument());
             _pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.GarancialevelNyomtato;
             szamla.NyomtatGarancialevelet(_pd);
 
@@ -212,6 +212,21 @@ namespace BelsaVia
         }
 
         /// <summary>
+        /// Minden nyomtatónak szánt PrintDocument-re, mielőtt a saját PrintPage kezelője rákerül
+        /// (a kezelők feliratkozási sorrendben futnak); a dokumentumot adja vissza.
+        /// </summary>
+        internal static PrintDocument MonoSzoveghelyJavitas(PrintDocument pd)
+        {
+            // Mono (libgdiplus) a nyomtató PostScript felületén a szöveg helyét az egységváltás nélkül,
+            // pontban (1/72 hüvelyk) veszi; pont egységgel és 72/100-as nagyítással a szöveg, a vonalak
+            // és a képek is az 1/100 hüvelykes helyükre kerülnek (a betűk 72/100-as méretben; előnézetben nem).
+            // Mono egy Graphics-ot ad az egész nyomtatásra, ezért minden oldal az alaphelyzetből indul.
+            if (Type.GetType("Mono.Runtime") != null)
+                pd.PrintPage += (s, e) => { if (!pd.PrintController.IsPreview) { e.Graphics.ResetTransform(); e.Graphics.PageUnit = GraphicsUnit.Point; e.Graphics.ScaleTransform(0.72f, 0.72f); } };
+            return pd;
+        }
+
+        /// <summary>
         /// Later steps override earlier ones. A Szamla first gets the receipt printer or the
         /// invoice printer based on NyomtatasTipus. Then, in priority order: a delivery note or
         /// collective invoice marked for receipt printing goes to the receipt printer; otherwise a
@@ -222,11 +237,7 @@ namespace BelsaVia
         {
             // Used as the spool job name and, for automatic PDF, as the file name.
             pd.DocumentName = szamla.SorszamTeljes;
-            // Mono (libgdiplus) a nyomtató PostScript felületén a szöveg helyét az egységváltás nélkül,
-            // pontban (1/72 hüvelyk) veszi; pont egységgel és 72/100-as nagyítással a szöveg, a vonalak
-            // és a képek is az 1/100 hüvelykes helyükre kerülnek (a betűk 72/100-as méretben; előnézetben nem).
-            if (Type.GetType("Mono.Runtime") != null)
-                pd.PrintPage += (s, e) => { if (!pd.PrintController.IsPreview) { e.Graphics.PageUnit = GraphicsUnit.Point; e.Graphics.ScaleTransform(0.72f, 0.72f); } };
+            MonoSzoveghelyJavitas(pd);
             if (szamla is Szamla)
             {
                 switch (szamla.NyomtatasTipus)
@@ -310,7 +321,7 @@ namespace BelsaVia
         {
             try
             {
-                _pd = new PrintDocument();
+                _pd = MonoSzoveghelyJavitas(new PrintDocument());
                 _pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.GarancialevelNyomtato;
                 Nyomtatas.RaktarjegyNyomtatasa.nyomtat(szamla1, _pd);
             }
@@ -1233,7 +1244,7 @@ namespace BelsaVia
         /// </summary>
         internal static void RendelestNyomtat(WebaruhazRendeles rendeles, int peldanyszam, bool pdf)
         {
-            _pd = new PrintDocument();
+            _pd = MonoSzoveghelyJavitas(new PrintDocument());
             _pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
 
             if (_pd.PrinterSettings.IsValid)
@@ -1253,7 +1264,7 @@ namespace BelsaVia
         /// </summary>
         internal static void levelsablontNyomtat(Partner partner, bool elonezet = false)
         {
-            _pd = new PrintDocument();
+            _pd = MonoSzoveghelyJavitas(new PrintDocument());
             _pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
 
             if (_pd.PrinterSettings.IsValid)
@@ -1272,7 +1283,7 @@ namespace BelsaVia
 
         internal static void levelsablontNyomtat(AbsztraktSzamla bizonylat, bool elonezet = false)
         {
-            _pd = new PrintDocument();
+            _pd = MonoSzoveghelyJavitas(new PrintDocument());
             _pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
 
             if (_pd.PrinterSettings.IsValid)

@@ -18,7 +18,7 @@ namespace BelsaVia.Ablakok
         public PrintDocument printDocument;
         public DEVCimkePrinter(string printerName, int X, int Y, CimkeWYSIWYG cimke, List<KVPair<Termek, int>> lista)
         {
-            printDocument = new PrintDocument();
+            printDocument = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             printDocument.PrinterSettings = new PrinterSettings();
             printDocument.PrinterSettings.PrinterName = printerName;
             this.cimke = cimke;

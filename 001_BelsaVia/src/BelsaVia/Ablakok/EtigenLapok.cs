@@ -133,7 +133,7 @@ namespace BelsaVia.Ablakok
                 MainWindow.Informacio("A terméklista üres", "Üres listát felesleges lenne kinyomtatni, előbb adjon hozzá egy terméket!");
                 return;
             }
-            using (PrintDocument pd = new PrintDocument())
+            using (PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument()))
             {
                 // Printing works on a copy of the list, because pd_PrintPage lowers the counts as
                 // labels are printed.

@@ -37,7 +37,7 @@ namespace BelsaVia.Alaposztalyok
         /// </summary>
         internal void nyomtat()
         {
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
             IdoszakiPenztarjelentesNyomtatasa.nyomtat(pd, this);
         }

@@ -55,7 +55,7 @@ namespace BelsaVia.Alaposztalyok
 
         public void nyomtat()
         {
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
             BeveteliNyomtatasa.nyomtat(pd, this);
         }

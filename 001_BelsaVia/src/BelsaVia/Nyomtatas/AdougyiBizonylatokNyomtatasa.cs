@@ -19,7 +19,7 @@ namespace BelsaVia.Nyomtatas
             // OrderBy is stable, so documents with the same Kelt keep their input order. ToList
             // makes a new list, so the caller's list is not reordered.
             _bizonylatok = bizonylatok.OrderBy(o => o.Kelt).ToList();
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.BlokkNyomtato;
             pd.PrintPage += new PrintPageEventHandler(pd_PrintBizonylatokPage);
             pd.Print();

@@ -34,7 +34,7 @@ namespace BelsaVia.Nyomtatas
             // loop fills only two pages.
             _oldalszamOszesen = _torzs.Beszerzesek.Count / BESZERZES_PER_OLDAL + 1;
 
-            _pd = new PrintDocument();
+            _pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             // The listing is sent to the printer chosen for invoices in the user settings.
             _pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
             _pd.PrintPage += PdPrintPage;

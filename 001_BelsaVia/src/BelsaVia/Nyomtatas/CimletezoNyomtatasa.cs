@@ -48,7 +48,7 @@ namespace BelsaVia.Nyomtatas
         public static void printCimletezes(Dictionary<int, int> penzOsszeg, bool blokkmetet)
         {
             penzOsszegek = penzOsszeg;
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             // The receipt printer or the invoice printer is chosen from user settings.
             if (blokkmetet)
             {

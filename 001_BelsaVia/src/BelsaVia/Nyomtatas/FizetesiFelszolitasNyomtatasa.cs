@@ -13,7 +13,7 @@ namespace BelsaVia.Nyomtatas
         /// A single shared document for the whole application; the handler subscribed on each call
         /// stays attached, so every later call draws the page once more per earlier call.
         /// </summary>
-        private static readonly PrintDocument pd = new PrintDocument();
+        private static readonly PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
         private static int kinyomtatottTetelek;
         private static int oldalszam;
         private static List<AbsztraktSzamla> nyomtatandoSzamlak;

@@ -25,7 +25,7 @@ namespace BelsaVia.Nyomtatas
 
         public static void megjegyzeseketNyomtat(List<Gyujtoszamla> szamlakI)
         {
-            pd = new PrintDocument();
+            pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrintController = new StandardPrintController();
             FormazasiBeallitasok.RightAlign.Alignment = StringAlignment.Far;
             lines = 0;

@@ -36,7 +36,7 @@ namespace BelsaVia.Nyomtatas {
                 _nyomtatandoTetelSzam += korrekcio.Value.Count;
             }
 
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
             pd.DefaultPageSettings.Landscape = true;
             // PrintPage is called once per page until HasMorePages is false.

@@ -41,7 +41,7 @@ namespace BelsaVia.Nyomtatas
         /// </summary>
         public static void atmozgatastNyomtat(RaktarkoziMozgatas mozgatas, NyomtatasTipus tipus = NyomtatasTipus.A4es)
         {
-            nyomtatoDokumentum = new System.Drawing.Printing.PrintDocument();
+            nyomtatoDokumentum = Nyomtato.MonoSzoveghelyJavitas(new System.Drawing.Printing.PrintDocument());
             // StandardPrintController prints without the progress dialog that the default
             // controller would show.
             nyomtatoDokumentum.PrintController = new System.Drawing.Printing.StandardPrintController();

@@ -30,7 +30,7 @@ namespace BelsaVia.Nyomtatas
 			// second print would resume from where the previous one stopped.
 			_kinyomtatottTetelek = 0;
 			
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
             // The handler is called once per page and keeps calling while HasMorePages is set
             // true.

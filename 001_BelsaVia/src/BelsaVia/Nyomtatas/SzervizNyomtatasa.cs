@@ -6,7 +6,7 @@ namespace BelsaVia.Nyomtatas
 {
     internal class SzervizNyomtatasa
     {
-        private static readonly PrintDocument pd = new PrintDocument();
+        private static readonly PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
         static Szerviz szerviz;
         /// <summary>
         /// Stores the sheet in a static field because the PrintPage handler reads it from there.

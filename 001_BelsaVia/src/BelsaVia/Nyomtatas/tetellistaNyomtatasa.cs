@@ -38,7 +38,7 @@ namespace BelsaVia.Nyomtatas
             bwHeader = false;
             _partner = szamla.Vevo;
             sorSzamolasa = 0;
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.BlokkNyomtato;
             // Invoices without a number (Sorszam <= 0) get a generic heading.
             header = szamla.Sorszam > 0 ? szamla.SorszamTeljes : "TÉTELLISTA";
@@ -63,7 +63,7 @@ namespace BelsaVia.Nyomtatas
             else
                 bwHeader = false;
             sorSzamolasa = 0;
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.BlokkNyomtato;
             pd.PrintPage += pd_PrintPage;
             pd.Print();

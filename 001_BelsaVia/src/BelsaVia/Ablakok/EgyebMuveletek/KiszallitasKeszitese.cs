@@ -169,7 +169,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                     // invoice printer.
                     for (int i = 0; i < 2; i++)
                     {
-                        var print = new System.Drawing.Printing.PrintDocument();
+                        var print = Nyomtato.MonoSzoveghelyJavitas(new System.Drawing.Printing.PrintDocument());
                         print.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
                         KiszallitasNyomtatasa.Nyomtatas(kiszallitas, print, 1);
                         print.Print();

@@ -158,7 +158,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 
         private void nyomtatas_Click(object sender, EventArgs e)
         {
-            using (PrintDocument pd = new PrintDocument())
+            using (PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument()))
             {
                 // Printing restarts from the first row, because pd_PrintPage resumes after
                 // lastRowID on each page.

@@ -239,7 +239,7 @@ namespace BelsaVia.Ablakok.Termekek
                 Adattar.saveGyariszamok(szamla);
                 if (ckbNyomtatas.Checked)
                 {
-                    PrintDocument rpDoc = new PrintDocument();
+                    PrintDocument rpDoc = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
                     rpDoc.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.GarancialevelNyomtato;
                     GarancialevelNyomtatasa.nyomtat(this.szamla, rpDoc, false);
                 }

@@ -24,7 +24,7 @@ namespace BelsaVia.Nyomtatas.CsomagkuldoAPI
         {
             if (_csomagok.Count <= 0) return;
             csomagok = _csomagok;
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.csomagNyomtato;
             // Zero margins and landscape apply to every label page. Each parcel draws its own
             // label via Nyomtat.
@@ -141,7 +141,7 @@ namespace BelsaVia.Nyomtatas.CsomagkuldoAPI
         {
             if (_csomagok.Count <= 0) return;
             csomagok = _csomagok;
-            PrintDocument pd = new PrintDocument();
+            PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
             pd.PrinterSettings.DefaultPageSettings.Margins = new Margins(10, 10, 10, 10);
             pd.PrintPage += new PrintPageEventHandler(pd_PrintElismervenyPage);
