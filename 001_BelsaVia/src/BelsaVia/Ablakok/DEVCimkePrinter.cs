@@ -44,6 +44,10 @@ namespace BelsaVia.Ablakok
             // The label is drawn into a fixed 100 × 50 bitmap, whatever page size was set.
             Bitmap bitmap = new Bitmap(100, 50);
             cimke.DrawToBitmap(bitmap, new Rectangle(0, 0, 100, 50));
+            // Mono DrawToBitmap-je a gyermekvezérlőket (a címke szövegeit) kihagyja: alulról felfelé, a helyükre rajzoljuk őket
+            if (Type.GetType("Mono.Runtime") != null)
+                for (int i = cimke.Controls.Count - 1; i >= 0; i--)
+                    cimke.Controls[i].DrawToBitmap(bitmap, cimke.Controls[i].Bounds);
             e.Graphics.DrawImage(bitmap, 0, 0, 100, 50);
         }
     }
