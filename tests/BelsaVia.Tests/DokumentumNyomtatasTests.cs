@@ -148,8 +148,8 @@ namespace BelsaVia.Tests
                 DateTime kezdet = DateTime.UtcNow.AddSeconds(-2);
                 Nyomtato.levelsablontNyomtat(szamla);
 
-                // the name's last letters fall off the page under Mono (README, "Printing under Mono")
-                string szoveg = Nyomtatott(kezdet, jel.Substring(0, 8));
+                string szoveg = Nyomtatott(kezdet, jel);
+                Assert.Contains("Vev " + jel, szoveg, StringComparison.Ordinal);
                 Assert.Contains("Budapest", szoveg, StringComparison.Ordinal);
                 Assert.True(NyomtatasPdfTests.NyomtatottVonalkod(kezdet, szamla.SorszamTeljes));
                 Assert.Empty(u.Szovegek);
@@ -185,7 +185,7 @@ namespace BelsaVia.Tests
 
         /// <summary>
         /// Cash vouchers (Penztarbizonylat.nyomtat, as the voucher window prints the saved one): the
-        /// title by direction, the cash desk, the payer or receiver and the item's reference.
+        /// title by direction, the cash desk, the payer or receiver, the item's reference and the total.
         /// </summary>
         [Theory]
         [InlineData(true, "BEVÉTELI PÉNZTÁRBIZONYLAT")]
@@ -213,6 +213,7 @@ namespace BelsaVia.Tests
                 Assert.Contains(cim, szoveg, StringComparison.Ordinal);
                 Assert.Contains("Pénztár " + jel, szoveg, StringComparison.Ordinal);
                 Assert.Contains("H-" + jel, szoveg, StringComparison.Ordinal);
+                Assert.Contains("összesen: 1200", szoveg, StringComparison.Ordinal);
                 Assert.Empty(u.Szovegek);
             }
         }
@@ -251,7 +252,7 @@ namespace BelsaVia.Tests
 
         /// <summary>
         /// The service sheet (SzervizlapKiallitasa with one copy; a work sheet prints as this sheet):
-        /// the device, its serial number and the customer.
+        /// the device, its serial number and the customer with the address.
         /// </summary>
         [Fact]
         public void ASzervizlapAKeszulekkelEsAVevovelNyomtatodik()
@@ -273,6 +274,7 @@ namespace BelsaVia.Tests
                 string szoveg = Nyomtatott(kezdet, "Furogep " + jel);
                 Assert.Contains("GY-" + jel, szoveg, StringComparison.Ordinal);
                 Assert.Contains("Vev " + jel, szoveg, StringComparison.Ordinal);
+                Assert.Contains("Budapest, F utca 1.", szoveg, StringComparison.Ordinal);
                 Assert.Contains(u.Szovegek, s => s.Contains("A szerviz elkészítése sikerült"));
             }
         }
@@ -294,7 +296,7 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
-        /// Goods receipt (Bevetelezesek, Nyomtatás): the received product and its quantity.
+        /// Goods receipt (Bevetelezesek, Nyomtatás): the received product's number, name and quantity.
         /// </summary>
         [Fact]
         public void ABevetelezesATermekkelNyomtatodik()
@@ -309,16 +311,15 @@ namespace BelsaVia.Tests
                 DateTime kezdet = DateTime.UtcNow.AddSeconds(-2);
                 BeszerzesNyomtatasa.Nyomtat(torzs, true);
 
-                // (the name column is laid out in a rectangle: Mono drops it, README)
                 string szoveg = Nyomtatott(kezdet, "Bizonylatszám: BZ-" + jel);
                 Assert.Contains("Raktár: " + raktar.Nev, szoveg, StringComparison.Ordinal);
-                Assert.Contains("1. " + termek.Cikkszam, szoveg, StringComparison.Ordinal);
+                Assert.Contains("1. " + termek.Cikkszam + " Termék " + jel + " 7 db", szoveg, StringComparison.Ordinal);
                 Assert.Empty(u.Szovegek);
             }
         }
 
         /// <summary>
-        /// Write-off (SelejtezesForm): the item with its remark. (Its number's barcode, 80 units wide with a
+        /// Write-off (SelejtezesForm): the item with its price, quantity and remark. (Its number's barcode, 80 units wide with a
         /// quiet zone of 5 units before the frame, does not read back.)
         /// </summary>
         [Fact]
@@ -338,6 +339,7 @@ namespace BelsaVia.Tests
 
                 string szoveg = Nyomtatott(kezdet, "Termék " + jel);
                 Assert.Contains("törött", szoveg, StringComparison.Ordinal);
+                Assert.Contains("Termék " + jel + " 800 2 db", szoveg, StringComparison.Ordinal);
                 Assert.Empty(u.Szovegek);
             }
         }
@@ -372,7 +374,7 @@ namespace BelsaVia.Tests
 
         /// <summary>
         /// The stock-take correction (LeltariKorrekcio1, Nyomtatás): the counted product with its old
-        /// and new quantity, per warehouse.
+        /// and new quantity, per warehouse, the difference and its value.
         /// </summary>
         [Fact]
         public void ALeltariKorrekcioAKulonbseggelNyomtatodik()
@@ -391,8 +393,33 @@ namespace BelsaVia.Tests
                 LeltariKorrekcioNyomtatasa.LeltariKorrekciotNyomtat(new Dictionary<Raktar, List<LeltariKorrekcio>> { { raktar, new List<LeltariKorrekcio> { korrekcio } } });
 
                 string szoveg = Nyomtatott(kezdet, "Termék " + jel);
-                Assert.Contains("Termék " + jel + " " + raktar.Nev + " 10 7", szoveg, StringComparison.Ordinal);
+                Assert.Contains("Termék " + jel + " " + raktar.Nev + " 10 7 -3 800 -2400", szoveg, StringComparison.Ordinal);
                 Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// The stock-take list (Leltar1: Leltár, then Nyomtatás): the received product's name, laid out
+        /// in its rectangle, with its stock.
+        /// </summary>
+        [Fact]
+        public void ALeltarATermekkelEsAKeszletevelNyomtatodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string jel = Egyedi();
+                Termek termek = UjTermek(jel);
+                Bevetelez(termek, Adattar.GetRaktarak(false).First(), 6);
+                Form leltar = foablak.MDIShow(typeof(Ablakok.EgyebMuveletek.Leltar1));
+                Katt(leltar, "_btnLeltar_Click");
+                DateTime kezdet = DateTime.UtcNow.AddSeconds(-2);
+                Katt(leltar, "nyomtatas_Click");
+
+                string szoveg = Nyomtatott(kezdet, "Termék " + jel);
+                Assert.Contains("Termék " + jel + " 6", szoveg, StringComparison.Ordinal);
+                Assert.Empty(u.Szovegek);
+                leltar.Close();
             }
         }
 
