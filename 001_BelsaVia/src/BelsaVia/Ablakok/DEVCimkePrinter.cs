@@ -18,7 +18,7 @@ namespace BelsaVia.Ablakok
         public PrintDocument printDocument;
         public DEVCimkePrinter(string printerName, int X, int Y, CimkeWYSIWYG cimke, List<KVPair<Termek, int>> lista)
         {
-            printDocument = new PrintDocument();
+            printDocument = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             printDocument.PrinterSettings = new PrinterSettings();
             printDocument.PrinterSettings.PrinterName = printerName;
             this.cimke = cimke;
@@ -44,6 +44,10 @@ namespace BelsaVia.Ablakok
             // The label is drawn into a fixed 100 × 50 bitmap, whatever page size was set.
             Bitmap bitmap = new Bitmap(100, 50);
             cimke.DrawToBitmap(bitmap, new Rectangle(0, 0, 100, 50));
+            // Mono DrawToBitmap-je a gyermekvezérlőket (a címke szövegeit) kihagyja: alulról felfelé, a helyükre rajzoljuk őket
+            if (Type.GetType("Mono.Runtime") != null)
+                for (int i = cimke.Controls.Count - 1; i >= 0; i--)
+                    cimke.Controls[i].DrawToBitmap(bitmap, cimke.Controls[i].Bounds);
             e.Graphics.DrawImage(bitmap, 0, 0, 100, 50);
         }
     }
