@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace BelsaVia.Alaposztalyok
 {
@@ -30,6 +31,14 @@ namespace BelsaVia.Alaposztalyok
         public double Fixar { get; set; }
         public double KedvezmenySzazalek { get; set; }
         public bool Aktiv { get; set; }
+
+        /// <summary>
+        /// A tagtermékek megnevezése a szettbeli mennyiségükkel (a szettek keresésének oszlopa).
+        /// </summary>
+        public string TermekekMegnevezeseiMennyiseggelString
+        {
+            get { return string.Join(", ", Termekek.Select(t => t.Key.Megnevezes + " (" + t.Value + ")")); }
+        }
 
         public override string ToString()
         {

@@ -20,7 +20,8 @@ namespace BelsaVia.Ablakok.Termekek {
             this.dgwSzettek.DataSource = this.szettek;
             // These column names come from the TermekSzett properties and exist only after
             // DataSource is set, so this has to follow the binding.
-            this.dgwSzettek.Columns["azon"].Visible = false;                    // azonositot nem mutatjuk a felhasznalonak
+            // Mono looks a column up by its name case-sensitively: the property is Azon.
+            this.dgwSzettek.Columns["Azon"].Visible = false;                    // azonositot nem mutatjuk a felhasznalonak
             this.dgwSzettek.Columns["TermekekMegnevezeseiMennyiseggelString"].Width = 550;
             this.dgwSzettek.DoubleClick += this.dgwSzettek_DoubleClick;
             this.dgwSzettek.Columns["Fixar"].HeaderText = "Fix ár(bruttó)";
