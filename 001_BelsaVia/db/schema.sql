@@ -1811,9 +1811,10 @@ SELECT g, 1 FROM generate_series(1, 10) g;
 
 -- The advance-invoice line's product (Termek.Eloleg, ELOLEG_AZONOSITO -11): a hidden service with
 -- the 27% rate (afabesorolasok azon 1, seeded below), a unit and a discount category of its own,
--- as FillSzolgaltatasData reads it.
+-- as FillSzolgaltatasData reads it (a product's own category is "egyéni", named by its id, so the
+-- lists of user categories leave it out).
 INSERT INTO mennyisegiegysegek (nev) VALUES ('db');
-INSERT INTO kedvezmenykategoriak (azon) VALUES ('-11');
+INSERT INTO kedvezmenykategoriak (azon, egyeni) VALUES ('-11', true);
 INSERT INTO termekek (azon, cikkszam, megnevezes, kedvezmenykategoriaazon, afabesorolasazon, mennyisegiegysegazon, szolgaltatas, rejtett)
 VALUES (-11, 'ELOLEG', 'Előleg', '-11', 1, 1, 'Y', true);
 

@@ -88,5 +88,33 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+
+        /// <summary>
+        /// Raktár / Új cikk létrehozása: the discount-category list offers the user's categories
+        /// only, not the advance product's own category ("-11"); the product saved from the form
+        /// gets the category chosen there.
+        /// </summary>
+        [Fact]
+        public void AzUjCikkKedvezmenykategoriaiKozottNincsAzElolegSajatKategoriaja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                UjTermek(Egyedi("Kategoriaval"));
+                string nev = Egyedi("Urlapos");
+
+                Form ablak = Menubol(foablak, "Raktár", "Új cikk létrehozása");
+                ComboBox kategoriak = (ComboBox)ablak.Controls["cbxKedvezmeny"];
+                Assert.DoesNotContain(kategoriak.Items.Cast<KedvezmenyKategoria>(), k => k.Azonosito == Termek.ELOLEG_AZONOSITO.ToString());
+                ablak.Controls["txbMegnevezes"].Text = nev;
+                ablak.Controls["txbNettoListaar"].Text = "1000";
+                Mezo<Button>(ablak, "btnFelvesz").PerformClick();
+
+                Termek mentett = Adattar.GetTermekek(new TermekSzuro { Megnevezes = nev }, true).Single();
+                Assert.Equal(((KedvezmenyKategoria)kategoriak.SelectedItem).Azonosito, mentett.KedvezmenyKategoria.Azonosito);
+                Assert.Equal(1270, mentett.Listaar.Kerekitetlen, 2);
+                Assert.Contains("A tétel bevételezése sikerült!", Assert.Single(u.Szovegek));
+            }
+        }
     }
 }
