@@ -116,5 +116,41 @@ namespace BelsaVia.Tests
                 Assert.Contains("A tétel bevételezése sikerült!", Assert.Single(u.Szovegek));
             }
         }
+
+        private static void Enter(Form ablak, string kezelo, TextBox mezo)
+        {
+            ablak.GetType().GetMethod(kezelo, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(ablak, new object[] { mezo, new KeyEventArgs(Keys.Return) });
+        }
+
+        /// <summary>
+        /// Raktár / Termék készlet leltár: the same product counted three times, one piece each
+        /// (its code, then the quantity), stands in the list as one row of 3, as recorded.
+        /// </summary>
+        [Fact]
+        public void AKeszletLeltarbanUjraBeolvasottTermekSoraAMegszamoltMennyiseget()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Szamlalt"));
+
+                Form ablak = Menubol(foablak, "Raktár", "Termék készlet leltár");
+                TextBox kod = Mezo<TextBox>(ablak, "txbAzonosito");
+                TextBox mennyiseg = Mezo<TextBox>(ablak, "_fellelt");
+                for (int i = 0; i < 3; i++)
+                {
+                    kod.Text = termek.Cikkszam;
+                    Enter(ablak, "txbAzonosito_KeyDown", kod);
+                    mennyiseg.Text = "1";
+                    Enter(ablak, "_fellelt_KeyDown", mennyiseg);
+                }
+
+                var sor = Mezo<System.ComponentModel.BindingList<BelsaVia.Ablakok.EgyebMuveletek.AdatgyujtoSor>>(ablak, "_sorok").Single();
+                Assert.Equal(3, sor.Mennyiseg);
+                Assert.Equal(3, Adattar.getKeszletKiegyenlites(termek, foablak.Raktar));
+                Assert.Empty(u.Szovegek);
+            }
+        }
     }
 }

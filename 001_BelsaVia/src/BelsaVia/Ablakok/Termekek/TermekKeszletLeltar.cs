@@ -131,12 +131,11 @@ namespace BelsaVia.Ablakok.Termekek
 					return;
 				}
 
-				// Repeating the last row's code reuses its product without a lookup and raises
-				// that row's quantity.
+				// Repeating the last row's code reuses its product without a lookup; addTermek
+				// raises that row's quantity once the amount is recorded.
 				if (_sorok.Count > 0 && _sorok.Last().Azonosito == keresett)
 				{
 					t = _sorok.Last().Termek;
-					_sorok.Last().Mennyiseg += leltaridoben;
 				}
 				else
 				{
