@@ -152,5 +152,43 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+
+        /// <summary>
+        /// The new discount category window (Kedvezmények kezelése / "Új Kedv.kat"): each price
+        /// category's percentage box stands beside that category's own name, and the percentage
+        /// typed there is saved for that category.
+        /// </summary>
+        [Fact]
+        public void AzUjKedvezmenykategoriaSzazalekaiASajatArkategoriajukNevenAllnak()
+        {
+            Arkategoria harmadik = Adattar.GetTermekArkategoriaElnevezesek().Single(a => a.Azonosito == 3);
+            string regiNev = harmadik.Nev;
+            using (Uzenetek u = new Uzenetek())
+            using (Foablak())
+            {
+                try
+                {
+                    harmadik.Nev = Egyedi("Nagyker");
+                    Adattar.ModifyTermekArkategoriaElnevezesek(new List<Arkategoria> { harmadik });
+                    string kategoria = Egyedi("Kedv");
+
+                    using (ujKedvezmenyeKategoria ablak = new ujKedvezmenyeKategoria())
+                    {
+                        Assert.Equal(harmadik.Nev, Mezo<Label[]>(ablak, "lblKategoriak")[3].Text);
+                        Mezo<TextBox>(ablak, "txbNev").Text = kategoria;
+                        Mezo<TextBox[]>(ablak, "txbKategoriak")[3].Text = "15";
+                        Kattint(ablak, "btnMent_Click");
+                    }
+
+                    Assert.Equal(15, Adattar.GetKedvezmenyKategoriaByAzon(kategoria)[3]);
+                    Assert.Contains("A kedvezménykategóriát felvettük!", Assert.Single(u.Szovegek));
+                }
+                finally
+                {
+                    harmadik.Nev = regiNev;
+                    Adattar.ModifyTermekArkategoriaElnevezesek(new List<Arkategoria> { harmadik });
+                }
+            }
+        }
     }
 }

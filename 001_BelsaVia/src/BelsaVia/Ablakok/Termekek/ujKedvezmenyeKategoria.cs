@@ -15,11 +15,11 @@ namespace BelsaVia.Ablakok.Termekek
             InitializeComponent();
             try
             {
-                // Az árkategóriák nevei 1-től 10-ig; a 0. (nincs kategória) nem látszik.
+                // Az árkategóriák nevei 1-től 10-ig; a lista első eleme az 1. árkategória.
                 List<Arkategoria> arkategoriak = Adattar.GetTermekArkategoriaElnevezesek();
-                for (int i = 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA && i < arkategoriak.Count; i++)
+                for (int i = 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA && i <= arkategoriak.Count; i++)
                 {
-                    lblKategoriak[i].Text = arkategoriak[i].Nev;
+                    lblKategoriak[i].Text = arkategoriak[i - 1].Nev;
                 }
             }
             catch (Exception ex)
