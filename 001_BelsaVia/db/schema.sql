@@ -1350,7 +1350,7 @@ CREATE TABLE penztaribizonylatok (
     befizeto          text,
     befizetoazonosito text,
     kiallito          text,
-    datum             timestamp,
+    datum             date,
     teljesosszeg      double precision NOT NULL DEFAULT 0,
     sajatfelhasznalas boolean
 );
