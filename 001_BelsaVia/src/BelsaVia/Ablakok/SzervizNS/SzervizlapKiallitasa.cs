@@ -74,7 +74,8 @@ namespace BelsaVia.Ablakok.SzervizNS
 			int nap = string.IsNullOrEmpty(txbNap.Text) ? 0 : Convert.ToInt32(MainWindow.JustNumber(txbNap.Text));
 			DateTime d = dtpAtvetelIdeje.Value;
 			d = d.AddDays(nap);
-			dtpVarhatoAtadas.Text = Convert.ToString(d);
+			// The picker's Value is set (Mono's Text setter takes only the picker's own display format).
+			dtpVarhatoAtadas.Value = d;
 		}
 		
 		void BtnAtadoNyilatkozataMentClick(object sender, EventArgs e)
