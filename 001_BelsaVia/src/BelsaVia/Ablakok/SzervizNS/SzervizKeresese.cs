@@ -73,6 +73,9 @@ namespace BelsaVia.Ablakok.SzervizNS
                 lista = Adattar.getSzervizList(kivalasztottPartner, tol, ig, szamlasorszam, lerendezve,
                     ckbNincsLerendezve.Checked, string.IsNullOrEmpty(txbMunkalapSorszama.Text) ? -1 : Convert.ToInt32(txbMunkalapSorszama.Text));
                 
+                // Mono's grid drops the generated columns when it is bound anew with
+                // AutoGenerateColumns off (dgwInit turns it off), so they are generated again.
+                dgwSzerviz.AutoGenerateColumns = true;
                 dgwSzerviz.DataSource = new BindingList<Szerviz>(lista);
                 // This has to run after DataSource is set, because the columns it looks up by
                 // Szerviz property name exist only once binding has generated them. A renamed
