@@ -81,5 +81,76 @@ namespace BelsaVia.Tests
                 jelentes.Close();
             }
         }
+
+        /// <summary>
+        /// Szervizlap kiállítása to a partner (no invoice), with no printed copy; returns the sheet's
+        /// window after the days until handover were typed.
+        /// </summary>
+        private static Ablakok.SzervizNS.SzervizlapKiallitasa Szervizlap(Partner partner, string megnevezes, string napok)
+        {
+            Ablakok.SzervizNS.SzervizlapKiallitasa kiallitas = new Ablakok.SzervizNS.SzervizlapKiallitasa();
+            typeof(Ablakok.SzervizNS.SzervizlapKiallitasa).GetField("_partner", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(kiallitas, partner);
+            Mezo<TextBox>(kiallitas, "txbMegnevezes").Text = megnevezes;
+            Mezo<TextBox>(kiallitas, "txbNap").Text = napok;
+            Mezo<RadioButton>(kiallitas, "rb0").Checked = true;
+            return kiallitas;
+        }
+
+        private static Partner UjPartner(string nev)
+        {
+            Partner partner = new Partner { Partnernev = nev + " " + DateTime.Now.Ticks % 1000000, Varos = "Budapest", Irszam = "1111", Utca = "Fő utca 1.",
+                Arkategoria = 0, Orszag = "Magyarország", Kapcsolattarto = "", Adoszam = "", Email = "", Telefon = "", Megjegyzes = "" };
+            Adattar.partnertFelvesz(partner);
+            return partner;
+        }
+
+        /// <summary>
+        /// The days typed on the service sheet set the expected handover date (the intake day plus
+        /// the days), which the sheet saves.
+        /// </summary>
+        [Fact]
+        public void ASzervizlapNapjaiAVarhatoAtadastBeallitjak()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string megnevezes = "Nyomtató N" + DateTime.Now.Ticks % 1000000;
+                Ablakok.SzervizNS.SzervizlapKiallitasa kiallitas = Szervizlap(UjPartner("Szerviz napok"), megnevezes, "5");
+                DateTime atvetel = Mezo<DateTimePicker>(kiallitas, "dtpAtvetelIdeje").Value;
+                Assert.Equal(atvetel.Date.AddDays(5), Mezo<DateTimePicker>(kiallitas, "dtpVarhatoAtadas").Value.Date);
+                Katt(kiallitas, "BtnLezarClick");
+                Szerviz szerviz = Adattar.getSzervizList(null, DateTime.Today, DateTime.Today, null, false, true, -1).Single(s => s.Megnevezes == megnevezes);
+                Assert.Equal(atvetel.Date.AddDays(5), szerviz.VarhatoAtadasIdeje.Date);
+            }
+        }
+
+        /// <summary>
+        /// Szervizlap kezelése: the sheet issued to a partner is found by that partner, and the
+        /// search run again (without the partner) lists it too.
+        /// </summary>
+        [Fact]
+        public void ASzervizlapAPartnerereKeresveEsUjraKeresveIsListazodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Partner partner = UjPartner("Szerviz kereső");
+                Katt(Szervizlap(partner, "Nyomtató K1", ""), "BtnLezarClick");
+                foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Szerviz")
+                    .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Szervizlap kezelése").PerformClick();
+                Form kereses = foablak.MdiChildren.OfType<Ablakok.SzervizNS.SzervizKeresese>().Single();
+                typeof(Ablakok.SzervizNS.SzervizKeresese).GetField("kivalasztottPartner", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(kereses, partner);
+                Katt(kereses, "btnKereses_Click");
+                DataGridView lista = Mezo<DataGridView>(kereses, "dgwSzerviz");
+                Assert.Equal(new[] { "Nyomtató K1" }, lista.Rows.Cast<DataGridViewRow>().Select(r => ((Szerviz)r.DataBoundItem).Megnevezes));
+
+                // "Törlés" clears the partner; the search again
+                Katt(kereses, "btnTorles_Click");
+                Katt(kereses, "btnKereses_Click");
+                Assert.Empty(u.Szovegek.Where(s => s.StartsWith("Hiba")));
+                Assert.Contains(lista.Rows.Cast<DataGridViewRow>(), r => ((Szerviz)r.DataBoundItem).Megnevezes == "Nyomtató K1");
+                kereses.Close();
+            }
+        }
     }
 }

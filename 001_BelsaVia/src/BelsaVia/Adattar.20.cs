@@ -375,9 +375,11 @@ SELECT MAX(termekazon) as termekazon, SUM(mennyiseg*tenylegesbeszar) as s1, SUM(
             if (lerendezve ^ nincslerendezve)
                 filter += " and lerendezve=" + lerendezve.ToString();
 
+            // The sheet's own partner: a sheet issued to a partner has no invoice (and one issued
+            // from an invoice line takes the invoice's customer).
             if (kivalasztottPartner != null)
             {
-                filter += " and szamlak.vevoazon =" + kivalasztottPartner.Azonosito.ToString();
+                filter += " and szerviz.partnerazon =" + kivalasztottPartner.Azonosito.ToString();
             }
             // Every condition is appended with a leading " and". Cutting the first 4 characters
             // removes the first " and" so the clause follows WHERE directly. The filter is never
