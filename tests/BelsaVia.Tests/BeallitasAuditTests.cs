@@ -152,5 +152,35 @@ namespace BelsaVia.Tests
                 kereses.Close();
             }
         }
+
+        /// <summary>
+        /// A permission category added (the categories are read anew), then a user modified in
+        /// Felhasználók: his category is the one selected, and the change is saved with it.
+        /// </summary>
+        [Fact]
+        public void UjKategoriaFelveteleUtanAFelhasznaloModosithatoEsKategoriajaMarad()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string nev = "audit" + DateTime.Now.Ticks % 1000000;
+                InditasTests.UjFelhasznalo(nev, "titok9", false);
+                Adattar.GetFelhasznalok();
+                Adattar.AddJogosultsagkategoria(new JogosultsagKategoria { Nev = "kat_masik_" + nev });
+
+                foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Beállítások")
+                    .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Felhasználók").PerformClick();
+                Ablakok.Beallitas.felhasznalok lista = foablak.MdiChildren.OfType<Ablakok.Beallitas.felhasznalok>().Single();
+                Form modosit = foablak.MDIShow(typeof(Ablakok.Beallitas.felhasznaloModosit), lista, Adattar.getFelhasznaloByUserName(nev));
+                Assert.Equal("kat_" + nev, Mezo<ComboBox>(modosit, "_cbJogosultsagKategoria").Text);
+                Mezo<TextBox>(modosit, "txbNev").Text = "Módosított " + nev;
+                Katt(modosit, "btnModosit_Click");
+                Assert.Empty(u.Szovegek);
+
+                Felhasznalo felhasznalo = Adattar.getFelhasznaloByUserName(nev);
+                Assert.Equal("Módosított " + nev, felhasznalo.TeljesNev);
+                Assert.Equal("kat_" + nev, felhasznalo.JogosultsagKategoria.Nev);
+            }
+        }
     }
 }

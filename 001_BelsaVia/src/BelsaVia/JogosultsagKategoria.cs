@@ -60,6 +60,21 @@ namespace BelsaVia
             return this.Nev;
         }
 
+        /// <summary>
+        /// Equal by id: a user read before the categories were read anew (after one was added or
+        /// saved) still finds his category among them (felhasznaloModosit selects it so).
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            JogosultsagKategoria masik = obj as JogosultsagKategoria;
+            return masik != null && masik.Azon == this.Azon;
+        }
+
+        public override int GetHashCode()
+        {
+            return this.Azon;
+        }
+
         public object Clone()
         {
             JogosultsagKategoria options = new JogosultsagKategoria
