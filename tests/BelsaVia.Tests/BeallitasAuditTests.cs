@@ -182,5 +182,31 @@ namespace BelsaVia.Tests
                 Assert.Equal("kat_" + nev, felhasznalo.JogosultsagKategoria.Nev);
             }
         }
+
+        /// <summary>
+        /// Termék oszlopok, "mentés mindenkinek" (the other users get the same settings), then the
+        /// user's own display settings saved: they are his, not the last user's of that loop.
+        /// </summary>
+        [Fact]
+        public void AMindenkinekMentettTermekoszlopokUtanASajatBeallitasASajatjaMarad()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                InditasTests.UjFelhasznalo("mindenki" + DateTime.Now.Ticks % 1000000, "titok8", false);
+                foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Beállítások")
+                    .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Termék oszlopok").PerformClick();
+                Katt(foablak.MdiChildren.Last(), "_btnSaveMindenkinek_Click");
+
+                foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Beállítások")
+                    .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Megjelenítési beállítások").PerformClick();
+                Form megjelenites = foablak.MdiChildren.Last();
+                string utvonal = "/tmp/sajat" + DateTime.Now.Ticks % 1000000;
+                Mezo<TextBox>(megjelenites, "txbKepekUtvonala").Text = utvonal;
+                Katt(megjelenites, "mentes_Click");
+                Assert.Equal(2, u.Szovegek.Count(s => s.StartsWith("Sikerült")));
+                Assert.Equal(utvonal, Adattar.GetFelhasznaloiBeallitasok(foablak.User).KepekUtvonala);
+            }
+        }
     }
 }

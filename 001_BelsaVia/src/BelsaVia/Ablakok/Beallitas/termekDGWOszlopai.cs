@@ -415,6 +415,8 @@ namespace BelsaVia.Ablakok.Beallitas
                     beallitasok.Felhasznalo = item;
                     Adattar.SaveFelhasznaloiBeallitasok(beallitasok);
                 }
+                // the settings are the logged-in user's again (his later saves are his own)
+                beallitasok.Felhasznalo = MainWindow.CurrentApp.User;
                 MainWindow.Sikerult("Beállítások minden felhasználóhoz elmentve!");
                 this.Close();
             }
