@@ -208,5 +208,37 @@ namespace BelsaVia.Tests
                 Assert.Equal(utvonal, Adattar.GetFelhasznaloiBeallitasok(foablak.User).KepekUtvonala);
             }
         }
+
+        /// <summary>
+        /// A work sheet with a property value; then a new property defined in "Munkalap
+        /// beállítások" (the properties are read anew): "Munkalap szerkesztése" still finds the sheet.
+        /// </summary>
+        [Fact]
+        public void UjMunkalapTulajdonsagUtanIsKereshetokAMunkalapok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string nev = "audit" + DateTime.Now.Ticks % 1000000;
+                if (!Adattar.GetMunkalapTulajdonsag().Any(t => !t.Torolt))
+                    Adattar.AddMunkalapTulajdonsag(new MunkalapTulajdonsag { Megnevezes = "Gyári szám" });
+                Partner partner = UjPartner("Munkalap " + nev);
+                Munkalap munkalap = new Munkalap { Partner = partner, FeljegyzesDatuma = DateTime.Now, MunkavegzesDatuma = DateTime.Now };
+                foreach (MunkalapTulajdonsag tulajdonsag in Adattar.GetMunkalapTulajdonsag().Where(t => !t.Torolt))
+                    munkalap.EgyeniTulajdonsagok.Add(tulajdonsag, nev);
+                Adattar.SaveMunkalap(munkalap);
+                Adattar.AddMunkalapTulajdonsag(new MunkalapTulajdonsag { Megnevezes = "Tulajdonság " + nev });
+
+                foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Szerviz")
+                    .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Munkalap szerkesztése").PerformClick();
+                Form kereses = foablak.MdiChildren.OfType<Ablakok.SzervizNS.MunkalapModositasa>().Single();
+                Mezo<TextBox>(kereses, "txbSzabadSzavas").Text = nev;
+                Katt(kereses, "BtnKeresesClick");
+                Assert.Empty(u.Szovegek);
+                DataGridView lista = Mezo<DataGridView>(kereses, "dataGridView1");
+                Assert.Equal(new[] { partner.Azonosito }, lista.Rows.Cast<DataGridViewRow>().Select(r => ((Munkalap)r.DataBoundItem).Partner.Azonosito));
+                kereses.Close();
+            }
+        }
     }
 }

@@ -27,6 +27,9 @@ namespace BelsaVia
             // the "*" columns.
             string fields = " munkalapok.azon as mazon, munkalaplaptulajdonsagok.azon as tulazon, munkalaptetelek.azon as tazon, partnerek.nev as pnev, *";
             string tables = " munkalapok left join munkalaplaptulajdonsagok on munkalapok.azon = munkalaplaptulajdonsagok.munkalapazon left join munkalaptetelek on munkalaptetelek.munkalapazon = munkalapok.azon\r\n\t\t\t\t\t\t\t   LEFT JOIN partnerek ON partnerek.azon=partnerazon";
+            // The sheet properties are read first: after one was added or saved their cache is empty,
+            // and reading them inside the open reader below fails (a command already in progress).
+            GetMunkalapTulajdonsag();
             using (NpgsqlDataReader reader = DBCore.ExecuteSelect(fields, tables, whereWithAzonok, noLimit: true, orderby: false))
             {
                 // The joins repeat each work sheet once for every property and item combination.
