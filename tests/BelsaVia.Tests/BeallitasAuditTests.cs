@@ -240,5 +240,29 @@ namespace BelsaVia.Tests
                 kereses.Close();
             }
         }
+
+        /// <summary>
+        /// A permission category added (its cache read anew), then "Szervizlap kezelése": the
+        /// search lists the sheets (each row reads its user with his category).
+        /// </summary>
+        [Fact]
+        public void UjKategoriaUtanISzervizlapokKereshetok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string megnevezes = "Nyomtató J" + DateTime.Now.Ticks % 1000000;
+                Katt(Szervizlap(UjPartner("Szerviz kategória"), megnevezes, ""), "BtnLezarClick");
+                Adattar.AddJogosultsagkategoria(new JogosultsagKategoria { Nev = "kat_szerviz_" + megnevezes });
+                foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Szerviz")
+                    .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Szervizlap kezelése").PerformClick();
+                Form kereses = foablak.MdiChildren.OfType<Ablakok.SzervizNS.SzervizKeresese>().Single();
+                u.Szovegek.Clear();
+                Katt(kereses, "btnKereses_Click");
+                Assert.Empty(u.Szovegek);
+                Assert.Contains(Mezo<DataGridView>(kereses, "dgwSzerviz").Rows.Cast<DataGridViewRow>(), r => ((Szerviz)r.DataBoundItem).Megnevezes == megnevezes);
+                kereses.Close();
+            }
+        }
     }
 }

@@ -259,6 +259,11 @@ SELECT MAX(termekazon) as termekazon, SUM(mennyiseg*tenylegesbeszar) as s1, SUM(
             {
                 List<Szerviz> returnData = new List<Szerviz>();
                 
+                // The user rows (fillUserData) look up the permission categories and the warehouses:
+                // they are read first, as after a change their cache is empty, and reading it inside
+                // the open reader below fails (a command already in progress).
+                GetJogosultsagKategoriak();
+                GetRaktarak(false);
                 // One day is added to the end date so that jobs taken in on the last selected day
                 // are included.
                 using (NpgsqlDataReader dr = DBCore.Query(buildQueryStrForGetSzerviz(kivalasztottPartner, tol, ig.AddDays(1), szamlaSorszama, lerendezve, nincslerendezve, munkalapszam)))
