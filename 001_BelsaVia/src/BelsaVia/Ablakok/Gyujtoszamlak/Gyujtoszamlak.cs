@@ -201,7 +201,7 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
             List<Szamlatipus> gyOsSzT = new List<Szamlatipus>();
             // Only one document type is checked in the search filter, so the grid lists only the
             // type being deleted.
-            gyOsSzT.Add(tipus == Szamlatipus.szallitolevel ? Szamlatipus.szallitolevel : Szamlatipus.gyujto);
+            gyOsSzT.Add(tipus == Szamlatipus.szallitolevel ? Szamlatipus.szallitolevel : Szamlatipus.gyujtoszamla);
             SetCkblSzamlatipusChecked(gyOsSzT, true);
             lblSzamlaOsszege.Visible = false;
             lblKotojel.Visible = false;
