@@ -323,9 +323,6 @@ namespace BelsaVia.Ablakok
             if (tipus == Adattar.LezarTipusok.szamlaMentes)
             {
                 SzamlaMentes mentes = szamla.SzamlabolSzamlaMentestKeszit();
-                // Meglévő mentés felülírásakor a sorszám megmarad.
-                if (mentettSzamla != null && mentettSzamla.Sorszam > 0)
-                    mentes.Sorszam = mentettSzamla.Sorszam;
                 SzamlaReturnVals mentesVals = Adattar.AddSzamla(mentes, null, belsohivas);
                 mentes.Azonosito = mentesVals.Azon;
                 mentes.Sorszam = mentesVals.Sorszam;

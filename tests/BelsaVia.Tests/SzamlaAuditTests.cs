@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelsaVia;
+using BelsaVia.Ablakok;
+using BelsaVia.Ablakok.Gyujtoszamlak;
+using BelsaVia.Ablakok.Keresesek;
+using BelsaVia.Ablakok.ujSzamla;
+using BelsaVia.Alaposztalyok;
+using BelsaVia.Szamlak;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// Faults found driving the invoicing screens beyond their first path, each through the
+    /// window as the user runs it (copies to print set to 0).
+    /// </summary>
+    [Collection("adatbazis")]
+    public class SzamlaAuditTests
+    {
+        private static MainWindow Foablak()
+        {
+            MainWindow foablak = SzamlaTests.Foablak();
+            foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+            {
+                uzlet.CegNev = uzlet.CegNev ?? "Teszt Kft.";
+                uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
+            }
+            return foablak;
+        }
+
+        private static object Hiv(object ablak, string nev, params object[] args)
+        {
+            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.MethodInfo m = t.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic
+                    | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == nev && x.GetParameters().Length == args.Length);
+                if (m != null)
+                    return m.Invoke(ablak, args);
+            }
+            throw new MissingMethodException(nev);
+        }
+
+        private static void Bevetelez(Termek termek, Raktar raktar, double mennyiseg)
+        {
+            Penznem forint = Adattar.GetPenznemek().First();
+            Adattar.TermekBevetelezes(new BeszerzesTorzs(MainWindow.CurrentApp.User, DateTime.Now, raktar, forint,
+                new Beszerzes(termek, DateTime.Now, raktar, 100, 100, mennyiseg, "AUDIT", "Szallito Kft", MainWindow.CurrentApp.User, forint)));
+        }
+
+        /// <summary>
+        /// Gyűjtőszámla törlése: the search lists the customer's open collective invoice (its type
+        /// list ticked the collective-invoice type), and the deletion puts its items back in stock.
+        /// </summary>
+        [Fact]
+        public void AGyujtoszamlaTorleseMegtalaljaEsVisszateszi()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("gyujtotorles", 555, 3);
+                Bevetelez((Termek)minta.Tetelek[0].Tetel, minta.Raktar, 10);
+                foablak.Show();
+                // the collective invoice's items step, as the header's Tovább opens it
+                gyujtoszamlaTermekek tetelek = (gyujtoszamlaTermekek)foablak.MDIShow(typeof(gyujtoszamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today,
+                    DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.gyujtoszamla, new string[4], "", null, null, 0, minta.Uzletadatok, minta.Raktar);
+                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                tetelek.Show();
+                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                int azon = (int)DBCore.Scalar("SELECT max(azon) FROM szamlak");
+                Assert.True(Adattar.GetBizonylatByAzon(azon) is Gyujtoszamla, string.Join("\n", u.Szovegek));
+                Assert.Equal(7m, Adattar.getTermekKeszlete(minta.Raktar.Azonosito, minta.Tetelek[0].Tetel.Azonosito));
+
+                Hiv(foablak, "GyujtoszamlaTorleseToolStripMenuItemClick", foablak, EventArgs.Empty);
+                gyujtoszamlaTorlese torles = foablak.MdiChildren.OfType<gyujtoszamlaTorlese>().Single();
+                // the customer as its picker sets it
+                typeof(BizonylatokKeresese).GetField("partner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(torles, minta.Vevo);
+                torles.btnKeres.PerformClick();
+                Assert.True(torles.DGWSzamlak.Rows.Count == 1, string.Join("\n", u.Szovegek));
+                InditasTests.Mezo<CheckBox>(torles, "ckbOsszesetKijelol").Checked = true;
+                InditasTests.Mezo<Button>(torles, "btnFakultativ").PerformClick();
+
+                Assert.True(Adattar.GetBizonylatByAzon(azon) is GyujtoszamlaTorolt, string.Join("\n", u.Szovegek));
+                Assert.Equal(10m, Adattar.getTermekKeszlete(minta.Raktar.Azonosito, minta.Tetelek[0].Tetel.Azonosito));
+            }
+        }
+    
+        /// <summary>
+        /// "Számla mentése" pressed twice on the new invoice's items step: the second press
+        /// replaces the partner's saved draft with the items as they stand now.
+        /// </summary>
+        [Fact]
+        public void AMentettSzamlaMasodikMenteseFelulirja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("mentesujra", 1000, 2);
+                Bevetelez((Termek)minta.Tetelek[0].Tetel, minta.Raktar, 10);
+                foablak.Show();
+                UjSzamlaSzamlaTermekek tetelek = (UjSzamlaSzamlaTermekek)foablak.MDIShow(typeof(UjSzamlaSzamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today,
+                    DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, null, new List<SzamlaTetel>(), new List<SzamlaTetel>(),
+                    new List<SzamlaMentes>(), new List<SzamlaMentes>(), 0, minta.Nyelv, new List<AbsztraktSzamla>(), minta.Uzletadatok, minta.Raktar);
+                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                InditasTests.Mezo<Button>(tetelek, "SzamlaMentese").PerformClick();
+                Hiv(tetelek, "hozzaad", new SzamlaTetel(minta.Tetelek[0].Tetel, 1, Penznem.Forint), true, false, true);
+                InditasTests.Mezo<Button>(tetelek, "SzamlaMentese").PerformClick();
+
+                Assert.DoesNotContain("Hiba: A számla mentése nem sikerült!", u.Szovegek);
+                SzamlaSzuro szuro = new SzamlaSzuro { Vevo = minta.Vevo, Tipusok = new List<Szamlatipus> { Szamlatipus.szamlamentes },
+                    Raktarak = new List<Raktar> { MainWindow.CurrentApp.Raktar } };
+                AbsztraktSzamla mentes = Assert.Single(Adattar.GetSzamlak_OLD(szuro, false));
+                Assert.Equal(3, mentes.Tetelek.Sum(t => t.Mennyiseg));
+                Assert.Equal(3000, mentes.TeljesOsszeg, 2);
+                tetelek.Dispose();
+            }
+        }
+    }
+}
