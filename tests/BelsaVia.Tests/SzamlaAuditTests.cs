@@ -120,5 +120,28 @@ namespace BelsaVia.Tests
                 tetelek.Dispose();
             }
         }
+    
+        /// <summary>
+        /// "Új ütemezett számla" closed with Tovább (its header has no next step) leaves no
+        /// document writing open: a new invoice can be started after it.
+        /// </summary>
+        [Fact]
+        public void AzUtemezettSzamlaUtanUjBizonylatKezdheto()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Partner vevo = SzamlaTests.UjSzamla("utemezettutan", 500, 1).Vevo;
+                foablak.Show();
+                Hiv(foablak, "UtemezettSzamlaToolStripMenuItemClick", foablak, EventArgs.Empty);
+                UjUtemezettSzamla fejlec = foablak.MdiChildren.OfType<UjUtemezettSzamla>().Single();
+                Hiv(fejlec, "partnertKivalaszt", vevo);
+                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+                Assert.True(fejlec.IsDisposed);
+
+                Hiv(foablak, "SzamlaKesziteseToolStripMenuItem2Click", foablak, EventArgs.Empty);
+                Assert.True(foablak.MdiChildren.OfType<ujSzamlaSzamla>().Count() == 1, string.Join("\n", u.Szovegek));
+            }
+        }
     }
 }

@@ -184,7 +184,13 @@ namespace BelsaVia
 
         private void UtemezettSzamlaToolStripMenuItemClick(object sender, EventArgs e)
         {
-            MDIShow(typeof(UjUtemezettSzamla));
+            UjUtemezettSzamla fejlec = (UjUtemezettSzamla)MDIShow(typeof(UjUtemezettSzamla));
+            // A fejlécnek nincs tételek lépése: az OK-val zárult fejléc maga fejezi be a bizonylatírást.
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult == DialogResult.OK)
+                    BizonylatIrastBefejez();
+            };
         }
 
         /// <summary>
