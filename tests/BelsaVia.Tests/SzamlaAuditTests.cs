@@ -143,5 +143,32 @@ namespace BelsaVia.Tests
                 Assert.True(foablak.MdiChildren.OfType<ujSzamlaSzamla>().Count() == 1, string.Join("\n", u.Szovegek));
             }
         }
+    
+        /// <summary>
+        /// The quote's items step closes itself after saving: it does not ask whether to close
+        /// and lose the items it has just saved.
+        /// </summary>
+        [Fact]
+        public void AzArajanlatLezarasaUtanNemKerdezRaABezarasra()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("arajanlatzaras", 1234, 3);
+                foablak.Show();
+                UjSzamlaArajanlatTermekek tetelek = (UjSzamlaArajanlatTermekek)foablak.MDIShow(typeof(UjSzamlaArajanlatTermekek), minta.Vevo, DateTime.Today,
+                    Penznem.Forint, DateTime.Today.AddDays(30), minta.Uzletadatok, minta.Raktar);
+                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                tetelek.Show();
+                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+
+                Assert.True(tetelek.IsDisposed, string.Join("\n", u.Szovegek));
+                Assert.DoesNotContain(u.Szovegek, s => s.Contains("Biztosan bezárja"));
+                AbsztraktSzamla arajanlat = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.IsType<Arajanlat>(arajanlat);
+                Assert.Equal(3702, arajanlat.TeljesOsszeg, 2);
+            }
+        }
     }
 }

@@ -636,8 +636,19 @@ namespace BelsaVia.Ablakok
 
         private void BtnSzLezarClick(object sender, EventArgs e)
         {
-            BtnLezarClick(sender, e);
+            // A lezárás közben hívott Close a mentett bizonylat ablakát zárja: nincs rákérdezés.
+            _lezarasFolyamatban = true;
+            try
+            {
+                BtnLezarClick(sender, e);
+            }
+            finally
+            {
+                _lezarasFolyamatban = false;
+            }
         }
+
+        private bool _lezarasFolyamatban;
 
         private void BtnNyomtatasiElonezetAlapClick(object sender, EventArgs e)
         {
@@ -654,7 +665,7 @@ namespace BelsaVia.Ablakok
         /// </summary>
         private void UjSzamlaAbstractTermekekFormClosing(object sender, FormClosingEventArgs e)
         {
-            if (closereason == CloseReason.UserClosing && e.CloseReason == CloseReason.UserClosing && lstSzamlaTetelek.Count > 0)
+            if (closereason == CloseReason.UserClosing && !_lezarasFolyamatban && e.CloseReason == CloseReason.UserClosing && lstSzamlaTetelek.Count > 0)
             {
                 if (!MainWindow.Biztosan("Biztosan bezárja a bizonylatot? A felvett tételek elvesznek."))
                     e.Cancel = true;
