@@ -170,5 +170,53 @@ namespace BelsaVia.Tests
                 Assert.Equal(3702, arajanlat.TeljesOsszeg, 2);
             }
         }
+    
+        /// <summary>
+        /// "Alapadatok módosítása" on the new invoice's items step: the partner chosen there (as its
+        /// partner search hands it over) is the customer of the invoice closed afterwards.
+        /// </summary>
+        [Fact]
+        public void AzAlapadatokModositasaAPartnertIsCsereli()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("partnercsere1", 500, 2);
+                Partner masik = SzamlaTests.UjSzamla("partnercsere2", 10, 1).Vevo;
+                masik.Adoszam = "12345676-2-41";
+                Adattar.modifyPartner(masik);
+                Bevetelez((Termek)minta.Tetelek[0].Tetel, minta.Raktar, 10);
+                foablak.Show();
+                UjSzamlaSzamlaTermekek tetelek = (UjSzamlaSzamlaTermekek)foablak.MDIShow(typeof(UjSzamlaSzamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today,
+                    DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, null, new List<SzamlaTetel>(), new List<SzamlaTetel>(),
+                    new List<SzamlaMentes>(), new List<SzamlaMentes>(), 0, minta.Nyelv, new List<AbsztraktSzamla>(), minta.Uzletadatok, minta.Raktar);
+                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+
+                // the dialog answered as the user does: another partner chosen, then Módosít
+                u.Kihagyott.Add(typeof(ujSzamlaAbstractTermekekFizModChange).Name);
+                Timer valasz = new Timer { Interval = 100 };
+                valasz.Tick += (o, e) =>
+                {
+                    ujSzamlaAbstractTermekekFizModChange ablak = Application.OpenForms.OfType<ujSzamlaAbstractTermekekFizModChange>().FirstOrDefault(f => f.Visible);
+                    if (ablak == null)
+                        return;
+                    valasz.Stop();
+                    typeof(ujSzamlaAbstractTermekekFizModChange).GetField("partner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .SetValue(ablak, masik);
+                    InditasTests.Mezo<Button>(ablak, "btnModosit").PerformClick();
+                };
+                valasz.Start();
+                tetelek.Show();
+                InditasTests.Mezo<Button>(tetelek, "btnFizModChange").PerformClick();
+                valasz.Dispose();
+                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+
+                AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.True(szamla is Szamla, string.Join("\n", u.Szovegek));
+                Assert.Equal(masik.Azonosito, szamla.Vevo.Azonosito);
+                Assert.Equal(1000, szamla.TeljesOsszeg, 2);
+            }
+        }
     }
 }

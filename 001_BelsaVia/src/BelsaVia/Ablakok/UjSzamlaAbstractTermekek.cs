@@ -543,13 +543,14 @@ namespace BelsaVia.Ablakok
         }
 
         /// <summary>
-        /// A fejléc adatai (fizetési mód, dátumok, pénznem, üzlet, raktár) módosíthatók.
+        /// A fejléc adatai (partner, fizetési mód, dátumok, pénznem, üzlet) módosíthatók.
         /// </summary>
         private void BtnFizModChangeAlapClick(object sender, EventArgs e)
         {
             ujSzamlaAbstractTermekekFizModChange valtas = new ujSzamlaAbstractTermekekFizModChange(partner, _uzletAdatok, fizHat, kelt, TeljHat, fizetesModja, penznem, SzamlaType, hl);
             if (valtas.ShowDialog() != DialogResult.OK)
                 return;
+            partner = valtas.Partner;
             fizHat = valtas.FizetesiHatarido;
             kelt = valtas.Kelt;
             TeljHat = valtas.Teljesites;
