@@ -218,5 +218,59 @@ namespace BelsaVia.Tests
                 Assert.Equal(1000, szamla.TeljesOsszeg, 2);
             }
         }
+    
+        /// <summary>
+        /// A customer return of an invoice made in another warehouse than the user's: the
+        /// warehouse chosen in the question ("Raktár választása": the original's) gets the items back.
+        /// </summary>
+        [Fact]
+        public void AVisszaruAValasztottRaktarbaKerul()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                // the return window reads the advance product (Termek.Eloleg); the year-end closing
+                // (ExportTests) deletes every hidden product, the seeded advance product among them
+                if ((int)DBCore.Scalar("SELECT count(*)::int FROM termekek WHERE azon = -11") == 0)
+                    DBCore.Scalar("INSERT INTO termekek (azon, cikkszam, megnevezes, kedvezmenykategoriaazon, afabesorolasazon, mennyisegiegysegazon, szolgaltatas, rejtett) "
+                        + "VALUES (-11, 'ELOLEG', 'Előleg', '-11', 1, 1, 'Y', true) RETURNING azon");
+                Szamla minta = SzamlaTests.UjSzamla("visszarurakter", 600, 3);
+                int masikAzon = Adattar.addRaktar("Visszáru raktár", "", "", "", false, false, 0);
+                Raktar masik = Adattar.GetRaktarak(false).Single(r => r.Azonosito == masikAzon);
+                Termek termek = (Termek)minta.Tetelek[0].Tetel;
+                Bevetelez(termek, masik, 10);
+                // the invoice made in the other warehouse (its items step with that warehouse)
+                Szamla eredeti = (Szamla)Adattar.GetBizonylatByAzon(UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(
+                    UjSzamlaAbstractTermekek.szamlaFelepiteseAdatokbol(minta.Tetelek, 0, minta.Vevo, DateTime.Today, DateTime.Today, DateTime.Today,
+                        FizetesiMod.Atutalas, Penznem.Forint, "", minta.Nyelv, false, true, SzamlaTetelNyomtatasiTipus.szamla, null, minta.Uzletadatok, masik),
+                    null, 0, null, null, null, false, Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false).Azonosito);
+                Assert.Equal(7m, Adattar.getTermekKeszlete(masikAzon, termek.Azonosito));
+
+                UjSzamlaVisszaruKesziteseTermekek ablak = new UjSzamlaVisszaruKesziteseTermekek(eredeti);
+                ablak.Show();
+                InditasTests.Mezo<NumericUpDown>(ablak, "_nudPeldanyszam").Value = 0;
+                InditasTests.Mezo<DataGridView>(ablak, "dgwTetelek").Rows[0].Cells["pluszoszlop"].Value = 1.0;
+                // the question answered with its second button (the original invoice's warehouse)
+                u.Kihagyott.Add(typeof(Ablakok.EgyebMuveletek.Valasztopanel).Name);
+                Timer valasz = new Timer { Interval = 100 };
+                valasz.Tick += (o, e) =>
+                {
+                    Form kerdes = Application.OpenForms.OfType<Ablakok.EgyebMuveletek.Valasztopanel>().FirstOrDefault(f => f.Visible);
+                    if (kerdes == null)
+                        return;
+                    valasz.Stop();
+                    kerdes.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single(b => (int)b.Tag == 1).PerformClick();
+                };
+                valasz.Start();
+                InditasTests.Mezo<Button>(ablak, "_buttonKivalaszt").PerformClick();
+                valasz.Dispose();
+
+                AbsztraktSzamla visszaru = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.True(visszaru is Visszaru, string.Join("\n", u.Szovegek));
+                Assert.Equal(-600, visszaru.TeljesOsszeg, 2);
+                Assert.Equal(8m, Adattar.getTermekKeszlete(masikAzon, termek.Azonosito));
+                Assert.Equal(0m, Adattar.getTermekKeszlete(MainWindow.CurrentApp.Raktar.Azonosito, termek.Azonosito));
+            }
+        }
     }
 }

@@ -148,6 +148,8 @@ namespace BelsaVia.Ablakok.ujSzamla
                                 return;
                         }
                     }
+                    // The returned items go back into the chosen warehouse.
+                    Visszaru.Raktar = beirandoRaktar;
 
                     // The stored number and id are copied back so that the closing and printing
                     // steps see them.
