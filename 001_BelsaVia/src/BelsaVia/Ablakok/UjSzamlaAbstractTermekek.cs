@@ -323,9 +323,6 @@ namespace BelsaVia.Ablakok
             if (tipus == Adattar.LezarTipusok.szamlaMentes)
             {
                 SzamlaMentes mentes = szamla.SzamlabolSzamlaMentestKeszit();
-                // Meglévő mentés felülírásakor a sorszám megmarad.
-                if (mentettSzamla != null && mentettSzamla.Sorszam > 0)
-                    mentes.Sorszam = mentettSzamla.Sorszam;
                 SzamlaReturnVals mentesVals = Adattar.AddSzamla(mentes, null, belsohivas);
                 mentes.Azonosito = mentesVals.Azon;
                 mentes.Sorszam = mentesVals.Sorszam;
@@ -546,13 +543,14 @@ namespace BelsaVia.Ablakok
         }
 
         /// <summary>
-        /// A fejléc adatai (fizetési mód, dátumok, pénznem, üzlet, raktár) módosíthatók.
+        /// A fejléc adatai (partner, fizetési mód, dátumok, pénznem, üzlet) módosíthatók.
         /// </summary>
         private void BtnFizModChangeAlapClick(object sender, EventArgs e)
         {
             ujSzamlaAbstractTermekekFizModChange valtas = new ujSzamlaAbstractTermekekFizModChange(partner, _uzletAdatok, fizHat, kelt, TeljHat, fizetesModja, penznem, SzamlaType, hl);
             if (valtas.ShowDialog() != DialogResult.OK)
                 return;
+            partner = valtas.Partner;
             fizHat = valtas.FizetesiHatarido;
             kelt = valtas.Kelt;
             TeljHat = valtas.Teljesites;
@@ -639,8 +637,19 @@ namespace BelsaVia.Ablakok
 
         private void BtnSzLezarClick(object sender, EventArgs e)
         {
-            BtnLezarClick(sender, e);
+            // A lezárás közben hívott Close a mentett bizonylat ablakát zárja: nincs rákérdezés.
+            _lezarasFolyamatban = true;
+            try
+            {
+                BtnLezarClick(sender, e);
+            }
+            finally
+            {
+                _lezarasFolyamatban = false;
+            }
         }
+
+        private bool _lezarasFolyamatban;
 
         private void BtnNyomtatasiElonezetAlapClick(object sender, EventArgs e)
         {
@@ -657,7 +666,7 @@ namespace BelsaVia.Ablakok
         /// </summary>
         private void UjSzamlaAbstractTermekekFormClosing(object sender, FormClosingEventArgs e)
         {
-            if (closereason == CloseReason.UserClosing && e.CloseReason == CloseReason.UserClosing && lstSzamlaTetelek.Count > 0)
+            if (closereason == CloseReason.UserClosing && !_lezarasFolyamatban && e.CloseReason == CloseReason.UserClosing && lstSzamlaTetelek.Count > 0)
             {
                 if (!MainWindow.Biztosan("Biztosan bezárja a bizonylatot? A felvett tételek elvesznek."))
                     e.Cancel = true;
