@@ -1809,14 +1809,15 @@ INSERT INTO fizetesimod (azon, nev) VALUES
 INSERT INTO termekarkategoriaelnevezesei (arkategoria, penznemazon)
 SELECT g, 1 FROM generate_series(1, 10) g;
 
--- The advance-invoice line's product (Termek.Eloleg, ELOLEG_AZONOSITO -11): a hidden service with
+-- The advance-invoice line's product (Termek.Eloleg, ELOLEG_AZONOSITO -11): a service (not hidden:
+-- the year-end closing deletes the hidden products, and Termek.Eloleg must outlive it) with
 -- the 27% rate (afabesorolasok azon 1, seeded below), a unit and a discount category of its own,
 -- as FillSzolgaltatasData reads it (a product's own category is "egyéni", named by its id, so the
 -- lists of user categories leave it out).
 INSERT INTO mennyisegiegysegek (nev) VALUES ('db');
 INSERT INTO kedvezmenykategoriak (azon, egyeni) VALUES ('-11', true);
 INSERT INTO termekek (azon, cikkszam, megnevezes, kedvezmenykategoriaazon, afabesorolasazon, mennyisegiegysegazon, szolgaltatas, rejtett)
-VALUES (-11, 'ELOLEG', 'Előleg', '-11', 1, 1, 'Y', true);
+VALUES (-11, 'ELOLEG', 'Előleg', '-11', 1, 1, 'Y', false);
 
 -- Custom product properties 0..11 (columns termekek.e1..e12): the settings screen renames them,
 -- and TermekSzuro and TermekDgw read twelve.

@@ -229,11 +229,6 @@ namespace BelsaVia.Tests
             using (Uzenetek u = new Uzenetek())
             using (MainWindow foablak = Foablak())
             {
-                // the return window reads the advance product (Termek.Eloleg); the year-end closing
-                // (ExportTests) deletes every hidden product, the seeded advance product among them
-                if ((int)DBCore.Scalar("SELECT count(*)::int FROM termekek WHERE azon = -11") == 0)
-                    DBCore.Scalar("INSERT INTO termekek (azon, cikkszam, megnevezes, kedvezmenykategoriaazon, afabesorolasazon, mennyisegiegysegazon, szolgaltatas, rejtett) "
-                        + "VALUES (-11, 'ELOLEG', 'Előleg', '-11', 1, 1, 'Y', true) RETURNING azon");
                 Szamla minta = SzamlaTests.UjSzamla("visszarurakter", 600, 3);
                 int masikAzon = Adattar.addRaktar("Visszáru raktár", "", "", "", false, false, 0);
                 Raktar masik = Adattar.GetRaktarak(false).Single(r => r.Azonosito == masikAzon);
