@@ -140,6 +140,11 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                     // Requires a selected warehouse, because a null SelectedItem fails the cast.
                     // Index 0 is Raktar.OsszesRaktar, and its own Azonosito is passed here, while
                     // the other tabs pass 0 for that index.
+                    // Mono: a new DataSource removes the generated columns while the old rows are still
+                    // there, and the column resize formats their cells without "statusz"; the old rows go
+                    // first, unselected (their removal raises SelectionChanged)
+                    _dgvRendelesek.ClearSelection();
+                    (_dgvRendelesek.DataSource as System.Data.DataTable)?.Clear();
                     _dgvRendelesek.DataSource = Adattar.GetWebaruhazRendelesek(_txtSzovegSzuro.Text, ((Raktar)_cbRaktar.SelectedItem).Azonosito, false, false, false, _cbxKeszlettel.Checked);
                     break;
                 case 1:
