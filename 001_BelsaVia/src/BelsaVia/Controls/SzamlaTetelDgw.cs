@@ -107,6 +107,8 @@ namespace BelsaVia.Controls
             DoubleBuffered = true;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
+            // tételt nem a táblázat üres sorába írnak: a hívók minden sort számlatételként olvasnak
+            AllowUserToAddRows = false;
             CellValueNeeded += SzamlaTetelDgwCellValueNeeded;
         }
 
