@@ -1145,7 +1145,8 @@ namespace BelsaVia
             foreach (AbsztraktSzamla szamla in szamlak)
             {
                 Boolean kiirhato = true;
-                foreach (SzamlaTetel tetel in szamla.Tetelek)
+                // a copy: the totals read below (TeljesOsszeg with no stored total) sort the item list itself
+                foreach (SzamlaTetel tetel in new List<SzamlaTetel>(szamla.Tetelek))
                 {
                     if (szamlatetelenkent)
                     {
