@@ -1433,8 +1433,8 @@ CREATE TABLE webaruhaz.keszlet_modositasok (
 
 CREATE TABLE webaruhaz.csomaginfo (
     azon            serial PRIMARY KEY,
-    rendelesazon    integer NOT NULL DEFAULT -1,
-    szamlaazon      integer NOT NULL DEFAULT -1,
+    rendelesazon    integer NOT NULL DEFAULT 0,
+    szamlaazon      integer NOT NULL DEFAULT 0,
     csomagazonosito text,
     szallito        text,
     datum           timestamp,

@@ -137,7 +137,9 @@ namespace BelsaVia.Ablakok.EgyebMuveletek.CsomagExport2
                 {
                     try
                     {
-                        int rendelesazon = -1;
+                        // rendelés nélkül 0: a számla csomagkövetése (rendelésazon -1 VAGY számlaazon) a -1-gyel
+                        // rögzített csomagokat mind a sajátjának látná
+                        int rendelesazon = 0;
                         AbsztraktSzamla szamla = elem.getSzamla();
                         WebaruhazRendeles rendeles;
                         if (_rendelesek.TryGetValue(elem, out rendeles))
