@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BelsaVia.Ablakok.EgyebMuveletek;
@@ -27,6 +26,9 @@ namespace BelsaVia.Ablakok.Keresesek
             FelhasznalokatFeltolt();
             
             // The name lookups below fail if a Kiszallitas property is renamed.
+            // Mono: the handle is made before binding (its creation rebinds and drops the generated
+            // columns), and a search refills this list (a new binding would drop them as well)
+            IntPtr fogantyu = _dgwKiszallitasok.Handle;
             _dgwKiszallitasok.DataSource = new List<Kiszallitas>();
             _dgwKiszallitasok.Columns["Datum"].Width = 100;
             _dgwKiszallitasok.Columns["Datum"].HeaderText = "Kiszállítás dátuma";
@@ -139,7 +141,10 @@ namespace BelsaVia.Ablakok.Keresesek
                               _cbTeljesites.SelectedIndex == 0,
                 (Raktar)_cbRaktar.SelectedItem,
                 (Felhasznalo)_cbFelhasznalo.SelectedItem);
-                _dgwKiszallitasok.DataSource = kiszallitasok;
+                List<Kiszallitas> lista = (List<Kiszallitas>)_dgwKiszallitasok.DataSource;
+                lista.Clear();
+                lista.AddRange(kiszallitasok);
+                ((CurrencyManager)_dgwKiszallitasok.BindingContext[lista]).Refresh();
             }
             catch (Exception exception)
             {
