@@ -251,5 +251,30 @@ namespace BelsaVia.Tests
                 Assert.Equal("Hátsó bejárat", sor.Cells["Leiras"].FormattedValue);
             }
         }
+
+        /// <summary>
+        /// An order the web shop marked "csomagolhato" (one of the statuses the dashboard colours):
+        /// the dashboard selects it (its status box follows) and opens its details.
+        /// </summary>
+        [Fact]
+        public void ACsomagolhatoRendelesKijelolhetoEsReszleteiMegnyilnak()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = FutarTests.Foablak())
+            {
+                int azon = Rendeles("csomagolhato");
+                DBCore.ExecuteUpdate("webaruhaz.rendelesek", new Ertekek("statusz", "csomagolhato"), azon);
+                var ablak = (BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek)foablak.MDIShow(typeof(BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek));
+                DataGridView racs = Mezo<DataGridView>(ablak, "_dgvRendelesek");
+
+                racs.CurrentCell = racs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["azonosito"].Value.ToString() == azon.ToString()).Cells["azonosito"];
+                Katt(ablak, "BtnReszletekClick");
+
+                Assert.Equal(rendelesStatusz.csomagolhato, Mezo<ComboBox>(ablak, "cbxStatusz").SelectedValue);
+                Form reszletek = foablak.MdiChildren.OfType<BeerkezoRendelesReszletek>().Single();
+                Assert.Contains("Rendelés azonosító: " + azon, Mezo<TextBox>(reszletek, "_txbAdatok").Text);
+                Assert.Empty(u.Szovegek);
+            }
+        }
     }
 }

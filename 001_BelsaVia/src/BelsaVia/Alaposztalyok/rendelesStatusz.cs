@@ -11,6 +11,10 @@ namespace BelsaVia
         [Description("Számlázható")] szamlazhato,
         [Description("Számlázva")] szamlazva,
         [Description("Futárnak átadva")] futarnak_atadva,
+        [Description("Átvehető")] atveheto,
+        [Description("Egyeztetés szükséges")] egyeztetes_szukseges,
+        [Description("Beérkezés alatt")] beerkezes_alatt,
+        [Description("Csomagolható")] csomagolhato,
         [Description("Törölve")] torolve
     }
 }
