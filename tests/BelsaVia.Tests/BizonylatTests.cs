@@ -155,6 +155,10 @@ namespace BelsaVia.Tests
                 AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon(szamlaAzon);
                 Assert.IsType<Szamla>(szamla);
                 Assert.Equal(1500, szamla.TeljesOsszeg, 2);
+                // the handled note lists in the document searches (its row is read inside their reader)
+                SzamlaSzuro szuro = new SzamlaSzuro { SzamlaAzonok = new List<int> { szallitolevel.Azonosito },
+                    Tipusok = new List<Szamlatipus> { Szamlatipus.szallitolevel_kezelt } };
+                Assert.Equal(szamlaAzon, ((Szallitolevel)szuro.getSzamlak().Single()).AmiLezartaAzonosito);
             }
         }
 

@@ -67,7 +67,9 @@ namespace BelsaVia
         private static Szallitolevel DoCreateSzallitolevelKezelt(NpgsqlDataReader dr)
         {
             var retval = DoCreateSzallitolevel(dr);
-            if (retval.SzamlaAmiLezarta == null)
+            // The closing invoice's id is enough: reading the invoice itself here would query inside
+            // the open reader of the list.
+            if (retval.AmiLezartaAzonosito == 0)
             {
                 retval.Torolt = true;
             }
