@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BelsaVia;
+using BelsaVia.Ablakok;
+using BelsaVia.Alaposztalyok;
+using BelsaVia.Szamlak;
+using Xunit;
+
+namespace BelsaVia.Tests
+{
+    /// <summary>
+    /// Lists that build their objects inside an open reader, after a job emptied a cache those
+    /// objects read (Npgsql runs one command at a time on the program's one connection).
+    /// </summary>
+    [Collection("adatbazis")]
+    public class OlvasoAuditTests
+    {
+        /// <summary>
+        /// A warehouse added (its cache read anew), then the document search lists the invoice
+        /// (each row reads its warehouse).
+        /// </summary>
+        [Fact]
+        public void UjRaktarUtanISzamlakKereshetok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+                {
+                    uzlet.CegNev = uzlet.CegNev ?? "Teszt Kft.";
+                    uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
+                }
+                string nev = "olvaso" + DateTime.Now.Ticks % 1000000;
+                AbsztraktSzamla szamla = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(SzamlaTests.UjSzamla(nev, 1270, 1), null, 0, null,
+                    null, null, false, Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
+                Adattar.addRaktar("Raktár " + nev, "", "", "", false, false, 0);
+                u.Szovegek.Clear();
+                SzamlaSzuro szuro = new SzamlaSzuro { SzamlaAzonok = new List<int> { szamla.Azonosito } };
+                Assert.Equal(szamla.Azonosito, szuro.getSzamlak().Single().Azonosito);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+    }
+}
