@@ -41,7 +41,7 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>A web-shop order for one product of a new partner, as the shop writes it.</summary>
-        private static int Rendeles(string nev)
+        internal static int Rendeles(string nev)
         {
             AbsztraktSzamla minta = FutarTests.Szamla(nev);
             int azon = DBCore.Scalar("SELECT nextval('webaruhaz.rendelesazon_seq')");
