@@ -78,6 +78,10 @@ namespace BelsaVia
             // day is included; a row stamped exactly at that midnight is included too because the
             // comparison is <=.
             string toStr = ig.AddDays(1).ToString("yyyy-MM-dd"), fromStr = tol.ToString("yyyy-MM-dd");
+            // Each row reads its user and warehouses: they are read first, as after a user or a
+            // warehouse is added their cache is empty, and reading it inside the open reader below
+            // fails (a command already in progress).
+            GetRaktarak(false); GetFelhasznalok();
             // Only a positive Azon switches to the closed database, but the finally block switches
             // back whenever zaras is non-null.
             if (zaras != null && zaras.Azon > 0)
