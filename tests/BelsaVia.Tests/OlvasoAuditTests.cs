@@ -41,5 +41,46 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+
+        /// <summary>
+        /// The invoice properties saved (their cache read anew), then a web-shop order is read as
+        /// the order windows read it (the order's constructor reads the properties).
+        /// </summary>
+        [Fact]
+        public void SzamlaTulajdonsagokMentesUtanIWebesRendelesOlvashato()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                int azon = KulsoAuditTests.Rendeles("olvaso" + DateTime.Now.Ticks % 1000000);
+                Adattar.ModifySzamlatulajdonsagok(Adattar.GetSzamlaTulajdonsagok());
+                Assert.Equal(azon, Adattar.getRendelesMindennel(azon).Azon);
+            }
+        }
+
+        /// <summary>
+        /// A user added (the users' cache read anew), then the product's history (Tortenet) lists
+        /// the sale (each row reads its user).
+        /// </summary>
+        [Fact]
+        public void UjFelhasznaloUtanITermekTortenetOlvashato()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+                {
+                    uzlet.CegNev = uzlet.CegNev ?? "Teszt Kft.";
+                    uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
+                }
+                string nev = "olvt" + DateTime.Now.Ticks % 1000000;
+                Szamla szamla = SzamlaTests.UjSzamla(nev, 1270, 1);
+                UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
+                    Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
+                InditasTests.UjFelhasznalo(nev, "jelszo", false);
+                Assert.Contains(Adattar.getTermekTortenete(szamla.Tetelek.First().Tetel, DateTime.Today.AddDays(-1), DateTime.Today, null,
+                    TermekTortenetEsemenyek.Osszes), e => e.Esemeny == TermekTortenetEsemenyek.Eladas);
+            }
+        }
     }
 }
