@@ -292,6 +292,10 @@ namespace BelsaVia
         /// </summary>
         internal static List<SzamlaTetel> GetSzamlaTetelek(AbsztraktSzamla szamla)
         {
+            // Each line (CreateSzamlaTetelFromDr) reads its unit and VAT rate: they are read first, as
+            // after a unit or rate is added their cache is empty, and reading it inside the open
+            // reader below fails (a command already in progress).
+            GetMennyisegiEgysegek(); GetAfaKulcsok();
             if ((szamla.Zaras != null) && (szamla.Zaras.Azon > 0))
             {
                 DBCore.ConnectionHandler.ChangeConnectionToZart(szamla.Zaras);
