@@ -142,6 +142,10 @@ namespace BelsaVia
         internal static Dictionary<SzamlaTetel, Partner> GetPartnerStatisztikai(List<int> termekek, DateTime tol, DateTime ig, bool termekmintaIs, Dictionary<SzamlaTetel, Penznem> sztPenznem)
         {
             var res = new Dictionary<SzamlaTetel, Partner>();
+            // Each row reads its currency, a new invoice (the invoice properties), unit and VAT rate:
+            // they are read first, as after one is added their cache is empty, and reading it inside
+            // the open reader below fails (a command already in progress).
+            GetPenznemek(); GetSzamlaTulajdonsagok(); GetMennyisegiEgysegek(); GetAfaKulcsok();
             try
             {
                 var szamlaaWirlKiegeszites = string.Empty;
