@@ -82,5 +82,49 @@ namespace BelsaVia.Tests
                     TermekTortenetEsemenyek.Osszes), e => e.Esemeny == TermekTortenetEsemenyek.Eladas);
             }
         }
+
+        /// <summary>
+        /// A quantity unit added (its cache read anew), then an invoice's lines are read (each line
+        /// reads its unit).
+        /// </summary>
+        [Fact]
+        public void UjMennyisegiEgysegUtanISzamlaTetelekOlvashatok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                AbsztraktSzamla szamla = KeszSzamla("olvme");
+                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("me" + DateTime.Now.Ticks % 1000000));
+                Assert.Single(Adattar.GetBizonylatByAzon(szamla.Azonosito).Tetelek);
+            }
+        }
+
+        /// <summary>
+        /// A currency added (its cache read anew), then the partners' purchases statistics read the
+        /// sold line (each row reads its currency).
+        /// </summary>
+        [Fact]
+        public void UjPenznemUtanIPartnerStatisztikaOlvashato()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                AbsztraktSzamla szamla = KeszSzamla("olvst");
+                Adattar.AddPenznem(new Penznem("S" + DateTime.Now.Ticks % 100, "Pénz " + DateTime.Now.Ticks % 1000000, 2));
+                Assert.Single(Adattar.GetPartnerStatisztikai(new List<int> { szamla.Tetelek.First().Tetel.Azonosito }, DateTime.Today,
+                    DateTime.Today, true, new Dictionary<SzamlaTetel, Penznem>()));
+            }
+        }
+
+        private static AbsztraktSzamla KeszSzamla(string nev)
+        {
+            foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+            {
+                uzlet.CegNev = uzlet.CegNev ?? "Teszt Kft.";
+                uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
+            }
+            return UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(SzamlaTests.UjSzamla(nev + DateTime.Now.Ticks % 1000000, 1270, 1), null, 0,
+                null, null, null, false, Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
+        }
     }
 }
