@@ -116,6 +116,24 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// A currency added (its cache read anew), then the incoming invoices' search finds the
+        /// incoming invoice (each row reads its currency).
+        /// </summary>
+        [Fact]
+        public void UjPenznemUtanIBejovoSzamlakKereshetok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                string szallito = "Szállító olv" + DateTime.Now.Ticks % 1000000;
+                Adattar.SaveBejovoSzamla(new SzamlaBejovo("BE-" + szallito, szallito, 10000, 12700, DateTime.Today.AddDays(8),
+                    "", false, DateTime.Today, DateTime.Today, Penznem.Forint, FizetesiMod.Atutalas));
+                Adattar.AddPenznem(new Penznem("B" + DateTime.Now.Ticks % 100, "Pénz " + DateTime.Now.Ticks % 1000000, 2));
+                Assert.Equal(12700, Adattar.GetSzamla("BE-" + szallito).BruttoOsszeg, 2);
+            }
+        }
+
         private static AbsztraktSzamla KeszSzamla(string nev)
         {
             foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)

@@ -360,6 +360,10 @@ namespace BelsaVia
                 List<SzamlaBejovo> retval = new List<SzamlaBejovo>();
 
                 string where = BuildWhereStrForGetBejovoSzamlak(sorszam, beszallito, tol, ig, tolErkezes, igErkezes, befizetve, lejartak, sajatfelhasznalas, eladas, fizmod, azon);
+                // Each row reads its currency and its instalments' users: they are read first, as after a
+                // currency or user is added their cache is empty, and reading it inside the open reader
+                // below fails (a command already in progress).
+                GetPenznemek(); GetFelhasznalok();
 
                 // The left join returns one row per instalment, and an invoice with no instalments
                 // gives a single row. The ordering by szamlakbejovo.azon groups each invoice's
