@@ -134,6 +134,22 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// A VAT rate added (its cache read anew), then the product search finds the product (each
+        /// row reads its VAT rate).
+        /// </summary>
+        [Fact]
+        public void UjAfakulcsUtanITermekekKereshetok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Termek termek = SzamlaTests.UjSzamla("olvtk" + DateTime.Now.Ticks % 1000000, 1270, 1).Tetelek.First().Tetel;
+                Adattar.AddAfakulcs("áfa" + DateTime.Now.Ticks % 1000000, 5);
+                Assert.Equal(termek.Megnevezes, new TermekSzuro { Azonosito = termek.Azonosito }.getTermekek().Single().Megnevezes);
+            }
+        }
+
         private static AbsztraktSzamla KeszSzamla(string nev)
         {
             foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
