@@ -401,6 +401,11 @@ namespace BelsaVia
                 {
                     where += " AND beszerzestorzs.azon = " + beszerzesAzon;
                 }
+                // Each row reads its user, warehouse, currency and product (VAT rate, unit, product
+                // properties): they are read first, as after one is added their cache is empty, and
+                // reading it inside the open reader below fails (a command already in progress).
+                GetRaktarak(false); GetJogosultsagKategoriak(); GetFelhasznalok(); GetPenznemek();
+                GetAfaKulcsok(); GetMennyisegiEgysegek(); getEgyeniTermektulajdonsagok();
                 string otrd = @"*, beszerzesek.azon as btetelazon, penznemek.azon as pazon, beszerzestorzs.azon as btorzsazon, felhasznalok.azon as fazon," + GetKedvezmenykategoriaSelect("kedvezmenykategoriak", "t") + ", " + GetTermekSelect("termekek", "t");
                 using (NpgsqlDataReader dr = DBCore.ExecuteSelect(
                          otrd,
