@@ -242,6 +242,10 @@ namespace BelsaVia
         internal static List<SzamlaTetel> getRendelesSzamlatetelekkel(int rendelesazon)
         {
             var tetelLista = new List<SzamlaTetel>();
+            // Each line reads its currency, unit, VAT rate and (the product) the product properties: they
+            // are read first, as after one is added their cache is empty, and reading it inside the
+            // open reader below fails (a command already in progress).
+            GetPenznemek(); GetMennyisegiEgysegek(); GetAfaKulcsok(); getEgyeniTermektulajdonsagok();
             using (var reader = DBCore.ExecuteSelect(
                 "*",
                 "webaruhaz.rendelestetelek LEFT JOIN termekek ON termekek.azon=webaruhaz.rendelestetelek.termekazon",
