@@ -150,6 +150,42 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// A quantity unit added (its cache read anew), then the goods receipts' search lists the
+        /// receipt (each row reads its product's unit).
+        /// </summary>
+        [Fact]
+        public void UjMennyisegiEgysegUtanIBevetelezesekKereshetok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Termek termek = SzamlaTests.UjSzamla("olvbe" + DateTime.Now.Ticks % 1000000, 1270, 1).Tetelek.First().Tetel;
+                string szallito = "Szállító olvbe" + DateTime.Now.Ticks % 1000000;
+                KeresesTests.Bevetelezes(termek, 2, szallito);
+                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("me" + DateTime.Now.Ticks % 1000000));
+                Assert.Equal(termek.Azonosito, Adattar.GetBeszerzesek(DateTime.MinValue, DateTime.MaxValue, new List<int>(), false, null, szallito,
+                    "Összes", string.Empty, "", "", -1, -1, -1).Single().Termek.Azonosito);
+            }
+        }
+
+        /// <summary>
+        /// A VAT rate added (its cache read anew), then a web-shop order's lines are read (the order's
+        /// Tetelek; each line reads its VAT rate).
+        /// </summary>
+        [Fact]
+        public void UjAfakulcsUtanIWebesRendelesTetelekOlvashatok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                int azon = KulsoAuditTests.Rendeles("olvwt" + DateTime.Now.Ticks % 1000000);
+                Adattar.AddAfakulcs("áfa" + DateTime.Now.Ticks % 1000000, 7);
+                Assert.NotNull(Adattar.getRendelesMindennel(azon).Tetelek.Single());
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
         private static AbsztraktSzamla KeszSzamla(string nev)
         {
             foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
