@@ -186,6 +186,25 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// A warehouse added (its cache read anew) and a product asked over from it, then the list of
+        /// product requests (átkérések) shows it (each row reads its warehouses).
+        /// </summary>
+        [Fact]
+        public void UjRaktarUtanIAtkeresekListazhatok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Termek termek = SzamlaTests.UjSzamla("olvak" + DateTime.Now.Ticks % 1000000, 1270, 1).Tetelek.First().Tetel;
+                Raktar hova = Adattar.GetRaktarak(false).First();
+                int uj = Adattar.addRaktar("Raktár olvak" + DateTime.Now.Ticks % 1000000, "", "", "", false, false, 0);
+                Adattar.AddtermekAtkeres(new TermekAtkeres(new Raktar(uj, "uj"), hova, termek, 1));
+                Assert.Equal(termek.Azonosito, Adattar.getAtkeresLista(new Raktar(uj, "uj"), hova, TermekAtkeresStatusz.aktiv).Single().Termekazon);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
         private static AbsztraktSzamla KeszSzamla(string nev)
         {
             foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)

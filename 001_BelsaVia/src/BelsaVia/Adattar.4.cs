@@ -437,6 +437,10 @@ LEFT JOIN
             else
                 where4 = " AND termek_atkeres.statusz='" + statusz.ToString() + "' ";
 
+            // Each row reads its warehouses and its product (unit, product properties): they are read
+            // first, as after one is added their cache is empty, and reading it inside the open
+            // reader below fails (a command already in progress).
+            GetRaktarak(false); GetMennyisegiEgysegek(); getEgyeniTermektulajdonsagok();
             // The upper date bound is ig + 1 day, exclusive, so the whole of ig is included. Both
             // dates are formatted with ToShortDateString, which follows the current culture.
             using (NpgsqlDataReader rs = DBCore.ExecuteSelect("*", @"termek_atkeres 
