@@ -205,6 +205,30 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// Bejövő számlák keresése, "Beszerzés megnyitása": the goods receipt recorded with the
+        /// incoming invoice is read (it was read inside the reader that found its id).
+        /// </summary>
+        [Fact]
+        public void ABejovoSzamlaBeszerzeseMegnyithato()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Termek termek = SzamlaTests.UjSzamla("olvbb" + DateTime.Now.Ticks % 1000000, 1270, 1).Tetelek.First().Tetel;
+                string szallito = "Szállító olvbb" + DateTime.Now.Ticks % 1000000;
+                Felhasznalo felhasznalo = Adattar.getFelhasznaloByAzon(1);
+                Raktar raktar = Adattar.GetRaktarak(false).First();
+                Penznem penznem = Adattar.GetPenznemek().First();
+                Beszerzes beszerzes = new Beszerzes(termek, DateTime.Now, raktar, 800, 800, 3, "BIZ-O", szallito, felhasznalo, penznem);
+                Adattar.TermekBevetelezes(new BeszerzesTorzs(felhasznalo, DateTime.Now, raktar, penznem, beszerzes) { Beszallito = szallito, BizonylatSzam = "BIZ-O" },
+                    new SzamlaBejovo("BE-" + szallito, szallito, 2400, 3048, DateTime.Today.AddDays(8), "", false, DateTime.Today, DateTime.Today,
+                    Penznem.Forint, FizetesiMod.Atutalas), false);
+                BeszerzesTorzs torzs = Adattar.GetBeszerzesByBejovoSzamlaAzon(Adattar.GetSzamla("BE-" + szallito).Azon);
+                Assert.Equal(3, torzs.Beszerzesek.Single().Mennyiseg);
+            }
+        }
+
         private static AbsztraktSzamla KeszSzamla(string nev)
         {
             foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)

@@ -205,13 +205,17 @@ using BelsaVia;
 
         internal static BelsaVia.Alaposztalyok.BeszerzesTorzs GetBeszerzesByBejovoSzamlaAzon(int szamlaazon)
         {
+            int azon = -1;
             using (NpgsqlDataReader reader = DBCore.ExecuteSelect("azon", "beszerzestorzs", "bejovoszamlaazon=" + szamlaazon, true))
             {
                 if (reader.Read())
                 {
-                    return GetBeszerzesTorzs(-1, (int)reader["azon"]);
+                    azon = (int)reader["azon"];
                 }
             }
+            // The receipt is read after the reader is closed: read inside it, its query failed (a
+            // command already in progress).
+            if (azon != -1) return GetBeszerzesTorzs(-1, azon);
             throw new Exception("Nincs ehhez tartozó beszerzés!");
         }
 
