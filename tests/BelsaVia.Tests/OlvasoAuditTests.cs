@@ -229,6 +229,28 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// Selejtezések keresése for supplier returns: the return to a supplier is listed with its
+        /// supplier (the supplier was read inside the list's reader, so the search always failed).
+        /// </summary>
+        [Fact]
+        public void ASzallitoiVisszaruKereshetoASzallitojaval()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Termek termek = SzamlaTests.UjSzamla("olvsv" + DateTime.Now.Ticks % 1000000, 1270, 1).Tetelek.First().Tetel;
+                KeresesTests.Bevetelezes(termek, 5, "Szállító");
+                Partner szallito = new Partner("Szállító olvsv" + DateTime.Now.Ticks % 1000000, "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
+                Adattar.partnertFelvesz(szallito);
+                Adattar.SaveTermekKeszletCsokkentes(new SzallitoiVisszaru(foablak.User, DateTime.Now,
+                    new List<TermekKeszletCsokkentesTetel> { new TermekKeszletCsokkentesTetel(termek, 2, "") }, Adattar.GetRaktarak(false).First(), szallito));
+                SzallitoiVisszaru visszaru = (SzallitoiVisszaru)Adattar.GetTermekKeszletCsokkentesek(DateTime.Today, DateTime.Today, null, null, termek,
+                    TermekTortenetEsemenyek.SzallitoiVisszaru).Single();
+                Assert.Equal(szallito.Partnernev, visszaru.Atvevo.Partnernev);
+            }
+        }
+
         private static AbsztraktSzamla KeszSzamla(string nev)
         {
             foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)

@@ -36,6 +36,10 @@ namespace BelsaVia
                 where += " selejtezesazon =" + i.ToString() + " or ";
             }
             where = where.Substring(0, where.Length - 3);
+            // Each row reads its user, warehouse and product (VAT rate, unit, product properties):
+            // they are read first, as after one is added their cache is empty, and reading it inside
+            // the open reader below fails (a command already in progress).
+            GetRaktarak(false); GetFelhasznalok(); GetAfaKulcsok(); GetMennyisegiEgysegek(); getEgyeniTermektulajdonsagok();
             using (NpgsqlDataReader dr = DBCore.ExecuteSelect("*," + GetTermekSelect("termekek", "t") + ", " + GetKedvezmenykategoriaSelect("kedvezmenykategoriak", "t"), "selejtezestetelek left join selejtezesek on selejtezesek.azon=selejtezestetelek.selejtezesazon " +
             "left join termekek on selejtezestetelek.termekazon=termekek.azon left join kedvezmenykategoriak on kedvezmenykategoriak.azon = termekek.kedvezmenykategoriaazon ", where, true, false, "  selejtezesazon", connection))
             {
@@ -60,6 +64,9 @@ namespace BelsaVia
                     }
                 }
             }
+            // The supplier is read once the reader is closed (read inside it, it failed).
+            foreach (SzallitoiVisszaru sv in keszletCsokkentesek.OfType<SzallitoiVisszaru>().Where(sv => sv.Atvevo != null))
+                sv.Atvevo = Adattar.getPartnerByAzonosito(sv.Atvevo.Azonosito);
             return keszletCsokkentesek;
 
         }
@@ -122,7 +129,7 @@ namespace BelsaVia
                 Partner p=null;
                 // A supplier return may have no partner, in which case p stays null.
                 if (dr2["partnerazon"] != DBNull.Value && dr2["partnerazon"] != null) {
-                    p = Adattar.getPartnerByAzonosito((int)dr2["partnerazon"]);
+                    p = new Partner { Azonosito = (int)dr2["partnerazon"] };
                 }
                 return new SzallitoiVisszaru((int)dr2["selejtezesazon"], Adattar.getFelhasznaloByAzon((int)dr2["felhasznaloazon"]), (DateTime)dr2["datum"], stList, GetRaktarByAzon((int)dr2["raktarazon"]), (int)dr2["sorszam"], p);
             }
