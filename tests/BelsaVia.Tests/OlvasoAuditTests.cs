@@ -251,6 +251,23 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// A quantity unit added (its cache read anew), then the min/max stock list of a warehouse
+        /// (MinMaxKeszletFeltoltes) holds the product itself, not an empty one (each row reads its
+        /// unit; a failed row was kept empty).
+        /// </summary>
+        [Fact]
+        public void UjMennyisegiEgysegUtanIMinMaxListaTeljes()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Termek termek = SzamlaTests.UjSzamla("olvmm" + DateTime.Now.Ticks % 1000000, 1270, 1).Tetelek.First().Tetel;
+                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("me" + DateTime.Now.Ticks % 1000000));
+                Assert.Contains(Adattar.GetMinMaxListaRaktarra(Adattar.GetRaktarak(false).First()), h => h.t.Azonosito == termek.Azonosito);
+            }
+        }
+
         private static AbsztraktSzamla KeszSzamla(string nev)
         {
             foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)

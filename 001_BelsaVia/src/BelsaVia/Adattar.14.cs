@@ -29,6 +29,10 @@ namespace BelsaVia
                 // The waiting indicator is always closed in finally, even when the query throws.
                 // On failure, the rows read so far are returned.
                 Varakoztatas.start();
+                // Each row reads its product's warehouses, VAT rate, unit and product properties: they
+                // are read first, as after one is added their cache is empty, and reading it inside the
+                // open reader below fails (the row was kept as an empty product).
+                GetRaktarak(false); GetAfaKulcsok(); GetMennyisegiEgysegek(); getEgyeniTermektulajdonsagok();
                 // The utolsobeszerzes subquery keeps only the purchase with the highest azon for
                 // each product, and only from headers not marked torolt. Products with no such
                 // purchase still appear through the LEFT JOIN, with NULL supplier and price.
