@@ -268,6 +268,26 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// A user added (the users' cache read anew), then the deleted collective invoice is read
+        /// (its row reads the user who deleted it).
+        /// </summary>
+        [Fact]
+        public void UjFelhasznaloUtanIToroltGyujtoszamlaOlvashato()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                string nev = "olvgy" + DateTime.Now.Ticks % 1000000;
+                Szamla minta = SzamlaTests.UjSzamla(nev, 300, 1);
+                Gyujtoszamla gyujto = (Gyujtoszamla)Adattar.GetBizonylatByAzon(Adattar.AddSzamla(new Gyujtoszamla(MainWindow.CurrentApp.User, minta.Vevo,
+                    minta.Tetelek, 0, DateTime.Today, "", minta.Uzletadatok, minta.Raktar)).Azon);
+                Adattar.GyujtoszamlatTorol(gyujto);
+                InditasTests.UjFelhasznalo(nev, "jelszo", false);
+                Assert.IsType<GyujtoszamlaTorolt>(Adattar.GetBizonylatByAzon(gyujto.Azonosito));
+            }
+        }
+
         private static AbsztraktSzamla KeszSzamla(string nev)
         {
             foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)

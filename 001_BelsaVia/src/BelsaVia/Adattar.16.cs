@@ -683,10 +683,11 @@ namespace BelsaVia
 
         internal static List<AbsztraktSzamla> GetSzamlak_OLD(List<int> termekek, SzamlaSzuro szuro, bool noLimit)
         {
-            // Each row (CreateSzamlaFromDr) reads the currencies, warehouses, permission categories
-            // and invoice properties: they are read first, as after a change their cache is empty,
-            // and reading it inside the open reader below fails (a command already in progress).
-            GetPenznemek(); GetRaktarak(false); GetJogosultsagKategoriak(); GetSzamlaTulajdonsagok();
+            // Each row (CreateSzamlaFromDr) reads the currencies, warehouses, permission categories,
+            // invoice properties and (a deleted collective invoice) users: they are read first, as
+            // after a change their cache is empty, and reading it inside the open reader below fails
+            // (a command already in progress).
+            GetPenznemek(); GetRaktarak(false); GetJogosultsagKategoriak(); GetSzamlaTulajdonsagok(); GetFelhasznalok();
             // A filter bound to a closed period reads from that period's connection. The finally
             // block switches back to the current one.
             if (szuro.Zaras != null && szuro.Zaras.Azon > 0)
