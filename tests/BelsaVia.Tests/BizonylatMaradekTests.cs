@@ -20,7 +20,7 @@ namespace BelsaVia.Tests
     [Collection("adatbazis")]
     public class BizonylatMaradekTests
     {
-        private static MainWindow Foablak()
+        internal static MainWindow Foablak()
         {
             MainWindow foablak = SzamlaTests.Foablak();
             foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
@@ -31,7 +31,7 @@ namespace BelsaVia.Tests
             return foablak;
         }
 
-        private static object Hiv(object ablak, string nev, params object[] args)
+        internal static object Hiv(object ablak, string nev, params object[] args)
         {
             for (Type t = ablak.GetType(); t != null; t = t.BaseType)
             {
@@ -44,7 +44,7 @@ namespace BelsaVia.Tests
             throw new MissingMethodException(nev);
         }
 
-        private static void Bevetelez(Termek termek, Raktar raktar, double mennyiseg)
+        internal static void Bevetelez(Termek termek, Raktar raktar, double mennyiseg)
         {
             Penznem forint = Adattar.GetPenznemek().First();
             Adattar.TermekBevetelezes(new BeszerzesTorzs(MainWindow.CurrentApp.User, DateTime.Now, raktar, forint,

@@ -20,37 +20,6 @@ namespace BelsaVia.Tests
     [Collection("adatbazis")]
     public class SzamlaAuditTests
     {
-        private static MainWindow Foablak()
-        {
-            MainWindow foablak = SzamlaTests.Foablak();
-            foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
-            {
-                uzlet.CegNev = uzlet.CegNev ?? "Teszt Kft.";
-                uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
-            }
-            return foablak;
-        }
-
-        private static object Hiv(object ablak, string nev, params object[] args)
-        {
-            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
-            {
-                System.Reflection.MethodInfo m = t.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic
-                    | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly)
-                    .FirstOrDefault(x => x.Name == nev && x.GetParameters().Length == args.Length);
-                if (m != null)
-                    return m.Invoke(ablak, args);
-            }
-            throw new MissingMethodException(nev);
-        }
-
-        private static void Bevetelez(Termek termek, Raktar raktar, double mennyiseg)
-        {
-            Penznem forint = Adattar.GetPenznemek().First();
-            Adattar.TermekBevetelezes(new BeszerzesTorzs(MainWindow.CurrentApp.User, DateTime.Now, raktar, forint,
-                new Beszerzes(termek, DateTime.Now, raktar, 100, 100, mennyiseg, "AUDIT", "Szallito Kft", MainWindow.CurrentApp.User, forint)));
-        }
-
         /// <summary>
         /// Gyűjtőszámla törlése: the search lists the customer's open collective invoice (its type
         /// list ticked the collective-invoice type), and the deletion puts its items back in stock.
@@ -59,15 +28,15 @@ namespace BelsaVia.Tests
         public void AGyujtoszamlaTorleseMegtalaljaEsVisszateszi()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("gyujtotorles", 555, 3);
-                Bevetelez((Termek)minta.Tetelek[0].Tetel, minta.Raktar, 10);
+                BizonylatMaradekTests.Bevetelez((Termek)minta.Tetelek[0].Tetel, minta.Raktar, 10);
                 foablak.Show();
                 // the collective invoice's items step, as the header's Tovább opens it
                 gyujtoszamlaTermekek tetelek = (gyujtoszamlaTermekek)foablak.MDIShow(typeof(gyujtoszamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today,
                     DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.gyujtoszamla, new string[4], "", null, null, 0, minta.Uzletadatok, minta.Raktar);
-                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
                 tetelek.Show();
                 InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
                 InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
@@ -75,7 +44,7 @@ namespace BelsaVia.Tests
                 Assert.True(Adattar.GetBizonylatByAzon(azon) is Gyujtoszamla, string.Join("\n", u.Szovegek));
                 Assert.Equal(7m, Adattar.getTermekKeszlete(minta.Raktar.Azonosito, minta.Tetelek[0].Tetel.Azonosito));
 
-                Hiv(foablak, "GyujtoszamlaTorleseToolStripMenuItemClick", foablak, EventArgs.Empty);
+                BizonylatMaradekTests.Hiv(foablak, "GyujtoszamlaTorleseToolStripMenuItemClick", foablak, EventArgs.Empty);
                 gyujtoszamlaTorlese torles = foablak.MdiChildren.OfType<gyujtoszamlaTorlese>().Single();
                 // the customer as its picker sets it
                 typeof(BizonylatokKeresese).GetField("partner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
@@ -98,17 +67,17 @@ namespace BelsaVia.Tests
         public void AMentettSzamlaMasodikMenteseFelulirja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("mentesujra", 1000, 2);
-                Bevetelez((Termek)minta.Tetelek[0].Tetel, minta.Raktar, 10);
+                BizonylatMaradekTests.Bevetelez((Termek)minta.Tetelek[0].Tetel, minta.Raktar, 10);
                 foablak.Show();
                 UjSzamlaSzamlaTermekek tetelek = (UjSzamlaSzamlaTermekek)foablak.MDIShow(typeof(UjSzamlaSzamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today,
                     DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, null, new List<SzamlaTetel>(), new List<SzamlaTetel>(),
                     new List<SzamlaMentes>(), new List<SzamlaMentes>(), 0, minta.Nyelv, new List<AbsztraktSzamla>(), minta.Uzletadatok, minta.Raktar);
-                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
                 InditasTests.Mezo<Button>(tetelek, "SzamlaMentese").PerformClick();
-                Hiv(tetelek, "hozzaad", new SzamlaTetel(minta.Tetelek[0].Tetel, 1, Penznem.Forint), true, false, true);
+                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", new SzamlaTetel(minta.Tetelek[0].Tetel, 1, Penznem.Forint), true, false, true);
                 InditasTests.Mezo<Button>(tetelek, "SzamlaMentese").PerformClick();
 
                 Assert.DoesNotContain("Hiba: A számla mentése nem sikerült!", u.Szovegek);
@@ -129,17 +98,17 @@ namespace BelsaVia.Tests
         public void AzUtemezettSzamlaUtanUjBizonylatKezdheto()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Partner vevo = SzamlaTests.UjSzamla("utemezettutan", 500, 1).Vevo;
                 foablak.Show();
-                Hiv(foablak, "UtemezettSzamlaToolStripMenuItemClick", foablak, EventArgs.Empty);
+                BizonylatMaradekTests.Hiv(foablak, "UtemezettSzamlaToolStripMenuItemClick", foablak, EventArgs.Empty);
                 UjUtemezettSzamla fejlec = foablak.MdiChildren.OfType<UjUtemezettSzamla>().Single();
-                Hiv(fejlec, "partnertKivalaszt", vevo);
+                BizonylatMaradekTests.Hiv(fejlec, "partnertKivalaszt", vevo);
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
                 Assert.True(fejlec.IsDisposed);
 
-                Hiv(foablak, "SzamlaKesziteseToolStripMenuItem2Click", foablak, EventArgs.Empty);
+                BizonylatMaradekTests.Hiv(foablak, "SzamlaKesziteseToolStripMenuItem2Click", foablak, EventArgs.Empty);
                 Assert.True(foablak.MdiChildren.OfType<ujSzamlaSzamla>().Count() == 1, string.Join("\n", u.Szovegek));
             }
         }
@@ -152,13 +121,13 @@ namespace BelsaVia.Tests
         public void AzArajanlatLezarasaUtanNemKerdezRaABezarasra()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("arajanlatzaras", 1234, 3);
                 foablak.Show();
                 UjSzamlaArajanlatTermekek tetelek = (UjSzamlaArajanlatTermekek)foablak.MDIShow(typeof(UjSzamlaArajanlatTermekek), minta.Vevo, DateTime.Today,
                     Penznem.Forint, DateTime.Today.AddDays(30), minta.Uzletadatok, minta.Raktar);
-                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
                 tetelek.Show();
                 InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
                 InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
@@ -179,18 +148,18 @@ namespace BelsaVia.Tests
         public void AzAlapadatokModositasaAPartnertIsCsereli()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("partnercsere1", 500, 2);
                 Partner masik = SzamlaTests.UjSzamla("partnercsere2", 10, 1).Vevo;
                 masik.Adoszam = "12345676-2-41";
                 Adattar.modifyPartner(masik);
-                Bevetelez((Termek)minta.Tetelek[0].Tetel, minta.Raktar, 10);
+                BizonylatMaradekTests.Bevetelez((Termek)minta.Tetelek[0].Tetel, minta.Raktar, 10);
                 foablak.Show();
                 UjSzamlaSzamlaTermekek tetelek = (UjSzamlaSzamlaTermekek)foablak.MDIShow(typeof(UjSzamlaSzamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today,
                     DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, null, new List<SzamlaTetel>(), new List<SzamlaTetel>(),
                     new List<SzamlaMentes>(), new List<SzamlaMentes>(), 0, minta.Nyelv, new List<AbsztraktSzamla>(), minta.Uzletadatok, minta.Raktar);
-                Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
 
                 // the dialog answered as the user does: another partner chosen, then Módosít
                 u.Kihagyott.Add(typeof(ujSzamlaAbstractTermekekFizModChange).Name);
@@ -227,13 +196,13 @@ namespace BelsaVia.Tests
         public void AVisszaruAValasztottRaktarbaKerul()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("visszarurakter", 600, 3);
                 int masikAzon = Adattar.addRaktar("Visszáru raktár", "", "", "", false, false, 0);
                 Raktar masik = Adattar.GetRaktarak(false).Single(r => r.Azonosito == masikAzon);
                 Termek termek = (Termek)minta.Tetelek[0].Tetel;
-                Bevetelez(termek, masik, 10);
+                BizonylatMaradekTests.Bevetelez(termek, masik, 10);
                 // the invoice made in the other warehouse (its items step with that warehouse)
                 Szamla eredeti = (Szamla)Adattar.GetBizonylatByAzon(UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(
                     UjSzamlaAbstractTermekek.szamlaFelepiteseAdatokbol(minta.Tetelek, 0, minta.Vevo, DateTime.Today, DateTime.Today, DateTime.Today,
