@@ -329,6 +329,15 @@ CREATE TABLE felhasznaloibeallitasoktermekoszlopok (
     szelesseg       integer NOT NULL DEFAULT 100
 );
 
+-- Internal messages between users (Comm, Ablakok/EgyebMuveletek/Chat)
+CREATE TABLE uzenetek (
+    azon   serial PRIMARY KEY,
+    kitol  integer NOT NULL,
+    kinek  integer NOT NULL,
+    uzenet text NOT NULL,
+    datum  timestamp NOT NULL
+);
+
 CREATE TABLE ikonok (
     azon            serial PRIMARY KEY,
     felhasznaloazon integer,

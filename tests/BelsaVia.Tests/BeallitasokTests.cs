@@ -439,5 +439,70 @@ namespace BelsaVia.Tests
                 Assert.Empty(uzenetek.Szovegek);
             }
         }
+
+        /// <summary>
+        /// "Fájl → Üzenetek": a partner's program marks it online and its chat sends a message; user 1's chat
+        /// lists only the online users, shows the message in the partner's conversation and answers it.
+        /// </summary>
+        [Fact]
+        public void AzUzenetekAblakbanAzOnlineFelhasznalokEgymasnakIrnak()
+        {
+            string nev = "cseveg" + DateTime.Now.Ticks % 100000;
+            InditasTests.UjFelhasznalo(nev, "titok1", true);
+            InditasTests.UjFelhasznalo("csend" + nev, "titok1", true);
+            Felhasznalo partner = Adattar.getFelhasznaloByUserName(nev);
+            Felhasznalo nemBelepett = Adattar.getFelhasznaloByUserName("csend" + nev);
+            Felhasznalo admin = Adattar.getFelhasznaloByAzon(1);
+            using (Uzenetek uzenetek = new Uzenetek())
+            {
+                using (MainWindow partnerAblak = new MainWindow(partner, Adattar.GetRaktarak(false).First()))
+                {
+                    partnerAblak.Show();
+                    Application.DoEvents();
+                    Ablakok.EgyebMuveletek.Chat partnerChat = UzenetekAblak(partnerAblak);
+                    partnerChat.openChat(admin);
+                    Ir(partnerChat, "Megjött a szállítmány?");
+                }
+                using (MainWindow foablak = Foablak())
+                {
+                    Ablakok.EgyebMuveletek.Chat chat = UzenetekAblak(foablak);
+                    chat.GetType().GetMethod("refreshUserList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(chat, null);
+                    ListBox lista = Mezo<ListBox>(chat, "_felhasznalok");
+                    Assert.Contains(partner, lista.Items.Cast<Felhasznalo>());
+                    Assert.DoesNotContain(nemBelepett, lista.Items.Cast<Felhasznalo>());
+                    Assert.DoesNotContain(admin, lista.Items.Cast<Felhasznalo>());
+
+                    chat.openChat(partner);
+                    Control beszelgetes = chat.Controls.Find("uzenetek_" + partner.Azonosito, true).Single();
+                    Assert.Contains(beszelgetes.Controls.Cast<Control>(), c => c.Text.EndsWith("\nMegjött a szállítmány?"));
+                    Ir(chat, "Igen, ma délután.");
+                    Assert.Contains(beszelgetes.Controls.Cast<Control>(), c => c.Text.EndsWith("\nIgen, ma délután."));
+                }
+                Assert.Empty(uzenetek.Szovegek);
+            }
+            // the answer is the partner's to read
+            Uzenet valasz = Assert.Single(Comm.getMessages(partner, admin, DateTime.Now.AddHours(-1), false));
+            Assert.Equal("Igen, ma délután.", valasz.Szoveg);
+            Assert.Equal(admin, valasz.Kitol);
+        }
+
+        private static Ablakok.EgyebMuveletek.Chat UzenetekAblak(MainWindow foablak)
+        {
+            foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Fájl")
+                .DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Üzenetek").PerformClick();
+            Application.DoEvents();
+            return foablak.MdiChildren.OfType<Ablakok.EgyebMuveletek.Chat>().Single();
+        }
+
+        /// <summary>
+        /// Typing a message into the chat's box and pressing Enter.
+        /// </summary>
+        private static void Ir(Form chat, string szoveg)
+        {
+            TextBox mezo = Mezo<TextBox>(chat, "_uzenet");
+            mezo.Text = szoveg;
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(mezo, new object[] { new KeyEventArgs(Keys.Return) });
+        }
     }
 }

@@ -9,7 +9,8 @@ namespace BelsaVia
     /// Háttérben futó lekérdezés a felugró értesítésekhez: adott időközönként megnézi az új
     /// webáruházi rendeléseket, a raktártól kért átkéréseket és a raktárba tartó mozgatásokat,
     /// és amelyikről a felhasználó értesítést kér (FelhasznaloiBeallitasok.Felugroertesites*),
-    /// arról toast üzenetet mutat. A TIMER null, amikor a szolgáltatás nem fut.
+    /// arról toast üzenetet mutat; a belső üzenetekről (Chat) mindig, és minden ütemben jelzi,
+    /// hogy a felhasználó online (Comm.Jelenlet). A TIMER null, amikor a szolgáltatás nem fut.
     /// </summary>
     internal static class Adatlekeresek
     {
@@ -18,6 +19,7 @@ namespace BelsaVia
         private static int _rendelesek = 0;
         private static int _atkeresek = -1;
         private static int _mozgatasok = -1;
+        private static DateTime _uzenetek = DateTime.MinValue;
 
         /// <summary>
         /// Indítás a megadott másodpercenkénti lekérdezéssel; ha már fut, nem indul újra.
@@ -49,6 +51,15 @@ namespace BelsaVia
             FelhasznaloiBeallitasok beallitasok = app.FelhasznaloiBeallitasok;
             try
             {
+                Comm.Jelenlet(app.User);
+                // Az új belső üzenetek; a Chat ablakban nyitott beszélgetés partneréé nem.
+                DateTime most = DateTime.Now;
+                if (_uzenetek != DateTime.MinValue)
+                    foreach (Felhasznalo f in Adattar.GetFelhasznalok())
+                        if (!f.Equals(Ablakok.EgyebMuveletek.Chat.supressMessagesFrom) && !f.Equals(app.User))
+                            foreach (Uzenet uz in Comm.getMessages(app.User, f, _uzenetek, false))
+                                MainWindow.showToast("Üzenet", f.TeljesNev + ": " + uz.Szoveg, 10, Color.MediumPurple, null);
+                _uzenetek = most;
                 if (beallitasok.Felugroertesitesrendelesrol)
                 {
                     int db = Adattar.VanUjWebaruhazRendeles(app.Raktar);

@@ -169,6 +169,11 @@ namespace BelsaVia
             MDIShow(typeof(ElveRo.EmulatorDictionary));
         }
 
+        private void ChatToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            MDIShow(typeof(Ablakok.EgyebMuveletek.Chat));
+        }
+
         /// <summary>
         /// A raktárválasztó (ElveRo.EmulatorDictionary) OK gombja adja át magát: a választott
         /// raktár lesz az aktuális, és az ablak bezárul.

@@ -170,6 +170,7 @@ namespace BelsaVia
             { "Beállítások", "Közös használatú mappa", "EgyebMappaMegnyitasa" },
             { "Fájl", "Felhasználóváltás", "FelhasznalovaltasTsbClick" },
             { "Fájl", "Átjelentkezés másik raktárba", "AtjelentkezesTsbClick" },
+            { "Fájl", "Üzenetek", "ChatToolStripMenuItemClick" },
             { "Súgó", "Súgó", "HelpButtonClick" },
         };
 
@@ -389,6 +390,7 @@ namespace BelsaVia
                     UpdateBelsaVia.UpdateBelsaViaProgram(false);
                 if (FelhasznaloiBeallitasok.AutomatikusInditaskoriValutaarfolyamFrissites)
                     Adattar.getValutaarfolyamok(null);
+                Comm.Jelenlet(User);
                 Adatlekeresek.START();
             }
             catch (Exception ex)
