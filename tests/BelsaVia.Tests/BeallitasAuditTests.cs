@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BelsaVia;
 using BelsaVia.Alaposztalyok;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -16,42 +17,6 @@ namespace BelsaVia.Tests
     [Collection("adatbazis")]
     public class BeallitasAuditTests
     {
-        private static T Mezo<T>(object form, string nev)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null)
-                    return (T)f.GetValue(form);
-            }
-            throw new MissingFieldException(form.GetType().Name, nev);
-        }
-
-        /// <summary>
-        /// A handler of the form, as the user's click runs it.
-        /// </summary>
-        private static void Katt(object form, string kezelo)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(kezelo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (m != null)
-                {
-                    m.Invoke(form, new object[] { null, EventArgs.Empty });
-                    return;
-                }
-            }
-            throw new MissingMethodException(form.GetType().Name, kezelo);
-        }
-
-        private static MainWindow Foablak()
-        {
-            Adatbazis.GyorsitotarLicencMogott();
-            MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
-            foablak.Show();
-            return foablak;
-        }
-
         /// <summary>
         /// Időszaki pénztárjelentés from today, with the date picker as it opens (today, at the
         /// current time): yesterday's voucher, made at a later hour than now, is in the opening

@@ -7,6 +7,7 @@ using BelsaVia;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -16,22 +17,6 @@ namespace BelsaVia.Tests
     [Collection("adatbazis")]
     public class BeallitasokTests
     {
-        private static T Mezo<T>(object form, string nev)
-        {
-            return InditasTests.Mezo<T>(form, nev);
-        }
-
-        /// <summary>
-        /// The main window of user 1, and the screen the "Beállítások" menu item opens.
-        /// </summary>
-        private static MainWindow Foablak()
-        {
-            Adatbazis.GyorsitotarLicencMogott();
-            MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
-            foablak.Show();
-            return foablak;
-        }
-
         private static T Menupont<T>(MainWindow foablak, string felirat) where T : Form
         {
             foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Beállítások")

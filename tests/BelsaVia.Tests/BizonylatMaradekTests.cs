@@ -10,6 +10,7 @@ using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -29,19 +30,6 @@ namespace BelsaVia.Tests
                 uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
             }
             return foablak;
-        }
-
-        internal static object Hiv(object ablak, string nev, params object[] args)
-        {
-            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
-            {
-                System.Reflection.MethodInfo m = t.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic
-                    | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly)
-                    .FirstOrDefault(x => x.Name == nev && x.GetParameters().Length == args.Length);
-                if (m != null)
-                    return m.Invoke(ablak, args);
-            }
-            throw new MissingMethodException(nev);
         }
 
         internal static void Bevetelez(Termek termek, Raktar raktar, double mennyiseg)
@@ -67,13 +55,13 @@ namespace BelsaVia.Tests
                 Raktar raktar = (Raktar)fejlec._cbxRaktar.SelectedItem;
                 Bevetelez(termek, raktar, 5);
                 Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
-                InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
                 ujSzamlaTermekmintaTermekek tetelek = foablak.MdiChildren.OfType<ujSzamlaTermekmintaTermekek>().Single();
                 Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
                 tetelek.Show();
-                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
-                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
 
                 AbsztraktSzamla termekminta = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
                 Assert.True(termekminta.GetType() == typeof(Termekminta), string.Join("\n", u.Szovegek));
@@ -121,9 +109,9 @@ namespace BelsaVia.Tests
                     .SetValue(ablak, minta.Vevo);
                 ablak.btnKeres.PerformClick();
                 Assert.True(ablak.DGWSzamlak.Rows.Count == 2, string.Join("\n", u.Szovegek));
-                InditasTests.Mezo<CheckBox>(ablak, "ckbOsszesetKijelol").Checked = true;
+                Ablak.Mezo<CheckBox>(ablak, "ckbOsszesetKijelol").Checked = true;
                 DateTime kezdet = DateTime.UtcNow.AddSeconds(-2);
-                InditasTests.Mezo<Button>(ablak, "btnFakultativ").PerformClick();
+                Ablak.Mezo<Button>(ablak, "btnFakultativ").PerformClick();
 
                 string szoveg = NyomtatasPdfTests.NyomtatottPdf(kezdet, jel);
                 Assert.True(szoveg != null, string.Join("\n", u.Szovegek));

@@ -52,8 +52,8 @@ namespace BelsaVia.Tests
         private static void Lezar(UjSzamlaAbstractTermekek ablak)
         {
             ablak.Show();
-            InditasTests.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
-            InditasTests.Mezo<Button>(ablak, "btnSzLezar").PerformClick();
+            Ablak.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
+            Ablak.Mezo<Button>(ablak, "btnSzLezar").PerformClick();
         }
 
         /// <summary>
@@ -121,8 +121,8 @@ namespace BelsaVia.Tests
                 using (ujSzamlaFoglalasTorlese torles = new ujSzamlaFoglalasTorlese(foglalasok))
                 {
                     torles.Show();
-                    InditasTests.Mezo<CheckBox>(torles, "ckbMindentEldob").Checked = true;
-                    InditasTests.Mezo<Button>(torles, "btnTovabb").PerformClick();
+                    Ablak.Mezo<CheckBox>(torles, "ckbMindentEldob").Checked = true;
+                    Ablak.Mezo<Button>(torles, "btnTovabb").PerformClick();
                     Assert.True(torles.DialogResult == DialogResult.OK, string.Join("\n", u.Szovegek));
                 }
                 Assert.Empty(UjSzamlaAbstractSzamla.PartnerFoglalasai(minta.Vevo));
@@ -184,9 +184,9 @@ namespace BelsaVia.Tests
                 foablak.Show();
                 gyujtoszamlaLezarSzamla fejlec = new gyujtoszamlaLezarSzamla(gyujtok);
                 fejlec.Show();
-                ComboBox penznem = InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaPenznem");
+                ComboBox penznem = Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaPenznem");
                 penznem.SelectedIndex = penznem.FindStringExact("HUF");
-                InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
                 Lezar(foablak.MdiChildren.OfType<gyujtoszamlaLezarSzamlaTermekek>().Single());
 
@@ -213,9 +213,9 @@ namespace BelsaVia.Tests
                 // the return window (opened by visszaru with the chosen invoice): 1 of the 4 back, no copies
                 UjSzamlaVisszaruKesziteseTermekek ablak = new UjSzamlaVisszaruKesziteseTermekek(eredeti);
                 ablak.Show();
-                InditasTests.Mezo<NumericUpDown>(ablak, "_nudPeldanyszam").Value = 0;
-                InditasTests.Mezo<DataGridView>(ablak, "dgwTetelek").Rows[0].Cells["pluszoszlop"].Value = 1.0;
-                InditasTests.Mezo<Button>(ablak, "_buttonKivalaszt").PerformClick();
+                Ablak.Mezo<NumericUpDown>(ablak, "_nudPeldanyszam").Value = 0;
+                Ablak.Mezo<DataGridView>(ablak, "dgwTetelek").Rows[0].Cells["pluszoszlop"].Value = 1.0;
+                Ablak.Mezo<Button>(ablak, "_buttonKivalaszt").PerformClick();
 
                 AbsztraktSzamla visszaru = Adattar.GetBizonylatByAzon(UtolsoBizonylat("visszaru"));
                 Assert.IsType<Visszaru>(visszaru);
@@ -236,9 +236,9 @@ namespace BelsaVia.Tests
                 // opened by the corrective-invoice menu with the chosen invoice: the new gross unit price, no copies
                 Ablakok.ujSzamla.HelyesbitoSzamla ablak = new Ablakok.ujSzamla.HelyesbitoSzamla(eredeti);
                 ablak.Show();
-                InditasTests.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
-                InditasTests.Mezo<DataGridView>(ablak, "szamlatetelModositoDgw2").Rows[0].Cells["UjBruttoAr"].Value = 800.0;
-                InditasTests.Mezo<Button>(ablak, "btnLezar").PerformClick();
+                Ablak.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<DataGridView>(ablak, "szamlatetelModositoDgw2").Rows[0].Cells["UjBruttoAr"].Value = 800.0;
+                Ablak.Mezo<Button>(ablak, "btnLezar").PerformClick();
 
                 AbsztraktSzamla helyesbito = Adattar.GetBizonylatByAzon(UtolsoBizonylat("helyesbitoszamla"));
                 Assert.True(helyesbito is Szamlak.HelyesbitoSzamla, string.Join("\n", u.Szovegek));
@@ -296,7 +296,7 @@ namespace BelsaVia.Tests
 
                 // the customer typed into the name filter; the list refreshes after the typing pause
                 AlapMezo<TextBox>(fejlec, "txbPartnerNev").Text = vevo.Partnernev;
-                PartnerDgw partnerek = InditasTests.Mezo<PartnerSzuroFront>(fejlec, "PartnerSzuroFront").DGW;
+                PartnerDgw partnerek = Ablak.Mezo<PartnerSzuroFront>(fejlec, "PartnerSzuroFront").DGW;
                 DateTime ig = DateTime.Now.AddSeconds(5);
                 while (partnerek.Rows.Count == 0 && DateTime.Now < ig)
                 {
@@ -310,7 +310,7 @@ namespace BelsaVia.Tests
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
 
                 UjSzamlaSzamlaTermekek tetelek = foablak.MdiChildren.OfType<UjSzamlaSzamlaTermekek>().Single();
-                Assert.Equal(vevo.Azonosito, InditasTests.Mezo<Partner>(tetelek, "partner").Azonosito);
+                Assert.Equal(vevo.Azonosito, Ablak.Mezo<Partner>(tetelek, "partner").Azonosito);
             }
         }
 
@@ -326,11 +326,11 @@ namespace BelsaVia.Tests
                     .Invoke(foablak, new object[] { null, EventArgs.Empty });
                 storno ablak = foablak.MdiChildren.OfType<storno>().Single();
                 // the invoice found by its number, no copies; the confirmation is answered yes
-                InditasTests.Mezo<TextBox>(ablak, "txbSzamla").Text = eredeti.Sorszam.ToString();
-                InditasTests.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<TextBox>(ablak, "txbSzamla").Text = eredeti.Sorszam.ToString();
+                Ablak.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
                 ablak.btnKeres.PerformClick();
                 ablak.DGWSzamlak.Rows.Cast<DataGridViewRow>().Single(r => ((AbsztraktSzamla)r.DataBoundItem).Azonosito == eredeti.Azonosito).Selected = true;
-                InditasTests.Mezo<Button>(ablak, "btnFakultativ").PerformClick();
+                Ablak.Mezo<Button>(ablak, "btnFakultativ").PerformClick();
 
                 AbsztraktSzamla olvasott = Adattar.GetBizonylatByAzon(UtolsoBizonylat("sztornoszamla"));
                 Assert.True(olvasott is Sztornoszamla, string.Join("\n", u.Szovegek));

@@ -11,6 +11,7 @@ using BelsaVia.Alaposztalyok;
 using BelsaVia.Nyomtatas;
 using BelsaVia.Szamlak;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -264,10 +265,10 @@ namespace BelsaVia.Tests
                 Partner partner = SzamlaTests.UjSzamla(jel, 100, 1).Vevo;
                 SzervizlapKiallitasa kiallitas = new SzervizlapKiallitasa();
                 typeof(SzervizlapKiallitasa).GetField("_partner", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(kiallitas, partner);
-                InditasTests.Mezo<TextBox>(kiallitas, "txbMegnevezes").Text = "Furogep " + jel;
-                InditasTests.Mezo<TextBox>(kiallitas, "txbGyariSzam").Text = "GY-" + jel;
-                InditasTests.Mezo<TextBox>(kiallitas, "txbHibaLeirasa").Text = "Nem indul";
-                InditasTests.Mezo<RadioButton>(kiallitas, "rb1").Checked = true;
+                Ablak.Mezo<TextBox>(kiallitas, "txbMegnevezes").Text = "Furogep " + jel;
+                Ablak.Mezo<TextBox>(kiallitas, "txbGyariSzam").Text = "GY-" + jel;
+                Ablak.Mezo<TextBox>(kiallitas, "txbHibaLeirasa").Text = "Nem indul";
+                Ablak.Mezo<RadioButton>(kiallitas, "rb1").Checked = true;
                 DateTime kezdet = DateTime.UtcNow.AddSeconds(-2);
                 Katt(kiallitas, "BtnLezarClick");
 
@@ -423,32 +424,5 @@ namespace BelsaVia.Tests
             }
         }
 
-        private static void Katt(object ablak, string kezelo)
-        {
-            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo kezeloje = t.GetMethod(kezelo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (kezeloje != null)
-                {
-                    kezeloje.Invoke(ablak, new object[] { null, EventArgs.Empty });
-                    return;
-                }
-            }
-            throw new MissingMethodException(kezelo);
-        }
-
-        /// <summary>
-        /// A field of the window or of the window it derives from.
-        /// </summary>
-        private static T Mezo<T>(object ablak, string nev)
-        {
-            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo mezo = t.GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (mezo != null)
-                    return (T)mezo.GetValue(ablak);
-            }
-            throw new MissingFieldException(nev);
-        }
     }
 }

@@ -6,17 +6,13 @@ using System.Windows.Forms;
 using BelsaVia;
 using BelsaVia.Alaposztalyok;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
     [Collection("adatbazis")]
     public class InditasTests
     {
-        internal static T Mezo<T>(object form, string nev)
-        {
-            return (T)form.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         internal static Felhasznalo UjFelhasznalo(string username, string jelszo, bool mindenJog)
         {
             JogosultsagKategoria kategoria = new JogosultsagKategoria { Nev = "kat_" + username };

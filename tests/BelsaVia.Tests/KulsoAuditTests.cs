@@ -10,6 +10,7 @@ using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -26,42 +27,6 @@ namespace BelsaVia.Tests
             new FutarTests(szerver);
         }
 
-        private static void Katt(object ablak, string metodus, object kuldo = null)
-        {
-            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(metodus, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (m != null)
-                {
-                    m.Invoke(ablak, new object[] { kuldo, EventArgs.Empty });
-                    return;
-                }
-            }
-            throw new MissingMethodException(ablak.GetType().Name, metodus);
-        }
-
-        /// <summary>A web-shop order for one product of a new partner, as the shop writes it.</summary>
-        internal static int Rendeles(string nev)
-        {
-            AbsztraktSzamla minta = FutarTests.Szamla(nev);
-            int azon = DBCore.Scalar("SELECT nextval('webaruhaz.rendelesazon_seq')");
-            Ertekek rendeles = new Ertekek();
-            rendeles.Add("azon", azon);
-            rendeles.Add("partnerazon", minta.Vevo.Azonosito);
-            rendeles.Add("datum", DateTime.Now);
-            rendeles.Add("raktarazon", Adattar.GetRaktarak(false).First().Azonosito);
-            rendeles.Add("fizetesimodazon", (int)FizetesiMod.Keszpenz);
-            rendeles.Add("info", "webes rendelés " + azon);
-            DBCore.ExecuteInsert("webaruhaz.rendelesek", rendeles);
-            Ertekek tetel = new Ertekek();
-            tetel.Add("rendelesazon", azon);
-            tetel.Add("termekazon", minta.Tetelek.First().Tetel.Azonosito);
-            tetel.Add("mennyiseg", 1);
-            tetel.Add("ar", 5000);
-            DBCore.ExecuteInsert("webaruhaz.rendelestetelek", tetel);
-            return azon;
-        }
-
         /// <summary>
         /// Beérkező rendelések → Frissítés with orders in the list: the list is bound anew (under
         /// Mono the old rows no longer lose their columns first) and shows the order that came in.
@@ -70,29 +35,18 @@ namespace BelsaVia.Tests
         public void ABeerkezoRendelesekFrissiteseAzUjRendelestIsListazza()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
-                Rendeles("frissites1");
+                KulsoSzolgaltatasTests.Rendeles("frissites1");
                 var ablak = (BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek)foablak.MDIShow(typeof(BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek));
-                DataGridView racs = InditasTests.Mezo<DataGridView>(ablak, "_dgvRendelesek");
-                int azon = Rendeles("frissites2");
+                DataGridView racs = Ablak.Mezo<DataGridView>(ablak, "_dgvRendelesek");
+                int azon = KulsoSzolgaltatasTests.Rendeles("frissites2");
 
                 Katt(ablak, "BtnFrissitesClick");
 
                 Assert.Contains(racs.Rows.Cast<DataGridViewRow>(), r => r.Cells["azonosito"].Value.ToString() == azon.ToString());
                 Assert.Empty(u.Szovegek);
             }
-        }
-
-        private static T Mezo<T>(object objektum, string nev)
-        {
-            for (Type t = objektum.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null)
-                    return (T)f.GetValue(objektum);
-            }
-            throw new MissingFieldException(objektum.GetType().Name, nev);
         }
 
         private static void Gomb(Button gomb)
@@ -128,7 +82,7 @@ namespace BelsaVia.Tests
         public void ATetelenkentiKonyveloiExportAKijeloltSzamlaTeteletIrja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 AbsztraktSzamla szamla = FutarTests.Szamla("tetelenkent");
 
@@ -148,9 +102,9 @@ namespace BelsaVia.Tests
         public void ATetelenkentiKonyveloiExportAFoglalasTeteletIsKiirja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
-                WebaruhazRendeles rendeles = Adattar.getRendelesMindennel(Rendeles("foglalasexport"));
+                WebaruhazRendeles rendeles = Adattar.getRendelesMindennel(KulsoSzolgaltatasTests.Rendeles("foglalasexport"));
                 KeszletFoglalas foglalas = BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek.CreateFoglalas(rendeles);
                 Adattar.AddSzamla(foglalas, rendeles);
                 string sorszam = Adattar.GetBizonylatByAzon(Adattar.getRendelesMindennel(rendeles.Azon).Szamlaazon).SorszamTeljes;
@@ -204,7 +158,7 @@ namespace BelsaVia.Tests
         public void ACsomagkovetesCsakASzamlaCsomagjatMutatja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 u.Kihagyott.Add(nameof(CurierSelector));
                 AbsztraktSzamla elso = FutarTests.Szamla("kovetes1");
@@ -228,7 +182,7 @@ namespace BelsaVia.Tests
         public void AKiszallitasokKereseseAKiszallitasTermekeitMutatja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 AbsztraktSzamla szamla = FutarTests.Szamla("kiszallitaskereses");
                 using (KiszallitasGUI2 ablak = new KiszallitasGUI2(szamla))
@@ -260,9 +214,9 @@ namespace BelsaVia.Tests
         public void ACsomagolhatoRendelesKijelolhetoEsReszleteiMegnyilnak()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
-                int azon = Rendeles("csomagolhato");
+                int azon = KulsoSzolgaltatasTests.Rendeles("csomagolhato");
                 DBCore.ExecuteUpdate("webaruhaz.rendelesek", new Ertekek("statusz", "csomagolhato"), azon);
                 var ablak = (BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek)foablak.MDIShow(typeof(BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek));
                 DataGridView racs = Mezo<DataGridView>(ablak, "_dgvRendelesek");

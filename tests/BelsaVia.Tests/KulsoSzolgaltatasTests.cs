@@ -8,6 +8,7 @@ using BelsaVia.Ablakok.Partnerek;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -26,25 +27,11 @@ namespace BelsaVia.Tests
             _szerver = szerver;
         }
 
-        private static void Katt(object ablak, string metodus, object kuldo = null)
-        {
-            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(metodus, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (m != null)
-                {
-                    m.Invoke(ablak, new object[] { kuldo, EventArgs.Empty });
-                    return;
-                }
-            }
-            throw new MissingMethodException(ablak.GetType().Name, metodus);
-        }
-
         /// <summary>
         /// A web-shop order of an existing partner (with an e-mail address) for one product, paid
         /// in cash, as the shop writes it into the shared schema.
         /// </summary>
-        private static int Rendeles(string nev, double mennyiseg)
+        internal static int Rendeles(string nev, double mennyiseg = 1)
         {
             AbsztraktSzamla minta = FutarTests.Szamla(nev);
             int azon = DBCore.Scalar("SELECT nextval('webaruhaz.rendelesazon_seq')");
@@ -69,7 +56,7 @@ namespace BelsaVia.Tests
         private static BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek Iranyitopult(MainWindow foablak, int azon)
         {
             var ablak = (BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek)foablak.MDIShow(typeof(BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesek));
-            DataGridView racs = InditasTests.Mezo<DataGridView>(ablak, "_dgvRendelesek");
+            DataGridView racs = Ablak.Mezo<DataGridView>(ablak, "_dgvRendelesek");
             racs.CurrentCell = racs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["azonosito"].Value.ToString() == azon.ToString()).Cells["azonosito"];
             return ablak;
         }
@@ -78,13 +65,13 @@ namespace BelsaVia.Tests
         public void ARendelesReszleteiMegjelennek()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 int azon = Rendeles("reszletek", 2);
                 var ablak = Iranyitopult(foablak, azon);
                 Katt(ablak, "BtnReszletekClick");
                 Form reszletek = foablak.MdiChildren.OfType<BelsaVia.Ablakok.EgyebMuveletek.BeerkezoRendelesReszletek>().Single();
-                Assert.Contains("Rendelés azonosító: " + azon, InditasTests.Mezo<TextBox>(reszletek, "_txbAdatok").Text);
+                Assert.Contains("Rendelés azonosító: " + azon, Ablak.Mezo<TextBox>(reszletek, "_txbAdatok").Text);
                 Assert.Empty(u.Szovegek);
             }
         }
@@ -93,13 +80,13 @@ namespace BelsaVia.Tests
         public void ARendelesbolSzallitolevelKeszul()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 int azon = Rendeles("szallitolevel", 2);
                 var ablak = Iranyitopult(foablak, azon);
-                Katt(ablak, "button2_Click", InditasTests.Mezo<Button>(ablak, "_btnSzallitolevelKeszitese"));
+                Katt(ablak, "button2_Click", Ablak.Mezo<Button>(ablak, "_btnSzallitolevelKeszitese"));
                 Form tetelek = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.UjSzamlaWebaruhazRendelesbolSzallitolevelTermekek>().Single();
-                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
                 Katt(tetelek, "BtnLezarClick");
                 Assert.True(Adattar.getRendelesMindennel(azon).Szamlaazon != 0, string.Join("\n", u.Szovegek));
                 Assert.IsType<Szallitolevel>(Adattar.GetBizonylatByAzon(Adattar.getRendelesMindennel(azon).Szamlaazon));
@@ -110,13 +97,13 @@ namespace BelsaVia.Tests
         public void ARendelesbolPenztargepesEladasKeszul()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 int azon = Rendeles("pgeladas", 2);
                 var ablak = Iranyitopult(foablak, azon);
-                Katt(ablak, "button2_Click", InditasTests.Mezo<Button>(ablak, "_btnPenztargepesEladasKeszitese"));
+                Katt(ablak, "button2_Click", Ablak.Mezo<Button>(ablak, "_btnPenztargepesEladasKeszitese"));
                 Form tetelek = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.ujSzamlaWebaruhazRendelesbolPenztargepesEladas>().Single();
-                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
                 Katt(tetelek, "BtnLezarClick");
                 Assert.True(Adattar.getRendelesMindennel(azon).Szamlaazon != 0, string.Join("\n", u.Szovegek));
                 Assert.IsType<SzamlatombosEladas>(Adattar.GetBizonylatByAzon(Adattar.getRendelesMindennel(azon).Szamlaazon));
@@ -127,12 +114,12 @@ namespace BelsaVia.Tests
         public void AzAutomatikusSzamlazasARendelesbolSzamlatKeszit()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 int azon = Rendeles("autoszamla", 3);
                 var ablak = Iranyitopult(foablak, azon);
                 // the order is marked "Számlázható" in the dashboard's status box
-                InditasTests.Mezo<ComboBox>(ablak, "cbxStatusz").SelectedValue = rendelesStatusz.szamlazhato;
+                Ablak.Mezo<ComboBox>(ablak, "cbxStatusz").SelectedValue = rendelesStatusz.szamlazhato;
                 Katt(ablak, "cbxStatusz_statusChanged");
                 Katt(ablak, "_btnAutoszamla_Click");
                 Form auto = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.autoSzamla>().Single();
@@ -147,7 +134,7 @@ namespace BelsaVia.Tests
         public void ACegtarbolAzAdoszamAlapjanKitoltodnekAPartnerAdatai()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             using (partnerFelvetele ablak = new partnerFelvetele())
             {
                 ablak.txbPartnerNeve.Text = "87654323";
@@ -155,10 +142,10 @@ namespace BelsaVia.Tests
 
                 Assert.StartsWith("Megerősítés: Kitölti a mezőket az alábbi cégadatokkal?", Assert.Single(u.Szovegek));
                 Assert.Equal("Alföldi Szerviz Bt.", ablak.txbPartnerNeve.Text);
-                Assert.Equal("4025", InditasTests.Mezo<TextBox>(ablak, "txbIrszam").Text);
-                Assert.Equal("Debrecen", InditasTests.Mezo<TextBox>(ablak, "txbVaros").Text);
-                Assert.Equal("Piac utca 20.", InditasTests.Mezo<TextBox>(ablak, "txbUtcaHazszam").Text);
-                Assert.Equal("87654323-1-09", InditasTests.Mezo<TextBox>(ablak, "txbAdoszam").Text);
+                Assert.Equal("4025", Ablak.Mezo<TextBox>(ablak, "txbIrszam").Text);
+                Assert.Equal("Debrecen", Ablak.Mezo<TextBox>(ablak, "txbVaros").Text);
+                Assert.Equal("Piac utca 20.", Ablak.Mezo<TextBox>(ablak, "txbUtcaHazszam").Text);
+                Assert.Equal("87654323-1-09", Ablak.Mezo<TextBox>(ablak, "txbAdoszam").Text);
             }
         }
 
@@ -175,7 +162,7 @@ namespace BelsaVia.Tests
             foreach (UzletAdatok uzlet in Adattar.GetUzletadatokTitkositatlan().Values)
                 DBCore.ExecuteUpdate("cegadatok", smtp, uzlet.azon);
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 // the encrypted company name and tax number, as the licence check's read decrypts them
                 Adattar.UzletekAdatai.Values.First().CegNev = "Levelező Teszt Kft.";
@@ -204,7 +191,7 @@ namespace BelsaVia.Tests
         public void AFrissitesKeresesElerhetetlenSzerverrelNemAllitjaMegAProgramot()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = FutarTests.Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 // the splash's check with the program's web site, which can't be reached here
                 Assert.False(WebSite.RefreshBelsaViaUpdate(""));

@@ -91,22 +91,7 @@ namespace BelsaVia.Tests
         /// </summary>
         private static AbsztraktSzamla MentettSzamla(string nev, double ar, double mennyiseg)
         {
-            if (!Adattar.GetAfaKulcsok().Any(a => a.Nev == "27%"))
-                Adattar.AddAfakulcs("27%", 27);
-            Termek termek = new Termek("", "Termék " + nev, ar, new KedvezmenyKategoria("-1", true, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0),
-                Adattar.GetAfaKulcsByNev("27%"));
-            if (!Adattar.GetMennyisegiEgysegek().Any(m => m.Nev == "db"))
-                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
-            termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First(m => m.Nev == "db");
-            termek.Azonosito = Adattar.TermeketFelvesz(termek, false);
-            Partner partner = new Partner { Partnernev = "Vevő " + nev, Varos = "Budapest", Irszam = "1111", Utca = "Fő utca 1.", Arkategoria = 0,
-                Orszag = "Magyarország", Kapcsolattarto = "", Adoszam = "", Email = "", Telefon = "", Megjegyzes = "" };
-            Adattar.partnertFelvesz(partner);
-            List<SzamlaTetel> tetelek = new List<SzamlaTetel> { new SzamlaTetel(termek, mennyiseg, Penznem.Forint) };
-            Szamla szamla = UjSzamlaAbstractTermekek.szamlaFelepiteseAdatokbol(tetelek, 0, partner, DateTime.Today, DateTime.Today, DateTime.Today,
-                FizetesiMod.Keszpenz, Penznem.Forint, "", Adattar.GetSzamlaNyelvek().First(), false, true, SzamlaTetelNyomtatasiTipus.szamla,
-                null, Adattar.UzletekAdatai.Values.First(), Adattar.GetRaktarak(false).First());
-            return UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
+            return UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(SzamlaTests.UjSzamla(nev, ar, mennyiseg), null, 0, null, null, null, false,
                 Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
         }
 
@@ -132,7 +117,7 @@ namespace BelsaVia.Tests
         {
             var ablak = new BelsaVia.Ablakok.EgyebMuveletek.NAV.OnlineSzamla();
             ablak.Show();
-            InditasTests.Mezo<Button>(ablak, "lekerdez").PerformClick();
+            Ablak.Mezo<Button>(ablak, "lekerdez").PerformClick();
             return ablak;
         }
 
@@ -153,14 +138,14 @@ namespace BelsaVia.Tests
                     uzlet.NAVOSZXMLSignkey = kulcs;
 
                 var ablak = OnlineSzamlaAblak();
-                DataGridView dgv = InditasTests.Mezo<DataGridView>(ablak, "dgv");
+                DataGridView dgv = Ablak.Mezo<DataGridView>(ablak, "dgv");
                 Assert.Equal("", Kijelol(dgv, kesz.SorszamTeljes).NAVStatus);
-                InditasTests.Mezo<Button>(ablak, "sendToNAV").PerformClick();
+                Ablak.Mezo<Button>(ablak, "sendToNAV").PerformClick();
                 OnlineSzamlaDgvRow sor = Kijelol(dgv, kesz.SorszamTeljes);
                 Assert.True(sor.NAVStatus == "ELKULDVE", string.Join("\n", u.Szovegek));
                 Assert.Contains(u.Szovegek, s => s.EndsWith("Tranzakciós azonosító: " + sor.NAVTransactionID));
 
-                InditasTests.Mezo<Button>(ablak, "_btnEllenorzes").PerformClick();
+                Ablak.Mezo<Button>(ablak, "_btnEllenorzes").PerformClick();
                 Var(() => u.Szovegek.Any(s => s.StartsWith("NAV válasz")));
                 sor = Kijelol(dgv, kesz.SorszamTeljes);
                 Assert.True(sor.NAVResponse == "DONE", string.Join("\n", u.Szovegek));
@@ -177,10 +162,10 @@ namespace BelsaVia.Tests
             {
                 AbsztraktSzamla kesz = MentettSzamla("navxml", 1270, 2);
                 var ablak = OnlineSzamlaAblak();
-                Kijelol(InditasTests.Mezo<DataGridView>(ablak, "dgv"), kesz.SorszamTeljes);
+                Kijelol(Ablak.Mezo<DataGridView>(ablak, "dgv"), kesz.SorszamTeljes);
                 u.Fajlnev = Path.Combine(Path.GetTempPath(), "navxml_" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(u.Fajlnev);
-                InditasTests.Mezo<Button>(ablak, "getXML").PerformClick();
+                Ablak.Mezo<Button>(ablak, "getXML").PerformClick();
 
                 string fajl = Path.Combine(u.Fajlnev, kesz.SorszamTeljes + ".xml");
                 Assert.True(File.Exists(fajl), string.Join("\n", u.Szovegek));
@@ -209,14 +194,14 @@ namespace BelsaVia.Tests
                 // saving reports the invoice at once
                 AbsztraktSzamla kesz = MentettSzamla("navketszer", 500, 1);
                 var ablak = OnlineSzamlaAblak();
-                DataGridView dgv = InditasTests.Mezo<DataGridView>(ablak, "dgv");
+                DataGridView dgv = Ablak.Mezo<DataGridView>(ablak, "dgv");
                 OnlineSzamlaDgvRow elso = Kijelol(dgv, kesz.SorszamTeljes);
                 Assert.True(elso.NAVStatus == "ELKULDVE", string.Join("\n", u.Szovegek));
 
-                InditasTests.Mezo<Button>(ablak, "sendToNAV").PerformClick();
+                Ablak.Mezo<Button>(ablak, "sendToNAV").PerformClick();
                 OnlineSzamlaDgvRow sor = Kijelol(dgv, kesz.SorszamTeljes);
                 Assert.NotEqual(elso.NAVTransactionID, sor.NAVTransactionID);
-                InditasTests.Mezo<Button>(ablak, "_btnEllenorzes").PerformClick();
+                Ablak.Mezo<Button>(ablak, "_btnEllenorzes").PerformClick();
                 Var(() => u.Szovegek.Any(s => s.StartsWith("NAV válasz")));
                 sor = Kijelol(dgv, kesz.SorszamTeljes);
                 Assert.True(sor.NAVResponse.StartsWith("ABORTED ", StringComparison.Ordinal) && sor.NAVResponse.EndsWith(" " + kesz.SorszamTeljes, StringComparison.Ordinal), sor.NAVResponse);
@@ -237,18 +222,18 @@ namespace BelsaVia.Tests
                 var ablak = new BelsaVia.Ablakok.Partnerek.partnerFelvetele();
                 ablak.Show();
                 // a number the service holds no taxpayer for: the form says so and stays empty
-                InditasTests.Mezo<TextBox>(ablak, "txbAdoszam").Text = "11111111-1-11";
-                InditasTests.Mezo<Button>(ablak, "btnAdoszamLekeres").PerformClick();
+                Ablak.Mezo<TextBox>(ablak, "txbAdoszam").Text = "11111111-1-11";
+                Ablak.Mezo<Button>(ablak, "btnAdoszamLekeres").PerformClick();
                 Assert.Contains(u.Szovegek, s => s.Contains("nem sikerül beazonosítani"));
                 Assert.Equal("", ablak.txbPartnerNeve.Text);
 
-                InditasTests.Mezo<TextBox>(ablak, "txbAdoszam").Text = "87654321-2-41";
-                InditasTests.Mezo<Button>(ablak, "btnAdoszamLekeres").PerformClick();
+                Ablak.Mezo<TextBox>(ablak, "txbAdoszam").Text = "87654321-2-41";
+                Ablak.Mezo<Button>(ablak, "btnAdoszamLekeres").PerformClick();
 
                 Assert.True(ablak.txbPartnerNeve.Text == "Példa Bt.", string.Join("\n", u.Szovegek));
-                Assert.Equal("4025", InditasTests.Mezo<TextBox>(ablak, "txbIrszam").Text);
-                Assert.Equal("Debrecen", InditasTests.Mezo<TextBox>(ablak, "txbVaros").Text);
-                Assert.Equal("Piac utca 20 B 2 3", InditasTests.Mezo<TextBox>(ablak, "txbUtcaHazszam").Text);
+                Assert.Equal("4025", Ablak.Mezo<TextBox>(ablak, "txbIrszam").Text);
+                Assert.Equal("Debrecen", Ablak.Mezo<TextBox>(ablak, "txbVaros").Text);
+                Assert.Equal("Piac utca 20 B 2 3", Ablak.Mezo<TextBox>(ablak, "txbUtcaHazszam").Text);
                 ablak.Close();
             }
         }
@@ -263,13 +248,13 @@ namespace BelsaVia.Tests
                 AbsztraktSzamla kesz = MentettSzamla("aea", 2000, 2);
                 var ablak = new BelsaVia.Ablakok.EgyebMuveletek.adohatosagiEllenorzesiAdatszolgaltatas();
                 ablak.Show();
-                InditasTests.Mezo<DateTimePicker>(ablak, "kezdodatum").Value = DateTime.Today.AddDays(-1);
-                InditasTests.Mezo<DateTimePicker>(ablak, "zarodatum").Value = DateTime.Today.AddDays(1);
-                InditasTests.Mezo<NumericUpDown>(ablak, "kezdosorszam").Value = kesz.Sorszam;
-                InditasTests.Mezo<NumericUpDown>(ablak, "zarosorszam").Value = kesz.Sorszam;
+                Ablak.Mezo<DateTimePicker>(ablak, "kezdodatum").Value = DateTime.Today.AddDays(-1);
+                Ablak.Mezo<DateTimePicker>(ablak, "zarodatum").Value = DateTime.Today.AddDays(1);
+                Ablak.Mezo<NumericUpDown>(ablak, "kezdosorszam").Value = kesz.Sorszam;
+                Ablak.Mezo<NumericUpDown>(ablak, "zarosorszam").Value = kesz.Sorszam;
                 string fajl = Path.Combine(Path.GetTempPath(), "aea_" + Guid.NewGuid().ToString("N") + ".xml");
                 u.Fajlnev = fajl;
-                InditasTests.Mezo<Button>(ablak, "_btnExport").PerformClick();
+                Ablak.Mezo<Button>(ablak, "_btnExport").PerformClick();
 
                 Assert.True(File.Exists(fajl), string.Join("\n", u.Szovegek));
                 System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
@@ -305,11 +290,11 @@ namespace BelsaVia.Tests
                 idoszak._txbEv.Text = "2026";
                 idoszak._txbNegyedev.Text = "4";
                 idoszak._txbSorszam.Text = "5";
-                InditasTests.Mezo<Button>(idoszak, "_btnExport").PerformClick();
+                Ablak.Mezo<Button>(idoszak, "_btnExport").PerformClick();
                 Assert.Equal(DialogResult.None, idoszak.DialogResult);
                 Assert.Contains(u.Szovegek, s => s.Contains("sorszámot"));
                 idoszak._txbSorszam.Text = "05";
-                InditasTests.Mezo<Button>(idoszak, "_btnExport").PerformClick();
+                Ablak.Mezo<Button>(idoszak, "_btnExport").PerformClick();
                 Assert.Equal(DialogResult.OK, idoszak.DialogResult);
 
                 u.Fajlnev = Path.Combine(Path.GetTempPath(), "eszig_" + Guid.NewGuid().ToString("N") + ".xml");

@@ -52,7 +52,7 @@ namespace BelsaVia.Tests
             using (Uzenetek u = new Uzenetek())
             using (MainWindow foablak = SzamlaTests.Foablak())
             {
-                int azon = KulsoAuditTests.Rendeles("olvaso" + DateTime.Now.Ticks % 1000000);
+                int azon = KulsoSzolgaltatasTests.Rendeles("olvaso" + DateTime.Now.Ticks % 1000000);
                 Adattar.ModifySzamlatulajdonsagok(Adattar.GetSzamlaTulajdonsagok());
                 Assert.Equal(azon, Adattar.getRendelesMindennel(azon).Azon);
             }
@@ -179,7 +179,7 @@ namespace BelsaVia.Tests
             using (Uzenetek u = new Uzenetek())
             using (MainWindow foablak = SzamlaTests.Foablak())
             {
-                int azon = KulsoAuditTests.Rendeles("olvwt" + DateTime.Now.Ticks % 1000000);
+                int azon = KulsoSzolgaltatasTests.Rendeles("olvwt" + DateTime.Now.Ticks % 1000000);
                 Adattar.AddAfakulcs("áfa" + DateTime.Now.Ticks % 1000000, 7);
                 Assert.NotNull(Adattar.getRendelesMindennel(azon).Tetelek.Single());
                 Assert.Empty(u.Szovegek);

@@ -7,6 +7,7 @@ using BelsaVia;
 using BelsaVia.Ablakok.Termekek;
 using BelsaVia.Alaposztalyok;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -17,52 +18,6 @@ namespace BelsaVia.Tests
     [Collection("adatbazis")]
     public class RaktarAuditTests
     {
-        private static MainWindow Foablak()
-        {
-            Adatbazis.GyorsitotarLicencMogott();
-            MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
-            foablak.Show();
-            return foablak;
-        }
-
-        private static string Egyedi(string nev)
-        {
-            return nev + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
-        private static T Mezo<T>(object ablak, string nev)
-        {
-            return (T)ablak.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ablak);
-        }
-
-        private static void Kattint(object ablak, string kezelo)
-        {
-            ablak.GetType().GetMethod(kezelo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(ablak, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>The window a main-menu item opens.</summary>
-        private static Form Menubol(MainWindow foablak, string menu, string felirat)
-        {
-            ToolStripMenuItem fomenu = foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == menu);
-            fomenu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == felirat).PerformClick();
-            return foablak.ActiveMdiChild ?? foablak.MdiChildren.Last();
-        }
-
-        private static Termek UjTermek(string megnevezes)
-        {
-            if (Adattar.GetAfaKulcsok().Count == 0)
-                Adattar.AddAfakulcs("27%", 27);
-            if (Adattar.GetMennyisegiEgysegek().Count == 0)
-                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
-            if (Adattar.getKedvezmenyKategoriak().Count == 0)
-                Adattar.SaveKedvezmenyKategoria(new KedvezmenyKategoria("Alap", false, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0));
-            Termek termek = new Termek("", megnevezes, 1000, Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First());
-            termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First();
-            Adattar.TermeketFelvesz(termek, false);
-            return Adattar.GetTermekek(new TermekSzuro { Megnevezes = megnevezes }, true).Single();
-        }
-
         /// <summary>
         /// Raktár / Termékszettek keresése: the window opens (its grid names the set's id column
         /// and the members column) and lists the set found by its name with its members.
@@ -80,7 +35,7 @@ namespace BelsaVia.Tests
                 Form ablak = Menubol(foablak, "Raktár", "Termékszettek keresése");
                 Assert.IsType<termekSzettKeresese>(ablak);
                 Mezo<TextBox>(ablak, "txbSzettNeve").Text = szettnev;
-                Kattint(ablak, "btnKeres_Click");
+                Katt(ablak, "btnKeres_Click");
 
                 DataGridViewRow sor = Mezo<DataGridView>(ablak, "dgwSzettek").Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal(szettnev, sor.Cells["Nev"].Value);
@@ -177,7 +132,7 @@ namespace BelsaVia.Tests
                         Assert.Equal(harmadik.Nev, Mezo<Label[]>(ablak, "lblKategoriak")[3].Text);
                         Mezo<TextBox>(ablak, "txbNev").Text = kategoria;
                         Mezo<TextBox[]>(ablak, "txbKategoriak")[3].Text = "15";
-                        Kattint(ablak, "btnMent_Click");
+                        Katt(ablak, "btnMent_Click");
                     }
 
                     Assert.Equal(15, Adattar.GetKedvezmenyKategoriaByAzon(kategoria)[3]);

@@ -6,6 +6,7 @@ using BelsaVia.Ablakok;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -16,36 +17,6 @@ namespace BelsaVia.Tests
     [Collection("adatbazis")]
     public class RaktarTests
     {
-        private static MainWindow Foablak()
-        {
-            Adatbazis.GyorsitotarLicencMogott();
-            return new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
-        }
-
-        private static string Egyedi(string nev)
-        {
-            return nev + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
-        /// <summary>
-        /// A product as TermekLetrehozasa saves it (see TermekPartnerTests), read back as the
-        /// product search gives it.
-        /// </summary>
-        private static Termek UjTermek(string megnevezes, string cikkszam = "", double listaar = 1000)
-        {
-            if (Adattar.GetAfaKulcsok().Count == 0)
-                Adattar.AddAfakulcs("27%", 27);
-            if (Adattar.GetMennyisegiEgysegek().Count == 0)
-                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
-            if (Adattar.getKedvezmenyKategoriak().Count == 0)
-                Adattar.SaveKedvezmenyKategoria(new KedvezmenyKategoria("Alap", false, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0));
-            Termek termek = new Termek(cikkszam, megnevezes, listaar,
-                Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First());
-            termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First();
-            Adattar.TermeketFelvesz(termek, false);
-            return Adattar.GetTermekek(new TermekSzuro { Megnevezes = megnevezes }, true).Single();
-        }
-
         private static void Bevetelez(Termek termek, Raktar raktar, double mennyiseg)
         {
             Felhasznalo felhasznalo = Adattar.getFelhasznaloByAzon(1);
@@ -53,11 +24,6 @@ namespace BelsaVia.Tests
             Beszerzes beszerzes = new Beszerzes(termek, DateTime.Now, raktar, 800, 800, mennyiseg, "BIZ-1", "Szallito Kft",
                 felhasznalo, penznem);
             Adattar.TermekBevetelezes(new BeszerzesTorzs(felhasznalo, DateTime.Now, raktar, penznem, beszerzes));
-        }
-
-        private static decimal Keszlet(Raktar raktar, Termek termek)
-        {
-            return Adattar.getTermekKeszlete(raktar.Azonosito, termek.Azonosito);
         }
 
         private static Raktar MasikRaktar()
@@ -73,7 +39,7 @@ namespace BelsaVia.Tests
         public void TortMennyisegBevetelezeseUtanAKeszletTortMarad()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Kilos aru"));
                 Raktar raktar = Adattar.GetRaktarak(false).First();
@@ -93,7 +59,7 @@ namespace BelsaVia.Tests
         public void RaktarkoziMozgatasAtviszAKeszletetEsAzEllenorzesRogzitiAMegtalaltat()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Mozgatott"));
                 Raktar honnan = Adattar.GetRaktarak(false).First();
@@ -126,7 +92,7 @@ namespace BelsaVia.Tests
         public void SelejtezesSajatFelhasznalasEsSzallitoiVisszaruCsokkentiAKeszletet()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Csokkentett"));
                 Raktar raktar = Adattar.GetRaktarak(false).First();
@@ -154,7 +120,7 @@ namespace BelsaVia.Tests
         public void ALeltarANapigBevetelezettKeszletetMutatja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Leltarozott"));
                 Raktar raktar = Adattar.GetRaktarak(false).First();
@@ -179,7 +145,7 @@ namespace BelsaVia.Tests
         public void ALeltariKorrekcioAMegszamoltMennyisegreAllitjaAKeszletet()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Megszamolt"));
                 Raktar raktar = Adattar.GetRaktarak(false).First();
@@ -214,7 +180,7 @@ namespace BelsaVia.Tests
         public void AMinMaxSzintMentveEsAHianyzoMennyisegAMaximumigSzamol()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Minmax"));
                 Raktar raktar = Adattar.GetRaktarak(false).First();
@@ -244,7 +210,7 @@ namespace BelsaVia.Tests
         public void ATermekCsoporthozRendelveEsAbbolTorolveACsoportraSzurtKeresesKovetiAt()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 string nev = Egyedi("Csoportos");
                 Termek termek = UjTermek(nev);
@@ -269,7 +235,7 @@ namespace BelsaVia.Tests
         public void ASzazalekosSzettAKedvezmennyelMentodikEsTorolheto()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 Termek tag1 = UjTermek(Egyedi("Szett tag"));
                 Termek tag2 = UjTermek(Egyedi("Szett tag"));
@@ -299,7 +265,7 @@ namespace BelsaVia.Tests
         public void APartnerEgyediKedvezmenyeASzamlaTetelereKerul()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Kedvezmenyes"));
                 Partner partner = new Partner(Egyedi("Torzsvevo"), "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
@@ -328,7 +294,7 @@ namespace BelsaVia.Tests
         public void ACsoportosModositasAKijeloltTermekekListaaratEmeli()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 Termek t1 = UjTermek(Egyedi("Dragulo"));
                 Termek t2 = UjTermek(Egyedi("Dragulo"));
@@ -351,7 +317,7 @@ namespace BelsaVia.Tests
         public void ACsoportosTorlesACsoportMindenTermeketTorli()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 string nev = Egyedi("Torlendo");
                 string csoportnev = Egyedi("Torlendo csoport");
@@ -378,7 +344,7 @@ namespace BelsaVia.Tests
         public void ACikkszamElotagbolKapottCikkszamUtanAzElotagSorszamaLep()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 string elotag = "E" + Guid.NewGuid().ToString("N").Substring(0, 4).ToUpper();
                 Adattar.addCikkszamSorszamElotag(elotag, "Teszt előtag", 10);
@@ -423,7 +389,7 @@ namespace BelsaVia.Tests
         public void AKihelyezesKiveszAVisszavetelVisszateszAMaradekKihelyezveMarad()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Bizomanyi"));
                 Raktar raktar = foablak.Raktar;
@@ -459,7 +425,7 @@ namespace BelsaVia.Tests
         public void ABizomanyiElszamolasSzamlatKeszitEsAKihelyezestLezarja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Elszamolt"));
                 Raktar raktar = foablak.Raktar;
@@ -497,7 +463,7 @@ namespace BelsaVia.Tests
         public void APartnerKihelyezeseiABizomanyosRaktarKeszleteveValnak()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 Termek termek = UjTermek(Egyedi("Raktarba kerulo"));
                 Raktar raktar = foablak.Raktar;
@@ -543,7 +509,7 @@ namespace BelsaVia.Tests
         public void ACsoportosKerekitesEgeszreKerekitiAListaarat()
         {
             using (Uzenetek u = new Uzenetek())
-            using (Foablak())
+            using (SzamlaTests.Foablak())
             {
                 string nev = Egyedi("Kerekitett");
                 Termek termek = UjTermek(nev, "", 1234.56);
@@ -563,7 +529,7 @@ namespace BelsaVia.Tests
         public void ALetezoTermekekFajlbolBevetelezveAKeszletNo()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 string cikkszam = "LT" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
                 Termek termek = UjTermek(Egyedi("Fajlbol"), cikkszam);

@@ -36,23 +36,23 @@ namespace BelsaVia.Tests
                 // the collective invoice's items step, as the header's Tovább opens it
                 gyujtoszamlaTermekek tetelek = (gyujtoszamlaTermekek)foablak.MDIShow(typeof(gyujtoszamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today,
                     DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.gyujtoszamla, new string[4], "", null, null, 0, minta.Uzletadatok, minta.Raktar);
-                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                Ablak.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
                 tetelek.Show();
-                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
-                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
                 int azon = (int)DBCore.Scalar("SELECT max(azon) FROM szamlak");
                 Assert.True(Adattar.GetBizonylatByAzon(azon) is Gyujtoszamla, string.Join("\n", u.Szovegek));
                 Assert.Equal(7m, Adattar.getTermekKeszlete(minta.Raktar.Azonosito, minta.Tetelek[0].Tetel.Azonosito));
 
-                BizonylatMaradekTests.Hiv(foablak, "GyujtoszamlaTorleseToolStripMenuItemClick", foablak, EventArgs.Empty);
+                Ablak.Hiv(foablak, "GyujtoszamlaTorleseToolStripMenuItemClick", foablak, EventArgs.Empty);
                 gyujtoszamlaTorlese torles = foablak.MdiChildren.OfType<gyujtoszamlaTorlese>().Single();
                 // the customer as its picker sets it
                 typeof(BizonylatokKeresese).GetField("partner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .SetValue(torles, minta.Vevo);
                 torles.btnKeres.PerformClick();
                 Assert.True(torles.DGWSzamlak.Rows.Count == 1, string.Join("\n", u.Szovegek));
-                InditasTests.Mezo<CheckBox>(torles, "ckbOsszesetKijelol").Checked = true;
-                InditasTests.Mezo<Button>(torles, "btnFakultativ").PerformClick();
+                Ablak.Mezo<CheckBox>(torles, "ckbOsszesetKijelol").Checked = true;
+                Ablak.Mezo<Button>(torles, "btnFakultativ").PerformClick();
 
                 Assert.True(Adattar.GetBizonylatByAzon(azon) is GyujtoszamlaTorolt, string.Join("\n", u.Szovegek));
                 Assert.Equal(10m, Adattar.getTermekKeszlete(minta.Raktar.Azonosito, minta.Tetelek[0].Tetel.Azonosito));
@@ -75,10 +75,10 @@ namespace BelsaVia.Tests
                 UjSzamlaSzamlaTermekek tetelek = (UjSzamlaSzamlaTermekek)foablak.MDIShow(typeof(UjSzamlaSzamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today,
                     DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, null, new List<SzamlaTetel>(), new List<SzamlaTetel>(),
                     new List<SzamlaMentes>(), new List<SzamlaMentes>(), 0, minta.Nyelv, new List<AbsztraktSzamla>(), minta.Uzletadatok, minta.Raktar);
-                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
-                InditasTests.Mezo<Button>(tetelek, "SzamlaMentese").PerformClick();
-                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", new SzamlaTetel(minta.Tetelek[0].Tetel, 1, Penznem.Forint), true, false, true);
-                InditasTests.Mezo<Button>(tetelek, "SzamlaMentese").PerformClick();
+                Ablak.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                Ablak.Mezo<Button>(tetelek, "SzamlaMentese").PerformClick();
+                Ablak.Hiv(tetelek, "hozzaad", new SzamlaTetel(minta.Tetelek[0].Tetel, 1, Penznem.Forint), true, false, true);
+                Ablak.Mezo<Button>(tetelek, "SzamlaMentese").PerformClick();
 
                 Assert.DoesNotContain("Hiba: A számla mentése nem sikerült!", u.Szovegek);
                 SzamlaSzuro szuro = new SzamlaSzuro { Vevo = minta.Vevo, Tipusok = new List<Szamlatipus> { Szamlatipus.szamlamentes },
@@ -102,13 +102,13 @@ namespace BelsaVia.Tests
             {
                 Partner vevo = SzamlaTests.UjSzamla("utemezettutan", 500, 1).Vevo;
                 foablak.Show();
-                BizonylatMaradekTests.Hiv(foablak, "UtemezettSzamlaToolStripMenuItemClick", foablak, EventArgs.Empty);
+                Ablak.Hiv(foablak, "UtemezettSzamlaToolStripMenuItemClick", foablak, EventArgs.Empty);
                 UjUtemezettSzamla fejlec = foablak.MdiChildren.OfType<UjUtemezettSzamla>().Single();
-                BizonylatMaradekTests.Hiv(fejlec, "partnertKivalaszt", vevo);
+                Ablak.Hiv(fejlec, "partnertKivalaszt", vevo);
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
                 Assert.True(fejlec.IsDisposed);
 
-                BizonylatMaradekTests.Hiv(foablak, "SzamlaKesziteseToolStripMenuItem2Click", foablak, EventArgs.Empty);
+                Ablak.Hiv(foablak, "SzamlaKesziteseToolStripMenuItem2Click", foablak, EventArgs.Empty);
                 Assert.True(foablak.MdiChildren.OfType<ujSzamlaSzamla>().Count() == 1, string.Join("\n", u.Szovegek));
             }
         }
@@ -127,10 +127,10 @@ namespace BelsaVia.Tests
                 foablak.Show();
                 UjSzamlaArajanlatTermekek tetelek = (UjSzamlaArajanlatTermekek)foablak.MDIShow(typeof(UjSzamlaArajanlatTermekek), minta.Vevo, DateTime.Today,
                     Penznem.Forint, DateTime.Today.AddDays(30), minta.Uzletadatok, minta.Raktar);
-                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                Ablak.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
                 tetelek.Show();
-                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
-                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
 
                 Assert.True(tetelek.IsDisposed, string.Join("\n", u.Szovegek));
                 Assert.DoesNotContain(u.Szovegek, s => s.Contains("Biztosan bezárja"));
@@ -159,7 +159,7 @@ namespace BelsaVia.Tests
                 UjSzamlaSzamlaTermekek tetelek = (UjSzamlaSzamlaTermekek)foablak.MDIShow(typeof(UjSzamlaSzamlaTermekek), minta.Vevo, DateTime.Today, DateTime.Today,
                     DateTime.Today, FizetesiMod.Keszpenz, Penznem.Forint, Szamlatipus.szamla, null, new List<SzamlaTetel>(), new List<SzamlaTetel>(),
                     new List<SzamlaMentes>(), new List<SzamlaMentes>(), 0, minta.Nyelv, new List<AbsztraktSzamla>(), minta.Uzletadatok, minta.Raktar);
-                BizonylatMaradekTests.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
+                Ablak.Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
 
                 // the dialog answered as the user does: another partner chosen, then Módosít
                 u.Kihagyott.Add(typeof(ujSzamlaAbstractTermekekFizModChange).Name);
@@ -172,14 +172,14 @@ namespace BelsaVia.Tests
                     valasz.Stop();
                     typeof(ujSzamlaAbstractTermekekFizModChange).GetField("partner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .SetValue(ablak, masik);
-                    InditasTests.Mezo<Button>(ablak, "btnModosit").PerformClick();
+                    Ablak.Mezo<Button>(ablak, "btnModosit").PerformClick();
                 };
                 valasz.Start();
                 tetelek.Show();
-                InditasTests.Mezo<Button>(tetelek, "btnFizModChange").PerformClick();
+                Ablak.Mezo<Button>(tetelek, "btnFizModChange").PerformClick();
                 valasz.Dispose();
-                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
-                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
 
                 AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
                 Assert.True(szamla is Szamla, string.Join("\n", u.Szovegek));
@@ -212,8 +212,8 @@ namespace BelsaVia.Tests
 
                 UjSzamlaVisszaruKesziteseTermekek ablak = new UjSzamlaVisszaruKesziteseTermekek(eredeti);
                 ablak.Show();
-                InditasTests.Mezo<NumericUpDown>(ablak, "_nudPeldanyszam").Value = 0;
-                InditasTests.Mezo<DataGridView>(ablak, "dgwTetelek").Rows[0].Cells["pluszoszlop"].Value = 1.0;
+                Ablak.Mezo<NumericUpDown>(ablak, "_nudPeldanyszam").Value = 0;
+                Ablak.Mezo<DataGridView>(ablak, "dgwTetelek").Rows[0].Cells["pluszoszlop"].Value = 1.0;
                 // the question answered with its second button (the original invoice's warehouse)
                 u.Kihagyott.Add(typeof(Ablakok.EgyebMuveletek.Valasztopanel).Name);
                 Timer valasz = new Timer { Interval = 100 };
@@ -226,7 +226,7 @@ namespace BelsaVia.Tests
                     kerdes.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single(b => (int)b.Tag == 1).PerformClick();
                 };
                 valasz.Start();
-                InditasTests.Mezo<Button>(ablak, "_buttonKivalaszt").PerformClick();
+                Ablak.Mezo<Button>(ablak, "_buttonKivalaszt").PerformClick();
                 valasz.Dispose();
 
                 AbsztraktSzamla visszaru = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));

@@ -11,6 +11,7 @@ using BelsaVia.Ablakok.ujSzamla.GarancialisLista;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -24,30 +25,15 @@ namespace BelsaVia.Tests
     public class SzamlaKeszitesTests
     {
         /// <summary>
-        /// The main window; the unencrypted read of the shop data (Adatbazis) leaves the encrypted
-        /// name and tax number empty, the printed image stores them as the decoded read gives them.
-        /// </summary>
-        private static MainWindow Foablak()
-        {
-            MainWindow foablak = SzamlaTests.Foablak();
-            foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
-            {
-                uzlet.CegNev = uzlet.CegNev ?? "Teszt Kft.";
-                uzlet.CegAdoszam = uzlet.CegAdoszam ?? "12345678-2-42";
-            }
-            return foablak;
-        }
-
-        /// <summary>
         /// The header step: forint, cash, then Tovább (which opens the items step in the main window).
         /// </summary>
         private static T Tovabb<T>(MainWindow foablak, UjSzamlaAbstractSzamla fejlec) where T : Form
         {
             foablak.Show();
             fejlec.Show();
-            ComboBox penznem = InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaPenznem");
+            ComboBox penznem = Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaPenznem");
             penznem.SelectedIndex = penznem.FindStringExact("HUF");
-            InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+            Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
             fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
             return foablak.MdiChildren.OfType<T>().Single();
         }
@@ -58,21 +44,8 @@ namespace BelsaVia.Tests
         private static void Lezar(Form ablak)
         {
             ablak.Show();
-            InditasTests.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
-            InditasTests.Mezo<Button>(ablak, "btnSzLezar").PerformClick();
-        }
-
-        private static object Hiv(object ablak, string nev, params object[] args)
-        {
-            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
-            {
-                System.Reflection.MethodInfo m = t.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic
-                    | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly)
-                    .FirstOrDefault(x => x.Name == nev && x.GetParameters().Length == args.Length);
-                if (m != null)
-                    return m.Invoke(ablak, args);
-            }
-            throw new MissingMethodException(nev);
+            Ablak.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;
+            Ablak.Mezo<Button>(ablak, "btnSzLezar").PerformClick();
         }
 
         private static ToolStripMenuItem Menupont(MainWindow foablak, string felirat)
@@ -92,7 +65,7 @@ namespace BelsaVia.Tests
         public void AzArajanlatbolKeszultSzamlaAzArajanlatotLezarja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("arajanlatbol", 400, 3);
                 Arajanlat aj = new Arajanlat(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, "", DateTime.Today.AddDays(30),
@@ -117,7 +90,7 @@ namespace BelsaVia.Tests
         public void ASzamlatombosEladasABlokkSorszamavalMentodik()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("szamlatombos", 250, 2);
                 foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
@@ -125,8 +98,8 @@ namespace BelsaVia.Tests
                 Hiv(foablak, "SzamlatombosEladasToolStripMenuItemClick", foablak, EventArgs.Empty);
                 ujSzamlaSzamlatombosEladasSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasSzamla>().Single();
                 Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
-                InditasTests.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
-                InditasTests.Mezo<TextBox>(fejlec, "txbSzamlaSorszama").Text = "B-77";
+                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                Ablak.Mezo<TextBox>(fejlec, "txbSzamlaSorszama").Text = "B-77";
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
                 ujSzamlaSzamlatombosEladasTermekek tetelek = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasTermekek>().Single();
                 Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
@@ -147,7 +120,7 @@ namespace BelsaVia.Tests
         public void APenztargepesEladasbolSzamlaKeszulEsAzEladasSztornozodik()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("penztargepbol", 300, 2);
                 // with no tax number the invoice's items step asks for one
@@ -196,7 +169,7 @@ namespace BelsaVia.Tests
         public void AWebesRendelesbolKeszultSzamlaARendelestLezarja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("webrendelesbol", 700, 2);
                 minta.Vevo.Adoszam = "12345676-2-41";
@@ -223,7 +196,7 @@ namespace BelsaVia.Tests
         public void ABizomanyiRaktarbolKeszultSzamlaAzOttaniKeszletetCsokkenti()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("bizomanyi", 900, 2);
                 minta.Vevo.Adoszam = "12345676-2-41";
@@ -253,7 +226,7 @@ namespace BelsaVia.Tests
         public void ACsoportosSzamlaMindenPartnernekKulonSzamlatKeszit()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("csoportos1", 150, 4);
                 Partner masik = SzamlaTests.UjSzamla("csoportos2", 10, 1).Vevo;
@@ -263,10 +236,10 @@ namespace BelsaVia.Tests
                 Hiv(foablak, "CsoportosSzamlaToolStripMenuItemClick", foablak, EventArgs.Empty);
                 CsoportosSzamla fejlec = foablak.MdiChildren.OfType<CsoportosSzamla>().Single();
                 // as the partner search dialog of "Partner hozzáadása" hands them over
-                PartnerDgw partnerek = InditasTests.Mezo<PartnerDgw>(fejlec, "partnerDgw");
+                PartnerDgw partnerek = Ablak.Mezo<PartnerDgw>(fejlec, "partnerDgw");
                 partnerek.AddPartner(minta.Vevo);
                 partnerek.AddPartner(masik);
-                InditasTests.Mezo<Button>(fejlec, "_btnTovabb").PerformClick();
+                Ablak.Mezo<Button>(fejlec, "_btnTovabb").PerformClick();
                 CsoportosSzamlaTermekek tetelek = foablak.MdiChildren.OfType<CsoportosSzamlaTermekek>().SingleOrDefault();
                 Assert.True(tetelek != null, string.Join("\n", u.Szovegek));
                 Hiv(tetelek, "hozzaad", minta.Tetelek[0], true, false, true);
@@ -289,7 +262,7 @@ namespace BelsaVia.Tests
         public void AzRmaListaMentodik()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("rma", 2000, 1);
                 Menupont(foablak, "RMA készítése").PerformClick();
@@ -327,7 +300,7 @@ namespace BelsaVia.Tests
         public void AzUjranyomtatasAzAtirtTetelmegjegyzessselNyomtat()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("ujranyomtatas", 100, 1);
                 minta.Tetelek[0].TetelMegjegyzes = "eredeti megjegyzés";
@@ -337,14 +310,14 @@ namespace BelsaVia.Tests
                 // szamlaUjraNyomtatasaKereses opens it with the chosen invoice
                 foablak.Show();
                 szamlaUjranyomtatasa ablak = (szamlaUjranyomtatasa)foablak.MDIShow(typeof(szamlaUjranyomtatasa), szamla);
-                DataGridView megjegyzesek = InditasTests.Mezo<DataGridView>(ablak, "dgwMegjegyzesek");
+                DataGridView megjegyzesek = Ablak.Mezo<DataGridView>(ablak, "dgwMegjegyzesek");
                 string eredeti = (string)megjegyzesek[0, 0].Value;
                 Assert.StartsWith("eredeti megjegyzés", eredeti);
                 megjegyzesek.CurrentCell = megjegyzesek[1, 0];
                 megjegyzesek.BeginEdit(false);
                 megjegyzesek.EditingControl.Text = "átírt megjegyzés";
                 megjegyzesek.EndEdit();
-                InditasTests.Mezo<Button>(ablak, "btnNyomtat").PerformClick();
+                Ablak.Mezo<Button>(ablak, "btnNyomtat").PerformClick();
 
                 // saving the invoice also sent it to NAV, whose stand-in this test does not start
                 Assert.All(u.Szovegek, s => Assert.True(s.Contains("NAV") || s.Contains("POST"), s));
@@ -361,7 +334,7 @@ namespace BelsaVia.Tests
         public void ASzamlaAdataiAGyorskeresobolMegnyilik()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla szamla = KeszSzamla(SzamlaTests.UjSzamla("adatlap", 250, 2));
                 foablak.Show();
@@ -370,9 +343,9 @@ namespace BelsaVia.Tests
                 szamlaAdatai adatlap = foablak.MdiChildren.OfType<szamlaAdatai>().SingleOrDefault();
                 Assert.True(adatlap != null, string.Join("\n", u.Szovegek));
                 Assert.Equal("Bizonylat adatlap: " + szamla.SorszamTeljes, adatlap.Text);
-                Assert.Equal("500", InditasTests.Mezo<TextBox>(adatlap, "txbTeljesOsszeg").Text);
-                Assert.Equal(szamla.Vevo.ToString(), InditasTests.Mezo<TextBox>(adatlap, "txbVevo").Text);
-                Assert.True(InditasTests.Mezo<CheckBox>(adatlap, "ckbKiegyenlitett").Checked);
+                Assert.Equal("500", Ablak.Mezo<TextBox>(adatlap, "txbTeljesOsszeg").Text);
+                Assert.Equal(szamla.Vevo.ToString(), Ablak.Mezo<TextBox>(adatlap, "txbVevo").Text);
+                Assert.True(Ablak.Mezo<CheckBox>(adatlap, "ckbKiegyenlitett").Checked);
             }
         }
 
@@ -394,7 +367,7 @@ namespace BelsaVia.Tests
         public void AMentettSzamlaVisszatoltheto()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("mentes", 350, 3);
                 minta.Vevo.Adoszam = "12345676-2-41";
@@ -402,7 +375,7 @@ namespace BelsaVia.Tests
                 foablak.Show();
                 UjSzamlaSzamlaTermekek elso = SzamlaTetelek(foablak, minta, new List<SzamlaMentes>());
                 Hiv(elso, "hozzaad", minta.Tetelek[0], true, false, true);
-                InditasTests.Mezo<Button>(elso, "SzamlaMentese").PerformClick();
+                Ablak.Mezo<Button>(elso, "SzamlaMentese").PerformClick();
                 elso.Close();
 
                 // as the header step (szamlakeszitesbolTovabblep) looks them up for the partner
@@ -413,7 +386,7 @@ namespace BelsaVia.Tests
                 SzamlaMentes mentes = (SzamlaMentes)mentesek[0];
 
                 UjSzamlaSzamlaTermekek masodik = SzamlaTetelek(foablak, minta, new List<SzamlaMentes> { mentes });
-                Assert.Single(InditasTests.Mezo<System.ComponentModel.BindingList<SzamlaTetel>>(masodik, "lstSzamlaTetelek"));
+                Assert.Single(Ablak.Mezo<System.ComponentModel.BindingList<SzamlaTetel>>(masodik, "lstSzamlaTetelek"));
                 Lezar(masodik);
 
                 AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
@@ -430,7 +403,7 @@ namespace BelsaVia.Tests
         public void AzArajanlatbolVisszaigazolasNyomtatodik()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("visszaigazolas", 400, 3);
                 Arajanlat aj = new Arajanlat(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, "", DateTime.Today.AddDays(30),
@@ -442,10 +415,10 @@ namespace BelsaVia.Tests
                 // ArajanlatKereseseVisszaigazolasa opens the header step with the chosen quote
                 ujSzamlaArajanlatbolVisszaigazolasTermekek tetelek = Tovabb<ujSzamlaArajanlatbolVisszaigazolasTermekek>(foablak,
                     new ujSzamlaArajanlatbolVisszaigazolas(aj));
-                Assert.Single(InditasTests.Mezo<System.ComponentModel.BindingList<SzamlaTetel>>(tetelek, "lstSzamlaTetelek"));
+                Assert.Single(Ablak.Mezo<System.ComponentModel.BindingList<SzamlaTetel>>(tetelek, "lstSzamlaTetelek"));
                 tetelek.Show();
-                InditasTests.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 1;
-                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 1;
+                Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
 
                 Assert.True(tetelek.DialogResult == DialogResult.OK, string.Join("\n", u.Szovegek));
                 Assert.True(tetelek.IsDisposed);
@@ -457,7 +430,7 @@ namespace BelsaVia.Tests
         public void AWebesRendelesbolKeszultFoglalasARendelestLezarja()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("webrendelesbolfoglalas", 200, 5);
                 WebaruhazRendeles rendeles = UjRendeles(minta);
@@ -465,7 +438,7 @@ namespace BelsaVia.Tests
                 // BeerkezoRendelesek ("Foglalás készítése") opens the header step with the chosen order
                 UjSzamlaWebaruhazRendelesbolFoglalasTermekek tetelek = Tovabb<UjSzamlaWebaruhazRendelesbolFoglalasTermekek>(foablak,
                     new UjSzamlaWebaruhazRendelesbolFoglalas(rendeles));
-                InditasTests.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
 
                 List<KeszletFoglalas> foglalasok = UjSzamlaAbstractSzamla.PartnerFoglalasai(minta.Vevo);
                 Assert.True(foglalasok.Count == 1, string.Join("\n", u.Szovegek));
@@ -483,14 +456,14 @@ namespace BelsaVia.Tests
         public void AzUtemezettSzamlaAMenubolMegnyilik()
         {
             using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Menupont(foablak, "Új ütemezett számla").PerformClick();
                 UjUtemezettSzamla fejlec = foablak.MdiChildren.OfType<UjUtemezettSzamla>().SingleOrDefault();
                 Assert.True(fejlec != null, string.Join("\n", u.Szovegek));
-                Assert.Equal("Havonta", InditasTests.Mezo<ComboBox>(fejlec, "cbxIsmetlodes").Text);
+                Assert.Equal("Havonta", Ablak.Mezo<ComboBox>(fejlec, "cbxIsmetlodes").Text);
                 // the day count sets the due date from the issue date
-                InditasTests.Mezo<TextBox>(fejlec, "txbSzamlaNap").Text = "15";
+                Ablak.Mezo<TextBox>(fejlec, "txbSzamlaNap").Text = "15";
                 Assert.Equal(fejlec.Kelt.Date.AddDays(15), fejlec.FizHat.Date);
                 Assert.Empty(u.Szovegek);
             }

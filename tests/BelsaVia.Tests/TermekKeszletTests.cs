@@ -10,6 +10,7 @@ using BelsaVia.Ablakok.Termekek;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using Xunit;
+using static BelsaVia.Tests.Ablak;
 
 namespace BelsaVia.Tests
 {
@@ -21,71 +22,9 @@ namespace BelsaVia.Tests
     [Collection("adatbazis")]
     public class TermekKeszletTests
     {
-        private static MainWindow Foablak()
-        {
-            Adatbazis.GyorsitotarLicencMogott();
-            MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByAzon(1), Adattar.GetRaktarak(false).First());
-            foablak.Show();
-            return foablak;
-        }
-
-        private static string Egyedi(string nev)
-        {
-            return nev + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-
-        private static object Hiv(object ablak, string nev, params object[] args)
-        {
-            return ablak.GetType().GetMethod(nev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(ablak, args);
-        }
-
-        private static T Mezo<T>(object ablak, string nev)
-        {
-            for (Type t = ablak.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null)
-                    return (T)f.GetValue(ablak);
-            }
-            throw new ArgumentException(nev);
-        }
-
-        /// <summary>
-        /// The window that a "Raktár" menu item opens.
-        /// </summary>
-        private static Form Menubol(MainWindow foablak, string felirat)
-        {
-            ToolStripMenuItem fomenu = foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Raktár");
-            fomenu.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == felirat).PerformClick();
-            return foablak.ActiveMdiChild ?? foablak.MdiChildren.Last();
-        }
-
         private static void Enter(object ablak, string kezelo)
         {
             Hiv(ablak, kezelo, ablak, new KeyEventArgs(Keys.Return));
-        }
-
-        /// <summary>
-        /// A product as TermekLetrehozasa saves it (see TermekPartnerTests).
-        /// </summary>
-        private static Termek UjTermek(string megnevezes, string cikkszam = "", double listaar = 1000)
-        {
-            AlapAdatok();
-            Termek termek = new Termek(cikkszam, megnevezes, listaar,
-                Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First());
-            termek.MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First();
-            Adattar.TermeketFelvesz(termek, false);
-            return Adattar.GetTermekek(new TermekSzuro { Megnevezes = megnevezes }, true).Single();
-        }
-
-        private static void AlapAdatok()
-        {
-            if (Adattar.GetAfaKulcsok().Count == 0)
-                Adattar.AddAfakulcs("27%", 27);
-            if (Adattar.GetMennyisegiEgysegek().Count == 0)
-                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
-            if (Adattar.getKedvezmenyKategoriak().Count == 0)
-                Adattar.SaveKedvezmenyKategoria(new KedvezmenyKategoria("Alap", false, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0));
         }
 
         private static Beszerzes Beszerzes(Termek termek, Raktar raktar, double mennyiseg, double ar, string bizonylat)
@@ -108,11 +47,6 @@ namespace BelsaVia.Tests
             Adattar.TermekBevetelezes(torzs);
         }
 
-        private static decimal Keszlet(Raktar raktar, Termek termek)
-        {
-            return Adattar.getTermekKeszlete(raktar.Azonosito, termek.Azonosito);
-        }
-
         private static void Kitolt(Form ablak, string mezo, string ertek)
         {
             ablak.Controls[mezo].Text = ertek;
@@ -130,7 +64,7 @@ namespace BelsaVia.Tests
             {
                 AlapAdatok();
                 string nev = Egyedi("Kiszallasi dij");
-                Form ablak = Menubol(foablak, "Szolgáltatás létrehozása");
+                Form ablak = Menubol(foablak, "Raktár", "Szolgáltatás létrehozása");
                 Assert.IsType<SzolgaltatasLetrehozasa>(ablak);
                 Kitolt(ablak, "txbMegnevezes", nev);
                 Kitolt(ablak, "txbBruttoListaar", "5080");
@@ -164,7 +98,7 @@ namespace BelsaVia.Tests
                 Bevetelez(raktar, Beszerzes(lap, raktar, 5, 800, "GY-1"), Beszerzes(lab, raktar, 20, 100, "GY-1"));
                 string nev = Egyedi("Asztal");
 
-                Form ablak = Menubol(foablak, "Gyártott termék létrehozása");
+                Form ablak = Menubol(foablak, "Raktár", "Gyártott termék létrehozása");
                 Assert.IsType<GyartottTermekLetrehozasa>(ablak);
                 Kitolt(ablak, "txbMegnevezes", nev);
                 Kitolt(ablak, "txbBruttoListaar", "12700");

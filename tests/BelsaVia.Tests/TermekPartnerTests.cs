@@ -22,12 +22,7 @@ namespace BelsaVia.Tests
         /// </summary>
         private static Termek UjTermek(string megnevezes, string cikkszam)
         {
-            if (Adattar.GetAfaKulcsok().Count == 0)
-                Adattar.AddAfakulcs("27%", 27);
-            if (Adattar.GetMennyisegiEgysegek().Count == 0)
-                Adattar.AddMennyisegiEgyseg(new MennyisegiEgyseg("db"));
-            if (Adattar.getKedvezmenyKategoriak().Count == 0)
-                Adattar.SaveKedvezmenyKategoria(new KedvezmenyKategoria("Alap", false, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0));
+            Ablak.AlapAdatok();
             // the first entries of the screen's lists: discount category and VAT rate
             Termek termek = new Termek(cikkszam, megnevezes, 1270,
                 Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First());
