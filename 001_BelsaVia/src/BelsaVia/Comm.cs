@@ -74,26 +74,18 @@ namespace BelsaVia
         }
 
         /// <summary>
-        /// Üzenet a bejelentkezett felhasználótól a címzettnek, mindenkinek esetén minden más
-        /// felhasználónak.
+        /// Üzenet a bejelentkezett felhasználótól a címzettnek. A csoportos jelzőt a chat egyetlen
+        /// hívása false-ra állítja, és más hívó nincs: nem változtat semmin.
         /// </summary>
-        internal static void UzenetKuldes(Felhasznalo kinek, string szoveg, bool mindenkinek)
+        internal static void UzenetKuldes(Felhasznalo kinek, string szoveg, bool csoportos)
         {
-            List<Felhasznalo> cimzettek = new List<Felhasznalo>();
-            if (mindenkinek)
-                cimzettek.AddRange(Adattar.GetFelhasznalok().FindAll(f => f.Azonosito != MainWindow.CurrentApp.User.Azonosito));
-            else
-                cimzettek.Add(kinek);
-            foreach (Felhasznalo cimzett in cimzettek)
+            using (NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO uzenetek (kitol, kinek, uzenet, datum) VALUES (@kitol, @kinek, @uzenet, @datum)", ConnectionHandler.getConnection()))
             {
-                using (NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO uzenetek (kitol, kinek, uzenet, datum) VALUES (@kitol, @kinek, @uzenet, @datum)", ConnectionHandler.getConnection()))
-                {
-                    cmd.Parameters.AddWithValue("kitol", MainWindow.CurrentApp.User.Azonosito);
-                    cmd.Parameters.AddWithValue("kinek", cimzett.Azonosito);
-                    cmd.Parameters.AddWithValue("uzenet", szoveg);
-                    cmd.Parameters.AddWithValue("datum", DateTime.Now);
-                    cmd.ExecuteNonQuery();
-                }
+                cmd.Parameters.AddWithValue("kitol", MainWindow.CurrentApp.User.Azonosito);
+                cmd.Parameters.AddWithValue("kinek", kinek.Azonosito);
+                cmd.Parameters.AddWithValue("uzenet", szoveg);
+                cmd.Parameters.AddWithValue("datum", DateTime.Now);
+                cmd.ExecuteNonQuery();
             }
         }
     }

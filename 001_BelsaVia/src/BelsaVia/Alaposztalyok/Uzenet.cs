@@ -7,17 +7,17 @@ namespace BelsaVia.Alaposztalyok
     /// </summary>
     public class Uzenet
     {
+        /// <summary>
+        /// Az azonosítót (a frissen küldött, még be nem olvasott üzenetnél -1) és a címzettet a
+        /// beszélgetés már tudja; az üzenet a küldőt és a szöveget tartja meg.
+        /// </summary>
         public Uzenet(int azonosito, int kitol, int kinek, string szoveg)
         {
-            Azonosito = azonosito;
             Kitol = Adattar.getFelhasznaloByAzon(kitol);
-            Kinek = Adattar.getFelhasznaloByAzon(kinek);
             Szoveg = szoveg;
         }
 
-        public int Azonosito { get; }
         public Felhasznalo Kitol { get; }
-        public Felhasznalo Kinek { get; }
         public string Szoveg { get; }
 
         /// <summary>

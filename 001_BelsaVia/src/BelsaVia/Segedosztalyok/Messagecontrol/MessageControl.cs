@@ -27,8 +27,7 @@ namespace BelsaVia.Segedosztalyok.Messagecontrol
             {
                 Padding = new Padding(6),
                 BackColor = pozicio == BubblePositionEnum.Right ? Color.LightSkyBlue : Color.Gainsboro,
-                Text = uzenet.Kitol.TeljesNev + " " + uzenet.datum.ToString("yyyy.MM.dd HH:mm") + "\n" + uzenet.Szoveg,
-                Tag = uzenet
+                Text = uzenet.Kitol.TeljesNev + " " + uzenet.datum.ToString("yyyy.MM.dd HH:mm") + "\n" + uzenet.Szoveg
             };
             // A buborék legfeljebb 300 pont széles, a hosszabb szöveg sorokra törik.
             Size meret = TextRenderer.MeasureText(buborek.Text, buborek.Font, new Size(288, 0), TextFormatFlags.WordBreak);
