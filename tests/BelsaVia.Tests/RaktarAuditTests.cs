@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BelsaVia;
+using BelsaVia.Ablakok;
 using BelsaVia.Ablakok.Termekek;
+using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Alaposztalyok;
+using BelsaVia.Szamlak;
 using Xunit;
 using static BelsaVia.Tests.Ablak;
 
@@ -145,5 +149,46 @@ namespace BelsaVia.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Raktár / Bizományi kihelyezés készítése: the header's Tovább opens the items step, whose
+        /// "Beolvasás" reads the product line from a file; the closing saves the placement (the
+        /// goods leave the warehouse) and ends the document writing, so the next new document
+        /// opens. Before, nothing followed the header, and the writing it left open refused every
+        /// later new document ("Egy másik bizonylat készítése folyamatban van").
+        /// </summary>
+        [Fact]
+        public void ABizomanyiKihelyezesATetelekLepeseboMentodikEsAKovetkezoBizonylatMegnyilik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string cikkszam = "BK" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+                Termek termek = UjTermek(Egyedi("Kihelyezett"), cikkszam);
+                BizonylatMaradekTests.Bevetelez(termek, foablak.Raktar, 10);
+                Partner partner = new Partner(Egyedi("Bizomanyos"), "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
+                Adattar.partnertFelvesz(partner);
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+
+                Form fejlec = Menubol(foablak, "Raktár", "Bizományi kihelyezés készítése");
+                Hiv(fejlec, "partnertKivalaszt", partner);
+                Katt(fejlec, "btnTovabb_Click");
+                Form tetelek = foablak.MdiChildren.OfType<BelsaVia.Ablakok.BizomanyiKihelyezesek.termekek>().Single();
+                u.Fajlnev = UjFajl("kihelyezes.txt");
+                File.WriteAllText(u.Fajlnev, cikkszam + ";4\n");
+                Mezo<Button>(tetelek, "btnTetelekBeolvasasa").PerformClick();
+                Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+
+                Assert.True(tetelek.IsDisposed, string.Join("\n", u.Szovegek));
+                Assert.Equal(1, DBCore.Scalar("SELECT count(*)::int FROM szamlak WHERE tipus = 'bizomanyikihelyezes' AND vevoazon = " + partner.Azonosito));
+                Assert.Equal(6, Keszlet(foablak.Raktar, termek));
+                Form kovetkezo = Menubol(foablak, "Számlázás", "Számla készítése");
+                Assert.IsType<ujSzamlaSzamla>(kovetkezo);
+                Assert.False(kovetkezo.IsDisposed);
+                Assert.DoesNotContain(u.Szovegek, s => s.Contains("folyamatban"));
+            }
+        }
+
     }
 }

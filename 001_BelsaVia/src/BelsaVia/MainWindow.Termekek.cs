@@ -90,7 +90,15 @@ namespace BelsaVia
 
         private void BizomanyiKihelyezesKesziteseTsbClick(object sender, EventArgs e)
         {
-            MDIShow(typeof(Ablakok.BizomanyiKihelyezesek.szamla));
+            Ablakok.BizomanyiKihelyezesek.szamla fejlec = (Ablakok.BizomanyiKihelyezesek.szamla)MDIShow(typeof(Ablakok.BizomanyiKihelyezesek.szamla));
+            fejlec.FormClosed += (s, args) =>
+            {
+                if (fejlec.DialogResult != DialogResult.OK)
+                    return;
+                MDIShow(typeof(Ablakok.BizomanyiKihelyezesek.termekek), fejlec.Partner, fejlec.Kelt, fejlec.TeljHat, fejlec.FizHat, fejlec.FizetesModja, fejlec.Penznem,
+                        fejlec.SzamlaType, fejlec.Mejgegyzes, fejlec.ElozoSzamlaSorszama, fejlec.FelhasznalandoFoglalasok, fejlec.EldobandoFoglalasok,
+                        fejlec.Seconds, FejlecUzlete(fejlec), FejlecRaktara(fejlec));
+            };
         }
 
         private void BizomanyiKihelyezesKezeleseTsbClick(object sender, EventArgs e)
