@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BelsaVia;
 using BelsaVia.Ablakok;
+using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Ablakok.Termekek;
 using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Alaposztalyok;
@@ -190,5 +191,61 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// Raktár / Termék kiadása: the invoice chosen in its dialog, the unit's barcode scanned and
+        /// its serial typed in; the question after the last serial answered yes hands the goods
+        /// over and the window closes. Before, the window closed inside the grid's
+        /// CellValueChanged and Mono's grid threw a NullReferenceException from EndEdit.
+        /// </summary>
+        [Fact]
+        public void ATermekKiadasaAzUtolsoGyariszamUtanKivetelNelkulBezarul()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Szamla szamla = SzamlaTests.UjSzamla(Egyedi("kiadas"), 1000, 1);
+                AlapAdatok();
+                Termek termek = new Termek("", Egyedi("Kiadott"), 1000, Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First())
+                {
+                    MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First(),
+                    Vonalkod = "59" + Guid.NewGuid().ToString("N").Substring(0, 10)
+                };
+                termek.Azonosito = Adattar.TermeketFelvesz(termek, false);
+                szamla.Tetelek.Clear();
+                szamla.Tetelek.Add(new SzamlaTetel(termek, 1, Penznem.Forint));
+                AbsztraktSzamla kesz = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
+                    Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
+
+                // the invoice found by its number in the dialog, selected, "Számla kiválasztása"
+                u.Kihagyott.Add(nameof(SzamlaKivalasztasa));
+                Timer valasz = new Timer { Interval = 100 };
+                valasz.Tick += (o, e) =>
+                {
+                    SzamlaKivalasztasa kivalaszto = Application.OpenForms.OfType<SzamlaKivalasztasa>().FirstOrDefault(f => f.Visible);
+                    if (kivalaszto == null)
+                        return;
+                    valasz.Stop();
+                    Mezo<TextBox>(kivalaszto, "txbSzamla").Text = kesz.Sorszam.ToString();
+                    kivalaszto.btnKeres.PerformClick();
+                    kivalaszto.DGWSzamlak.Rows.Cast<DataGridViewRow>().Single(r => ((AbsztraktSzamla)r.DataBoundItem).Azonosito == kesz.Azonosito).Selected = true;
+                    Mezo<Button>(kivalaszto, "btnFakultativ").PerformClick();
+                };
+                valasz.Start();
+                Form ablak = Menubol(foablak, "Raktár", "Termék kiadása");
+                valasz.Dispose();
+                Assert.IsType<termekekKiadasa>(ablak);
+                Mezo<CheckBox>(ablak, "ckbNyomtatas").Checked = false;
+                Mezo<TextBox>(ablak, "txbVonalkod").Text = termek.Vonalkod;
+                Hiv(ablak, "txbVonalkod_KeyDown", ablak, new KeyEventArgs(Keys.Return));
+                DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
+                racs.EditingControl.Text = "SN-" + termek.Vonalkod;
+                racs.EndEdit();
+                Application.DoEvents();
+
+                Assert.True(ablak.IsDisposed, string.Join("\n", u.Szovegek));
+                Assert.Equal(new[] { "SN-" + termek.Vonalkod }, ((Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito)).Tetelek.Single().GyariSzamokList);
+                Assert.Contains("Sikerült: A termék sikeresen kiadásra került!", u.Szovegek);
+            }
+        }
     }
 }

@@ -97,7 +97,10 @@ namespace BelsaVia.Ablakok.Termekek
             // When the last open unit gets its serial, the user is offered to hand over at once.
             if (this.osszesTermekMennyiseg == 0 && MainWindow.Biztosan("Úgy tűnik minden tételt rögzített. Szeretné lezárni a műveletet és kiadni a termékeket?"))
             {
-                termekekKiadasa_Click(this, new System.EventArgs());
+                // Mono: a window closed inside the grid's CellValueChanged leaves the grid's EndEdit
+                // on the disposed editor (NullReferenceException), so the hand-over runs once the
+                // event has returned.
+                BeginInvoke(new EventHandler(termekekKiadasa_Click), this, new System.EventArgs());
             }
         }
 
