@@ -229,5 +229,32 @@ namespace BelsaVia.Tests
                 kereses.Close();
             }
         }
+
+        /// <summary>
+        /// A warehouse added (its cache read anew), then "Termékek csoportos törlése" deletes the
+        /// group's product (the products' search read the warehouses for each product's stock inside
+        /// its open reader, and failed: a command already in progress).
+        /// </summary>
+        [Fact]
+        public void UjRaktarUtanACsoportTermekeiTorolhetok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string nev = Egyedi("Raktár után");
+                Adattar.addTermekCsoport(nev, "");
+                TermekCsoport csoport = Adattar.getTermekCsoportok().Single(c => c.Nev == nev);
+                Adattar.addTermekToCsoport(csoport, UjTermek(nev));
+                Adattar.addRaktar("Raktár " + nev, "", "", "", false, false, 0);
+
+                Form torles = Menubol(foablak, "Raktár", "Termékek csoportos törlése");
+                ComboBox csoportok = Mezo<ComboBox>(torles, "_cbCsoportok");
+                csoportok.SelectedItem = csoportok.Items.Cast<TermekCsoport>().Single(c => c.Nev == nev);
+                Katt(torles, "BtnTorolClick");
+                Assert.Contains("Sikerült: 1 db termék törlése sikerült!", u.Szovegek);
+                Assert.Empty(Adattar.GetTermekek(new TermekSzuro { Megnevezes = nev }, true));
+                torles.Close();
+            }
+        }
     }
 }

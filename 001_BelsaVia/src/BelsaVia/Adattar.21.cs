@@ -243,10 +243,10 @@ namespace BelsaVia
 
         private static List<Termek> GetTermekekGyartottNelkul(TermekSzuro szuro, bool limit, Raktar keszletenitt = null)
         {
-            // Each product (FillTermekData) reads its VAT rate, unit and product properties, and so do
-            // the manufactured ones read after these: they are read first, as after one is added or
-            // saved their cache is empty, and reading it inside an open reader fails.
-            GetAfaKulcsok(); GetMennyisegiEgysegek(); getEgyeniTermektulajdonsagok();
+            // Each product (FillTermekData) reads its VAT rate, unit, product properties and (its stock)
+            // the warehouses, and so do the manufactured ones read after these: they are read first, as
+            // after one is added or saved their cache is empty, and reading it inside an open reader fails.
+            GetAfaKulcsok(); GetMennyisegiEgysegek(); getEgyeniTermektulajdonsagok(); GetRaktarak();
             var termekek = new List<Termek>();
             Dictionary<int, Termek> cacheFeltolt = new Dictionary<int, Termek>();
             try
