@@ -370,6 +370,7 @@ namespace BelsaVia
                 ertekek.Add("username", felhasznalo.Username);
                 ertekek.Add("password", felhasznalo.Jelszo);
                 ertekek.Add("teljesnev", felhasznalo.TeljesNev);
+                ertekek.Add("maxkedvezmeny", felhasznalo.MaximumKedvezmeny);
                 // AlapUzlet must be set, or reading azon throws and the transaction is rolled
                 // back.
                 ertekek.Add("alapuzlet", felhasznalo.AlapUzlet.azon);
