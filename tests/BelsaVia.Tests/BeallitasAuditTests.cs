@@ -281,5 +281,46 @@ namespace BelsaVia.Tests
                 Assert.Equal(15, Adattar.getFelhasznaloByUserName(nev).MaximumKedvezmeny);
             }
         }
+
+        /// <summary>
+        /// A warehouse added, then "Felhasználók" shows the user's right to it; a permission category
+        /// changed in "Jogosultsági kategóriák módosítása", then its user (read as the login reads
+        /// him) has the right; "Átjelentkezés másik raktárba" offers the new warehouse and not the
+        /// current one. (The users stayed cached: the list failed with a missing key, the user
+        /// lacked the right, and the chooser, comparing the warehouses by reference, offered the
+        /// current one and not the new.)
+        /// </summary>
+        [Fact]
+        public void UjRaktarEsKategoriaModositasUtanAFelhasznalokFrissek()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string nev = "friss" + DateTime.Now.Ticks % 1000000;
+                InditasTests.UjFelhasznalo(nev, "titok6", false);
+                Adattar.GetFelhasznalok().ForEach(f => Assert.NotNull(f.RaktarJogok));
+                int raktar = Adattar.addRaktar("Raktár " + nev, "", "", "", false, false, 0);
+                Form felhasznalok = Menubol(foablak, "Beállítások", "Felhasználók");
+                Assert.Equal(true, Mezo<DataGridView>(felhasznalok, "dgwRaktarJogok").Rows.Cast<DataGridViewRow>()
+                    .Single(r => ((Raktar)r.DataBoundItem).Azonosito == raktar).Cells["eladhat"].Value);
+                felhasznalok.Close();
+
+                Form kategoriak = Menubol(foablak, "Beállítások", "Jogosultsági kategóriák módosítása");
+                ComboBox lista = Mezo<ComboBox>(kategoriak, "_cbKategoriak");
+                lista.SelectedItem = lista.Items.Cast<JogosultsagKategoria>().Single(k => k.Nev == "kat_" + nev);
+                Mezo<DataGridView>(kategoriak, "_dgwJogosultsagok").Rows.Cast<DataGridViewRow>()
+                    .Single(r => (JogosultsagAltalanos)r.Cells[0].Value == JogosultsagAltalanos.AktivBelephet).Cells[2].Value = true;
+                Katt(kategoriak, "BtnMentesFelvesz");
+                kategoriak.Close();
+                Assert.True(JogosultsagKezelo.HasRight(Adattar.getFelhasznaloByUserName(nev), JogosultsagAltalanos.AktivBelephet));
+
+                Form valaszto = Menubol(foablak, "Fájl", "Átjelentkezés másik raktárba");
+                List<int> raktarak = Mezo<ComboBox>(valaszto, "possKeysList").Items.Cast<Raktar>().Select(r => r.Azonosito).ToList();
+                Assert.Contains(raktar, raktarak);
+                Assert.DoesNotContain(foablak.Raktar.Azonosito, raktarak);
+                Assert.Equal(new[] { "Sikerült: A kategóriát módosítottuk!" }, u.Szovegek);
+                valaszto.Close();
+            }
+        }
     }
 }

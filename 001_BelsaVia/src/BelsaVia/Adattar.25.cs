@@ -63,6 +63,9 @@ namespace BelsaVia
          try
          {
             List<Felhasznalo> visszatero = new List<Felhasznalo>();
+            // Each user reads his category and last warehouse: they are read first, as after one is
+            // saved or added their cache is empty, and reading it inside the open reader fails.
+            GetJogosultsagKategoriak(); GetRaktarak(false);
             using (NpgsqlDataReader dr = DBCore.ExecuteSelect("felhasznalok", string.Empty, true))
             {
                while (dr.Read())
@@ -166,8 +169,10 @@ namespace BelsaVia
             }
             
             // The cache is invalidated before Commit, so a reload that happens before the commit
-            // can still read the old state.
+            // can still read the old state. The users are read anew too: their warehouse rights
+            // (and the rights of the logged-in user) then hold the new warehouse.
             cache.Invalidate(CachedTables.raktar);
+            cache.Invalidate(CachedTables.felhasznalok);
             tran.Commit();
             return azon;
          }

@@ -436,7 +436,9 @@ namespace BelsaVia {
 
         internal static void SaveJogosultsagkategoria(JogosultsagKategoria kategoria)
         {
+            // The users hold the category read with them: they are read anew too.
             cache.Invalidate(CachedTables.jogosultsagok);
+            cache.Invalidate(CachedTables.felhasznalok);
             Ertekek ertekek = new Ertekek { { "nev", kategoria.Nev } };
             foreach (KeyValuePair<JogosultsagAltalanos, bool> pair in kategoria.GetJogosultsagok())
             {

@@ -173,10 +173,10 @@ namespace ElveRo
                 return;
             }
 
-            // The current warehouse is left out by a != comparison, and so is any warehouse the
-            // OutlineSerializer check rejects.
+            // The current warehouse is left out by its id (the list may be read anew since), and so
+            // is any warehouse the OutlineSerializer check rejects.
             foreach (Raktar r in errRaktarak)
-                if (r != BelsaVia.MainWindow.CurrentApp.Raktar)
+                if (r.Azonosito != BelsaVia.MainWindow.CurrentApp.Raktar.Azonosito)
                     if (JogosultsagKezelo.HasRight(BelsaVia.MainWindow.CurrentApp.User, r))                      
                         possKeysList.Items.Add(r);
 
