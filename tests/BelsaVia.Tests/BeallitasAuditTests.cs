@@ -229,5 +229,98 @@ namespace BelsaVia.Tests
                 kereses.Close();
             }
         }
+
+        /// <summary>
+        /// A warehouse added (its cache read anew), then "Termékek csoportos törlése" deletes the
+        /// group's product (the products' search read the warehouses for each product's stock inside
+        /// its open reader, and failed: a command already in progress).
+        /// </summary>
+        [Fact]
+        public void UjRaktarUtanACsoportTermekeiTorolhetok()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string nev = Egyedi("Raktár után");
+                Adattar.addTermekCsoport(nev, "");
+                TermekCsoport csoport = Adattar.getTermekCsoportok().Single(c => c.Nev == nev);
+                Adattar.addTermekToCsoport(csoport, UjTermek(nev));
+                Adattar.addRaktar("Raktár " + nev, "", "", "", false, false, 0);
+
+                Form torles = Menubol(foablak, "Raktár", "Termékek csoportos törlése");
+                ComboBox csoportok = Mezo<ComboBox>(torles, "_cbCsoportok");
+                csoportok.SelectedItem = csoportok.Items.Cast<TermekCsoport>().Single(c => c.Nev == nev);
+                Katt(torles, "BtnTorolClick");
+                Assert.Contains("Sikerült: 1 db termék törlése sikerült!", u.Szovegek);
+                Assert.Empty(Adattar.GetTermekek(new TermekSzuro { Megnevezes = nev }, true));
+                torles.Close();
+            }
+        }
+
+        /// <summary>
+        /// "Beállítások → Felhasználók → Új": the maximum discount typed into the new user's window
+        /// is saved with him (it was left out of the insert, so every new user got 0).
+        /// </summary>
+        [Fact]
+        public void AzUjFelhasznaloMaximalisKedvezmenyeMentodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string nev = "kedv" + DateTime.Now.Ticks % 1000000;
+                Katt(Menubol(foablak, "Beállítások", "Felhasználók"), "btnUj_Click");
+                Form uj = foablak.MdiChildren.OfType<Ablakok.Beallitas.ujFelhasznalo>().Single();
+                Mezo<TextBox>(uj, "txbAzonosito").Text = nev;
+                Mezo<TextBox>(uj, "txbNev").Text = "Teszt " + nev;
+                Mezo<TextBox>(uj, "txbJelszo").Text = "titok5";
+                Mezo<TextBox>(uj, "txbJelszo2").Text = "titok5";
+                Mezo<NumericUpDown>(uj, "_udmaxkedvezmeny").Value = 15;
+                Mezo<DataGridView>(uj, "dgvRaktarak").Rows[0].Cells["eladhat"].Value = true;
+                Katt(uj, "btnOK_Click");
+                Assert.Empty(u.Szovegek);
+                Assert.Equal(15, Adattar.getFelhasznaloByUserName(nev).MaximumKedvezmeny);
+            }
+        }
+
+        /// <summary>
+        /// A warehouse added, then "Felhasználók" shows the user's right to it; a permission category
+        /// changed in "Jogosultsági kategóriák módosítása", then its user (read as the login reads
+        /// him) has the right; "Átjelentkezés másik raktárba" offers the new warehouse and not the
+        /// current one. (The users stayed cached: the list failed with a missing key, the user
+        /// lacked the right, and the chooser, comparing the warehouses by reference, offered the
+        /// current one and not the new.)
+        /// </summary>
+        [Fact]
+        public void UjRaktarEsKategoriaModositasUtanAFelhasznalokFrissek()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string nev = "friss" + DateTime.Now.Ticks % 1000000;
+                InditasTests.UjFelhasznalo(nev, "titok6", false);
+                Adattar.GetFelhasznalok().ForEach(f => Assert.NotNull(f.RaktarJogok));
+                int raktar = Adattar.addRaktar("Raktár " + nev, "", "", "", false, false, 0);
+                Form felhasznalok = Menubol(foablak, "Beállítások", "Felhasználók");
+                Assert.Equal(true, Mezo<DataGridView>(felhasznalok, "dgwRaktarJogok").Rows.Cast<DataGridViewRow>()
+                    .Single(r => ((Raktar)r.DataBoundItem).Azonosito == raktar).Cells["eladhat"].Value);
+                felhasznalok.Close();
+
+                Form kategoriak = Menubol(foablak, "Beállítások", "Jogosultsági kategóriák módosítása");
+                ComboBox lista = Mezo<ComboBox>(kategoriak, "_cbKategoriak");
+                lista.SelectedItem = lista.Items.Cast<JogosultsagKategoria>().Single(k => k.Nev == "kat_" + nev);
+                Mezo<DataGridView>(kategoriak, "_dgwJogosultsagok").Rows.Cast<DataGridViewRow>()
+                    .Single(r => (JogosultsagAltalanos)r.Cells[0].Value == JogosultsagAltalanos.AktivBelephet).Cells[2].Value = true;
+                Katt(kategoriak, "BtnMentesFelvesz");
+                kategoriak.Close();
+                Assert.True(JogosultsagKezelo.HasRight(Adattar.getFelhasznaloByUserName(nev), JogosultsagAltalanos.AktivBelephet));
+
+                Form valaszto = Menubol(foablak, "Fájl", "Átjelentkezés másik raktárba");
+                List<int> raktarak = Mezo<ComboBox>(valaszto, "possKeysList").Items.Cast<Raktar>().Select(r => r.Azonosito).ToList();
+                Assert.Contains(raktar, raktarak);
+                Assert.DoesNotContain(foablak.Raktar.Azonosito, raktarak);
+                Assert.Equal(new[] { "Sikerült: A kategóriát módosítottuk!" }, u.Szovegek);
+                valaszto.Close();
+            }
+        }
     }
 }
