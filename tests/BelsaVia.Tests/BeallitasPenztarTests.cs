@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using BelsaVia;
 using BelsaVia.Alaposztalyok;
 using Npgsql;
@@ -10,7 +11,7 @@ namespace BelsaVia.Tests
 {
     /// <summary>
     /// Settings jobs (warehouse, permission category) and the incoming cash voucher, through the
-    /// Adattar methods their screens call.
+    /// Adattar methods their screens call; a cash desk's renaming, through its window.
     /// </summary>
     [Collection("adatbazis")]
     public class BeallitasPenztarTests
@@ -72,6 +73,41 @@ namespace BelsaVia.Tests
             return befizetes
                 ? new Penztarbizonylat(true, penztar, "Teszt Kft", "Befizető", "", DateTime.Today, osszeg, tetelek)
                 : new PenztarbizonylatKiadasi(penztar, "Teszt Kft", "Átvevő", "", DateTime.Today, osszeg, tetelek, false);
+        }
+
+        /// <summary>
+        /// "Pénztár → Pénztárak kezelése → Módosít" on a desk that holds money, renamed: the name is
+        /// saved and no opening voucher is booked. Before, the opening field (left at "0") differed
+        /// from the balance, so a 0 Ft opening voucher was booked and "Nyitóösszeget rögzítettük!" shown.
+        /// </summary>
+        [Fact]
+        public void APenzesPenztarAtnevezeseNemKonyvelNyitoosszeget()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Ablak.Foablak())
+            {
+                string nev = Ablak.Egyedi("Pénztár");
+                int azon = Adattar.addPenztar(new Penztar(nev, Penznem.Forint));
+                Adattar.savePenztaribizonylat(Bizonylat(true, Adattar.GetPenztarak().Single(p => p.Azonosito == azon), 3000));
+
+                Form kezeles = Ablak.Menubol(foablak, "Pénztár", "Pénztárak kezelése");
+                DataGridView lista = Ablak.Mezo<DataGridView>(kezeles, "dgwPenztarak");
+                DataGridViewRow sor = lista.Rows.Cast<DataGridViewRow>().Single(r => ((Penztar)r.DataBoundItem).Azonosito == azon);
+                lista.CurrentCell = sor.Cells["NevPenznem"];
+                lista.ClearSelection();
+                sor.Selected = true;
+                Ablak.Mezo<Button>(kezeles, "btnModosit").PerformClick();
+                Form penztar = foablak.MdiChildren.OfType<Ablakok.Penztarak.penztar>().Single();
+                Ablak.Mezo<TextBox>(penztar, "txbNev").Text = nev + " új";
+                Ablak.Mezo<Button>(penztar, "btnOk").PerformClick();
+
+                Assert.Equal(new[] { "Sikerült: A pénztárt módosítottuk!" }, u.Szovegek);
+                Assert.Equal(1, DBCore.Scalar("SELECT count(*)::int FROM penztaribizonylatok WHERE penztarazon = " + azon));
+                Penztar atnevezett = Adattar.GetPenztarak().Single(p => p.Azonosito == azon);
+                Assert.Equal(nev + " új", atnevezett.Nev);
+                Assert.Equal(3000, atnevezett.AktualisOsszeg);
+                kezeles.Close();
+            }
         }
 
         [Fact]

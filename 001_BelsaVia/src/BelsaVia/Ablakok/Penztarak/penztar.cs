@@ -115,9 +115,9 @@ namespace BelsaVia.Ablakok.Penztarak
                 // Runs after the desk is saved, so a new desk already carries its identifier when
                 // the receipt refers to it.
                 double nyito = Convert.ToDouble(txbNyitoOsszeg.Text);
-                // A receipt is booked only when the entered amount differs from the desk's current
-                // balance.
-                if (_aktPenztar.AktualisOsszeg != nyito)
+                // The opening amount is booked only for a new desk or one without money (the
+                // desks the window asks it for), when it differs from the desk's balance.
+                if ((_ujPenztar || _aktPenztar.AktualisOsszeg == 0) && _aktPenztar.AktualisOsszeg != nyito)
                 {
                     var tetelek = new List<PenztarbizonylatTetel>() { new PenztarbizonylatTetel("nyitó pénzkészlet", "nyitó pénzkészlet", "nyitó pénzkészlet", nyito) };
                     Penztarbizonylat bizonylat = new Penztarbizonylat(true, _aktPenztar, "Zárás", "BelsaVia", string.Empty, DateTime.Now, nyito, tetelek);
