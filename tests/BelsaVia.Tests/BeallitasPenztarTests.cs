@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BelsaVia;
+using BelsaVia.Ablakok;
+using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Alaposztalyok;
+using BelsaVia.Szamlak;
 using Npgsql;
 using Xunit;
 
@@ -11,7 +14,8 @@ namespace BelsaVia.Tests
 {
     /// <summary>
     /// Settings jobs (warehouse, permission category) and the incoming cash voucher, through the
-    /// Adattar methods their screens call; a cash desk's renaming, through its window.
+    /// Adattar methods their screens call; a user's cash desk and a cash desk's renaming, through
+    /// their windows.
     /// </summary>
     [Collection("adatbazis")]
     public class BeallitasPenztarTests
@@ -73,6 +77,76 @@ namespace BelsaVia.Tests
             return befizetes
                 ? new Penztarbizonylat(true, penztar, "Teszt Kft", "Befizető", "", DateTime.Today, osszeg, tetelek)
                 : new PenztarbizonylatKiadasi(penztar, "Teszt Kft", "Átvevő", "", DateTime.Today, osszeg, tetelek, false);
+        }
+
+        /// <summary>
+        /// "Beállítások → Felhasználók → Módosít": the user gets a cash desk for forint ("Pénztár
+        /// pénznemenként"); a cash-paid invoice made after it ("Számlázás → Számla készítése") is closed
+        /// with its voucher in that desk, and the closing window's "Pénztárbizonylat nyomtatása" prints
+        /// it. Before, nothing assigned a desk: the closing said "...nincs pénztár rendelve...", wrote no
+        /// voucher, and its print button failed with a null reference.
+        /// </summary>
+        [Fact]
+        public void AKeszpenzesSzamlaBizonylataAFelhasznalohozRendeltPenztarbaKerul()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            string nev = Ablak.Egyedi("kassza");
+            InditasTests.UjFelhasznalo(nev, "titok5", true);
+            Felhasznalo user = Adattar.getFelhasznaloByUserName(nev);
+            int azon = Adattar.addPenztar(new Penztar(Ablak.Egyedi("Kassza"), Penznem.Forint));
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = new MainWindow(user, Adattar.GetRaktarak(false).First()))
+            {
+                foablak.Show();
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+                Form felhasznalok = Ablak.Menubol(foablak, "Beállítások", "Felhasználók");
+                DataGridView lista = Ablak.Mezo<DataGridView>(felhasznalok, "dgwFelhasznalok");
+                DataGridViewRow sor = lista.Rows.Cast<DataGridViewRow>().Single(r => ((Felhasznalo)r.DataBoundItem).Username == nev);
+                lista.CurrentCell = sor.Cells["Username"];
+                lista.ClearSelection();
+                sor.Selected = true;
+                Ablak.Mezo<Button>(felhasznalok, "btnModosit").PerformClick();
+                Form modosit = foablak.MdiChildren.OfType<Ablakok.Beallitas.felhasznaloModosit>().Single();
+                ComboBox forint = Ablak.Mezo<Panel>(modosit, "pnlPenztarak").Controls.OfType<ComboBox>().Single(c => Penznem.Forint.Equals(c.Tag));
+                forint.SelectedItem = forint.Items.Cast<Penztar>().Single(p => p.Azonosito == azon);
+                Ablak.Mezo<Button>(modosit, "btnModosit").PerformClick();
+                Assert.True(modosit.IsDisposed, string.Join("\n", u.Szovegek));
+
+                Szamla minta = SzamlaTests.UjSzamla("kassza", 1000, 2);
+                minta.Vevo.Adoszam = "12345676-2-41";
+                Adattar.modifyPartner(minta.Vevo);
+                UjSzamlaAbstractSzamla fejlec = (UjSzamlaAbstractSzamla)Ablak.Menubol(foablak, "Számlázás", "Számla készítése");
+                Ablak.Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
+                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+                UjSzamlaSzamlaTermekek tetelek = foablak.MdiChildren.OfType<UjSzamlaSzamlaTermekek>().Single();
+                Ablak.Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
+
+                // the closing window that the cash invoice opens: "Pénztárbizonylat nyomtatása", which
+                // closes it once printed
+                bool nyomtatva = false;
+                u.Kihagyott.Add(nameof(SzamlaLezarasa));
+                Timer valasz = new Timer { Interval = 100 };
+                valasz.Tick += (o, e) =>
+                {
+                    SzamlaLezarasa lezaras = Application.OpenForms.OfType<SzamlaLezarasa>().FirstOrDefault(f => f.Visible);
+                    if (lezaras == null)
+                        return;
+                    valasz.Stop();
+                    Ablak.Mezo<Button>(lezaras, "btnPenztaribizonylatNyomtatasa").PerformClick();
+                    nyomtatva = !lezaras.Visible;
+                    if (!nyomtatva)
+                        lezaras.DialogResult = DialogResult.Cancel;
+                };
+                valasz.Start();
+                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                valasz.Dispose();
+
+                Assert.True(nyomtatva, string.Join("\n", u.Szovegek));
+                Assert.DoesNotContain(u.Szovegek, s => s.StartsWith("Hiba") && s.Contains("pénztár"));
+                Assert.Equal(2000, Adattar.GetPenztarak().Single(p => p.Azonosito == azon).AktualisOsszeg, 2);
+            }
         }
 
         /// <summary>

@@ -141,6 +141,10 @@ namespace BelsaVia
             try
             {
                 Dictionary<Felhasznalo, Dictionary<Alaposztalyok.Penznem, Alaposztalyok.Penztar>> retval = new Dictionary<Felhasznalo, Dictionary<Alaposztalyok.Penznem, Alaposztalyok.Penztar>>();
+                // Each row reads its desk's currency and its user's category and warehouse: they are
+                // read first, as after one is added their cache is empty, and reading it inside the
+                // open reader below fails (a command already in progress).
+                GetPenznemek(); GetJogosultsagKategoriak(); GetRaktarak(false);
                 using (NpgsqlDataReader dr = DBCore.ExecuteSelect("*, felhasznalok.azon as fazon,penznemek.azon as pazon, penztarak.azon as ptazon", "felhasznalopenznemhezpenztar left join penznemek on penznemek.azon = felhasznalopenznemhezpenztar.penznemazon left join felhasznalok on felhasznalok.azon=felhasznalopenznemhezpenztar.felhasznaloazon left join penztarak on penztarak.azon = penztarazon", string.Empty, true, false, "fazon"))
                 {
                     List<Felhasznalo> felhasznalok = new List<Felhasznalo>();

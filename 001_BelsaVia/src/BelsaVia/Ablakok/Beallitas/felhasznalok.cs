@@ -1,6 +1,9 @@
 using BelsaVia.Alaposztalyok;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BelsaVia.Ablakok.Beallitas
@@ -206,6 +209,49 @@ namespace BelsaVia.Ablakok.Beallitas
             {
                 MainWindow.CurrentApp.MDIShow(typeof(felhasznaloModosit), this, user);
             }
+        }
+
+        /// <summary>
+        /// The boxes' "Nincs kiválasztva": the nullPenztar marker of
+        /// Adattar.saveFelhasznaloPenznemhezPenztar, compared by reference, so every box holds this one.
+        /// </summary>
+        private static Penztar nincsPenztar;
+
+        /// <summary>
+        /// One box per currency in the panel (of the new and the modify window): that currency's cash
+        /// desks and "Nincs kiválasztva", with the user's present one selected (a new user, null, has none).
+        /// </summary>
+        internal static void penztarakMegjelenitese(Panel panel, Felhasznalo user)
+        {
+            nincsPenztar = nincsPenztar ?? Penztar.NincsKivalasztva;
+            Dictionary<Penznem, Penztar> rendelt = null;
+            if (user != null)
+                Adattar.getFelhasznaloPenznemhezPenztar().TryGetValue(user, out rendelt);
+            int y = 6;
+            foreach (Penznem penznem in Adattar.GetPenznemek())
+            {
+                ComboBox cb = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Nev", Location = new Point(60, y), Size = new Size(163, 21), Tag = penznem };
+                cb.Items.Add(nincsPenztar);
+                cb.Items.AddRange(Adattar.GetPenztarak().Where(p => p.Penznem.Equals(penznem)).ToArray());
+                Penztar penztar = null;
+                if (rendelt != null)
+                    rendelt.TryGetValue(penznem, out penztar);
+                cb.SelectedItem = penztar != null && cb.Items.Contains(penztar) ? penztar : nincsPenztar;
+                panel.Controls.Add(new Label { Text = penznem.Jel, AutoSize = true, Location = new Point(6, y + 3) });
+                panel.Controls.Add(cb);
+                y += 27;
+            }
+        }
+
+        /// <summary>
+        /// The cash desk chosen in each box of the panel, saved for the user (felhasznalopenznemhezpenztar).
+        /// </summary>
+        internal static void penztarakMentese(Panel panel, Felhasznalo user)
+        {
+            Dictionary<Penznem, Penztar> penztarak = new Dictionary<Penznem, Penztar>();
+            foreach (ComboBox cb in panel.Controls.OfType<ComboBox>())
+                penztarak.Add((Penznem)cb.Tag, (Penztar)cb.SelectedItem);
+            Adattar.saveFelhasznaloPenznemhezPenztar(user, penztarak, nincsPenztar);
         }
 
         /// <summary>

@@ -40,6 +40,8 @@ namespace BelsaVia.Ablakok.Beallitas
         private CheckBox cbxArkatModosithat;
         private Label label7;
         private ComboBox _cbxkiallito;
+        private Label lblPenztarak;
+        private Panel pnlPenztarak;
 
         public felhasznaloModosit(felhasznalok szulo, Felhasznalo kicsodat)
 
@@ -58,6 +60,7 @@ namespace BelsaVia.Ablakok.Beallitas
             intermediateUser = kicsodat;
             felhasznaloMegjelenitese();
             dgwInit();
+            felhasznalok.penztarakMegjelenitese(pnlPenztarak, intermediateUser);
             _cbJogosultsagKategoria.DataSource = Adattar.GetJogosultsagKategoriak();
             _cbJogosultsagKategoria.SelectedItem = intermediateUser.JogosultsagKategoria;
             txbJelszo.TextChanged += txbJelszo_TextChanged;
@@ -118,6 +121,7 @@ namespace BelsaVia.Ablakok.Beallitas
                     return false;
                 }
                 Adattar.modifyUser(user, passwordModificationToo);
+                felhasznalok.penztarakMentese(pnlPenztarak, user);
                 // felhasznalok szuloje
                 if (szuloForm != null)
                 {
@@ -245,6 +249,8 @@ namespace BelsaVia.Ablakok.Beallitas
             this.cbxArkatModosithat = new CheckBox();
             this.label7 = new Label();
             this._cbxkiallito = new ComboBox();
+            this.lblPenztarak = new Label();
+            this.pnlPenztarak = new Panel();
             ((ISupportInitialize)(this.dgvRaktarak)).BeginInit();
             ((ISupportInitialize)(this._udmaxkedvezmeny)).BeginInit();
             this.SuspendLayout();
@@ -428,13 +434,33 @@ namespace BelsaVia.Ablakok.Beallitas
             this._cbxkiallito.Size = new Size(163, 21);
             this._cbxkiallito.TabIndex = 38;
             // 
+            // lblPenztarak
+            // 
+            this.lblPenztarak.AutoSize = true;
+            this.lblPenztarak.Location = new Point(482, 267);
+            this.lblPenztarak.Name = "lblPenztarak";
+            this.lblPenztarak.Size = new Size(117, 13);
+            this.lblPenztarak.TabIndex = 40;
+            this.lblPenztarak.Text = "Pénztár pénznemenként";
+            // 
+            // pnlPenztarak
+            // 
+            this.pnlPenztarak.AutoScroll = true;
+            this.pnlPenztarak.BorderStyle = BorderStyle.FixedSingle;
+            this.pnlPenztarak.Location = new Point(482, 283);
+            this.pnlPenztarak.Name = "pnlPenztarak";
+            this.pnlPenztarak.Size = new Size(242, 298);
+            this.pnlPenztarak.TabIndex = 41;
+            // 
             // felhasznaloModosit
             // 
             this.AcceptButton = this.btnModosit;
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.CancelButton = this.btnMegse;
-            this.ClientSize = new Size(496, 593);
+            this.ClientSize = new Size(736, 593);
+            this.Controls.Add(this.pnlPenztarak);
+            this.Controls.Add(this.lblPenztarak);
             this.Controls.Add(this.label7);
             this.Controls.Add(this._cbxkiallito);
             this.Controls.Add(this.cbxArkatModosithat);

@@ -47,6 +47,8 @@ namespace BelsaVia.Ablakok.Beallitas
             this.label4 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this._cbxkiallito = new System.Windows.Forms.ComboBox();
+            this.lblPenztarak = new System.Windows.Forms.Label();
+            this.pnlPenztarak = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRaktarak)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._udmaxkedvezmeny)).BeginInit();
             this.SuspendLayout();
@@ -222,13 +224,33 @@ namespace BelsaVia.Ablakok.Beallitas
             this._cbxkiallito.Size = new System.Drawing.Size(163, 21);
             this._cbxkiallito.TabIndex = 40;
             // 
+            // lblPenztarak
+            // 
+            this.lblPenztarak.AutoSize = true;
+            this.lblPenztarak.Location = new System.Drawing.Point(390, 229);
+            this.lblPenztarak.Name = "lblPenztarak";
+            this.lblPenztarak.Size = new System.Drawing.Size(117, 13);
+            this.lblPenztarak.TabIndex = 42;
+            this.lblPenztarak.Text = "Pénztár pénznemenként";
+            // 
+            // pnlPenztarak
+            // 
+            this.pnlPenztarak.AutoScroll = true;
+            this.pnlPenztarak.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlPenztarak.Location = new System.Drawing.Point(390, 245);
+            this.pnlPenztarak.Name = "pnlPenztarak";
+            this.pnlPenztarak.Size = new System.Drawing.Size(242, 268);
+            this.pnlPenztarak.TabIndex = 43;
+            // 
             // ujFelhasznalo
             // 
             this.AcceptButton = this.btnFelvesz;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnMegse;
-            this.ClientSize = new System.Drawing.Size(553, 525);
+            this.ClientSize = new System.Drawing.Size(644, 525);
+            this.Controls.Add(this.pnlPenztarak);
+            this.Controls.Add(this.lblPenztarak);
             this.Controls.Add(this.label7);
             this.Controls.Add(this._cbxkiallito);
             this.Controls.Add(this.label5);
@@ -279,5 +301,7 @@ namespace BelsaVia.Ablakok.Beallitas
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.ComboBox _cbxkiallito;
+        private System.Windows.Forms.Label lblPenztarak;
+        private System.Windows.Forms.Panel pnlPenztarak;
     }
 }

@@ -16,6 +16,7 @@ namespace BelsaVia.Ablakok.Beallitas
             InitializeComponent();
             szuloForm = szulo;
             dgwInit();
+            felhasznalok.penztarakMegjelenitese(pnlPenztarak, null);
             if (Adattar.GetJogosultsagKategoriak().Count<1)
             {
                 MainWindow.HibaUzenet("Vegyen fel előbb jogosultság kategóriát!");
@@ -92,6 +93,7 @@ namespace BelsaVia.Ablakok.Beallitas
                    (JogosultsagKategoria)_cbJogosultsagKategoria.SelectedItem, eladhatRaktarak, (int)_udmaxkedvezmeny.Value);
                 ujFelh.AlapUzlet = Adattar.UzletekAdatai[((KeyValuePair<int,string>)_cbxkiallito.SelectedItem).Key];
                 Adattar.addNewUser(ujFelh);
+                felhasznalok.penztarakMentese(pnlPenztarak, Adattar.getFelhasznaloByUserName(ujFelh.Username));
                 return true;
             }
             catch(ArtException ex)
