@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using BelsaVia;
+using BelsaVia.Ablakok;
+using BelsaVia.Ablakok.ujSzamla;
 using BelsaVia.Alaposztalyok;
+using BelsaVia.Szamlak;
 using Npgsql;
 using Xunit;
 
@@ -10,7 +14,8 @@ namespace BelsaVia.Tests
 {
     /// <summary>
     /// Settings jobs (warehouse, permission category) and the incoming cash voucher, through the
-    /// Adattar methods their screens call.
+    /// Adattar methods their screens call; a user's cash desk and a cash desk's renaming, through
+    /// their windows.
     /// </summary>
     [Collection("adatbazis")]
     public class BeallitasPenztarTests
@@ -72,6 +77,111 @@ namespace BelsaVia.Tests
             return befizetes
                 ? new Penztarbizonylat(true, penztar, "Teszt Kft", "Befizető", "", DateTime.Today, osszeg, tetelek)
                 : new PenztarbizonylatKiadasi(penztar, "Teszt Kft", "Átvevő", "", DateTime.Today, osszeg, tetelek, false);
+        }
+
+        /// <summary>
+        /// "Beállítások → Felhasználók → Módosít": the user gets a cash desk for forint ("Pénztár
+        /// pénznemenként"); a cash-paid invoice made after it ("Számlázás → Számla készítése") is closed
+        /// with its voucher in that desk, and the closing window's "Pénztárbizonylat nyomtatása" prints
+        /// it. Before, nothing assigned a desk: the closing said "...nincs pénztár rendelve...", wrote no
+        /// voucher, and its print button failed with a null reference.
+        /// </summary>
+        [Fact]
+        public void AKeszpenzesSzamlaBizonylataAFelhasznalohozRendeltPenztarbaKerul()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            string nev = Ablak.Egyedi("kassza");
+            InditasTests.UjFelhasznalo(nev, "titok5", true);
+            Felhasznalo user = Adattar.getFelhasznaloByUserName(nev);
+            int azon = Adattar.addPenztar(new Penztar(Ablak.Egyedi("Kassza"), Penznem.Forint));
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = new MainWindow(user, Adattar.GetRaktarak(false).First()))
+            {
+                foablak.Show();
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+                Form felhasznalok = Ablak.Menubol(foablak, "Beállítások", "Felhasználók");
+                DataGridView lista = Ablak.Mezo<DataGridView>(felhasznalok, "dgwFelhasznalok");
+                DataGridViewRow sor = lista.Rows.Cast<DataGridViewRow>().Single(r => ((Felhasznalo)r.DataBoundItem).Username == nev);
+                lista.CurrentCell = sor.Cells["Username"];
+                lista.ClearSelection();
+                sor.Selected = true;
+                Ablak.Mezo<Button>(felhasznalok, "btnModosit").PerformClick();
+                Form modosit = foablak.MdiChildren.OfType<Ablakok.Beallitas.felhasznaloModosit>().Single();
+                ComboBox forint = Ablak.Mezo<Panel>(modosit, "pnlPenztarak").Controls.OfType<ComboBox>().Single(c => Penznem.Forint.Equals(c.Tag));
+                forint.SelectedItem = forint.Items.Cast<Penztar>().Single(p => p.Azonosito == azon);
+                Ablak.Mezo<Button>(modosit, "btnModosit").PerformClick();
+                Assert.True(modosit.IsDisposed, string.Join("\n", u.Szovegek));
+
+                Szamla minta = SzamlaTests.UjSzamla("kassza", 1000, 2);
+                minta.Vevo.Adoszam = "12345676-2-41";
+                Adattar.modifyPartner(minta.Vevo);
+                UjSzamlaAbstractSzamla fejlec = (UjSzamlaAbstractSzamla)Ablak.Menubol(foablak, "Számlázás", "Számla készítése");
+                Ablak.Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
+                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+                UjSzamlaSzamlaTermekek tetelek = foablak.MdiChildren.OfType<UjSzamlaSzamlaTermekek>().Single();
+                Ablak.Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
+
+                // the closing window that the cash invoice opens: "Pénztárbizonylat nyomtatása", which
+                // closes it once printed
+                bool nyomtatva = false;
+                u.Kihagyott.Add(nameof(SzamlaLezarasa));
+                Timer valasz = new Timer { Interval = 100 };
+                valasz.Tick += (o, e) =>
+                {
+                    SzamlaLezarasa lezaras = Application.OpenForms.OfType<SzamlaLezarasa>().FirstOrDefault(f => f.Visible);
+                    if (lezaras == null)
+                        return;
+                    valasz.Stop();
+                    Ablak.Mezo<Button>(lezaras, "btnPenztaribizonylatNyomtatasa").PerformClick();
+                    nyomtatva = !lezaras.Visible;
+                    if (!nyomtatva)
+                        lezaras.DialogResult = DialogResult.Cancel;
+                };
+                valasz.Start();
+                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                valasz.Dispose();
+
+                Assert.True(nyomtatva, string.Join("\n", u.Szovegek));
+                Assert.DoesNotContain(u.Szovegek, s => s.StartsWith("Hiba") && s.Contains("pénztár"));
+                Assert.Equal(2000, Adattar.GetPenztarak().Single(p => p.Azonosito == azon).AktualisOsszeg, 2);
+            }
+        }
+
+        /// <summary>
+        /// "Pénztár → Pénztárak kezelése → Módosít" on a desk that holds money, renamed: the name is
+        /// saved and no opening voucher is booked. Before, the opening field (left at "0") differed
+        /// from the balance, so a 0 Ft opening voucher was booked and "Nyitóösszeget rögzítettük!" shown.
+        /// </summary>
+        [Fact]
+        public void APenzesPenztarAtnevezeseNemKonyvelNyitoosszeget()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Ablak.Foablak())
+            {
+                string nev = Ablak.Egyedi("Pénztár");
+                int azon = Adattar.addPenztar(new Penztar(nev, Penznem.Forint));
+                Adattar.savePenztaribizonylat(Bizonylat(true, Adattar.GetPenztarak().Single(p => p.Azonosito == azon), 3000));
+
+                Form kezeles = Ablak.Menubol(foablak, "Pénztár", "Pénztárak kezelése");
+                DataGridView lista = Ablak.Mezo<DataGridView>(kezeles, "dgwPenztarak");
+                DataGridViewRow sor = lista.Rows.Cast<DataGridViewRow>().Single(r => ((Penztar)r.DataBoundItem).Azonosito == azon);
+                lista.CurrentCell = sor.Cells["NevPenznem"];
+                lista.ClearSelection();
+                sor.Selected = true;
+                Ablak.Mezo<Button>(kezeles, "btnModosit").PerformClick();
+                Form penztar = foablak.MdiChildren.OfType<Ablakok.Penztarak.penztar>().Single();
+                Ablak.Mezo<TextBox>(penztar, "txbNev").Text = nev + " új";
+                Ablak.Mezo<Button>(penztar, "btnOk").PerformClick();
+
+                Assert.Equal(new[] { "Sikerült: A pénztárt módosítottuk!" }, u.Szovegek);
+                Assert.Equal(1, DBCore.Scalar("SELECT count(*)::int FROM penztaribizonylatok WHERE penztarazon = " + azon));
+                Penztar atnevezett = Adattar.GetPenztarak().Single(p => p.Azonosito == azon);
+                Assert.Equal(nev + " új", atnevezett.Nev);
+                Assert.Equal(3000, atnevezett.AktualisOsszeg);
+                kezeles.Close();
+            }
         }
 
         [Fact]
