@@ -130,6 +130,55 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// Számlázás → Beérkező rendelések from the shown main window, first in its session: the
+        /// order shows (after "Frissítés" too, with its raw status column still hidden), is chosen,
+        /// and "Számla készítése" makes its invoice. Before, the order's payment mode was read
+        /// inside its open reader (a command already in progress), and Mono's grid, rebinding when
+        /// its handle was made, lost its columns and rows (and kept them lost on a refresh), so no
+        /// order could be chosen; a refresh bound a new table, whose columns lost their settings.
+        /// (The dashboard's other tests open it by MDIShow on a main window not shown: its grid
+        /// makes no handle there, and the payment modes were read by the steps before.)
+        /// </summary>
+        [Fact]
+        public void ABeerkezoRendelesekMenubolAKivalasztottRendelesbolSzamlatKeszit()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Ablak.Foablak())
+            {
+                int azon = Rendeles("menubol", 2);
+                Partner vevo = Adattar.getRendelesMindennel(azon).Partner;
+                vevo.Adoszam = "12345676-2-41";
+                Adattar.modifyPartner(vevo);
+                // A new session has read no payment modes: the start's Adattar.LoadCache stops at
+                // the licence check before them (and the tests' start reads none).
+                object cache = typeof(Adattar).GetField("cache", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                cache.GetType().GetField("_fizetesiModok", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cache, null);
+
+                Form ablak = Menubol(foablak, "Számlázás", "Beérkező rendelések");
+                Mezo<Button>(ablak, "btnFrissites").PerformClick();
+                DataGridView racs = Mezo<DataGridView>(ablak, "_dgvRendelesek");
+                Assert.False(racs.Columns["statusz"].Visible);
+                racs.CurrentCell = racs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["azonosito"].Value.ToString() == azon.ToString()).Cells["azonosito"];
+                Mezo<Button>(ablak, "_btnSzamlaKeszitese").PerformClick();
+                var fejlec = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.ujSzamlaWebaruhazRendelesbolSzamla>().Single();
+                ComboBox penznem = Mezo<ComboBox>(fejlec, "cbxSzamlaPenznem");
+                penznem.SelectedIndex = penznem.FindStringExact("HUF");
+                Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                Mezo<Button>(fejlec, "btnTovabb").PerformClick();
+                Form tetelek = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.ujSzamlaWebaruhazRendelesbolTermekek>().Single();
+                Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+
+                WebaruhazRendeles olvasott = Adattar.getRendelesMindennel(azon);
+                Assert.True(olvasott.Szamlaazon != 0, string.Join("\n", u.Szovegek));
+                Assert.Equal(rendelesStatusz.szamlazva, olvasott.statusz);
+                AbsztraktSzamla szamla = Adattar.GetBizonylatByAzon(olvasott.Szamlaazon);
+                Assert.Equal(10000, szamla.TeljesOsszeg, 2);
+                Assert.Contains("Rendelésazonosító: " + azon, szamla.ExtraMegjegyzes);
+            }
+        }
+
         [Fact]
         public void ACegtarbolAzAdoszamAlapjanKitoltodnekAPartnerAdatai()
         {

@@ -359,10 +359,11 @@ namespace BelsaVia
             {
                 //leszámolási egység lekérdezése
                 cache.getPenznemek();
-                // The order (its constructor) reads the invoice properties and the rows the warehouses:
-                // read first, as after a change their cache is empty, and reading it inside the open
-                // reader below fails (a command already in progress).
-                GetSzamlaTulajdonsagok(); GetRaktarak(false);
+                // The order (its constructor) reads the invoice properties and the rows the warehouses
+                // and payment modes: read first, as after a change (or, the payment modes, in a new
+                // session) their cache is empty, and reading it inside the open reader below fails
+                // (a command already in progress).
+                GetSzamlaTulajdonsagok(); GetRaktarak(false); GetFizetesiModok();
 
                 using (NpgsqlDataReader dr = DBCore.ExecuteSelect("*, rendeles.azon as rendelesbizonylatazon, p1.nev as partnernev",
                     "webaruhaz.rendelesek as rendeles " +

@@ -71,6 +71,9 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             // This must run before the column edits below. The "statusz", "penznem" and
             // "bruttoosszeg" columns only exist once the first tab's grid is bound, so indexing
             // them by name any earlier would fail.
+            // Mono: the grid's handle is made before binding (its creation rebinds and drops the
+            // generated columns while their rows are there, and szinezes throws: no row, no column)
+            IntPtr fogantyu = _dgvRendelesek.Handle;
             AdatokBetoltese();
 
             // "statusz2" is an unbound column. Because the grid runs in VirtualMode,
@@ -140,12 +143,23 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                     // Requires a selected warehouse, because a null SelectedItem fails the cast.
                     // Index 0 is Raktar.OsszesRaktar, and its own Azonosito is passed here, while
                     // the other tabs pass 0 for that index.
-                    // Mono: a new DataSource removes the generated columns while the old rows are still
-                    // there, and the column resize formats their cells without "statusz"; the old rows go
+                    // Mono: a new DataSource removes the generated columns (and the settings the
+                    // constructor gives them) while the old rows are still there, and the column resize
+                    // formats their cells without "statusz"; so a reload refills the bound table, and
+                    // only another set of columns ("Készlettel") is bound anew, the old rows going
                     // first, unselected (their removal raises SelectionChanged)
                     _dgvRendelesek.ClearSelection();
-                    (_dgvRendelesek.DataSource as System.Data.DataTable)?.Clear();
-                    _dgvRendelesek.DataSource = Adattar.GetWebaruhazRendelesek(_txtSzovegSzuro.Text, ((Raktar)_cbRaktar.SelectedItem).Azonosito, false, false, false, _cbxKeszlettel.Checked);
+                    System.Data.DataTable rendelesek = Adattar.GetWebaruhazRendelesek(_txtSzovegSzuro.Text, ((Raktar)_cbRaktar.SelectedItem).Azonosito, false, false, false, _cbxKeszlettel.Checked);
+                    System.Data.DataTable tabla = _dgvRendelesek.DataSource as System.Data.DataTable;
+                    tabla?.Clear();
+                    if (tabla != null && tabla.Columns.Count == rendelesek.Columns.Count)
+                    {
+                        tabla.Merge(rendelesek);
+                    }
+                    else
+                    {
+                        _dgvRendelesek.DataSource = rendelesek;
+                    }
                     break;
                 case 1:
                     if(_cbRaktar.SelectedIndex == 0)
