@@ -45,7 +45,7 @@ namespace BelsaVia.Alaposztalyok
             // The grid adds itself to the parent's controls here, so callers must not add it
             // again.
             szulo.Controls.Add(this);
-            lista = new BindingList<AbsztraktSzamla>(initialList);
+            lista = new SzamlaLista(initialList);
             // The handle is made before binding: Mono's grid rebinds when its handle is created
             // and then drops the generated columns that initCols sets up.
             CreateHandle();
@@ -61,6 +61,19 @@ namespace BelsaVia.Alaposztalyok
             AllowUserToDeleteRows = false;
             AllowUserToOrderColumns = true;
         }
+        /// <summary>
+        /// Mono's grid takes the property descriptors from the list's first item and calls them on
+        /// every row, which fails on a mix of document types; this list gives the base class's, as
+        /// .NET takes them from the list's item type.
+        /// </summary>
+        private class SzamlaLista : BindingList<AbsztraktSzamla>, ITypedList
+        {
+            public SzamlaLista(List<AbsztraktSzamla> list) : base(list) { }
+            public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+                => TypeDescriptor.GetProperties(typeof(AbsztraktSzamla), new Attribute[] { BrowsableAttribute.Yes });
+            public string GetListName(PropertyDescriptor[] listAccessors) => "";
+        }
+
         /// <summary>
         /// Returns a copy, so callers cannot change the tick-box state through it.
         /// </summary>
