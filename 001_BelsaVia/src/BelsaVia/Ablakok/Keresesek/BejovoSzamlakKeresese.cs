@@ -153,10 +153,11 @@ namespace BelsaVia.Ablakok.Keresesek
 
         private void OsszegzesMegjelenitese()
         {
-            // With no invoices the summary panel is left as it is.
+            // The previous search's lines are removed; with no invoices the summary panel is hidden.
+            foreach (Label lbl in panelOsszegzes.Controls.OfType<Label>().Where(l => l != lblOsszegzes).ToList())
+                lbl.Dispose();
+            panelOsszegzes.Visible = _szamlak.Count > 0;
             if (_szamlak.Count < 1) return;
-
-            panelOsszegzes.Visible = true;
 
             int i = 0;
             // One line per distinct currency with its gross total, e.g. HUF invoices of 1000 and
