@@ -9,7 +9,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 {
     /// <summary>
     /// Invoice line selection dialog reused for the accountant export. Each selected line is
-    /// exported as an invoice that holds only that line.
+    /// exported once, under its invoice holding only its selected lines.
     /// </summary>
     class KonyveloiExportSzamlatetelenkent : SzamlatetelekKivalasztasa
     {
@@ -51,8 +51,13 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 
                 foreach (SzamlaTetel item in _kivalasztottak)
                 {
-                    // The parent invoice's line list is replaced by just this line, so the
-                    // exported entry carries only the selected line.
+                    // The parent invoice's line list is replaced by its selected lines, and the
+                    // invoice is listed once, so each selected line is written once.
+                    if (exportaltSzamlak.Contains(DicsSzamlatetelSzamla[item]))
+                    {
+                        DicsSzamlatetelSzamla[item].Tetelek.Add(item);
+                        continue;
+                    }
                     DicsSzamlatetelSzamla[item].Tetelek = new List<SzamlaTetel>() { item };
                     exportaltSzamlak.Add(DicsSzamlatetelSzamla[item]);
                 }
