@@ -448,6 +448,7 @@ namespace BelsaVia
                         Datum = (DateTime)reader["datum"],
                         Teljesitve = (bool)reader["teljesitve"],
                         TeljesitesDatuma = DBCore.ReadNull(reader["teljesites"]) == null ? DateTime.MinValue : (DateTime)reader["teljesites"],
+                        BizAzon = Convert.ToInt32(DBCore.ReadNull(reader["biz_azon"])),
                         Azon = (int)reader["kazon"]
                     };
                     // An auto-completing, open delivery whose date has passed is marked completed
