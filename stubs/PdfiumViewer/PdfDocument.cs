@@ -20,6 +20,9 @@ namespace PdfiumViewer
 
         public static PdfDocument Load(string path)
         {
+            // The program builds its paths with Windows backslashes (the GLS label: folder + "\\GLS\\" +
+            // number + ".pdf"); pdftoppm takes this machine's, so they become slashes here.
+            path = path.Replace('\\', '/');
             if (!File.Exists(path)) throw new FileNotFoundException("A PDF fájl nem található.", path);
             return new PdfDocument(path);
         }
