@@ -140,7 +140,7 @@ namespace BelsaVia.Tests
             "Bizományi partnerből raktárba")]
         [InlineData("Beállítások", "Rendszerbeállítások", "Felhasználók", "Raktárak")]
         [InlineData("Partnerek", "Új partner felvétele")]
-        [InlineData("Kiszállítás", "Csomagküldő export", "Csomagkövetés")]
+        [InlineData("Kiszállítás", "Csomagküldő export")]
         public void AMenuKepernyoiHibaNelkulNyilnak(string menu, params string[] feliratok)
         {
             Adatbazis.GyorsitotarLicencMogott();

@@ -22,10 +22,5 @@ namespace BelsaVia
         {
             MDIShow(typeof(Ablakok.EgyebMuveletek.BeerkezoRendelesek));
         }
-
-        private void CsomagkovetesToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            MDIShow(typeof(Ablakok.EgyebMuveletek.Csomagkovetes.csomagkovetes));
-        }
     }
 }

@@ -126,7 +126,6 @@ namespace BelsaVia
             { "Kiszállítás", "Kiszállítások keresése", "KiszallitasKereseseTspClick" },
             { "Kiszállítás", "Csomagküldő API", "csomagküldőAPIToolStripMenuItem_Click" },
             { "Kiszállítás", "Csomagküldő export", "CsomagkuldoExportToolStripMenuItemClick" },
-            { "Kiszállítás", "Csomagkövetés", "CsomagkovetesToolStripMenuItemClick" },
             { "Listák", "Haszon számítása", "HaszonSzamitasaToolStripMenuItemClick" },
             { "Listák", "Termék eladási adatai", "TermekEladasiAdataiToolStripMenuItemClick" },
             { "Listák", "Egyedi kimutatások", "egyediKimutatásokToolStripMenuItem_Click" },
