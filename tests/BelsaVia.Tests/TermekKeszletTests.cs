@@ -382,9 +382,11 @@ namespace BelsaVia.Tests
             using (MainWindow foablak = Foablak())
             {
                 string nev = Egyedi("Adatlapos");
-                Termek elso = UjTermek(nev + " A");
-                Termek masodik = UjTermek(nev + " B");
+                UjTermek(nev + " A");
+                UjTermek(nev + " B");
+                // the list's order is the search's (article numbers as text: "10" before "9")
                 List<Termek> talalat = Adattar.GetTermekek(new TermekSzuro { Megnevezes = nev }, true);
+                Termek elso = talalat[0], masodik = talalat[1];
                 Bevetelez(foablak.Raktar, Beszerzes(elso, foablak.Raktar, 4, 100, "AL-1"));
 
                 Form ablak = foablak.MDIShow(typeof(termekAdatai), talalat.Single(t => t.Azonosito == elso.Azonosito), talalat);
