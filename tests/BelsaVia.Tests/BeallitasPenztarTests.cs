@@ -80,6 +80,41 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// "Számlázás → Számla készítése": a cash-paid invoice of two products at 1000 closed from its
+        /// items step; the closing window that it opens is handed to <paramref name="lezaraskor"/>,
+        /// and cancelled if still open.
+        /// </summary>
+        private static void KeszpenzesSzamla(MainWindow foablak, Uzenetek u, Action<SzamlaLezarasa> lezaraskor)
+        {
+            Szamla minta = SzamlaTests.UjSzamla("kassza", 1000, 2);
+            minta.Vevo.Adoszam = "12345676-2-41";
+            Adattar.modifyPartner(minta.Vevo);
+            UjSzamlaAbstractSzamla fejlec = (UjSzamlaAbstractSzamla)Ablak.Menubol(foablak, "Számlázás", "Számla készítése");
+            Ablak.Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
+            Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+            fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+            UjSzamlaSzamlaTermekek tetelek = foablak.MdiChildren.OfType<UjSzamlaSzamlaTermekek>().Single();
+            Ablak.Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
+
+            u.Kihagyott.Add(nameof(SzamlaLezarasa));
+            Timer valasz = new Timer { Interval = 100 };
+            valasz.Tick += (o, e) =>
+            {
+                SzamlaLezarasa lezaras = Application.OpenForms.OfType<SzamlaLezarasa>().FirstOrDefault(f => f.Visible);
+                if (lezaras == null)
+                    return;
+                valasz.Stop();
+                lezaraskor(lezaras);
+                if (lezaras.Visible)
+                    lezaras.DialogResult = DialogResult.Cancel;
+            };
+            valasz.Start();
+            Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+            Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+            valasz.Dispose();
+        }
+
+        /// <summary>
         /// "Beállítások → Felhasználók → Módosít": the user gets a cash desk for forint ("Pénztár
         /// pénznemenként"); a cash-paid invoice made after it ("Számlázás → Számla készítése") is closed
         /// with its voucher in that desk, and the closing window's "Pénztárbizonylat nyomtatása" prints
@@ -112,40 +147,42 @@ namespace BelsaVia.Tests
                 Ablak.Mezo<Button>(modosit, "btnModosit").PerformClick();
                 Assert.True(modosit.IsDisposed, string.Join("\n", u.Szovegek));
 
-                Szamla minta = SzamlaTests.UjSzamla("kassza", 1000, 2);
-                minta.Vevo.Adoszam = "12345676-2-41";
-                Adattar.modifyPartner(minta.Vevo);
-                UjSzamlaAbstractSzamla fejlec = (UjSzamlaAbstractSzamla)Ablak.Menubol(foablak, "Számlázás", "Számla készítése");
-                Ablak.Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
-                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
-                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
-                UjSzamlaSzamlaTermekek tetelek = foablak.MdiChildren.OfType<UjSzamlaSzamlaTermekek>().Single();
-                Ablak.Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
-
-                // the closing window that the cash invoice opens: "Pénztárbizonylat nyomtatása", which
-                // closes it once printed
+                // "Pénztárbizonylat nyomtatása" closes the closing window once printed
                 bool nyomtatva = false;
-                u.Kihagyott.Add(nameof(SzamlaLezarasa));
-                Timer valasz = new Timer { Interval = 100 };
-                valasz.Tick += (o, e) =>
+                KeszpenzesSzamla(foablak, u, lezaras =>
                 {
-                    SzamlaLezarasa lezaras = Application.OpenForms.OfType<SzamlaLezarasa>().FirstOrDefault(f => f.Visible);
-                    if (lezaras == null)
-                        return;
-                    valasz.Stop();
                     Ablak.Mezo<Button>(lezaras, "btnPenztaribizonylatNyomtatasa").PerformClick();
                     nyomtatva = !lezaras.Visible;
-                    if (!nyomtatva)
-                        lezaras.DialogResult = DialogResult.Cancel;
-                };
-                valasz.Start();
-                Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
-                Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
-                valasz.Dispose();
+                });
 
                 Assert.True(nyomtatva, string.Join("\n", u.Szovegek));
                 Assert.DoesNotContain(u.Szovegek, s => s.StartsWith("Hiba") && s.Contains("pénztár"));
                 Assert.Equal(2000, Adattar.GetPenztarak().Single(p => p.Azonosito == azon).AktualisOsszeg, 2);
+            }
+        }
+
+        /// <summary>
+        /// A user with "Nincs kiválasztva" for forint (a new user's state) closes a cash-paid invoice:
+        /// the closing window says that no desk is assigned, and its "Pénztárbizonylat nyomtatása" is
+        /// disabled, as no voucher was saved. Before, the button stayed enabled and failed with a null
+        /// reference.
+        /// </summary>
+        [Fact]
+        public void APenztarNelkuliFelhasznaloLezarasabanABizonylatNyomtatasaTiltott()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            string nev = Ablak.Egyedi("kasszanelkul");
+            InditasTests.UjFelhasznalo(nev, "titok6", true);
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = new MainWindow(Adattar.getFelhasznaloByUserName(nev), Adattar.GetRaktarak(false).First()))
+            {
+                foablak.Show();
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+                bool nyomtathato = true;
+                KeszpenzesSzamla(foablak, u, lezaras => nyomtathato = Ablak.Mezo<Button>(lezaras, "btnPenztaribizonylatNyomtatasa").Enabled);
+
+                Assert.False(nyomtathato, string.Join("\n", u.Szovegek));
+                Assert.Contains(u.Szovegek, s => s.Contains("nincs pénztár rendelve"));
             }
         }
 

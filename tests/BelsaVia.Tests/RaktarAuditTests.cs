@@ -156,7 +156,9 @@ namespace BelsaVia.Tests
         /// "Beolvasás" reads the product line from a file; the closing saves the placement (the
         /// goods leave the warehouse) and ends the document writing, so the next new document
         /// opens. Before, nothing followed the header, and the writing it left open refused every
-        /// later new document ("Egy másik bizonylat készítése folyamatban van").
+        /// later new document ("Egy másik bizonylat készítése folyamatban van"). A "Lezár" while the
+        /// invoice printer is not set (a new user's state) saves nothing and the window stays open;
+        /// before, it saved the placement anyway, so the next "Lezár" saved it a second time.
         /// </summary>
         [Fact]
         public void ABizomanyiKihelyezesATetelekLepeseboMentodikEsAKovetkezoBizonylatMegnyilik()
@@ -169,7 +171,7 @@ namespace BelsaVia.Tests
                 BizonylatMaradekTests.Bevetelez(termek, foablak.Raktar, 10);
                 Partner partner = new Partner(Egyedi("Bizomanyos"), "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
                 Adattar.partnertFelvesz(partner);
-                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = string.Empty;
 
                 Form fejlec = Menubol(foablak, "Raktár", "Bizományi kihelyezés készítése");
                 Hiv(fejlec, "partnertKivalaszt", partner);
@@ -179,6 +181,12 @@ namespace BelsaVia.Tests
                 File.WriteAllText(u.Fajlnev, cikkszam + ";4\n");
                 Mezo<Button>(tetelek, "btnTetelekBeolvasasa").PerformClick();
                 Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
+                Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                Assert.Contains(u.Szovegek, s => s.Contains("A számla nyomtatója nem elérhető"));
+                Assert.False(tetelek.IsDisposed);
+                Assert.Equal(0, DBCore.Scalar("SELECT count(*)::int FROM szamlak WHERE tipus = 'bizomanyikihelyezes' AND vevoazon = " + partner.Azonosito));
+                Assert.Equal(10, Keszlet(foablak.Raktar, termek));
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
                 Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
 
                 Assert.True(tetelek.IsDisposed, string.Join("\n", u.Szovegek));

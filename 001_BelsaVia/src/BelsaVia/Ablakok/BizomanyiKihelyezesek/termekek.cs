@@ -54,7 +54,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
                         okToSave = false;
                     }
 
-                    try
+                    if (okToSave) try
                     {
                         // The database identifier is written back, so printing and the printed
                         // mark refer to the saved record.

@@ -105,6 +105,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             }
             catch (Exception e)
             {
+                btnPenztaribizonylatNyomtatasa.Enabled = false;
                 MainWindow.HibaUzenet(e.Message);
             }
         }
