@@ -244,7 +244,7 @@ namespace BelsaVia
 
         internal static SzamlaReturnVals AddSzamla(Szamlak.Szamla szamla, WebaruhazRendeles rendeles, List<Szamlak.AbsztraktSzamla> elolegSzamlak)
         {
-            if (rendeles.Hibas)
+            if (rendeles != null && rendeles.Hibas)
             {
                 throw new Exception("Hibás rendelésből számla nem készíthető!");
             }
