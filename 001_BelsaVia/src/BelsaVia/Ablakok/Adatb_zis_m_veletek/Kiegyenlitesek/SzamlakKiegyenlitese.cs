@@ -225,7 +225,9 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek.Kiegyenlitesek
 
         private void _nyomtatas_Click(object sender, EventArgs e)
         {
-            List<Befizetes> befizetestem = (_befolytosszegek.DataSource as List<Befizetes>).Where(befizetes => befizetes.getSzamla() != null).ToList();
+            var forras = _befolytosszegek.DataSource as List<Befizetes>;
+            if (forras == null) return;
+            List<Befizetes> befizetestem = forras.Where(befizetes => befizetes.getSzamla() != null).ToList();
 
             HTMLnyomtatas.BefizetesNyomtato befizetesNyomtato = new HTMLnyomtatas.BefizetesNyomtato();
             var html = befizetesNyomtato.htmlGeneralasa(fajlnev, befizetestem);
