@@ -18,7 +18,7 @@ namespace BelsaVia.Ablakok.Beállítások
             _lezár.Text = _lezarGomb.BackColor.Name;
 
             _cbxFelugroBeerkezoRendeles.Checked = MainWindow.CurrentApp.FelhasznaloiBeallitasok.Felugroertesitesrendelesrol;
-            _cbxFelugroBevetelezes.Checked = MainWindow.CurrentApp.FelhasznaloiBeallitasok.Felugroertesitesrendelesrol; //1 felugrohoz mindegyik
+            _cbxFelugroBevetelezes.Checked = MainWindow.CurrentApp.FelhasznaloiBeallitasok.Felugroertesitesbevetelezesrol; //1 felugrohoz mindegyik
 
             _cbxFelugroRaktarkozimozgas.Checked = MainWindow.CurrentApp.FelhasznaloiBeallitasok.Felugroertesitesmozgatasrol;
             _cbxFelugroTermekatkeres.Checked = MainWindow.CurrentApp.FelhasznaloiBeallitasok.Felugroertesitesatkeresrol;
