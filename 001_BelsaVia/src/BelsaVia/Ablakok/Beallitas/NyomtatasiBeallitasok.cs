@@ -252,32 +252,6 @@ namespace BelsaVia.Ablakok.Beallitas
                     MainWindow.HibaUzenet("Kérjük minden nyomtatási formához rendeljen hozzá egy nyomtatót!");
                     return;
                 }
-				if (_rbA4.Checked)
-				{
-					_settings.SzamlaNyomtatasa = NyomtatasTipus.A4es;
-				}
-				else if (_rbBlokkNyomtatas.Checked)
-				{
-					_settings.SzamlaNyomtatasa = NyomtatasTipus.BlokkNyomtatas;
-				}
-				else if (_rbEgyszerusitettSzamla.Checked)
-				{
-					_settings.SzamlaNyomtatasa = NyomtatasTipus.Egyszerusitett;
-				}
-				_settings.SzamlaNyomtato = cbxSzamlaPrinters.SelectedItem.ToString();
-				_settings.PDFNyomtato = cbPDFNyomtato.SelectedItem.ToString();
-				_settings.cimkeNyomtato = this.cbCimkeNyomtato.SelectedItem.ToString();
-				_settings.csomagNyomtato = this.cbCsomagnyomtato.SelectedItem.ToString();
-				_settings.AutomatikusInditaskoriValutaarfolyamFrissites = ckbGaranciajegyAutomatikusNYomtatasa.Checked;
-				_settings.BevetelezesAutomatikusNyomtatasa = _ckbBevetAutomatikusNyomtatasa.Checked;
-				_settings.GaranciajegyAutomatikusanNyomtatja = ckbGaranciajegyAutomatikusNYomtatasa.Checked;
-				_settings.GarancialevelNyomtato = ((cbxGaranciaPrinters.SelectedItem == null) ? string.Empty : cbxGaranciaPrinters.SelectedItem.ToString());
-				_settings.BlokkNyomtato = (string)cbxBlokkNyomtato.SelectedItem;
-				// The text box is filtered to digits as it changes, but an empty field still fails
-				// int.Parse; that exception lands in the catch below.
-				_settings.ZarolasIdoPercben = int.Parse(txbSzamlairasIdo.Text);
-				SzamlatipusonkentiNyotmatastMent(ckblSzamlaTipusaRaktarjegyekhez, _settings.RaktarjegyetSzamlatipusokhozNyomtat);
-				SzamlatipusonkentiNyotmatastMent(ckblSzamlaTipusaBlokkokhoz, _settings.BlokkotSzamlatipusokhozNyomtat);
 				Dictionary<Szamlatipus, NyomtatasiPeldanyszamok> dictionary = new Dictionary<Szamlatipus, NyomtatasiPeldanyszamok>();
 				foreach (DataGridViewRow item in (IEnumerable)dgwNyotmatasiPeldanyszamok.Rows)
 				{
@@ -302,6 +276,31 @@ namespace BelsaVia.Ablakok.Beallitas
 						throw new Exception("Az összes példányszám nem lehet kisebb, mint az alapértelmezett példányszám!");
 					}
 				}
+				if (_rbA4.Checked)
+				{
+					_settings.SzamlaNyomtatasa = NyomtatasTipus.A4es;
+				}
+				else if (_rbBlokkNyomtatas.Checked)
+				{
+					_settings.SzamlaNyomtatasa = NyomtatasTipus.BlokkNyomtatas;
+				}
+				else if (_rbEgyszerusitettSzamla.Checked)
+				{
+					_settings.SzamlaNyomtatasa = NyomtatasTipus.Egyszerusitett;
+				}
+				_settings.SzamlaNyomtato = cbxSzamlaPrinters.SelectedItem.ToString();
+				_settings.PDFNyomtato = cbPDFNyomtato.SelectedItem.ToString();
+				_settings.cimkeNyomtato = this.cbCimkeNyomtato.SelectedItem.ToString();
+				_settings.csomagNyomtato = this.cbCsomagnyomtato.SelectedItem.ToString();
+				_settings.BevetelezesAutomatikusNyomtatasa = _ckbBevetAutomatikusNyomtatasa.Checked;
+				_settings.GaranciajegyAutomatikusanNyomtatja = ckbGaranciajegyAutomatikusNYomtatasa.Checked;
+				_settings.GarancialevelNyomtato = ((cbxGaranciaPrinters.SelectedItem == null) ? string.Empty : cbxGaranciaPrinters.SelectedItem.ToString());
+				_settings.BlokkNyomtato = (string)cbxBlokkNyomtato.SelectedItem;
+				// The text box is filtered to digits as it changes, but an empty field still fails
+				// int.Parse; that exception lands in the catch below.
+				_settings.ZarolasIdoPercben = int.Parse(txbSzamlairasIdo.Text);
+				SzamlatipusonkentiNyotmatastMent(ckblSzamlaTipusaRaktarjegyekhez, _settings.RaktarjegyetSzamlatipusokhozNyomtat);
+				SzamlatipusonkentiNyotmatastMent(ckblSzamlaTipusaBlokkokhoz, _settings.BlokkotSzamlatipusokhozNyomtat);
 				// Store data is saved before user settings; if the second save fails, the first
 				// has already been written.
 				Adattar.UzletAdatok.Peldanyszamok = dictionary;
