@@ -399,8 +399,8 @@ namespace BelsaVia.Ablakok.Beallitas
             }
 
             // The save button is disabled only when the target combo shows the same text as
-            // SzamlaNyelv.Magyar. Any change of the original combo enables it again.
-            btnNyelvetFelvesz.Enabled = eredeti || !(cb.SelectedItem.ToString() == SzamlaNyelv.Magyar.ToString());
+            // SzamlaNyelv.Magyar. A change of the original combo keeps the target combo's state.
+            btnNyelvetFelvesz.Enabled = _felvetel || cbxModositandoNyelv.SelectedItem == null || !(cbxModositandoNyelv.SelectedItem.ToString() == SzamlaNyelv.Magyar.ToString());
         }
 
         private void DgwtSorokkalFeltolt(SzamlaNyelv nyelv, bool eredeti) //A sorrend fontosz, ha felveszünk egy újat, akkor a listák vége után kell felvennünk!!
