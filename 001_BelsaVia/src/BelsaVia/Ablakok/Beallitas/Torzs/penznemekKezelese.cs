@@ -137,6 +137,8 @@ namespace BelsaVia.Ablakok.Beallitas.Torzs
         private void BtnModifyClick(object sender, EventArgs e)
         {
             int Kivalasztott = MainWindow.GetSelectedRowId(this.dgwArfolyamok);
+            if (Kivalasztott == -1)
+                return;
             // Column lookup by name is case-insensitive, so "azonosito" finds "Azonosito".
             int azon = (int)this.dgwArfolyamok.Rows[Kivalasztott].Cells["azonosito"].Value;
             string nev = this.dgwArfolyamok.Rows[Kivalasztott].Cells["nev"].Value.ToString();
@@ -191,6 +193,7 @@ namespace BelsaVia.Ablakok.Beallitas.Torzs
                     double Kulso = this.getArfolyamFromList(this.cbxKeresztArfolyam1.Text);
                     double Cell = this.getArfolyamFromList(this.cbxKeresztArfolyam2.Text);
                     this.arfolyam1 = this.arfolyam2 * Cell / Kulso;
+                    this.modositott = this.txbKeresztArfolyam1.Text != string.Format("{0:0.00}", this.arfolyam1);
                     this.txbKeresztArfolyam1.Text = System.Convert.ToString(string.Format("{0:0.00}", this.arfolyam1));
                     break;
                 case 2:   // txbArfolyam1
@@ -198,6 +201,7 @@ namespace BelsaVia.Ablakok.Beallitas.Torzs
                     double Kulso2 = this.getArfolyamFromList(this.cbxKeresztArfolyam1.Text);
                     double Cell2 = this.getArfolyamFromList(this.cbxKeresztArfolyam2.Text);
                     this.arfolyam2 = this.arfolyam1 * Kulso2 / Cell2;
+                    this.modositott = this.txbKeresztArfolyam2.Text != string.Format("{0:0.00}", this.arfolyam2);
                     this.txbKeresztArfolyam2.Text = System.Convert.ToString(string.Format("{0:0.00}", this.arfolyam2));
                     break;
                 default:
