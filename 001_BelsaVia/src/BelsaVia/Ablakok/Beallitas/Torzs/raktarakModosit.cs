@@ -41,8 +41,8 @@ namespace BelsaVia.Ablakok.Beallitas.Torzs
             _cbxBizomanyis.Checked = inRaktar.Bizomanyis;
             _cbxRejtett.Checked = inRaktar.Rejtett;
             this.raktar = inRaktar;
-            // A consignment location must already have a BizomanyiPartner, or this line throws.
-            if (this.raktar.Bizomanyis)
+            // A consignment location shows its BizomanyiPartner, if it has one.
+            if (this.raktar.Bizomanyis && this.raktar.BizomanyiPartner != null)
             {
                 this.txbPartner.Text = this.raktar.BizomanyiPartner.Partnernev;
             }
