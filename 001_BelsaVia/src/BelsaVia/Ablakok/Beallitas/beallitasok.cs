@@ -200,7 +200,8 @@ namespace BelsaVia.Ablakok.Beallitas
 
             // Checked before anything is assigned, so a port above 65535 leaves the settings
             // untouched.
-            if (int.Parse(this.txbPort.Text) > 65535)
+            int port;
+            if (!int.TryParse(this.txbPort.Text, out port) || port > 65535)
             {
                 MessageBox.Show("A portszám nem megfelelő!", "Hibás beállítás", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -356,7 +357,14 @@ namespace BelsaVia.Ablakok.Beallitas
         {
             BelsaVia.Alaposztalyok.Email.SMTPadatok adatcsomag = new BelsaVia.Alaposztalyok.Email.SMTPadatok();
             adatcsomag.szerver = txtSzerver.Text;
-            adatcsomag.port = int.Parse(txtPort.Text);
+            int port;
+            if (!int.TryParse(txtPort.Text, out port))
+            {
+                MessageBox.Show("A portszám nem megfelelő!", "Hibás beállítás", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            adatcsomag.port = port;
             adatcsomag.hitelesiteskell = cbxHitelesites.Checked;
             adatcsomag.felhasznaloinev = txtsmtpFelhasznaloinev.Text;
             adatcsomag.jelszo = txtsmtpJelszo.Text;
