@@ -46,6 +46,7 @@ namespace BelsaVia.Ablakok.BeallitasokA
             dgwSzazalekosGarancia.CellValuePushed += new DataGridViewCellValueEventHandler(dgwSzazalekosGarancia_CellValuePushed);
             dgwSavosGarancia.CellValueNeeded += new DataGridViewCellValueEventHandler(dgwSavosGarancia_CellValueNeeded);
             dgwSavosGarancia.CellValuePushed += new DataGridViewCellValueEventHandler(dgwSavosGarancia_CellValuePushed);
+            dgwSavosGarancia.RowsRemoved += new DataGridViewRowsRemovedEventHandler(dgwSavosGarancia_RowsRemoved);
 
             // initDgws must run first: it loads kezelendoEvek, which is still 0 before this call.
             // The spinner accepts only 1..10, so a stored year count outside that range throws
@@ -135,6 +136,31 @@ namespace BelsaVia.Ablakok.BeallitasokA
             catch (Exception ex)
             {
                 MainWindow.HibaUzenet(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Drops the entries of removed rows and shifts later keys down, so keys stay equal to row
+        /// indexes.
+        /// </summary>
+        private void dgwSavosGarancia_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            var rekeyed = new Dictionary<int, KeyValuePair<ArSav, List<double>>>();
+            foreach (var entry in mapping)
+            {
+                if (entry.Key < e.RowIndex)
+                {
+                    rekeyed.Add(entry.Key, entry.Value);
+                }
+                else if (entry.Key >= e.RowIndex + e.RowCount)
+                {
+                    rekeyed.Add(entry.Key - e.RowCount, entry.Value);
+                }
+            }
+            mapping.Clear();
+            foreach (var entry in rekeyed)
+            {
+                mapping.Add(entry.Key, entry.Value);
             }
         }
 
