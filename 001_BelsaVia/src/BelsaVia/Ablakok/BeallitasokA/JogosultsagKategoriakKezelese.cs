@@ -38,6 +38,8 @@ namespace BelsaVia.Ablakok.BeallitasokA
 
         protected virtual void DGWJogosultsagokCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (_dgwJogosultsagok.Columns[e.ColumnIndex].Name != "KategoriabaTartozik")
+                return;
             JogosultsagAltalanos jogosultsag = (JogosultsagAltalanos) _dgwJogosultsagok.Rows[e.RowIndex].Cells[0].Value;
             _kat.GetJogosultsagok()[jogosultsag] = (bool) _dgwJogosultsagok[e.ColumnIndex, e.RowIndex].Value;
         }
