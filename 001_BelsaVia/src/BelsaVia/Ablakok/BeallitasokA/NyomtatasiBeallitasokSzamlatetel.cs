@@ -388,7 +388,8 @@ namespace BelsaVia.Ablakok.BeallitasokA
                 // One entry per generated row, hidden ones included, saved under the edited type.
                 string name = cb.Name.Substring(2);
                 var pozicio = Convert.ToInt32(((ComboBox)getControlByName(gpNyomtatasiSzamlatetelOszlopok.Controls, "cb" + name)).SelectedIndex);
-                var szelesseg =Convert.ToInt32( getControlByName(gpNyomtatasiSzamlatetelOszlopok.Controls, "txb" + name).Text);
+                var szelessegSzoveg = getControlByName(gpNyomtatasiSzamlatetelOszlopok.Controls, "txb" + name).Text;
+                var szelesseg =Convert.ToInt32((string.IsNullOrEmpty(szelessegSzoveg)) ? "0" : szelessegSzoveg);
                 var igazitas = Convert.ToInt32(((ComboBox)getControlByName(gpNyomtatasiSzamlatetelOszlopok.Controls, "cbIgazitas" + name)).SelectedIndex);
 
                 sztNyk.Add(new SzamlatetelNyomtatasiMezo(name, pozicio, szelesseg, igazitas));
