@@ -169,6 +169,9 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek.BIZK_UJ
             }
             catch(Exception ex)
             {
+                // Finishing stays off until the placements are loaded again, so converted ones are
+                // not booked a second time.
+                _befejezes.Enabled = false;
                 MainWindow.HibaUzenet("A Bizományos Raktár létrehozása nem sikerült: " +  ex.Message);
             }
         }
