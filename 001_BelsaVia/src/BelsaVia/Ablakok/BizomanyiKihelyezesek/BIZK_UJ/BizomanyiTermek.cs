@@ -40,7 +40,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek.BIZK_UJ
                 // Remaining = stock in this store − invoiced − returned. For example, 10 in stock,
                 // 3 invoiced and 2 returned leaves 5. The result is -1 when raktar has no stock
                 // entry.
-                return (_BizomanyibanMarad < 0 && keszletek.ContainsKey(raktar)) ? (keszletek[raktar] - KiszamlazasraKerul - RaktarbaVisszarak) : -1;
+                return (_BizomanyibanMarad >= 0) ? _BizomanyibanMarad : (keszletek.ContainsKey(raktar) ? (keszletek[raktar] - KiszamlazasraKerul - RaktarbaVisszarak) : -1);
             }
             set { _BizomanyibanMarad=value; }
         }
