@@ -399,6 +399,10 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             }
 
             var rendeles = GetRendeles(false);
+            if (rendeles == null)
+            {
+                return;
+            }
             // The order is not removed. Its status becomes "torolve", so it moves to the
             // deleted-orders tab on the next load.
             DBCore.ExecuteUpdate("webaruhaz.rendelesek", new Ertekek("statusz", "torolve"), new Ertekek("azon", rendeles.Azon));
@@ -517,6 +521,10 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
         void GyorsFoglalásToolStripMenuItemClick(object sender, EventArgs e)
         {
             var rendeles = GetRendeles();
+            if (rendeles == null)
+            {
+                return;
+            }
             var szamla = CreateFoglalas(rendeles);
             Adattar.AddSzamla(szamla, rendeles);
         }
@@ -691,6 +699,9 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                     break;
                 case 1:
                     dgw = _dgwSzamlazottRendelesek;
+                    break;
+                case 2:
+                    dgw = dgvTorolt;
                     break;
             }
                 WebaruhazRendeles rendelesegy = GetRendeles();
