@@ -57,6 +57,10 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 
 		private void _dgvBeszerzesek_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if(e.RowIndex < 0 || _dgvBeszerzesek.SelectedRows.Count <= 0)
+			{
+				return;
+			}
 			foreach(DataGridViewRow r in _dgvBeszerzesek.SelectedRows)
 			{
 				kivalasztottBeszerzesek.Add(new KVPair<Termek, int>((r.DataBoundItem as Beszerzes).Termek, Convert.ToInt32(Math.Floor((r.DataBoundItem as Beszerzes).Mennyiseg))));
