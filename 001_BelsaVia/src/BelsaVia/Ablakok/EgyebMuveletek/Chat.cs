@@ -60,7 +60,8 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 			TabPage newpage = new TabPage(felhasznalo.TeljesNev);
 			RichTextBox rtb = new RichTextBox { Dock = DockStyle.Fill, Name = "uzenetek_" + felhasznalo.Azonosito };
 			// A newly opened conversation loads the last day of history.
-			List<Uzenet> uzenetek = Comm.getMessages(MainWindow.CurrentApp.User, felhasznalo, DateTime.Now.AddDays(-1), true);
+			DateTime betoltes = DateTime.Now;
+			List<Uzenet> uzenetek = Comm.getMessages(MainWindow.CurrentApp.User, felhasznalo, betoltes.AddDays(-1), true);
 			mc = new MessageControl { Name = "uzenetek_" + felhasznalo.Azonosito };
 			foreach(Uzenet u in uzenetek)
 			{
@@ -68,6 +69,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 				mc.Add(u, u.Kitol.Azonosito == MainWindow.CurrentApp.User.Azonosito ? MessageControl.BubblePositionEnum.Right : MessageControl.BubblePositionEnum.Left);
 			}
 			newpage.Controls.Add(mc);
+			newpage.Tag = uzenetek.Count > 0 ? uzenetek.Max(u => u.datum) : betoltes;
 			_tabok.TabPages.Add(newpage);
 			_tabok.SelectedTab = newpage;
 			panel1.Visible = _tabok.SelectedIndex != 0;
@@ -142,11 +144,11 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 				{
 					Felhasznalo f = getSelectedFelhasznalo();
 					supressMessagesFrom = f;
-					// The first poll for a partner starts from now; older messages come from the
-					// history loaded in openChat.
+					// The first poll for a partner starts where the history loaded in openChat
+					// ended.
 					if(!utolsofrissitesek.ContainsKey(f))
 					{
-						utolsofrissitesek.Add(f, DateTime.Now);
+						utolsofrissitesek.Add(f, (_tabok.SelectedTab.Tag as DateTime?) ?? DateTime.Now);
 					}
 					MessageControl mc = Controls.Find("uzenetek_" + f.Azonosito, true).FirstOrDefault() as MessageControl;
 					List<Uzenet> l = Comm.getMessages(MainWindow.CurrentApp.User, f, utolsofrissitesek[f], false);
@@ -158,7 +160,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 					mc.VerticalScroll.Value = mc.VerticalScroll.Maximum;
 					// The interval starts at 5 seconds; a new message drops it to 1 second and
 					// resets the counter, and after 30 empty polls it rises to 30 seconds.
-					if(l.Count > 0 && uresfrissitesek < 30)
+					if(l.Count > 0)
 					{
 						chatFrissitese.Interval = 1000;
 						uresfrissitesek = 0;
