@@ -99,7 +99,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek.Csomagkovetes
             e.cimzett = rendeles.Partner.Email;
             e.felado = MainWindow.CurrentApp.Raktar.email != "" ? MainWindow.CurrentApp.Raktar.email : Adattar.UzletAdatok.smtpkuldo;
             e.targy = rendeles.Azon + ". számú rendelés nyomkövetése";
-            e.uzenet = Adattar.UzletAdatok.sablonwebesrendelesstatusmodosult;
+            e.uzenet = Adattar.UzletAdatok.sablonwebesrendelesstatusmodosult + Environment.NewLine + "Szállító: " + csomag.Szallito + Environment.NewLine + "Csomagszám: " + csomag.Csomagszam + Environment.NewLine + "Nyomkövetési állapot: " + csomag.Esemeny;
 
             Dictionary<string, string> szotar = new Dictionary<string, string>();
             szotar.Add("rendelesazon", rendeles.Azon.ToString());
@@ -111,6 +111,9 @@ namespace BelsaVia.Ablakok.EgyebMuveletek.Csomagkovetes
             szotar.Add("modositotta", MainWindow.CurrentApp.User.TeljesNev);
             szotar.Add("raktar", rendeles.Raktar.Nev);
             szotar.Add("raktarmegjegyzes", MainWindow.CurrentApp.Raktar.emailmegjegyzes);
+            szotar.Add("csomagszam", csomag.Csomagszam);
+            szotar.Add("szallito", csomag.Szallito);
+            szotar.Add("csomagstatusz", csomag.Esemeny);
             e.szotar = szotar;
 
             K.kuldes(e, true, false);
