@@ -33,7 +33,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 
         private void txbAzonosito_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode != Keys.Return) return;
+            if (e.KeyCode != Keys.Return && e.KeyCode != Keys.Multiply) return;
             double mennyiseg = 1;
             string azonosito = "";
             if (e.KeyCode == Keys.Multiply)
@@ -43,10 +43,12 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                 txbAzonosito.Text = "";
                 _txbMennyiseg.Text = mennyiseg.ToString();
                 e.SuppressKeyPress = true;
+                return;
             }
             else
             {
                 azonosito = txbAzonosito.Text;
+                if (!double.TryParse(_txbMennyiseg.Text, out mennyiseg)) mennyiseg = 1;
             }
             _txbMennyiseg.Text = "1";
 
@@ -58,6 +60,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             {
                 termek = _sorok.Last().Termek;
                 _sorok.Last().Mennyiseg += mennyiseg;
+                AdatgyujtoSor.addFellelt(termek, mennyiseg);
             }
             else
             {
