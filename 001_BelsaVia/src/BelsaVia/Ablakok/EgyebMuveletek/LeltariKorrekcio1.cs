@@ -226,6 +226,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             // them on every path after this point.
             Adatlekeresek.STOP();
             NpgsqlTransaction transaction = ConnectionHandler.getConnection().BeginTransaction();
+            bool committed = false;
             Varakoztatas.start();
             try
             {
@@ -240,6 +241,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                     Adattar.Kiegyenlites(kulonbseg);
                 }
                 transaction.Commit();
+                committed = true;
                 Adattar.KeszletKorrekcioLeltarAlapjan();
                 Varakoztatas.end();
                 if (MainWindow.Biztosan("A leltári korrekció befejeződött!" + Environment.NewLine + "Szeretne korrekciós listát nyomtatni?"))
@@ -250,9 +252,9 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             }
             catch(Exception ex)
             {
-                transaction.Rollback();
+                if (!committed) { transaction.Rollback(); }
                 Varakoztatas.end();
-                MainWindow.HibaUzenet("Kiegyenlítés sikertelen! Az elvégzett műveletek visszavonásra kerültek. \n" + ex.Message);
+                MainWindow.HibaUzenet((committed ? "A kiegyenlítés megtörtént, de az azt követő lépés sikertelen! \n" : "Kiegyenlítés sikertelen! Az elvégzett műveletek visszavonásra kerültek. \n") + ex.Message);
             }
             finally
             {
@@ -407,6 +409,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
         {
 
             if (txtKereso.Text == "") { return; }
+            if (dataGridView1.Rows.Count == 0) { return; }
             int index = dataGridView1.CurrentRow == null ? 0 : dataGridView1.CurrentRow.Index;
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
@@ -419,9 +422,9 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                 }
             }
             dataGridView1.Rows[index].Selected = true;
-            // Jumps to the current warehouse's new-stock cell so the counted amount can be typed
-            // at once.
-            dataGridView1.CurrentCell = dataGridView1["r" + MainWindow.CurrentApp.Raktar.Azonosito.ToString() + "_ujkeszlet", index];
+            // When shown, jumps to the current warehouse's new-stock cell so the counted amount can
+            // be typed at once.
+            if (dataGridView1.Columns["r" + MainWindow.CurrentApp.Raktar.Azonosito.ToString() + "_ujkeszlet"].Visible) { dataGridView1.CurrentCell = dataGridView1["r" + MainWindow.CurrentApp.Raktar.Azonosito.ToString() + "_ujkeszlet", index]; }
             dataGridView1.Focus();
 
             // After an exact barcode hit the box is cleared for the next scan.
@@ -532,7 +535,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                 {
                     // The pre-edit value comes from Tag. If the cell was empty before editing, it
                     // cannot be parsed, and the catch below shows the error.
-                    v = v + (double.Parse(dataGridView1.Tag.ToString()) * valueModifier);
+                    v = double.Parse(dataGridView1.Tag.ToString()) + (v * valueModifier);
                 }
                
                 dt.Rows[e.RowIndex]["r" + raktarazon.ToString() + "_ujkeszlet"] = v;
