@@ -186,7 +186,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek.NAV
 
                     // The file is named after the full invoice number. An existing file with that
                     // name is overwritten.
-                    System.IO.File.WriteAllText(fbd.SelectedPath + @"\" + sz.SorszamTeljes + ".xml", ret);
+                    System.IO.File.WriteAllText(fbd.SelectedPath + @"\" + string.Join("_", sz.SorszamTeljes.Split(System.IO.Path.GetInvalidFileNameChars())) + ".xml", ret);
                 }
             }
             catch (Exception ex)
