@@ -85,7 +85,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
         private void dgwMegjegyzes_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             if (dgwMegjegyzes.Columns[e.ColumnIndex].Name == "Megjegyzes5")
-                e.Value = MainWindow.JustNumber((string)e.Value);
+                e.Value = MainWindow.JustNumber(Convert.ToString(e.Value));
         }
 
         private void CloseDialogWithDialogResult(object sender, EventArgs e)
