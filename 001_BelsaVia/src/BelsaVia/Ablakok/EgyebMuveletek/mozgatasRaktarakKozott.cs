@@ -94,8 +94,10 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                 }
                 if (raktarak.Count > 0)
                 {
-                    cbxHonnan.SelectedIndex = 0;
-                    cbxHova.SelectedIndex = 0;
+                    if (cbxHonnan.Items.Count > 0)
+                        cbxHonnan.SelectedIndex = 0;
+                    if (cbxHova.Items.Count > 0)
+                        cbxHova.SelectedIndex = 0;
                 }
                 // Placeholder with Azonosito 0 is added last and selected in both boxes. The add
                 // handler rejects id 0, so the user must choose real warehouses.
