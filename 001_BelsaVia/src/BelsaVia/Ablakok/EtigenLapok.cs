@@ -117,6 +117,7 @@ namespace BelsaVia.Ablakok
 
             comboBox1_SelectedIndexChanged(null, null);
 
+            lista.AddRange(termekek);
             BindingList<KVPair<Termek, int>> bindingList = new BindingList<KVPair<Termek, int>>(termekek);
             BindingSource source = new BindingSource(bindingList, null);
             _dgv.DataSource = source;
@@ -513,6 +514,12 @@ namespace BelsaVia.Ablakok
                 pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.cimkeNyomtato;
 
                 pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+                pd.BeginPrint += (s, a) =>
+                {
+                    lista2 = new List<KVPair<Termek, int>>(lista.Select(item => new KVPair<Termek, int>(item.Key, item.Value)));
+                    kinyomtatva = (int)_kihagyas.Value;
+                    keret = a.PrintAction == PrintAction.PrintToPreview || _keret.Checked;
+                };
 
                 darab = 0;
 
@@ -629,7 +636,13 @@ namespace BelsaVia.Ablakok
             }
             else
             {
-                talalt = aktualissablon;
+                // The combo box keeps its own copy of the items, so it is rebound to offer the
+                // saved values.
+                SablonLista[SablonLista.IndexOf(talalt)] = aktualissablon;
+                _cbxSablonok.SelectedIndexChanged -= comboBox1_SelectedIndexChanged;
+                _cbxSablonok.DataSource = new List<CimkeSablon>(SablonLista);
+                _cbxSablonok.SelectedItem = aktualissablon;
+                _cbxSablonok.SelectedIndexChanged += comboBox1_SelectedIndexChanged;
             }
             Adattar.saveSablon(aktualissablon);
 
