@@ -239,7 +239,7 @@ namespace BelsaVia.Ablakok.Keresesek
                 // A right click opens the document details, either as a modal dialog or as an MDI
                 // child depending on the constructor flag. The full result list is passed along
                 // with the clicked document.
-                if ((id = MainWindow.GetSelectedRowId(DGWSzamlak)) >= 0)
+                if ((id = e.RowIndex) >= 0)
                 {
                     if (_modalisAblakbanSzamla)
                     {
@@ -614,7 +614,7 @@ namespace BelsaVia.Ablakok.Keresesek
                     e.Value = DicsSzamlatetelSzamla[t].Vevo;
                     break;
                 case "Orszag":
-                    e.Value = DicsSzamlatetelSzamla[t].Vevo.Orszag;
+                    e.Value = DicsSzamlatetelSzamla[t].Vevo != null ? (object) DicsSzamlatetelSzamla[t].Vevo.Orszag : null;
                     break;
                 case "Datum":
                     e.Value = DicsSzamlatetelSzamla[t].Kelt;
