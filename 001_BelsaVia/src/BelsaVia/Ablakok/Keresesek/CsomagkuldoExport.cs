@@ -108,7 +108,7 @@ namespace BelsaVia.Ablakok.Keresesek
 						break;
 
 						case "SPR":
-						filename = ImportExport.GetSaveFileName($"SPR_sprinter_export-{DateTime.Now}.xlsx");
+						filename = ImportExport.GetSaveFileName($"SPR_sprinter_export-{datum}.xlsx");
 						
 						if (string.IsNullOrEmpty(filename))
 							throw new Exception("Válasszon ki érvényesen file-t!");
