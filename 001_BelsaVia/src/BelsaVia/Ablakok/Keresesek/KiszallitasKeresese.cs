@@ -85,6 +85,15 @@ namespace BelsaVia.Ablakok.Keresesek
         {
             if (e.Button == MouseButtons.Right )
             {
+                if (e.RowIndex >= 0)
+                {
+                    if (e.ColumnIndex >= 0)
+                    {
+                        _dgwKiszallitasok.CurrentCell = _dgwKiszallitasok.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    }
+                    _dgwKiszallitasok.ClearSelection();
+                    _dgwKiszallitasok.Rows[e.RowIndex].Selected = true;
+                }
                 KiszallitastMegnyit();
             }
         }
