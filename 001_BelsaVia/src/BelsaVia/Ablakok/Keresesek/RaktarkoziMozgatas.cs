@@ -278,9 +278,8 @@ namespace BelsaVia.Ablakok.Keresesek
             {
                 try
                 {
-                    // Uses the row of the first selected cell, not the clicked cell. With nothing
-                    // selected this throws, and the catch below reports it.
-                    var rowIndex = _dgvTetellista.SelectedCells[0].RowIndex;
+                    // Uses the row of the clicked cell; a header click gives a negative index.
+                    var rowIndex = e.RowIndex;
 
                     if (rowIndex < 0)
                     {
