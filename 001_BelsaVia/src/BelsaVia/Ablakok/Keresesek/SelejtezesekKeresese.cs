@@ -241,6 +241,7 @@ namespace BelsaVia.Ablakok.Keresesek
 			{
 				// Cleared first, so closing the picker without OK leaves no product filter.
 				_selectedTermek = null;
+				txbSelectedTermek.Text = "";
 				termekekKivalasztasa tkivl = new termekekKivalasztasa();
 				tkivl.ShowDialog();
 				if (tkivl.DialogResult == DialogResult.OK)
