@@ -108,7 +108,7 @@ namespace BelsaVia.Ablakok.Keresesek
 				// becomes "3".
 				_dgv.Columns["Mennyiseg"].DefaultCellStyle.Format = "0.#####################################";
 				_dgv.Columns["Mennyiseg"].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-				_dgv.Columns["Mennyiseg"].DefaultCellStyle.Font = new System.Drawing.Font(_dgv.Columns["Mennyiseg"].DefaultCellStyle.Font, FontStyle.Bold);
+				_dgv.Columns["Mennyiseg"].DefaultCellStyle.Font = new System.Drawing.Font(_dgv.Columns["Mennyiseg"].DefaultCellStyle.Font ?? _dgv.Font, FontStyle.Bold);
 				_dgv.Columns["Felhasznalo"].Width = 120;
 				_dgv.Columns["Partner"].Width = 150;
 				_dgv.Columns["Raktar"].Width = 80;
@@ -116,14 +116,15 @@ namespace BelsaVia.Ablakok.Keresesek
 				_dgv.Columns["Raktar2"].HeaderText = "Raktárba";
 				return true;
 			}
-			catch
+			catch (Exception ex)
 			{
+				MainWindow.HibaUzenet(ex.Message);
 			}
 			finally
 			{
 				Varakoztatas.end();
 			}
-			return true;
+			return false;
 		}
 
 		protected void dtpDatumraTol_ValueChanged(object sender, EventArgs e)
