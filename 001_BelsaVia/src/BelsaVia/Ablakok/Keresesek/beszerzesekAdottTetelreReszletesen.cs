@@ -58,6 +58,7 @@ namespace BelsaVia.Ablakok.Keresesek
 			{
 				dataGridViewbeszerzo.Columns.Add(egyeniTulok[i].Nev, egyeniTulok[i].Nev);
 			}
+			dataGridViewbeszerzo.VirtualMode = true;
 			dataGridViewbeszerzo.CellValueNeeded += new DataGridViewCellValueEventHandler(dataGridViewbeszerzo_CellValueNeeded);
 
 			dataGridViewbeszerzo.Refresh();
@@ -148,8 +149,10 @@ namespace BelsaVia.Ablakok.Keresesek
 
 				}
 			}
-			catch (Exception)
-			{}
+			catch (Exception ex)
+			{
+				MainWindow.HibaUzenet(ex.Message);
+			}
 
 	
 		}
