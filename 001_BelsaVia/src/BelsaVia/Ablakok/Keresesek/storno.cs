@@ -120,8 +120,8 @@ namespace BelsaVia.Ablakok.Keresesek
                     // sample.
                     szt.Peldanyszam = Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.szamla].Osszpeldanyszam;
                     SzamlaReturnVals answ = Adattar.Sztornoz((Termekminta)szamlaEredeti, szt);
-                    szamlaEredeti.Azonosito = answ.Azon;
-                    szamlaEredeti.Sorszam = answ.Sorszam;
+                    szt.Azonosito = answ.Azon;
+                    szt.Sorszam = answ.Sorszam;
 
                     // A sample reversal is printed only when it is paid in cash.
                     if (szt.FizetesiMod == FizetesiMod.Keszpenz)
