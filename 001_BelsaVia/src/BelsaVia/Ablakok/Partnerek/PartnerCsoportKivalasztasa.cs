@@ -15,7 +15,7 @@ namespace BelsaVia.Ablakok.Partnerek {
             // With at least one group the dialog proceeds; with none it reports that and closes.
             if (_cbPartnercsoportok.Items.Count >= 1) return;
             MainWindow.HibaUzenet("Nincs partnercsoport felvéve!");
-            Close();
+            Shown += (s, e) => Close();
         }
 
         private void BtnKivalasztClick(object sender, EventArgs e) {
