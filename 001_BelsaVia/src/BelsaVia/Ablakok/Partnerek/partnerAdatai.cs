@@ -132,6 +132,7 @@ namespace BelsaVia.Ablakok.Partnerek
             this.cklbCsoportok.Items.Clear();
             this.cbKeszpenzesKedvezmeny.Items.Clear();
             this.currentPartner = partner;
+            this.kezdetiArkategoria = partner.Arkategoria;
 
             dgwKapcsolattartokatFrissit();
 
@@ -414,8 +415,10 @@ namespace BelsaVia.Ablakok.Partnerek
             p.LevelezesicimVaros = this.txbLevelezesiVaros.Text;
             p.Bankszamlaszam = this._txbBankszamlaszam.Text;
             p.AtutalasiNapszam = Convert.ToInt32(this.nudAtutalasiNapszam.Value);
-            // Unboxes the selected double, so a cash discount item has to be selected here.
-            p.KeszpenzesKedvezmenyKategoria = (double)this.cbKeszpenzesKedvezmeny.SelectedItem;
+            // Unboxes the selected double. With no item selected, the loaded partner's value is kept.
+            p.KeszpenzesKedvezmenyKategoria = this.cbKeszpenzesKedvezmeny.SelectedItem != null
+                ? (double)this.cbKeszpenzesKedvezmeny.SelectedItem
+                : this.currentPartner.KeszpenzesKedvezmenyKategoria;
             p.Weboldal = this._txbWeboldal.Text;
             p.SzallitasicimMegjelenhet = _szallitasimegjelenhet.Checked;
             return p;
