@@ -74,9 +74,9 @@ namespace BelsaVia.Ablakok.Partnerek {
                 // A null result means the form input was rejected.
                 if (newPartner == null) return false;
 
-                // A price category above zero needs the ArkatModosithat permission. It is checked
-                // before any store call, so nothing is written when refused.
-                if (newPartner.Arkategoria > 0 && !MainWindow.CurrentApp.User.ArkatModosithat) {
+                // A price category above the customer's own needs the ArkatModosithat permission. It
+                // is checked before any store call, so nothing is written when refused.
+                if (newPartner.Arkategoria > _webaruhazPartner.Arkategoria && !MainWindow.CurrentApp.User.ArkatModosithat) {
                     MainWindow.HibaUzenet("Ön nem állíthat be árkategóriát, mert nincs hozzá jogosultsága!");
                     return false;
                 }
@@ -139,7 +139,7 @@ namespace BelsaVia.Ablakok.Partnerek {
                 if (newPartner == null) {
                     return false;
                 }
-                if (newPartner.Arkategoria > 0 && !MainWindow.CurrentApp.User.ArkatModosithat) {
+                if (newPartner.Arkategoria > _webaruhazPartner.Arkategoria && !MainWindow.CurrentApp.User.ArkatModosithat) {
                     MainWindow.HibaUzenet("Ön nem állíthat be árkategóriát, mert nincs hozzá jogosultsága!");
                     return false;
                 }

@@ -124,15 +124,15 @@ namespace BelsaVia.Ablakok.Partnerek
         public partnerFelvetele(Partner partner, bool kotelezoadoszam = false)
         {
             InitializeComponent();
+            Listaar.fillList(cbArkategoria.Items);
+            if (cbArkategoria.Items.Count > 0)
+                cbArkategoria.SelectedIndex = 0;
             if (partner != null)
             {
                 // Remembers the subtype so that PartnerElkeszit builds a WebaruhazPartner again.
                 _webaruhazPartner = partner is WebaruhazPartner;
                 SetPartnerAdatai(partner);
             }
-            Listaar.fillList(cbArkategoria.Items);
-            if (cbArkategoria.Items.Count > 0)
-                cbArkategoria.SelectedIndex = 0;
 
             _partnerCsoportok = Adattar.getPartnerCsoportok(false);
             foreach (PartnerCsoport pcs in _partnerCsoportok)
@@ -168,7 +168,8 @@ namespace BelsaVia.Ablakok.Partnerek
         private void SetPartnerAdatai(Partner partner)
         {
             _txbWeboldal.Text = partner.Weboldal;
-            cbArkategoria.SelectedItem = partner.Arkategoria;
+            if (partner.Arkategoria >= 0 && partner.Arkategoria < cbArkategoria.Items.Count)
+                cbArkategoria.SelectedIndex = partner.Arkategoria;
             cbBizomanyi.Checked = partner.Bizomanyi;
             cbCimlistabanSzerepel.Checked = partner.CimlistabanSzerepel;
             cbGyarto.Checked = partner.Gyarto;
@@ -543,7 +544,14 @@ namespace BelsaVia.Ablakok.Partnerek
             // Runs once per window, and later searches only replace the DataSource. Setting
             // DGVinicializalva from outside skips the column setup.
             if (DGVinicializalva)
+            {
+                foreach (DataGridViewColumn col in _dgvHasonloPartnerek.Columns)
+                {
+                    if (col.IsDataBound)
+                        col.Visible = false;
+                }
                 return;
+            }
 
             // Virtual mode combined with a DataSource: the bound columns are hidden below, and the
             // added unbound columns get their values from _dgvHasonloPartnerek_CellValueNeeded.
