@@ -28,8 +28,8 @@ namespace BelsaVia.Ablakok.Penztarak
                 }
                 i++;
             }
-            // Runs the search at once so the list opens already filled.
-            btnKeres.PerformClick();
+            // Runs the search as soon as the window is shown so the list opens already filled.
+            Shown += (s, e) => btnKeres.PerformClick();
         }
 
         protected override void BtnFakultativClick(object sender, EventArgs e)
