@@ -7,7 +7,7 @@ namespace BelsaVia.Ablakok.Penztarak.Folozes {
         public FolozesLista() {
             InitializeComponent();
             _dgv.DataSource = new BindingList<Alaposztalyok.Folozesibizonylat>();
-            _lekerdezes.PerformClick();
+            _lekerdezes_Click(this, EventArgs.Empty);
         }
 
         private void _lekerdezes_Click(object sender, EventArgs e) {
@@ -34,9 +34,9 @@ namespace BelsaVia.Ablakok.Penztarak.Folozes {
             if ((txbAzonosito.Text.Length > 4) && (txbAzonosito.Text.Substring(0, 4).ToUpper() == "FLZS"))
             {
                 // The rest is the record id: "flzs123" gives 123.
-                folozesAzon = int.Parse(txbAzonosito.Text.Substring(4));
                 try
                 {
+                    folozesAzon = int.Parse(txbAzonosito.Text.Substring(4));
                     Adattar.folozesAtvetele(folozesAzon);
                     MainWindow.Sikerult("A fölözés átvétele sikerült!");
                 }
