@@ -25,9 +25,12 @@ namespace BelsaVia.Ablakok.Penztarak
             refreshPenztarak();
             // These columns are generated from the bound Penztar properties, so they exist only
             // after refreshPenztarak has set DataSource.
-            dgwPenztarak.Columns["Azonosito"].Visible = false;
-            dgwPenztarak.Columns["Nev"].Visible = false;
-            dgwPenztarak.Columns["NevPenznem"].Width = 200;
+            if (this.penztarak != null)
+            {
+                dgwPenztarak.Columns["Azonosito"].Visible = false;
+                dgwPenztarak.Columns["Nev"].Visible = false;
+                dgwPenztarak.Columns["NevPenznem"].Width = 200;
+            }
         }
 
         internal void refreshPenztarak()
@@ -65,7 +68,6 @@ namespace BelsaVia.Ablakok.Penztarak
         {
             if (!MainWindow.Biztosan("Biztosan törli a kijelölt pénztárat?")) return;
             SelectedRowModositVagyTorol(true);
-            MainWindow.Sikerult("A pénztárt töröltük!");
             refreshPenztarak();
         }
 
@@ -81,6 +83,7 @@ namespace BelsaVia.Ablakok.Penztarak
                     {
                         // DataBoundItem is the Penztar object bound to that row.
                         Adattar.deletePenztar((Penztar)this.dgwPenztarak.Rows[i].DataBoundItem);
+                        MainWindow.Sikerult("A pénztárt töröltük!");
                     }
                     else
                     {
