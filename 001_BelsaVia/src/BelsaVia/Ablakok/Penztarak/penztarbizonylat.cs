@@ -44,6 +44,7 @@ namespace BelsaVia.Ablakok.Penztarak
             txbKiallito.Text = Adattar.UzletAdatok.CegNev;
 
             txbOsszeg1.Text = szamla.TeljesOsszeg.ToString();
+            txbTeljesOsszeg.Text = szamla.TeljesOsszeg.ToString();
             txbHivatkozas1.Text = szamla.SorszamTeljes;
             txbJogcim1.Text = "Számla";
             txbSzoveg1.Text = "Bevétel";
@@ -197,7 +198,7 @@ namespace BelsaVia.Ablakok.Penztarak
             try
             {
                 // Lezar has already saved the receipt before the printer is checked. A print
-                // failure leaves the saved receipt and keeps the form open.
+                // failure leaves the saved receipt and closes the form.
                 Penztarbizonylat penztarbizonylat = Lezar();
 
                 try
@@ -213,9 +214,10 @@ namespace BelsaVia.Ablakok.Penztarak
                     penztarbizonylat.nyomtat();
                     Close();
                 }
-                catch
+                catch (Exception ex)
                 {
-                    throw new ArtException("A nyomtató nem érhető el, kérjük válasszon másikat!");
+                    Close();
+                    throw new ArtException(ex.Message);
                 }
             }
             catch (Exception ex)
