@@ -235,11 +235,18 @@ namespace BelsaVia.Ablakok.Raktarozas
         {
 
             string html = generatePDFcimke(t);
+            if (string.IsNullOrEmpty(html))
+            {
+                return;
+            }
             using (var document = PdfiumViewer.PdfDocument.Load(html))
             {
                 using (var printDocument = document.CreatePrintDocument())
                 {
-                    printDocument.PrinterSettings.PrinterName = cBoxPrinters.SelectedItem.ToString();
+                    if (cBoxPrinters.SelectedItem != null)
+                    {
+                        printDocument.PrinterSettings.PrinterName = cBoxPrinters.SelectedItem.ToString();
+                    }
                     printDocument.PrinterSettings.PrintToFile = false;
                     printDocument.PrinterSettings.FromPage = 1;
                     printDocument.PrinterSettings.ToPage = 1;
