@@ -163,7 +163,10 @@ namespace BelsaVia.Ablakok
             // Both stock radio buttons share this handler. The update checkbox is enabled only for
             // new products, and switching to existing products clears it, so UjTermekek never gets
             // a leftover true.
-            this._letezo_termeket_frissit.Enabled = this._letezo_termeket_frissit.Checked = this.rbtnUjtermek.Checked;
+            this._letezo_termeket_frissit.Enabled = this.rbtnUjtermek.Checked;
+            if (!this.rbtnUjtermek.Checked) {
+                this._letezo_termeket_frissit.Checked = false;
+            }
         }
         #endregion        
 
