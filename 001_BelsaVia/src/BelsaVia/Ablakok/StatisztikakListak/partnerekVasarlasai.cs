@@ -266,6 +266,7 @@ namespace BelsaVia.Ablakok.StatisztikakListak
                     partnerDgw1.init(null);
                     partnerDgw1.SetColDisplayIndexes();
                     partnerDgw1.Columns["VasarlasokErteke"].DisplayIndex = 0;
+                    Varakoztatas.end();
                     return;
                 }
                 // Each entry pairs an invoice item (Key) with its partner (Value).
