@@ -105,8 +105,6 @@ namespace BelsaVia.Ablakok.SzervizNS
 			{
 				munkalap.EgyeniTulajdonsagok.Add(dicsTulajdonsagTextBoxPair.Key,dicsTulajdonsagTextBoxPair.Value.Text);
 			}
-			// The item entry window opens before the save runs, whether or not the save succeeds.
-			MainWindow.CurrentApp.MDIShow(typeof(MunkalapKesziteseTetelekFeltoltese),new object[]{munkalap});
 			try
 			{
 				// modosit is set only when an existing sheet was passed in.
@@ -125,7 +123,10 @@ namespace BelsaVia.Ablakok.SzervizNS
 			catch(Exception ex)
 			{
 				MainWindow.HibaUzenet( "A mentés nem sikerült!\n" + ex.Message );
+				return;
 			}
+			// The item entry window opens only after the save has succeeded.
+			MainWindow.CurrentApp.MDIShow(typeof(MunkalapKesziteseTetelekFeltoltese),new object[]{munkalap});
 		}
 		void btnMegse_Click(object sender, EventArgs e)
 		{
