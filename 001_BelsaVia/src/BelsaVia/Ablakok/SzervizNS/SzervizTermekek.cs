@@ -50,7 +50,7 @@ namespace BelsaVia.Ablakok.SzervizNS
 			}
 		}
 		/// <summary>
-		/// Appends the cell text to the line's serial list each time the cell validates, even when
+		/// Appends the cell text to the line's serial list when the cell was edited and is not
 		/// empty.
 		/// </summary>
 		void DGWTetelekCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -58,7 +58,14 @@ namespace BelsaVia.Ablakok.SzervizNS
 			string headerText = dgwTetelek.Columns[e.ColumnIndex].Name;
 			if (headerText == "gyariszamok")
 			{
-				((SzamlaTetel)dgwTetelek.Rows[e.RowIndex].DataBoundItem).GyariSzamokList.Add(Convert.ToString(e.FormattedValue));
+				string gyariSzam = Convert.ToString(e.FormattedValue);
+				SzamlaTetel tetel = (SzamlaTetel)dgwTetelek.Rows[e.RowIndex].DataBoundItem;
+				// Mono never marks the current cell dirty, so an edit shows as text differing from
+				// the shown serials.
+				if (gyariSzam != Convert.ToString(tetel.GyariSzamok) && gyariSzam.Trim().Length > 0)
+				{
+					tetel.GyariSzamokList.Add(gyariSzam);
+				}
 			}
 		}
 		void DGWTetelekCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
