@@ -184,7 +184,7 @@ namespace BelsaVia.Ablakok.Termekek
         {
             // With stock 5 and 3 already listed, adding 3 gives 6 > 5 and throws, while adding 2
             // reaches exactly 5 and passes. Passing false skips both checks.
-            if (keszletetfigyel && this.selejtezendoOsszmennyisegek.ContainsKey(tetel.Termek) && tetel.Termek.Keszletek[(Raktar)this.cbRaktar.SelectedItem] < this.selejtezendoOsszmennyisegek[tetel.Termek] + tetel.Mennyiseg)
+            if (keszletetfigyel && tetel.Termek.Keszletek[(Raktar)this.cbRaktar.SelectedItem] < (this.selejtezendoOsszmennyisegek.ContainsKey(tetel.Termek) ? this.selejtezendoOsszmennyisegek[tetel.Termek] : 0.0) + tetel.Mennyiseg)
             {
                 // Callers catch this exception and show its message. Nothing has been changed yet
                 // at this point.
@@ -224,7 +224,18 @@ namespace BelsaVia.Ablakok.Termekek
 
         internal virtual void btnTermekHozzaadasa_Click(object sender, EventArgs e)
         {
-            selectTermek(null);
+            try
+            {
+                selectTermek(null);
+            }
+            catch (Exception ex)
+            {
+                MainWindow.HibaUzenet("A tétel hozzáadása nem sikerült!\n" + ex.Message);
+            }
+            finally
+            {
+                this.cbRaktar.Enabled = (this.tetelek.Count == 0);
+            }
         }
 
         private void btnTetelTorlese_Click(object sender, EventArgs e)
@@ -387,6 +398,7 @@ namespace BelsaVia.Ablakok.Termekek
                                     // "1,5" is accepted depends on the system locale.
                                     TermekKeszletCsokkentesTetel tetel = new TermekKeszletCsokkentesTetel(termek, double.Parse(array[1]), "");
                                     this.addTetelToTheList(tetel, true);
+                                    this.cbRaktar.Enabled = false;
                                 }
                             }
                         }
@@ -420,6 +432,18 @@ namespace BelsaVia.Ablakok.Termekek
 
         private void dgwTetelek_CellValueChanged(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
+            this.selejtezendoOsszmennyisegek.Clear();
+            foreach (TermekKeszletCsokkentesTetel current in this.tetelek)
+            {
+                if (!this.selejtezendoOsszmennyisegek.ContainsKey(current.Termek))
+                {
+                    this.selejtezendoOsszmennyisegek.Add(current.Termek, current.Mennyiseg);
+                }
+                else
+                {
+                    this.selejtezendoOsszmennyisegek[current.Termek] += current.Mennyiseg;
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)
