@@ -54,10 +54,17 @@ namespace BelsaVia.Ablakok.Termekek
         /// </summary>
         void InitDGV()
         {
-            // Runs once per form. Picking another warehouse only replaces the data source and
-            // doesn't add these columns again.
+            // Columns are added once per form. Picking another warehouse only replaces the data
+            // source, whose regenerated bound columns are hidden again here.
             if (DGVinicializalva)
             {
+                foreach (System.Windows.Forms.DataGridViewColumn column in _dgvTermekLista.Columns)
+                {
+                    if (column.IsDataBound)
+                    {
+                        column.Visible = false;
+                    }
+                }
                 return;
             }
             // In virtual mode, the unbound columns below get their values from CellValueNeeded,
