@@ -46,8 +46,8 @@ namespace BelsaVia.Ablakok.Termekek
             GROUPBY = GROUPBY.Substring(0, GROUPBY.Length - 1);
             try
             {
-                // GB joins the grouping values with spaces. Edits find their group again by
-                // recomputing this same expression.
+                // GB joins the grouping values with spaces, for display. Edits find their group
+                // by the grouping values themselves.
                 using (var reader = DBCore.Query("SELECT CONCAT_WS(' '," + GROUPBY + ") as GB, COUNT(*) as darab,\r\n\r\n\r\n"
                           + "          ROUND(AVG(listaar)) as listaar,\r\n"
                           + "          ROUND(AVG(akciosar)) as akciosar,\r\n"
@@ -101,19 +101,39 @@ namespace BelsaVia.Ablakok.Termekek
                 {
                     // Writes the value to every discount category referenced by a product in the
                     // edited group.
-                    DBCore.ExecuteUpdate("kedvezmenykategoriak", _dgvCsoplista.Columns[e.ColumnIndex].Name + "='" + _dgvCsoplista.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Replace("'", "''")
-                        + "'", "azon IN ( SELECT kedvezmenykategoriaazon FROM termekek WHERE CONCAT_WS(' '," + GROUPBY + ") = '" + _dgvCsoplista.Rows[e.RowIndex].Cells["GB"].Value.ToString().Replace("'", "''") + "' ) ");
+                    CsoportotFrissit("kedvezmenykategoriak", _dgvCsoplista.Columns[e.ColumnIndex].Name + "='" + _dgvCsoplista.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Replace("'", "''")
+                        + "'", "azon IN ( SELECT kedvezmenykategoriaazon FROM termekek WHERE {0} ) ", e.RowIndex);
                     return;
                 }
                 // Writes the edited value to every product whose grouping values match this row,
                 // not just to one product.
-                DBCore.ExecuteUpdate("termekek", _dgvCsoplista.Columns[e.ColumnIndex].Name + "='" + _dgvCsoplista.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Replace("'", "''")
-                    + "'", "CONCAT_WS(' '," + GROUPBY + ") = '" + _dgvCsoplista.Rows[e.RowIndex].Cells["GB"].Value.ToString().Replace("'", "''") + "' ");
+                CsoportotFrissit("termekek", _dgvCsoplista.Columns[e.ColumnIndex].Name + "='" + _dgvCsoplista.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Replace("'", "''")
+                    + "'", "{0} ", e.RowIndex);
 
             }
             catch (Exception hiba)
             {
                 MainWindow.HibaUzenet("Az érték módosítása nem sikerült: " + hiba.Message);
+            }
+        }
+
+        /// <summary>
+        /// UPDATE whose condition ({0} in holMinta) matches the row's group by each grouping value, as
+        /// loaded, passed as a parameter.
+        /// </summary>
+        private int CsoportotFrissit(string tablanev, string ertekek, string holMinta, int sorIndex)
+        {
+            var sor = ((DataRowView)_dgvCsoplista.Rows[sorIndex].DataBoundItem).Row;
+            var feltetelek = new List<string>();
+            using (var cmd = ConnectionHandler.getConnection().CreateCommand())
+            {
+                foreach (var oszlop in hol)
+                {
+                    feltetelek.Add(oszlop + " IS NOT DISTINCT FROM @" + oszlop);
+                    cmd.Parameters.AddWithValue(oszlop, sor[oszlop, DataRowVersion.Original]);
+                }
+                cmd.CommandText = "UPDATE " + tablanev + " SET " + ertekek + " WHERE " + string.Format(holMinta, string.Join(" AND ", feltetelek));
+                return cmd.ExecuteNonQuery();
             }
         }
     }
