@@ -86,8 +86,8 @@ namespace BelsaVia.Ablakok.Termekek
             try
             {
                 BelsaVia.Alaposztalyok.RaktarkoziMozgatas mozg = Adattar.GetMozgatasRaktarakKozott(mozgatasAzon);
-                // Each check compares the new transfer with those already loaded. The first scan
-                // meets an empty list and skips them all.
+                // The source-store and duplicate checks compare the new transfer with those
+                // already loaded. The first scan meets an empty list and skips them.
                 foreach (BelsaVia.Alaposztalyok.RaktarkoziMozgatas mmm in mozgatasok)
                 {
                     if (mmm.Honnan.Azonosito != mozg.Honnan.Azonosito)
@@ -100,18 +100,13 @@ namespace BelsaVia.Ablakok.Termekek
                         MainWindow.HibaUzenet("Ezt a mozgatást már beolvasta egyszer!");
                         return;
                     }
-                    else if (mmm.Hova.Azonosito != MainWindow.CurrentApp.Raktar.Azonosito)
+                }
+
+                if (mozg.Hova.Azonosito != MainWindow.CurrentApp.Raktar.Azonosito)
+                {
+                    if (!MainWindow.Biztosan("Ez az áru a(z) " + mozg.Hova.Nev + " raktárba lett átmozgatva! Biztosan folytatja?"))
                     {
-                        if (MainWindow.Biztosan("Ez az áru a(z) " + mmm.Hova.Nev + " raktárba lett átmozgatva! Biztosan folytatja?"))
-                        {
-                            // Confirming leaves the loop, so the remaining loaded transfers are
-                            // not checked for store or duplicate.
-                            break;
-                        }
-                        else
-                        {
-                            return;
-                        }
+                        return;
                     }
                 }
 
