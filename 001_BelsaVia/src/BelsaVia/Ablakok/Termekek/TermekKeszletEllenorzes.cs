@@ -64,6 +64,7 @@ namespace BelsaVia.Ablakok.Termekek
         {
             if (e.KeyCode != Keys.Return) { return; }
 
+            if (_betoltottTermek == null) { return; }
             Double volt = 0;
             // TryParse uses the current culture, so the decimal separator must match the system
             // settings.
