@@ -14,6 +14,7 @@ namespace BelsaVia.Ablakok.Termekek {
         /// </summary>
         private readonly Timer timer = new Timer();                                                                 // le tudjuk allitani uj mehivaskor
         private int elozoTextLength = 0;
+        private string elozoSzurtText = string.Empty;                                                               // a legutobb szurt szoveg
         private bool szukit = false;                                                                                // mik szerint fogjuk szukiteni a keresest
         private List<string> keresendoPrefixek = new List<string>();                                                // betuk amik a filterezeshez kellenek
         /// <summary>
@@ -94,9 +95,10 @@ namespace BelsaVia.Ablakok.Termekek {
         /// legelső szuresnel vagy olyat szur ami volt kov-k pedig szukitik a lehetosegeket
         /// </summary>
         private void kereses() {
-            // Longer text is taken to narrow the last result, so only shown rows are filtered;
+            // Text extending the last filtered text narrows its result, so only shown rows are filtered;
             // "ab" to "abc" narrows, "abc" to "ab" filters the full list again.
-            this.szukit = (this.elozoTextLength >= this.txbToredek.Text.Length) ? false : true;
+            this.szukit = this.txbToredek.Text.Length > this.elozoSzurtText.Length &&
+                          this.txbToredek.Text.StartsWith(this.elozoSzurtText, StringComparison.Ordinal);
 
             this.keresendoPrefixek = new List<string>();
             // Every space-separated word must occur in the code or the name, ignoring case; double
@@ -111,6 +113,7 @@ namespace BelsaVia.Ablakok.Termekek {
 
         private void timer_Tick(object sender, EventArgs e) {
             this.timer.Stop();
+            this.elozoSzurtText = this.txbToredek.Text;
             //Ha kisebb mint az ennyi akkor tenyleg felesleges lefuttatni
             if (this.elozoTextLength < MainWindow.CurrentApp.FelhasznaloiBeallitasok.AutoFilterAfterXChar && this.elozoTextLength != 0) {
                 // Text shorter than the threshold but not empty drops all words, so every source
