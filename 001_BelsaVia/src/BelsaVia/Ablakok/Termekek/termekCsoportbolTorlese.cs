@@ -184,14 +184,17 @@ namespace BelsaVia.Ablakok.Termekek
         private void btnKijeloltKivalasztasa_Click(object sender, EventArgs e)
         {
             var ids = getCheckedIds();
+            List<Termek> termekek = new List<Termek>();
             foreach (int index in ids)
+                termekek.Add((Termek)termekSzuroFront.DGW.Rows[index].DataBoundItem);
+            foreach (Termek termek in termekek)
             {
                 try
                 {
-                    // The ids are grid row indices taken once, before any removal. The grid is
-                    // cleared and refreshed after each removal. A failure shows an error, and the
-                    // loop goes on with the next index.
-                    Adattar.removeTermekFromCsoport(actCsoport, (Termek)termekSzuroFront.DGW.Rows[index].DataBoundItem);
+                    // The products are taken from the checked rows once, before any removal. The
+                    // grid is cleared and refreshed after each removal. A failure shows an error,
+                    // and the loop goes on with the next product.
+                    Adattar.removeTermekFromCsoport(actCsoport, termek);
                     termekSzuroFront.DGW.KijelolesekMegszuntetese();
                     termekSzuroFront.updateDgw(true);
                 }
