@@ -78,12 +78,17 @@ namespace BelsaVia.Ablakok.Termekek
             List<int> kijeloltSorok = termekSzuroFront.DGW.KijeloltSorok;
             try
             {
+                if (getSelectedCsoportok().Count == 0)
+                {
+                    MainWindow.HibaUzenet("Nincs kiválasztott csoport!");
+                    return;
+                }
                 foreach (var row in kijeloltSorok)
                 {
                     foreach (TermekCsoport csop in getSelectedCsoportok())
                     {
                         // Each selected row is added to every checked group. With no group checked
-                        // nothing is added, yet the success message still appears.
+                        // the method returns earlier, before any row is processed.
                         Adattar.addTermekToCsoport(csop, (Termek)termekSzuroFront.DGW.Rows[row].DataBoundItem);
                     }
                 }
