@@ -433,9 +433,12 @@ namespace BelsaVia.Ablakok.Termekek
         {
             try
             {
-                // Turns a decimal comma into a dot before the value is stored. The box itself is
-                // rewritten, so the user sees the changed text if the call fails.
-                tcsmp.txbErtek.Text = tcsmp.txbErtek.Text.Replace(',', '.');
+                // Turns a decimal comma into a dot before a price is stored; the text fields (photo,
+                // own properties) keep their commas. The box itself is rewritten, so the user sees
+                // the changed text if the call fails.
+                termekTulajdonsagok mezo = GetTermekTulajdonsagok();
+                if (mezo != termekTulajdonsagok.fenykep1 && mezo < termekTulajdonsagok.e1)
+                    tcsmp.txbErtek.Text = tcsmp.txbErtek.Text.Replace(',', '.');
                 Adattar.csopMod(termekTulajdonsagokModositasai.tartalomMegvaltoztatasa, TermekSzuroFront.DGW.KijeloltTermekek,
                     GetTermekTulajdonsagok(), tcsmp.txbErtek.Text);
                 MainWindow.Sikerult("A módosítások sikeresen megtörténtek!");
