@@ -277,11 +277,14 @@ namespace BelsaVia.Ablakok.Termekek
         }
 
         /// <summary>
-        /// Disables the six save and delete buttons. The cash-discount add and remove buttons, the
-        /// set-product button and the new-category button stay enabled.
+        /// Disables the six save and delete buttons, the cash-discount add and remove buttons and
+        /// the new-category button. The set-product button stays enabled.
         /// </summary>
         private void jogosultsagokBeallitasa()
         {
+            btnHozzaad.Enabled = false;
+            btnTorol.Enabled = false;
+            button1.Enabled = false;
             btnDarabszamraMegad.Enabled = false;
             btnKedvKatTorlese.Enabled = false;
             btnMent.Enabled = false;
@@ -291,8 +294,8 @@ namespace BelsaVia.Ablakok.Termekek
         }
 
         /// <summary>
-        /// Only products added through the set dialog have an entry in mennyisegek. The indexer
-        /// needs t to be one of its keys.
+        /// Only products added through the set dialog have an entry in mennyisegek. Rows without
+        /// an entry show nothing.
         /// </summary>
         private void dgwTermek_DoubleClick(object sender, EventArgs e)
         {
@@ -300,7 +303,11 @@ namespace BelsaVia.Ablakok.Termekek
             if (ind >= 0)
             {
                 Termek t = (Termek)dgwTermek.Rows[ind].DataBoundItem;
-                MainWindow.Sikerult(" A termékhez tartozó szettennyiség: " + mennyisegek[t].ToString());
+                double menny;
+                if (mennyisegek.TryGetValue(t, out menny))
+                {
+                    MainWindow.Sikerult(" A termékhez tartozó szettennyiség: " + menny.ToString());
+                }
             }
         }
 
