@@ -133,7 +133,7 @@ namespace BelsaVia.Ablakok
                 if (nyelvek.Count <= 0)
                 {
                     MainWindow.HibaUzenet("Nincs beallitva számlanyelv!");
-                    Close();
+                    Shown += (sender, args) => Close();
                 }
 
                 cbSzamlaNyelve.Fill(nyelvek);
@@ -163,8 +163,10 @@ namespace BelsaVia.Ablakok
                 // This starts the form in the partner-not-chosen state.
                 BtnClearClick(this, null);
             }
-            catch
+            catch (Exception exception)
             {
+                MainWindow.HibaUzenet(exception.Message);
+                Shown += (sender, args) => Close();
             }
         }
 
@@ -702,6 +704,12 @@ namespace BelsaVia.Ablakok
         private void cbxSzamlaPenznem_SelectedIndexChanged(object sender, EventArgs e)
         {
             Penznem = getPenznemFromListByNev(cbxSzamlaPenznem.Text);
+            if (Penznem == null)
+            {
+                txbPenznemErtek.Enabled = false;
+                btnTovabb.Enabled = false;
+                return;
+            }
             txbPenznemErtek.Text = Penznem.Arfolyam.ToString();
             txbPenznemErtek.Enabled = !Penznem.IsForint;
             if (isReady())
@@ -741,7 +749,10 @@ namespace BelsaVia.Ablakok
                 }
                 else
                      if (SzamlaType == Szamlatipus.visszaru)
-                    visszaruKeszitesbolTovabblep();
+                {
+                    if (!visszaruKeszitesbolTovabblep())
+                        return;
+                }
                 DialogResult = DialogResult.OK;
                 Close();
             }
