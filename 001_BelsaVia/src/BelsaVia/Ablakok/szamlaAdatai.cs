@@ -176,6 +176,13 @@ namespace BelsaVia.Ablakok
             // only for cash-on-delivery invoices, and the return button only by SzamlaraFormaz.
             btnKeszpenzzelKiegyenlit.Visible = false;
             _btnVisszaru.Visible = false;
+
+            if (_checkBoxArakkal != null)
+            {
+                _panelTop.Controls.Remove(_checkBoxArakkal);
+                _checkBoxArakkal.Dispose();
+                _checkBoxArakkal = null;
+            }
         }
 
         /// <summary>
@@ -415,10 +422,7 @@ namespace BelsaVia.Ablakok
         {
             txbFelhasznalo.Text = _szamla.Felhasznalo.TeljesNev;
             txbKelt.Text = _szamla.Kelt.ToShortDateString();
-            if (_szamla.Kiegyenlitett)
-            {
-                ckbKiegyenlitett.Checked = true;
-            }
+            ckbKiegyenlitett.Checked = _szamla.Kiegyenlitett;
             txbRaktar.Text = _szamla.Raktar.ToString();
             txbSorszam.Text = _szamla.SorszamTeljes;
             txbTeljesOsszeg.Text = _szamla.TeljesOsszeg.ToString();
@@ -614,6 +618,7 @@ namespace BelsaVia.Ablakok
         {
             // Stepping past either end of the list is ignored, so the first and last documents
             // stay put.
+            if (_szamlak == null) return;
             int helo = _szamlak.IndexOf(_szamla);
             helo = helo + (next ? 1 : -1);
 
