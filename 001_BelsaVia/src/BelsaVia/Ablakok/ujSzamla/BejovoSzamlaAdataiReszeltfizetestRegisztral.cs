@@ -7,7 +7,6 @@ namespace BelsaVia.Ablakok.ujSzamla
     internal class BejovoSzamlaAdataiReszeltfizetestRegisztral : BejovoSzamla
     {
         private readonly DataGridView _dgw;
-        private readonly double _hianyzoOsszeg;
         private readonly TextBox _txb;
 
         private SzamlaBejovo _szamla;
@@ -25,10 +24,6 @@ namespace BelsaVia.Ablakok.ujSzamla
             if (!szamla.Teljesitett)
             {
                 Size = new System.Drawing.Size(450, 384);
-                // Remaining amount, computed once when the window opens. Example: gross 10000 with
-                // 4000 paid so far leaves 6000.
-                _hianyzoOsszeg = szamla.BruttoOsszeg - szamla.EddigiTorlesztesek;
-
                 var pnlreszletfizetes = new Panel();
                 Controls.Add(pnlreszletfizetes);
                 pnlreszletfizetes.Dock = DockStyle.Fill;
@@ -87,7 +82,7 @@ namespace BelsaVia.Ablakok.ujSzamla
         /// </summary>
         private void KiegyenlitClick(object sender, EventArgs e)
         {
-            ReszletfizetestRegisztral(_hianyzoOsszeg);
+            ReszletfizetestRegisztral(_szamla.BruttoOsszeg - _szamla.EddigiTorlesztesek);
         }
 
         private void BtnExportClick(object sender, EventArgs e)
@@ -105,7 +100,8 @@ namespace BelsaVia.Ablakok.ujSzamla
             {
                 _txb.Text = MainWindow.JustDoublePositive(_txb.Text);
 
-                _txb.Text = Convert.ToDouble(_txb.Text) > _hianyzoOsszeg ? _hianyzoOsszeg.ToString() : _txb.Text;
+                double hianyzoOsszeg = _szamla.BruttoOsszeg - _szamla.EddigiTorlesztesek;
+                _txb.Text = Convert.ToDouble(_txb.Text) > hianyzoOsszeg ? hianyzoOsszeg.ToString() : _txb.Text;
             }
         }
 
