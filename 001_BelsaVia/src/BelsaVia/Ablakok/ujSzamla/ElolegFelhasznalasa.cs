@@ -46,21 +46,28 @@ namespace BelsaVia.Ablakok.ujSzamla
                 // Kelt, Osszeg. The leading false seeds the checkbox so that the bool cast in the
                 // click handler finds a value.
                 var lista = new object[] {false, elolegszamla.Azonosito, elolegszamla.SorszamTeljes, elolegszamla.Kelt, elolegszamla.TeljesOsszeg};
-                _dgwElolegek.Rows.Add(lista);
+                int sor = _dgwElolegek.Rows.Add(lista);
+                _dgwElolegek.Rows[sor].Tag = sor;
             }
         }
         void BtnKivalasztottFelhasznalasaClick(object sender, EventArgs e)
         {
             // Rebuilt on every press so an earlier selection does not carry over.
             this.KivalasztottElolegek = new List<AbsztraktSzamla>();
+            var indexek = new List<int>();
             foreach (DataGridViewRow row in _dgwElolegek.Rows)
             {
                 if ((bool)row.Cells["Kivalaszt"].Value)
                 {
-                    // Maps row to invoice by position. This relies on rows being added in list
-                    // order and users being unable to add or delete rows.
-                    this.KivalasztottElolegek.Add(_szamlak[row.Index]);
+                    // Maps row to invoice by the list position stored in the row's Tag, so
+                    // sorting the grid does not change which invoice a row stands for.
+                    indexek.Add((int)row.Tag);
                 }
+            }
+            indexek.Sort();
+            foreach (var index in indexek)
+            {
+                this.KivalasztottElolegek.Add(_szamlak[index]);
             }
 
             DialogResult = DialogResult.OK;
