@@ -52,6 +52,7 @@ namespace BelsaVia.Ablakok.ujSzamla.GarancialisLista
                     catch (DatabaseException ex)
                     {
                         MainWindow.HibaUzenet("Az RMA mentése sikertelen\n" + ex.Message);
+                        return;
                     }
 
                     // a bizonylatot kinyomtatjuk
