@@ -32,9 +32,10 @@ namespace BelsaVia.Ablakok.ujSzamla
             dgwTetelek.Columns["pluszoszlop"].DefaultCellStyle.Font = new Font("arial", 12, System.Drawing.FontStyle.Bold);
 
 
-            dgwTetelek.Columns["BruttoErtek1"].ReadOnly = true;
+            if (dgwTetelek.Columns.Contains("BruttoErtek1"))
+                dgwTetelek.Columns["BruttoErtek1"].ReadOnly = true;
             // Gross value can be edited only when the invoice has an active correcting invoice.
-            if (Adattar.IsTartozikhozzaAktivHelyesbito(kezelendoSzamla.Azonosito))
+            if (dgwTetelek.Columns.Contains("BruttoErtek1") && Adattar.IsTartozikhozzaAktivHelyesbito(kezelendoSzamla.Azonosito))
             {
                 dgwTetelek.Columns["BruttoErtek1"].ReadOnly = false;
                 dgwTetelek.Columns["BruttoErtek1"].DefaultCellStyle.Font = new Font("arial", 12,
@@ -93,7 +94,9 @@ namespace BelsaVia.Ablakok.ujSzamla
             }
             catch (Exception)
             {
-                // Input that cannot be converted also resets the item to 0.
+                // Quantity input that cannot be converted also resets the item to 0.
+                if (dgwTetelek.Columns[e.ColumnIndex].Name != "pluszoszlop")
+                    return;
                 dgwTetelek.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 0;
                 Mennyisegek[(SzamlaTetel)dgwTetelek.Rows[e.RowIndex].DataBoundItem] = 0;
             }
