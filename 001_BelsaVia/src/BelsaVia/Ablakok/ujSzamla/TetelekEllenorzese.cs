@@ -329,6 +329,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             // Re-enters the row's article number with an empty quantity so the dialog asks for the
             // count. Because the lookup matches substrings, an earlier row whose code contains
             // this one is counted instead.
+            if (e.RowIndex < 0) return;
             txbAzonosito.Text = dgw.Rows[e.RowIndex].Cells["cikkszam"].Value.ToString();
             _txbMennyiseg.Text = "";
             txbAzonosito_KeyDown(null, new KeyEventArgs(Keys.Return));
