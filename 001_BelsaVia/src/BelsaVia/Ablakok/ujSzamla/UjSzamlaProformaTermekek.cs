@@ -22,26 +22,25 @@ namespace BelsaVia.Ablakok.ujSzamla
         }
         protected override void BtnLezarClick(object sender, EventArgs e)
         {
-            // Built before the empty-list check, so a bad discount text throws here, outside any
-            // try.
-            proforma = CreateProforma();
             if (lstSzamlaTetelek.Count > 0)
             {
                 try
                 {
+                    // Built inside the try, so a bad discount text is reported as an error.
+                    proforma = CreateProforma();
                     // Copy count stored from the shop's total copies for proforma, not from the
                     // up-down.
                     proforma.Peldanyszam = Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.proforma].Osszpeldanyszam;
                     try
                     {
-                        // On a DatabaseException the proforma keeps its unsaved identifier, but
-                        // printing still goes ahead.
+                        // On a DatabaseException nothing is printed and the window stays open.
                         proforma.Azonosito = Adattar.AddSzamla(proforma).Azon;
 
                     }
                     catch (DatabaseException dbex)
                     {
                         MainWindow.HibaUzenet("A proforma mentése sikertelen\n" + dbex.Message);
+                        return;
                     }
                     try
                     {
