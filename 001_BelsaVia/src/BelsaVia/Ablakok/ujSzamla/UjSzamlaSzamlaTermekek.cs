@@ -26,6 +26,7 @@ namespace BelsaVia.Ablakok.ujSzamla
         SzamlaMentes _mentettSzamla = null;
         protected Button btnEllenorzes;
         int _seconds;
+        bool _mentesSikerult;
 
         readonly Timer _timer1 = new Timer();
 
@@ -319,7 +320,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             {
                 SzamlaMentesMentese();
                 // Drafts are discarded only after the current draft has been saved.
-                szamlaMentesekEldobasa();
+                if (_mentesSikerult) szamlaMentesekEldobasa();
             }
         }
 
@@ -341,6 +342,7 @@ namespace BelsaVia.Ablakok.ujSzamla
 
         void SzamlaMentesMentese()
         {
+            _mentesSikerult = false;
             if (lstSzamlaTetelek.Count > 0)
             {
                 try
@@ -384,6 +386,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                     // The wait indicator is closed before the success message is shown.
                     Varakoztatas.end();
                     MainWindow.Sikerult("A számlát elmentettük!");
+                    _mentesSikerult = true;
                 }
                 catch (Exception)
                 {
@@ -537,7 +540,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             Szamla szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny, partner, kelt, TeljHat, fizHat, fizetesModja, penznem,
                                                       extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true,
                                                       RbSzamlatetelSzamlaNyomtatas.Checked ? SzamlaTetelNyomtatasiTipus.Brutto : SzamlaTetelNyomtatasiTipus.Netto,
-                                                      this._egyeniSzamlaTulajdonsagok, _uzletAdatok, hl, _ckbUzletbenMarad.Checked, false, masPenznemNev);
+                                                      this._egyeniSzamlaTulajdonsagok, _uzletAdatok, hl, _ckbUzletbenMarad != null && _ckbUzletbenMarad.Checked, false, masPenznemNev);
             return szamla;
         }
 
