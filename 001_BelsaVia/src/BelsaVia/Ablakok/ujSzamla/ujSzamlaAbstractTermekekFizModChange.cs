@@ -246,16 +246,16 @@ namespace BelsaVia.Ablakok.ujSzamla
             partnerkeresesablak.ShowDialog();
             if (partnerkeresesablak.DialogResult == DialogResult.OK)
             {
-                partner = partnerkeresesablak.getSelectedPartner();
+                Partner kivalasztott = partnerkeresesablak.getSelectedPartner();
 
-                if (partner == null)
+                if (kivalasztott == null)
                 {
                     MainWindow.HibaUzenet("Nem sikerült partnert kiválasztani!");
                     return;
                 }
                 else
                 {
-                    partner = partnerkeresesablak.getSelectedPartner();
+                    partner = kivalasztott;
                     this.txbSzamlaPartner.Text = partner.Partnernev;
                 }
             }
