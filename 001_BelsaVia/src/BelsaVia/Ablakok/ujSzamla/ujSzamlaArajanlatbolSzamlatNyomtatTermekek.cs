@@ -26,11 +26,16 @@ namespace BelsaVia.Ablakok.ujSzamla
         {
             if (lstSzamlaTetelek.Count > 0)
             {
+                // Empty or non-integer discount text is reported and the form stays open.
+                int kedvezmenyTeljeszamlara;
+                if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out kedvezmenyTeljeszamlara))
+                {
+                    MainWindow.HibaUzenet("Érvénytelen kedvezmény érték!");
+                    return;
+                }
                 // Disabled before the invoice is built, so a second click cannot close it twice.
                 btnSzLezar.Enabled = false;
                 int peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-                // Throws on empty or non-integer discount text, and nothing here catches it.
-                int kedvezmenyTeljeszamlara = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                 var szamla = UjSzamlaAbstractTermekek.szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmenyTeljeszamlara, partner,
                    kelt, TeljHat, fizHat, fizetesModja, penznem, extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.arajanlat, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl, false, false ,null);
                              
