@@ -100,9 +100,10 @@ namespace BelsaVia.Ablakok.ujSzamla
                     catch (DatabaseException dbex)
                     {
                         MainWindow.HibaUzenet("A foglalás mentése sikertelen\n" + dbex.Message);
+                        return;
                     }
 
-                    // This close runs after both a successful save and a DatabaseException,
+                    // This close runs after a successful save,
                     // whatever happened to btnSzLezar.
                     closereason = CloseReason.None;
                     Close();
