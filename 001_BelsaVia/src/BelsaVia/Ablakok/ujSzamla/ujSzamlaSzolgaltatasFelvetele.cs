@@ -74,6 +74,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             catch(DatabaseException exc)
             {
                 MainWindow.HibaUzenet("A szolgáltatás felvétele nem sikerült: " + exc.Message);
+                return;
             }
 
             DialogResult = DialogResult.OK;
