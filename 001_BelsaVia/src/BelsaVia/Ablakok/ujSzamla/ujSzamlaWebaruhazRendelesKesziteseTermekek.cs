@@ -143,7 +143,6 @@ namespace BelsaVia.Ablakok.ujSzamla
                 rendeles.Info = txbSzKedvezmenyTeljesSzamlara.Text+"% kedvezménnyel!"+Environment.NewLine+ rendeles.Info;
             }
 
-            rendeles.Tulajdonsagok = Adattar.GetSzamlaTulajdonsagok();
             rendeles.Raktar = hl;
             return rendeles;
         }
