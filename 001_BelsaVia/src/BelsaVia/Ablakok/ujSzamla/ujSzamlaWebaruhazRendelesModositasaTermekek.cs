@@ -58,6 +58,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             }
             _cbxFizetesiMod.DataSource= fizetesimod;
             _cbxFizetesiMod.SelectedItem = rendeles.FizetesiMod;
+            _cbxfizetve.Checked = rendeles.Fizetve;
             btnFizModChange.Visible = false;
             Text = rendeles.Azon.ToString() + ". számú rendelés módosítása";
         }
