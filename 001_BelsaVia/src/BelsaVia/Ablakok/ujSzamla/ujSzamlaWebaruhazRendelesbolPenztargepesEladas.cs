@@ -2,6 +2,7 @@ using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BelsaVia.Ablakok.ujSzamla
@@ -53,18 +54,21 @@ namespace BelsaVia.Ablakok.ujSzamla
                     // sold, the line stays with 2. If all 5 were sold, the line is removed.
                     foreach (SzamlaTetel item in eladas.Tetelek)
                     {
-                        foreach (SzamlaTetel t in rendeles.Tetelek)
+                        var maradek = item.Mennyiseg;
+                        foreach (SzamlaTetel t in rendeles.Tetelek.ToArray())
                         {
-                            if (item.Tetel.Cikkszam == t.Tetel.Cikkszam)
+                            if (item.Tetel.Cikkszam == t.Tetel.Cikkszam && maradek > 0)
                             {
-                                t.Mennyiseg -= item.Mennyiseg;
+                                var levon = Math.Min(maradek, t.Mennyiseg);
+                                t.Mennyiseg -= levon;
+                                maradek -= levon;
                             }
                             if (t.Mennyiseg<=0)
                             { 
                                 rendeles.Tetelek.Remove(t);
-                                // The inner loop stops right after Remove, so it never continues
-                                // enumerating the changed list.
-                                break;
+                                // The inner loop enumerates a copy, so it may continue after Remove
+                                // until the sold quantity is used up.
+                                if (maradek <= 0) break;
                             }
                         }
                     }
