@@ -101,10 +101,13 @@ namespace BelsaVia.Ablakok
       this.txbTAfaSzazalek.Text = this.szamlaTetel.AfaSzazalek.ToString();
       this.txbTAfaErtek.Text = Math.Round(this.szamlaTetel.AfaErtek, this._penznem.Tizedesjegy).ToString();
       this.txbTTermekDij.Text = this.szamlaTetel.Tetel.Termekdij.ToString();
-      // The discount is shown to one decimal, e.g. 12.34 as 12.3, and this rewrites the box the
-      // user may be typing in.
-      this.txbTKedvezmeny.Text = Math.Round(this.szamlaTetel.KedvezmenySzazalek, 1).ToString();
-      this.cbAfa.SelectedItem = (object) this.getAfaBySzazalek(this.szamlaTetel.AfaSzazalek).Mertek;
+      // The discount is shown to one decimal, e.g. 12.34 as 12.3, unless the user is typing in
+      // that box.
+      if (!this.txbTKedvezmeny.Focused)
+        this.txbTKedvezmeny.Text = Math.Round(this.szamlaTetel.KedvezmenySzazalek, 1).ToString();
+      this.ckbTKedvezmenyTermekdijra.Checked = this.szamlaTetel.KedvezmenyTermekDijraIs;
+      Afakulcs aktAfa = this.getAfaBySzazalek(this.szamlaTetel.AfaSzazalek);
+      this.cbAfa.SelectedItem = aktAfa != null ? (object) aktAfa.Mertek : null;
       this.updating = false;
     }
 
