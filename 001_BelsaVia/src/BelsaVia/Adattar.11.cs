@@ -123,9 +123,10 @@ namespace BelsaVia
                     }
                     Ertekek updVals = new Ertekek("szamlaamilezarta", lezaras.Azonosito);
                     updVals.Add("kiegyenlitesdatuma", lezaras.Kelt);
-                    // The type is always set to szallitolevel_kezelt, even when the closing type
-                    // chosen above is gyujtoszamla_kezelt.
-                    updVals.Add("tipus", "szallitolevel_kezelt");
+                    // A delivery note gets the handled type chosen above; a collective invoice
+                    // keeps its own type, szamlaamilezarta marks it closed.
+                    if (lt == LezarTipusok.szallitolevel_kezelt)
+                        updVals.Add("tipus", lt.ToString());
                     DBCore.ExecuteUpdate("szamlak", updVals, os.Azonosito);
                 }
                 jelenlegiTranzakcio.Commit();
@@ -383,8 +384,8 @@ namespace BelsaVia
                         foreach (SzamlaTetel orsz in amit.Tetelek)
                         {
                             // Matching ignores identifiers, so each returned line is found on the
-                            // source invoice by content; every matching source line has its
-                            // returned quantity reduced.
+                            // source invoice by content; only the first matching source line has
+                            // its returned quantity reduced.
                             if (SzamlaTetel.SzamlatetelekAzonosokaAzonositoNelkul(sort, orsz, false, true))
                             {
                                 talalhato = true;
@@ -392,6 +393,7 @@ namespace BelsaVia
                                 // decimal separator such as a comma never lands inside the SQL
                                 // text.
                                 DBCore.ExecuteUpdate("szamlatetelek", "visszaruzottmennyiseg=visszaruzottmennyiseg-" + sort.Mennyiseg.ToString(System.Globalization.CultureInfo.InvariantCulture), "azon=" + orsz.Azonosito);
+                                break;
                             }
                         }
                         // If any returned line has no counterpart, the whole reversal fails and
