@@ -347,13 +347,13 @@ namespace BelsaVia
             List<Partner> visszateres = new List<Partner>();
             nev = "%" + nev + "%";
             nev = nev.Replace(' ', '%');
-            // Empty tax number or e-mail becomes "%%", which matches any non-NULL value only.
+            // Empty tax number or e-mail becomes "%%", which matches any value; NULL is read as empty.
             adoszam = "%" + adoszam.Replace('-', '%') + "%";
             email = "%" + email.Replace(" ", "%") + "%";
 
             try
             {
-                using (var dr = DBCore.ExecuteSelect("*", "partnerek", " nev iLIKE E'"+SqlSzovegEscape(nev)+"' AND adoszam iLIKE E'"+SqlSzovegEscape(adoszam)+"' AND email iLIKE E'"+SqlSzovegEscape(email)+"'", 10, "nev ASC"))
+                using (var dr = DBCore.ExecuteSelect("*", "partnerek", " nev iLIKE E'"+SqlSzovegEscape(nev)+"' AND COALESCE(adoszam, '') iLIKE E'"+SqlSzovegEscape(adoszam)+"' AND COALESCE(email, '') iLIKE E'"+SqlSzovegEscape(email)+"'", 10, "nev ASC"))
                     while (dr.Read())
                     {
                         Partner aktPartner = new Partner();
