@@ -49,6 +49,8 @@ namespace BelsaVia
                 }
 
                 List<AbsztraktSzamla> szamlak = new List<AbsztraktSzamla>();
+                string limitStr = GetSzamlaForLimit(noLimit, BuildWhereStrForGetSzamlak(szuro, false, null, partnerek));
+                if (limitStr == string.Empty) limitStr = " FALSE ";
                 using (NpgsqlDataReader res = DBCore.Query(@" SELECT 
 																szamlak.azon, 
 																nyomtatottszamlak.szamlaazon, 
@@ -80,7 +82,7 @@ namespace BelsaVia
 																LEFT JOIN public.partnercsoporttagok ON partnercsoporttagok.partnerazon = szamlak.vevoazon
 																LEFT JOIN public.partnercsoportok ON partnercsoportok.azon = partnercsoporttagok.partnercsoportazon
 																
-																WHERE (elozoszamlazarasazonja >= 0 OR szamlaamilezarta is not null)
+																WHERE (elozoszamlazarasazonja >= 0 OR szamlaamilezarta is not null) AND " + limitStr + @"
 
 																ORDER BY szamlak.sorszam DESC"))
                 { result.Load(res); }
