@@ -407,8 +407,7 @@ namespace BelsaVia
         /// <summary>
         /// Builds one line item from a row joined from szamlatetelek, szamlatetelmegjegyzesek and
         /// termekek. A termekazon of -1 marks a line that holds a set rather than a single product.
-        /// Such a line is built from set columns and needs szamla to be a Szamla that is not a
-        /// Proforma; otherwise szmaError stays null and reading its Penznem throws.
+        /// Such a line is built from set columns and takes its currency from the document.
         /// </summary>
         private static SzamlaTetel CreateSzamlaTetelFromDr(NpgsqlDataReader dr, AbsztraktSzamla szamla, bool statisztika, bool sztazon,bool partnerVasarlasai=false,Penznem penznem=null)
         {
@@ -467,9 +466,8 @@ namespace BelsaVia
             }
             else
             {
-                // Set lines take their currency from szmaError, so a set line on a Proforma or a
-                // null document fails here.
-                t = CreateSzettTermek(dr, szmaError.Penznem);
+                // Set lines take their currency from the document, as product lines do.
+                t = CreateSzettTermek(dr, szamla.Penznem);
             }
             t.Megnevezes = (string)DBCore.ReadNullHelyettUresStr(dr["megnevezes"]);
             // Set lines also get the product fee from the line row, so it is assigned again after
