@@ -474,10 +474,10 @@ namespace BelsaVia
                 // status update fails.
                 DBCore.ExecuteInsert("szamlakbejovoreszletfizetesek", ertekek);
 
-                // The invoice is marked settled only when the earlier payments plus this one
-                // exactly equal the gross total. The comparison is exact on doubles, and a sum
-                // above the total does not set it.
-                if (szamla.EddigiTorlesztesek + p == szamla.BruttoOsszeg)
+                // The invoice is marked settled when the earlier payments plus this one reach the
+                // gross total. Both sides are rounded to two decimals, and a sum above the total
+                // also sets it.
+                if (Math.Round(szamla.EddigiTorlesztesek + p, 2) >= Math.Round(szamla.BruttoOsszeg, 2))
                 {
                     DBCore.ExecuteUpdate("szamlakbejovo", new Ertekek("teljesitett", true), szamla.Azon);
                 }                
