@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Net.NetworkInformation;
 
 namespace BelsaVia
@@ -20,6 +21,7 @@ namespace BelsaVia
 
 			string osszeg = "";
 			string beszallitoWhere = beszallito == "" ? "" : " AND beszallito ILIKE '%" + beszallito.Replace(' ', '%') + "%'";
+			string webWhere = webremehet ? " AND webaruhazbamehet='true'" : "";
 			string rakt = "";
 			foreach (Raktar r in raktarak)
 			{
@@ -36,7 +38,7 @@ namespace BelsaVia
 
                                            LEFT JOIN v_utolsobeszar ON v_utolsobeszar.termekazon=termekek.azon
                                            
-                                           WHERE rejtett='false' AND szolgaltatas='N'
+                                           WHERE rejtett='false' AND szolgaltatas='N'" + beszallitoWhere + webWhere + @"
                                            ORDER BY szukseg DESC;"))
 			{
 				datatable.Load(reader);
@@ -102,12 +104,12 @@ namespace BelsaVia
 			{
 				double temp = eredetimennyiseg - raktarkoziMozgatasTetel.Mennyiseg;
 
-				DBCore.ExecuteUpdate("keszlet_bnx", "r" + raktarazonHonnan + "=r" + raktarazonHonnan + "+" + temp + (raktarkoziMozgatasTetel.Mennyiseg < megtalalt ? ",r" + raktarazonHova + "=r" + raktarazonHova + "-" + temp : ""), "termekazon=" + raktarkoziMozgatasTetel.Termek.Azonosito);
+				DBCore.ExecuteUpdate("keszlet_bnx", "r" + raktarazonHonnan + "=r" + raktarazonHonnan + "+" + temp.ToString(CultureInfo.InvariantCulture) + (raktarkoziMozgatasTetel.Mennyiseg < megtalalt ? ",r" + raktarazonHova + "=r" + raktarazonHova + "-" + temp.ToString(CultureInfo.InvariantCulture) : ""), "termekazon=" + raktarkoziMozgatasTetel.Termek.Azonosito);
 			}
 			else
 			{
 				double temp = eredetimennyiseg - raktarkoziMozgatasTetel.Mennyiseg;
-				DBCore.ExecuteUpdate("keszlet_bnx", "r" + raktarazonHonnan + "=r" + raktarazonHonnan + "+" + temp + ",r" + raktarazonHova + "=r" + raktarazonHova + "-" + temp, "termekazon=" + raktarkoziMozgatasTetel.Termek.Azonosito);
+				DBCore.ExecuteUpdate("keszlet_bnx", "r" + raktarazonHonnan + "=r" + raktarazonHonnan + "+" + temp.ToString(CultureInfo.InvariantCulture) + ",r" + raktarazonHova + "=r" + raktarazonHova + "-" + temp.ToString(CultureInfo.InvariantCulture), "termekazon=" + raktarkoziMozgatasTetel.Termek.Azonosito);
 			}
 			DBCore.ExecuteUpdate("mozgatasraktarakkozott", new Ertekek("mennyiseg", raktarkoziMozgatasTetel.Mennyiseg), raktarkoziMozgatasTetel.RaktarkoziMozgatasTetelAzon);
 			using (NpgsqlDataReader reader2 = DBCore.Query("UPDATE keszlet_bnx SET mozgatasalatt=ma.sum FROM (SELECT termekazon, SUM(mennyiseg-megtalalt) FROM mozgatasraktarakkozott WHERE ellenorizendo GROUP BY termekazon) as ma WHERE keszlet_bnx.termekazon=ma.termekazon;"))
