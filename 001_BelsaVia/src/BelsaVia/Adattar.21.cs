@@ -398,7 +398,7 @@ namespace BelsaVia
 
                 // The settings are read without a null check here, unlike in
                 // GetTermekekGyartottNelkul.
-                using (var dr = DBCore.Query("SELECT azon FROM termekek WHERE " + strWhere +
+                using (var dr = DBCore.Query("SELECT termekek.azon FROM termekek left join keszlet_bnx ON keszlet_bnx.termekazon=termekek.azon WHERE " + strWhere +
                                              (nolimit ? "" : " LIMIT " + MainWindow.CurrentApp.FelhasznaloiBeallitasok.AdatbazisSorLimit)))
                 {
                     int azon = 0;
@@ -540,12 +540,12 @@ namespace BelsaVia
 
             int azonosito = -1;
             // An exact match is checked on cikkszam, vonalkod or gyarikod. For comma-separated
-            // code lists, it also matches an entry at the start, middle or end, so for "123" the
-            // list "9,123" matches via ",123". Only the first matching row is used, and hidden
-            // products are excluded.
+            // code lists, it also matches a whole entry at the start, middle or end, so for "123"
+            // the list "9,123" matches but "9,1234" does not. Only the first matching row is used,
+            // and hidden products are excluded.
             using (var dr = DBCore.Query(string.Format("SELECT azon FROM termekek WHERE rejtett='false' AND (upper(cikkszam)='{0}' OR upper(vonalkod)='{0}' " +
-                                    " OR upper(vonalkod)  LIKE '%,{1}%' OR upper(vonalkod) LIKE '%{1},%' OR upper(gyarikod)='{0}' " +
-                                    " OR upper(gyarikod) LIKE '%{1},%'  OR upper(gyarikod) LIKE '%,{1}%') ",
+                                    " OR ',' || upper(vonalkod) || ',' LIKE '%,{1},%' OR upper(gyarikod)='{0}' " +
+                                    " OR ',' || upper(gyarikod) || ',' LIKE '%,{1},%') ",
                     DBCore.Secure(input.ToString().ToUpper()), DBCore.Secure(input.ToString().ToUpper()))))
             {
                 if (dr.Read())
@@ -822,7 +822,7 @@ namespace BelsaVia
                 // all.
                 if (strRaktarak.Length > 3)
                 {
-                    strRaktarak = " AND " + strRaktarak.Substring(3);
+                    strRaktarak = " AND (" + strRaktarak.Substring(3) + ") ";
                 }
             }
 
