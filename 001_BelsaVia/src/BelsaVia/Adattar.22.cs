@@ -197,9 +197,10 @@ WHERE mikor>= '" + fromStr + @"' AND mikor<='" + toStr + @"' " + termekWhere + @
                 {
                     while (reader.Read())
                     {
-                        // A null felhasznaloazon makes this cast throw, and the whole query then
-                        // fails with a DatabaseException.
-                        Felhasznalo fe = getFelhasznaloByAzon((int)reader["felhasznaloazon"]);
+                        // A null felhasznaloazon leaves the user of that row empty.
+                        Felhasznalo fe = null;
+                        if (reader["felhasznaloazon"] != DBNull.Value)
+                            fe = getFelhasznaloByAzon((int)reader["felhasznaloazon"]);
 
                         Partner pa = null;
                         if (reader["partnerazon"] != DBNull.Value)
