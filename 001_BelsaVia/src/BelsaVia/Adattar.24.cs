@@ -781,6 +781,7 @@ namespace BelsaVia
 			}
 			catch (Exception ex)
 			{
+				if (NpgTransaction != null) NpgTransaction.Rollback();
 				throw DBCore.DBEx("A partnercsoport törlése nem sikerült", ex);
 			}
 		}
