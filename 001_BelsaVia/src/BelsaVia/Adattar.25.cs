@@ -98,7 +98,7 @@ namespace BelsaVia
                {
                   Raktar rek = new Raktar((int)dr["azon"], (string)dr["nev"], (string)DBCore.ReadNull(dr["megjegyzes"]))
                   {
-                     Sorrend = (int)DBCore.ReadNull(dr["sorrend"])
+                     Sorrend = (int)(DBCore.ReadNull(dr["sorrend"]) ?? 0)
                   };
                   rek.email = (string)dr["email"];
                   rek.emailmegjegyzes = (string)dr["emailmegjegyzes"];
