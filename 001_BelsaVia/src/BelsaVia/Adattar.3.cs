@@ -167,9 +167,9 @@ namespace BelsaVia
             // even when it is a different instance.
             if (!vers.Contains(version))
             {
-                UpdateVerziok(version);
+                InsertVersion(version);
             }
-            // Runs even after UpdateVerziok, so an older version that is saved explicitly still
+            // Runs even after InsertVersion, so an older version that is saved explicitly still
             // becomes the default.
             if (version != defaultVerzio)
             {
