@@ -318,7 +318,7 @@ namespace BelsaVia
                 while (dr.Read())
                 {
 
-                    // Starts as null so that a failed row still reaches the Add below.
+                    // Starts as null and is set from the row below.
                     SzamlaTetel t=null;
 
                     try
@@ -331,15 +331,15 @@ namespace BelsaVia
 
 
                     }
-                    catch (Exception)
+                    catch (Exception e)
                     {
-
+                        throw new Exception("Hiba a rendelés tételeinek olvasásakor: " + e.Message);
                     }
 
 
 
-                    // When reading a row fails, t is still null and a null entry is added, so
-                    // callers can get null items in the list.
+                    // When reading a row fails, the exception above stops the load, so no null
+                    // entry is added to the list.
                     tetelek.Add(t);
                 }
             }
