@@ -171,6 +171,8 @@ namespace BelsaVia
                     }
                     Varakoztatas.end();
 
+                    List<AbsztraktSzamla> bizomanyik = ZarasiBeszerzesBizomanyikatAd(raktarBeszerzes);
+
                     respC.AddMessageToConsole(" KÉSZ \r\nÚj adatbázis létrehozása...");
                     DBCore.ExecuteDelete("gyariszamok");
                     DBCore.ExecuteDelete("raktarkeszletek");
@@ -214,6 +216,8 @@ namespace BelsaVia
                     szamlaSorszamokNullazasa();
 
                     ZarasbaPenztariNyitotFelvesz(_penztarak);
+
+                    ZarasbaBizomanyitFelvesz(bizomanyik);
                     // The stock table (keszlet_bnx) is rebuilt from what is left: the opening receipts.
                     KeszletKorrekcioLeltarAlapjan();
 
