@@ -164,6 +164,8 @@ namespace BelsaVia {
 				Process psqlBackup = runProcess(fileToRun, arguments, false, !fileNelkuliHiv, varakoztatassal);
 				Environment.SetEnvironmentVariable("PGUSER", "");
 				Environment.SetEnvironmentVariable("PGPASSWORD", "");
+				// A dump that ends with an error code (already shown by runProcess) is a failed one.
+				if (psqlBackup.ExitCode > 0) { return false; }
 			} catch (Exception ex) {
 				MainWindow.HibaUzenet(ex.Message);
 				return false;
@@ -439,7 +441,9 @@ namespace BelsaVia {
 			dbnevek.Insert(0, "belsavia_main");
 			CreateTempFolder(tempDir);
 			foreach (var dbnev in dbnevek) {
-				AdatbazisMentes(Path.Combine(tempDir, dbnev), System.Windows.Forms.Application.StartupPath, dbnev, false);
+				if (!AdatbazisMentes(Path.Combine(tempDir, dbnev), System.Windows.Forms.Application.StartupPath, dbnev, false)) {
+					throw new Exception(dbnev);
+				}
 			}
 		}
 
@@ -503,17 +507,19 @@ namespace BelsaVia {
 
 					//van aktiv atkeresem ehhez a termekhez kulcsrakapcsolva?
 					if (atkerestFigyel) {
-						// Every active request for the same product is settled against the full
-						// moved quantity, not against what earlier requests left over, so two open
-						// requests for one product can both be marked fulfilled by a single line.
+						// Active requests for the same product are settled in turn against what
+						// earlier requests left over of the moved quantity.
+						double maradek = mennyiseg;
 						foreach (TermekAtkeres atkeres in atkeresek) {
-							if (atkeres.Termek.Azonosito == termek.Azonosito) {
+							if (atkeres.Termek.Azonosito == termek.Azonosito && maradek > 0) {
 								//szukseges atkeres teljesitodott!
-								if ((double)atkeres.Mennyiseg <= mennyiseg) {
+								if ((double)atkeres.Mennyiseg <= maradek) {
 									Adattar.updateTermekAtkeresStatusz(atkeres.Azon, TermekAtkeresStatusz.teljesitett);
+									maradek -= (double)atkeres.Mennyiseg;
 								} else {
 									//csak reszben teljesitodott
-									Adattar.updateTermekAtkeresMennyiseg(atkeres.Azon, atkeres.Mennyiseg - (decimal)mennyiseg);
+									Adattar.updateTermekAtkeresMennyiseg(atkeres.Azon, atkeres.Mennyiseg - (decimal)maradek);
+									maradek = 0;
 								}
 							}
 						}
