@@ -69,13 +69,12 @@ namespace BelsaVia
                     // spaces become % so "abc def" matches "abc xyz def" under ILIKE.
                     szovegSzuro = szovegSzuro.Replace("'", "''").Replace(' ', '%');
                     // When a text filter is present, the combined status and warehouse conditions
-                    // are grouped with the order-number and partner-name match, but the note and
-                    // product matches sit outside that group after OR. An order whose note or item
-                    // matches the text is therefore listed whatever its status or warehouse.
+                    // are grouped with the order-number, partner-name, note and product matches,
+                    // so every match still has to meet the status and warehouse conditions.
                     kiegeszitettSzuroFeltel = " AND ( true " + kiegeszitettSzuroFeltel + " AND (" + sorszamFeltel + " OR p1.nev ILIKE '%" + szovegSzuro +
-                    "%' ) ) OR  webaruhaz.rendelesek.info ILIKE '%" + szovegSzuro + "%' OR webaruhaz.rendelesek.azon IN " +
+                    "%' OR  webaruhaz.rendelesek.info ILIKE '%" + szovegSzuro + "%' OR webaruhaz.rendelesek.azon IN " +
                         "( SELECT webaruhaz.rendelesek.azon FROM webaruhaz.rendelesek LEFT JOIN webaruhaz.rendelestetelek ON webaruhaz.rendelestetelek.rendelesazon=webaruhaz.rendelesek.azon "
-                        + "INNER JOIN termekek ON termekek.azon=webaruhaz.rendelestetelek.termekazon AND (termekek.cikkszam ILIKE '%" + szovegSzuro + "%' OR termekek.megnevezes ILIKE '%" + szovegSzuro + "%' OR termekek.gyarikod ILIKE '%" + szovegSzuro + "%' OR termekek.vonalkod ILIKE '" + szovegSzuro + "%') )";
+                        + "INNER JOIN termekek ON termekek.azon=webaruhaz.rendelestetelek.termekazon AND (termekek.cikkszam ILIKE '%" + szovegSzuro + "%' OR termekek.megnevezes ILIKE '%" + szovegSzuro + "%' OR termekek.gyarikod ILIKE '%" + szovegSzuro + "%' OR termekek.vonalkod ILIKE '" + szovegSzuro + "%') ) ) )";
                 }
 
 
