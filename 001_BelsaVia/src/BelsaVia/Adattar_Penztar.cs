@@ -244,8 +244,7 @@ namespace BelsaVia
 
         /// <summary>
         /// The join gives one row per line item, so rows are folded into receipts by id. Any read
-        /// error ends the loop silently and returns the receipts read so far, which can leave the
-        /// list incomplete with no error.
+        /// error is passed on to the caller.
         /// </summary>
         private static List<Alaposztalyok.Penztarbizonylat> getPenztarbizonylat(string where)
         {
@@ -272,14 +271,16 @@ namespace BelsaVia
                         else
                         {
                             // A receipt with no line items still comes back from the left join
-                            // with null item columns. fillPenztarBizonylattetel casts pbtazon to
-                            // int, which throws on that row and stops the loop.
-                            pb.Tetelek.Add(fillPenztarBizonylattetel(dr));
+                            // with null item columns, so no line item is read from that row.
+                            if (DBCore.ReadNull(dr["pbtazon"]) != null)
+                            {
+                                pb.Tetelek.Add(fillPenztarBizonylattetel(dr));
+                            }
                             retval.Add(pb);
                         }
                     }
                 }
-                catch (Exception) { }
+                catch (Exception) { throw; }
             }
             return retval;
         }
@@ -637,7 +638,7 @@ namespace BelsaVia
                 // MaxValue is left as it is, because AddDays would overflow. The termekazon filter
                 // below works on a joined item column, so the ids are collected first and the
                 // records loaded after.
-                string where = " datum >='" + datetimeTol.ToShortDateString() + "' and datum <='" + (datetimeIg == DateTime.MaxValue ? datetimeIg : datetimeIg.AddDays(1)).ToShortDateString() + "' ";
+                string where = " datum >='" + datetimeTol.ToShortDateString() + "' and datum <'" + (datetimeIg == DateTime.MaxValue ? datetimeIg : datetimeIg.AddDays(1)).ToShortDateString() + "' ";
 
                 where += " " + selejtezesreVonatkozoWhere;
 
