@@ -51,6 +51,7 @@ namespace BelsaVia.Alaposztalyok
             Ceg cg = new Ceg();
 
             string cegUrl = GetContentURL(cegnev);
+            if (cegUrl == "Nincs találat!") return cg;
             HtmlDocument cegContent = new HtmlDocument();
             cegContent.LoadHtml(GetContent(cegUrl));
 
@@ -113,7 +114,7 @@ namespace BelsaVia.Alaposztalyok
             | System.Text.RegularExpressions.RegexOptions.Multiline);
 
             var urls = reg.Matches(html);
-            // With no match the URL becomes a message text, and the following request to it fails.
+            // With no match the URL becomes a message text, which the caller treats as an unknown company.
             if (urls.Count == 0) cegUrl = "Nincs találat!";
             else cegUrl = "http://nemzeticegtar.hu" + urls[0].ToString();
             return cegUrl;
