@@ -101,14 +101,14 @@ namespace BelsaVia.Alaposztalyok.Csomagexport2
         }
 
         /// <summary>
-        /// The RMA type set for GyartoiGaranciaUj is overwritten on the next line, so Tipus ends up
-        /// Szamla for every invoice.
+        /// Tipus becomes RMA for GyartoiGaranciaUj and Szamla for every other invoice.
         /// </summary>
         public BeolvasottElem(Szamlak.AbsztraktSzamla sz)
         {
             if (sz is GyartoiGaranciaUj)
                 Tipus = BeolvasottElemTipus.RMA;
-            Tipus = BeolvasottElemTipus.Szamla;
+            else
+                Tipus = BeolvasottElemTipus.Szamla;
             _szamla = sz;
         }
         public BeolvasottElemTipus Tipus
