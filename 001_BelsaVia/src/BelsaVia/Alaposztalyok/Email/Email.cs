@@ -30,9 +30,10 @@ namespace BelsaVia.Alaposztalyok.Email
         /// </summary>
         public bool kuldes(email _email, bool Uzenettel = false, bool html = false)
         {
+            MailMessage mail = null;
             try
             {
-                MailMessage mail = new MailMessage();
+                mail = new MailMessage();
                 mail.From = new MailAddress(_email.felado);
                 mail.To.Add(new MailAddress(_email.cimzett));
                 mail.Subject = _email.targy;
@@ -68,6 +69,13 @@ namespace BelsaVia.Alaposztalyok.Email
             {
                 MainWindow.HibaUzenet("Az email küldése nem sikerült! " + Environment.NewLine + e.Message);
                 return false;
+            }
+            finally
+            {
+                if (mail != null)
+                {
+                    mail.Dispose();
+                }
             }
 
             if (Uzenettel)
