@@ -295,6 +295,7 @@ namespace BelsaVia.Alaposztalyok
 
                 // The list is cleared before loading, so a failed load leaves the grid empty. The
                 // error is only reported, not thrown on.
+                kijeloltek.Clear();
                 lista.Clear();
                 foreach (AbsztraktSzamla sz in szuro.getSzamlak())
                     lista.Add(sz);
@@ -310,9 +311,9 @@ namespace BelsaVia.Alaposztalyok
 
         private void TermekDgw_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Header clicks report column -1 and are ignored; only clicks in the tick-box column
+            // Header clicks report column or row -1 and are ignored; only clicks in the tick-box column
             // toggle the row index.
-            if (e.ColumnIndex == -1 || Columns[e.ColumnIndex].Name != "kivalasztott")
+            if (e.ColumnIndex == -1 || e.RowIndex < 0 || Columns[e.ColumnIndex].Name != "kivalasztott")
                 return;
             if (kijeloltek.Contains(e.RowIndex))
             {
@@ -344,8 +345,8 @@ namespace BelsaVia.Alaposztalyok
             {
                 case "kivalasztott":
                     // Tick-box state is not stored in the cells; it is read from kijeloltek by row
-                    // index on every paint. Row indexes are not remapped, so after sorting,
-                    // reloading or adding rows the ticks stay on the same positions, not the same
+                    // index on every paint. Row indexes are not remapped, so after sorting
+                    // or adding rows the ticks stay on the same positions, not the same
                     // documents.
                     e.Value = kijeloltek.Contains(e.RowIndex);
                     break;
