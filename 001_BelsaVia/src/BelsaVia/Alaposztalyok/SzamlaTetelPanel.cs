@@ -80,7 +80,7 @@ namespace BelsaVia.Alaposztalyok
 
 		public void SelectAfaFromList(double afa)
 		{
-			this.cbAfa.SelectedIndex = cbAfa.Items.IndexOf(afa.ToString());
+			this.cbAfa.SelectedIndex = _afak.IndexOf(GetAfaBySzazalek(afa));
 		}
 
 		public bool AzonosokTeteleketOsszevon => _azonosoTeteleketOsszevon.Checked;
@@ -106,7 +106,7 @@ namespace BelsaVia.Alaposztalyok
 				// A limit of 100 or more disables the check. Otherwise the ceiling is
 				// alapkedvezmeny + maxKedvezmeny. For example, with 5 + 10, an entry of 20 is
 				// replaced by Math.Max(5, 10) = 10.
-				if (maxKedvezmeny < 100 && double.Parse(txbTKedvezmeny.Text) > ( maxKedvezmeny + alapkedvezmeny ) )
+				if (maxKedvezmeny < 100 && txbTKedvezmeny.Text != "" && double.Parse(txbTKedvezmeny.Text) > ( maxKedvezmeny + alapkedvezmeny ) )
 				{
 					txbTKedvezmeny.Text = Math.Max(alapkedvezmeny, maxKedvezmeny).ToString();
 					MainWindow.HibaUzenet("Az Ön által adható maximális kedvezmény mértéke: " + alapkedvezmeny.ToString() + "+" + maxKedvezmeny.ToString() + "%" );
