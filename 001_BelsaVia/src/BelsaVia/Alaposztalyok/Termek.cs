@@ -306,7 +306,7 @@ namespace BelsaVia.Alaposztalyok
             t.AkcioKezdete = AkcioKezdete;
             t.AkcioVege = AkcioVege;
             t.AkciosAr = AkciosAr;
-            t.AfaBesorolas = (Afakulcs)AfaBesorolas.Clone();
+            t.AfaBesorolas = AfaBesorolas == null ? null : (Afakulcs)AfaBesorolas.Clone();
             
             t.osszesKeszlet = OsszesKeszlet;
             t.fogyas = Fogyas;
@@ -600,8 +600,8 @@ namespace BelsaVia.Alaposztalyok
                 {
                     s += gr.Nev + ", ";
                 }
-                if (s.Length > 3)
-                    s = s.Substring(0, s.Length - 3);
+                if (s.Length >= 2)
+                    s = s.Substring(0, s.Length - 2);
 
                 return s;
             }
@@ -718,7 +718,7 @@ namespace BelsaVia.Alaposztalyok
                     dict.Add("$" + egyeniTS[i].Nev, egyeniTulajdonsagok[i]);
                 }
             }
-            foreach (KeyValuePair<string, string> kvp in dict)
+            foreach (KeyValuePair<string, string> kvp in dict.OrderByDescending(k => k.Key.Length))
             {
                 res = res.Replace(kvp.Key, kvp.Value);
             }
