@@ -86,8 +86,8 @@ namespace BelsaVia.Alaposztalyok
             Dictionary<TextBox, string> textbs, Dictionary<CheckBox, string> checkbs,
             Label tulcsordulasI, bool kijeloloOszloppal, bool rabat, Button btnKeres, TermekDgw termekDgw, bool feltoltseTermekekkel, bool autoKeres, bool szolgaltatassal, bool gyartottal)
         {
-            // The timer exists only when autoKeres is true. frissitestVegrehajt, azonnaliFrissites
-            // and timer_Tick all use it without a null check.
+            // The timer exists only when autoKeres is true. azonnaliFrissites uses it without a
+            // null check.
             if (autoKeres) 
             {
                 timer = new Timer();
@@ -186,7 +186,7 @@ namespace BelsaVia.Alaposztalyok
             txbTartalmak.Add("vonalkod", "");
             txbTartalmak.Add("szabadszavas", "");
             txbTartalmak.Add("csoportok", "");
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i <= 12; i++)
             {
                 txbTartalmak.Add("egyeni" + i, "");
             }
@@ -245,7 +245,10 @@ namespace BelsaVia.Alaposztalyok
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
-            timer.Stop();
+            if (timer != null)
+            {
+                timer.Stop();
+            }
             updateDgw(false);
             if (onSingleItemFoundEvent != null && dgw.Rows.Count == 1)
             {
@@ -354,6 +357,11 @@ namespace BelsaVia.Alaposztalyok
         /// </summary>
         private void frissitestVegrehajt(bool szukit)
         {
+            if (timer == null)
+            {
+                timer_Tick(null, null);
+                return;
+            }
             timer.Stop();
             timer.Start();
         }
@@ -483,7 +491,7 @@ namespace BelsaVia.Alaposztalyok
                 default:
                     // Keys under six characters that reach this point throw. For "egyeniN", N is
                     // treated as 1-based, so "egyeni1" sets Egyeni[0]. The keys "egyeni0" through
-                    // "egyeni11" created in txbTartalmakatFeltolt therefore land one slot lower,
+                    // "egyeni12" are created in txbTartalmakatFeltolt; "egyeni0" sets nothing,
                     // and parse or range errors are swallowed.
                     if (option.Substring(0, 6) == "egyeni")
                     {
