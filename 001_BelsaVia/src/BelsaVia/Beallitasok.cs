@@ -170,7 +170,8 @@ namespace BelsaVia
                 else {
                     
                     if(File.Exists(Environment.CurrentDirectory + "\\" + FAJLNEVREGI)) {
-                        BeallitasokatOlvasSetfajlbol(null);
+                        if (!BeallitasokatOlvasSetfajlbol(null))
+                            return false;
                         _instance.Regkulcs = SystemFile.GetTermekkulcs();
                         FajlbaMent();
                         return true;
@@ -194,11 +195,12 @@ namespace BelsaVia
                 s = File.Open(bf, FileMode.Open, FileAccess.Read);
                 IFormatter formatter = new BinaryFormatter();
                 formatter.Binder = new SetfajlBinder();
-                _instance = (Beallitasok)formatter.Deserialize(s);
-                if (_instance.Verzio != Beallitasok.VERZIO)
+                var betoltott = (Beallitasok)formatter.Deserialize(s);
+                if (betoltott.Verzio != Beallitasok.VERZIO)
                     throw new ArtException("A beállítások betöltése sikertelen.\n" +
-                                           "A beállításfájl verziója: " + _instance._verzio + "\n" +
+                                           "A beállításfájl verziója: " + betoltott._verzio + "\n" +
                                            "A program verziója: " + Beallitasok.VERZIO);
+                _instance = betoltott;
                 return true;
             }
             catch (Exception)
