@@ -78,9 +78,9 @@ namespace BelsaVia
                     sw.Write(PrintTulajdonsag(szamla.Tulajdonsagok[i++]).Replace(Environment.NewLine, ""));
                     sw.Write(PrintTulajdonsag(szamla.Tulajdonsagok[i++]).Replace(Environment.NewLine, ""));
                     sw.Write(PrintTulajdonsag(szamla.Tulajdonsagok[i++]).Replace(Environment.NewLine, ""));
-                    // The last property ends the row without a separator and falls back to the
-                    // stored default value when empty, like PrintTulajdonsag.
-                    sw.WriteLine(string.IsNullOrEmpty(szamla.Tulajdonsagok[i].Ertek) ? Adattar.GetSzamlaTulajdonsagok().FirstOrDefault(t => t.Azon == szamla.Tulajdonsagok[i].Azon).Ertek : szamla.Tulajdonsagok[i].Ertek);
+                    // The last property is followed by the empty Smsszam and Cimzett fields, which
+                    // end the row, and falls back to the stored default value when empty, like PrintTulajdonsag.
+                    sw.WriteLine((string.IsNullOrEmpty(szamla.Tulajdonsagok[i].Ertek) ? Adattar.GetSzamlaTulajdonsagok().FirstOrDefault(t => t.Azon == szamla.Tulajdonsagok[i].Azon).Ertek : szamla.Tulajdonsagok[i].Ertek) + ";;");
                 }
             }
         }
