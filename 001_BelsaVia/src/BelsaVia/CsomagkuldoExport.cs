@@ -175,7 +175,7 @@ namespace BelsaVia
         /// Only these Hungarian country names are mapped; any other name, including an empty one,
         /// gives "HU".
         /// </summary>
-        private static string GetOrszagkod(string orszag)
+        internal static string GetOrszagkod(string orszag)
         {
             switch (orszag.ToLower())
             {
@@ -270,8 +270,8 @@ namespace BelsaVia
             {
                 db= 1;
             }
-            // Both references are "order id;document number". Both country codes are always "HU",
-            // and pickup is set for today.
+            // Both references are "order id;document number". The pickup country code is always
+            // "HU", the delivery one comes from the partner's country, and pickup is set for today.
             var _parcel = new Parcel
             {
                 ClientNumber = Int32.Parse(szamla.Uzletadatok.GLSpartnerazonosito),
@@ -299,7 +299,7 @@ namespace BelsaVia
                     HouseNumberInfo = numberInfo,
                     City = city,
                     ZipCode = zipCode,
-                    CountryIsoCode = "HU",
+                    CountryIsoCode = CsomagkuldoExportGLS.GetOrszagkod(szamla.Vevo.Orszag),
                     ContactName = name,
                     ContactEmail = szamla.Vevo.Email,
                     ContactPhone = CsomagkuldoExportGLS.telszamFormazasa((szamla.Vevo.Mobil!="" ? szamla.Vevo.Mobil : szamla.Vevo.Telefon))
