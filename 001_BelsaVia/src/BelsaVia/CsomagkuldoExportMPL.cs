@@ -55,11 +55,11 @@ namespace BelsaVia
             if (mentett == "") return "";
 
             // Must run before the "0036" check, for the same reason as in the DPD export.
-            if (mentett.Substring(0, 2) == "06") mentett = "3" + mentett.Substring(1);
-            if (mentett.Substring(0, 4) == "0036") mentett = mentett.Substring(2);
+            if (mentett.StartsWith("06", StringComparison.Ordinal)) mentett = "3" + mentett.Substring(1);
+            if (mentett.StartsWith("0036", StringComparison.Ordinal)) mentett = mentett.Substring(2);
 
-            if (mentett.Substring(0, 3) == "620" || mentett.Substring(0, 3) == "630" || mentett.Substring(0, 3) == "670") { if (mentett.Length == 10) mentett = "36" + mentett.Substring(1); }
-            if (mentett.Substring(0, 2) == "20" || mentett.Substring(0, 2) == "30" || mentett.Substring(0, 2) == "70") { if (mentett.Length == 9) mentett = "36" + mentett; }
+            if (mentett.StartsWith("620", StringComparison.Ordinal) || mentett.StartsWith("630", StringComparison.Ordinal) || mentett.StartsWith("670", StringComparison.Ordinal)) { if (mentett.Length == 10) mentett = "36" + mentett.Substring(1); }
+            if (mentett.StartsWith("20", StringComparison.Ordinal) || mentett.StartsWith("30", StringComparison.Ordinal) || mentett.StartsWith("70", StringComparison.Ordinal)) { if (mentett.Length == 9) mentett = "36" + mentett; }
 
             return mentett;
         }
