@@ -91,10 +91,11 @@ namespace BelsaVia
                     item.Vevo = Adattar.getPartnerByAzonosito(item.Vevo.Azonosito);
 
                     string cim = "";
-                    // Property 16 drives the split: when it converts to false the row goes to the
-                    // home delivery sheet, otherwise to the pickup point sheet, which writes it as
-                    // the point identifier.
-                    bool HDval = (!Convert.ToBoolean(item.Tulajdonsagok[16].Ertek));
+                    // Property 16 drives the split: when it is empty or converts to false the row
+                    // goes to the home delivery sheet, otherwise to the pickup point sheet, which
+                    // writes it as the point identifier.
+                    bool pontra;
+                    bool HDval = string.IsNullOrEmpty(item.Tulajdonsagok[16].Ertek) || (bool.TryParse(item.Tulajdonsagok[16].Ertek, out pontra) && !pontra);
 
                     if (item.TeljesOsszeg < 0)
                     {
@@ -124,9 +125,9 @@ namespace BelsaVia
                         MainWindow.Informacio("Hibás szállítási adatok", "A(z) " + item.SorszamTeljes + " sorszámú bizonylat szállítási adata hibás: " + c);
                         continue;
                     }
-                    // What follows the street name is the house number. Dots and slashes become
-                    // NUL characters, not removed characters.
-                    c = c.Substring(cim.Length).Replace('.', '\0').Replace('/', '\0');
+                    // What follows the street name is the house number. Dots and slashes are
+                    // removed.
+                    c = c.Substring(cim.Length).Replace(".", "").Replace("/", "");
 
 
                     if (HDval == true)
