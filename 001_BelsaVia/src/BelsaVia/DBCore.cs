@@ -99,7 +99,7 @@ namespace BelsaVia
 
         public static void ConnectMaintenance()
         {
-            if (_maintenance != null)
+            if (_maintenance == null)
             {
                 _maintenance = new Maintenance();
             }
