@@ -232,7 +232,7 @@ namespace BelsaVia
                 var data = new System.Collections.Specialized.NameValueCollection
                 {
                     { "secret",Secret},
-                    { "parcel_number",parcel.Szamlaazonosito}
+                    { "parcel_number",parcel.Vonalkod}
                 };
 
                 byte[] response = wc.UploadValues(url, data);
@@ -259,7 +259,7 @@ namespace BelsaVia
                 {
                     { "username",Username},
                     { "password",Password},
-                    { "parcels", parcels.Aggregate(string.Empty, (i,j) => j.Szamlaazonosito + "|" + i).TrimEnd(new char[]{'|'})}
+                    { "parcels", parcels.Aggregate(string.Empty, (i,j) => j.Vonalkod + "|" + i).TrimEnd(new char[]{'|'})}
                 };
 
                 byte[] response = wc.UploadValues(url, data);
