@@ -46,6 +46,9 @@ namespace BelsaVia
                 // name and the tracking code.
                 string vonalkod = response.Parcels[0].ClFoxId;
                 var labelPdf = await f_client.GetParcelLabelPdfAsync(vonalkod);
+                // The parcel is registered by now, so a failed label download is reported and the
+                // parcel is still returned, so that its number is recorded.
+                if (labelPdf == null || labelPdf.Length == 0) MainWindow.HibaUzenet("A címirat letöltése sikertelen: " + vonalkod);
 
                 // Labels are saved in a FOXPOST folder under the current working directory.
                 // ExportLabelToPDF creates that folder if it is missing.
