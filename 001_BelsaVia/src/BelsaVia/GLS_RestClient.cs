@@ -46,7 +46,7 @@ namespace BelsaVia
             }
             else
             {
-                throw new Exception("Hiba a csomagadatok rögzítésekor: " + returnData.PrintLabelsErrorList.FirstOrDefault().ErrorDescription);
+                throw new Exception("Hiba a csomagadatok rögzítésekor: " + returnData?.PrintLabelsErrorList?.FirstOrDefault()?.ErrorDescription);
             }
 
             return returnData;
