@@ -25,7 +25,7 @@ namespace BelsaVia.HTMLnyomtatas
             // A type with full name A.B.C looks for resource
             // "BelsaVia.Resources.Sablonok.a.b.cSABLON.html". If none is found, the abstract
             // template is used.
-            if (letezikASablon(bizonylat.GetType().ToString().ToLower())) {
+            if (letezikASablon(bizonylat.GetType().ToString().ToLower() + "SABLON.html")) {
                 resourcePath = "BelsaVia.Resources.Sablonok." + bizonylat.GetType().ToString().ToLower() + "SABLON.html";
             }
             else {
