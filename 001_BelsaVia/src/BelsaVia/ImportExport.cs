@@ -402,8 +402,8 @@ namespace BelsaVia
                         }
                         catch(Exception ex)
                         {
-                            //a value atvitele stringbe sikertelen
-                            ertek = excelWorksheet.Cells[i, j].Value.ToString();
+                            //a value atvitele stringbe sikertelen: üres cella, az oszlop ebben a sorban nincs megadva
+                            continue;
                         }
 
                         if (szotarbanneve == "cikkszam")
@@ -426,6 +426,7 @@ namespace BelsaVia
                         catch (Exception)
                         {
                             hibak += "Nincs "+cikkszam+" cikkszámú termék!";
+                            MainWindow.HibaUzenet(hibak);
                             continue;
                         }
 
@@ -711,6 +712,8 @@ namespace BelsaVia
 
             try
             {
+                if (File.Exists(fileName))
+                    File.Delete(fileName);
                 using (var pckg = new ExcelPackage(new FileInfo(fileName)))
                 {
                     var sheet = pckg.Workbook.Worksheets.Add("Statisztika");
@@ -2077,7 +2080,8 @@ namespace BelsaVia
 
                 // A missing price category column leaves the category at 0. A value that is not
                 // numeric aborts the row with its own message.
-                if (adatok[sorrend[PartnerModositas.arkategoria] + hozzaado] != string.Empty)
+                if (sorrend.ContainsKey(PartnerModositas.arkategoria) &&
+                    adatok[sorrend[PartnerModositas.arkategoria] + hozzaado] != string.Empty)
                 {
                     p.Arkategoria = int.Parse(adatok[sorrend[PartnerModositas.arkategoria] + hozzaado]);
                 }
@@ -2517,11 +2521,11 @@ namespace BelsaVia
             Double valutasar = 0;
             try
             {
-                // A currency-price cell that is not a number leaves both the price and the
-                // currency at their defaults, forint and 0, because the currency lookup sits in
-                // the same try.
+                // A given currency is looked up first, so a currency-price cell that is not a
+                // number leaves only the price at its default of 0; an empty one stays forint.
+                if (adatok[OszlopSorrendUjKeszletImport["Pénznem"]] != string.Empty)
+                    penznem = Adattar.GetPenznemByName(adatok[OszlopSorrendUjKeszletImport["Pénznem"]]);
                 valutasar = Double.Parse(adatok[OszlopSorrendUjKeszletImport["Valutás ár"]]);
-                penznem = Adattar.GetPenznemByName(adatok[OszlopSorrendUjKeszletImport["Pénznem"]]);
             }
             catch (FormatException fex)
             {
