@@ -145,7 +145,7 @@ namespace BelsaVia.Interfaces
             
             XmlElement Szolgaltatas = xmlkesz.CreateElement("", "Biztosítás", "");
             Szerzodes.AppendChild(Szolgaltatas);
-            AddChildeNode(xmlkesz, Szolgaltatas, "Teljes_tartam", (gy_garancia + tetel.GarancialisEvekSzama.ToString()).ToString());
+            AddChildeNode(xmlkesz, Szolgaltatas, "Teljes_tartam", ((string.IsNullOrEmpty(gy_garancia) ? 0 : Convert.ToInt32(gy_garancia)) + tetel.GarancialisEvekSzama).ToString());
             // The warranty surcharge, rounded to a whole number.
             AddChildeNode(xmlkesz, Szolgaltatas, "Biztosítási_díj", Math.Round(tetel.GarancialisFelar).ToString());
 
