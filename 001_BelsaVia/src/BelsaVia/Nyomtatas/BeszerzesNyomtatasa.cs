@@ -7,7 +7,7 @@ using BelsaVia.Alaposztalyok;
 namespace BelsaVia.Nyomtatas
 {
     /// <summary>
-    /// The print state lives in static fields and is reset only by Nyomtat, so one listing can
+    /// The print state lives in static fields and is reset by Nyomtat and at the start of each print run, so one listing can
     /// print at a time. A second Nyomtat before the first document finishes overwrites the state.
     /// </summary>
     internal class BeszerzesNyomtatasa
@@ -37,6 +37,11 @@ namespace BelsaVia.Nyomtatas
             _pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             // The listing is sent to the printer chosen for invoices in the user settings.
             _pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
+            _pd.BeginPrint += (s, e) =>
+            {
+                _oldalszam = 1;
+                _eddigKinyomtatva = 0;
+            };
             _pd.PrintPage += PdPrintPage;
             if (nyomtat)
             {
