@@ -20,12 +20,13 @@ namespace BelsaVia.Nyomtatas
 		
 		/// <summary>
 		/// Only attaches the page handler; the caller has to start printing on pd. The
-		/// _kinyomtatottTetelek counter is not reset here, so it carries over between prints.
+		/// _kinyomtatottTetelek counter is reset here, so each print starts from the first item.
 		/// </summary>
 		public static void Nyomtat(BizomanyiKihelyezes szamla, PrintDocument pd, int peldanyszam, bool arakkal)
 		{
 			pd.PrintController = new StandardPrintController();
 			_oldalszam = 1;
+			_kinyomtatottTetelek = 0;
 			_peldany = peldanyszam;
 			_nyomtatandoBizomanyiKihelyzes = szamla;
 			FormazasiBeallitasok.RightAlign.Alignment = StringAlignment.Far;
