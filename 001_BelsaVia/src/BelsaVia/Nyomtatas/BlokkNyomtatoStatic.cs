@@ -247,7 +247,7 @@ namespace BelsaVia.Nyomtatas
             ev.Graphics.DrawString("Számla kelte: ", BetuAtlag, Brushes.Black, BalFelso.X + 10, BalFelso.Y + LineHeight * ++sorSzamolasa);
             ev.Graphics.DrawString(kelt.ToShortDateString(), BetuAtlag, Brushes.Black, BalFelso.X + 150, BalFelso.Y + LineHeight * sorSzamolasa);
 
-            if (fizHat != DateTime.MinValue)
+            if (teljHat != DateTime.MinValue)
             {
                 ev.Graphics.DrawString("Teljesítés: ", BetuAtlag, Brushes.Black, BalFelso.X + 10, BalFelso.Y + LineHeight * ++sorSzamolasa);
                 ev.Graphics.DrawString(teljHat.ToShortDateString(), BetuAtlag, Brushes.Black, BalFelso.X + 150, BalFelso.Y + LineHeight * sorSzamolasa);
