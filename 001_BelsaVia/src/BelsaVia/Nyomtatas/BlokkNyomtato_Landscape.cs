@@ -66,13 +66,13 @@ namespace BelsaVia.Nyomtatas
             if (vevo != null)
             {
                 // Starts the buyer column from the row before the issuer block, so "Vevő:" shares
-                // a row with "Kiállító:". The X offsets are the same as the issuer's, so the two
-                // blocks are drawn over each other.
+                // a row with "Kiállító:". The buyer column starts at the middle of the page, to
+                // the right of the issuer column.
                 int old_sorSzamolasa2 = old_sorSzamolasa;
-                ev.Graphics.DrawString("Vevő:", BetuAtlag, Brushes.Black, BalFelso.X, BalFelso.Y + LineHeight * ++old_sorSzamolasa2);
-                ev.Graphics.DrawString(vevo.Nev, BetuAtlag, Brushes.Black, BalFelso.X + 10, BalFelso.Y + LineHeight * ++old_sorSzamolasa2);
-                ev.Graphics.DrawString(vevo.Irszam + ", " + vevo.Varos, BetuAtlag, Brushes.Black, BalFelso.X + 10, BalFelso.Y + LineHeight * ++old_sorSzamolasa2);
-                ev.Graphics.DrawString(vevo.UtcaHazszam, BetuAtlag, Brushes.Black, BalFelso.X + 10, BalFelso.Y + LineHeight * ++old_sorSzamolasa2);
+                ev.Graphics.DrawString("Vevő:", BetuAtlag, Brushes.Black, (JobbFelso.X - BalFelso.X) / 2, BalFelso.Y + LineHeight * ++old_sorSzamolasa2);
+                ev.Graphics.DrawString(vevo.Nev, BetuAtlag, Brushes.Black, (JobbFelso.X - BalFelso.X) / 2 + 10, BalFelso.Y + LineHeight * ++old_sorSzamolasa2);
+                ev.Graphics.DrawString(vevo.Irszam + ", " + vevo.Varos, BetuAtlag, Brushes.Black, (JobbFelso.X - BalFelso.X) / 2 + 10, BalFelso.Y + LineHeight * ++old_sorSzamolasa2);
+                ev.Graphics.DrawString(vevo.UtcaHazszam, BetuAtlag, Brushes.Black, (JobbFelso.X - BalFelso.X) / 2 + 10, BalFelso.Y + LineHeight * ++old_sorSzamolasa2);
                 old_sorSzamolasa = old_sorSzamolasa2;
             }
             // Returns the lower edge of whichever column ran longer. With a title the issuer
