@@ -221,8 +221,8 @@ namespace BelsaVia.Nyomtatas.CsomagkuldoAPI
                 endOfLine.Y += ls;
                 lastcimke++;
                 // i counts rows on this page. The check fires after the 71st row, which caps a
-                // page at 71 parcels.
-                if (i++ > 70) break;
+                // page at 71 parcels, or earlier when the next row would pass the bottom margin.
+                if (i++ > 70 || endOfLine.Y + ls > e.MarginBounds.Bottom) break;
             }
             if (lastcimke + 1 >= csomagok.Count)
                 e.HasMorePages = false;
