@@ -10,8 +10,8 @@ namespace BelsaVia.Nyomtatas
     class FizetesiFelszolitasNyomtatasa
     {
         /// <summary>
-        /// A single shared document for the whole application; the handler subscribed on each call
-        /// stays attached, so every later call draws the page once more per earlier call.
+        /// A single shared document for the whole application; each call detaches the handler
+        /// before subscribing it again, so it stays attached only once.
         /// </summary>
         private static readonly PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
         private static int kinyomtatottTetelek;
@@ -37,6 +37,7 @@ namespace BelsaVia.Nyomtatas
 
             // The handler never sets HasMorePages, so everything is printed on a single page; a
             // long invoice list runs past the bottom edge.
+            pd.PrintPage -= new PrintPageEventHandler(pd_PrintPage);
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
             pd.Print(); // Print the document.
         }
