@@ -68,7 +68,7 @@ namespace BelsaVia.Nyomtatas
 
             // The remark goes only on the last page, below the last item line.
             if (!e.HasMorePages)
-                e.Graphics.DrawString(_nyomtatandoFoglalas.ExtraMegjegyzes, FormazasiBeallitasok.Normal8, Brushes.Black, FormazasiBeallitasok.TopMargin.X + 10, utolsoTetelUtani.Y + (egySor + 2) * megjelenitettWattokSugara);
+                e.Graphics.DrawString(_megjegyzes, FormazasiBeallitasok.Normal8, Brushes.Black, FormazasiBeallitasok.TopMargin.X + 10, utolsoTetelUtani.Y + (egySor + 2) * megjelenitettWattokSugara);
 
             SzamlaNyomtatasa.AtveteliFeljegyzesek(e, SzamlaNyelv.Magyar, _nyomtatandoFoglalas.Felhasznalo, _nyomtatandoFoglalas.Raktar, false, ref FormazasiBeallitasok.TopMargin, ref FormazasiBeallitasok.EndMargin, true);
             Nyomtato.BelsaviaSzamlazoProgramSzovegetNyomtat(e, FormazasiBeallitasok.EndMargin.X, FormazasiBeallitasok.EndMargin.Y + 10, FormazasiBeallitasok.RightAlign);
