@@ -126,9 +126,8 @@ namespace BelsaVia.Nyomtatas
             ev.Graphics.DrawString(MainWindow.CurrentApp.User.TeljesNev, FormazasiBeallitasok.Bold9, Brushes.Black, endOfHeader.X + 225, endOfHeader.Y + 3);
 
             string szamlaszam = nyomtatandoSzamla.SorszamTeljes;
-            // Substring(0, 10) assumes the culture's short date is at least 10 characters long,
-            // for example "2024.01.31"; a shorter format would throw here.
-            ev.Graphics.DrawString(DateTime.Now.Date.ToString().Substring(0, 10), FormazasiBeallitasok.Normal8, Brushes.Black, endOfHeader.X + 25, endOfHeader.Y + 3 + 25);
+            // The date is printed in the culture's short date format, for example "2024.01.31".
+            ev.Graphics.DrawString(DateTime.Now.Date.ToShortDateString(), FormazasiBeallitasok.Normal8, Brushes.Black, endOfHeader.X + 25, endOfHeader.Y + 3 + 25);
             ev.Graphics.DrawString(szamlaszam, FormazasiBeallitasok.Bold11, Brushes.Black, rightMargin - 160, endOfHeader.Y + 25, FormazasiBeallitasok.RightAlign);
 
             ev.Graphics.DrawString("Termékkód", FormazasiBeallitasok.Bold7, Brushes.Black, endOfHeader.X + 40, endOfHeader.Y + fizetesiModHeight + 10);
