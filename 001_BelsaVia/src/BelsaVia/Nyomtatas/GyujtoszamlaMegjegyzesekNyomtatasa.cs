@@ -106,9 +106,8 @@ namespace BelsaVia.Nyomtatas
                 int szamlaSorok = linePerSzamla + countTetelLines(szamla);
                 int tobbiSzam = szamlaSorok + lines;
                 // An invoice that does not fit on this page ends the page and is printed on the
-                // next one. An invoice taller than 87 lines would never fit and would keep
-                // requesting new pages.
-                if (tobbiSzam > linesPerPage)
+                // next one. An invoice taller than 87 lines is printed as it is on a page of its own.
+                if (tobbiSzam > linesPerPage && lines > 0)
                 {
                     lines = 0;
                     actOldal++;
@@ -166,6 +165,7 @@ namespace BelsaVia.Nyomtatas
             {
                 lines++;
                 string egyeniMegj = szt.SzamlanMegjelenoEgyeniTulajdonsagok();
+                egyeniMegj = FormazasiBeallitasok.SzovegetDarabol(egyeniMegj, 90);
                 int sorok = 1;
                 for (int i = 0; i < egyeniMegj.Length; i++)
                 {
