@@ -35,6 +35,7 @@ namespace BelsaVia.Nyomtatas
             _afaOsszesites = new Dictionary<double, List<SzamlaTetel>>();
 
             _oldalszam = 1;
+            _kinyomtatottTetelek = 0;
             // The VAT summary on the last page reads _afaOsszesites, which is created empty here
             // and handed to this call. Nothing else in this class adds to it, so any per-rate
             // grouping has to come from this call. The result becomes the total page count.
