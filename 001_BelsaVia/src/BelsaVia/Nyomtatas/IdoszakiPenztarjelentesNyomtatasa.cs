@@ -55,20 +55,20 @@ namespace BelsaVia.Nyomtatas
 
 
             // With fewer than 60 items everything fits on page 1. A second page is added when more
-            // than 45 items leave no room for the footer. Example: 50 items gives 2 pages, 40
+            // than 46 items leave no room for the footer. Example: 50 items gives 2 pages, 40
             // items gives 1.
             if (sumOsszesen < tetelPerOldal)
             {
                 osszOldalszam = 1;
-                osszOldalszam += (sumOsszesen > tetelPerOldal - 15 ? 1 : 0);
+                osszOldalszam += (sumOsszesen > tetelPerOldal - 14 ? 1 : 0);
             }
             else
             {
                 // From 60 items up, page 1 takes 60 items and each later page takes 70. Another
-                // page is added if the last page's remainder exceeds 45. Example: 200 items gives
+                // page is added if the last page's remainder exceeds 56. Example: 200 items gives
                 // 2 + 140/70 = 4 with remainder 0, so 4 pages.
                 osszOldalszam = 2 + (sumOsszesen - tetelPerOldal) / (tetelPerOldal + 10);
-                osszOldalszam += ((sumOsszesen - tetelPerOldal) % (tetelPerOldal + 10) > tetelPerOldal - 15 ? 1 : 0);
+                osszOldalszam += ((sumOsszesen - tetelPerOldal) % (tetelPerOldal + 10) > tetelPerOldal + 10 - 14 ? 1 : 0);
             }
 
             // The handler is added on every call, and pd.Print() then raises PrintPage once per
@@ -144,7 +144,7 @@ namespace BelsaVia.Nyomtatas
                         }
                         line++;
                     }
-                    else if (i > tetelPerOldal * aktualisOldal)
+                    else if (i >= to)
                     {
                         ev.HasMorePages = true;
                     }
