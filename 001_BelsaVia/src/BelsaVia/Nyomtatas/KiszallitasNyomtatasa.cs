@@ -123,7 +123,7 @@ namespace BelsaVia.Nyomtatas
                 //A tetel a jelenlegi oldalon lesz, vagy, másik oldalra jutott, de ugyvan meg szabad sora a jelenlegi
                 if ((osszessor + sorokSzama + 1 <= _oldalszam * maxTetelPerOldal) && (osszessor >= ((_oldalszam - 1) * maxTetelPerOldal))
                     || (osszessor <= (_oldalszam - 1) * maxTetelPerOldal) && (osszessor + sorokSzama + 1 <= _oldalszam * maxTetelPerOldal) &&
-                    (osszessor + sorokSzama + 1 >= (_oldalszam - 1) * maxTetelPerOldal))
+                    (osszessor + sorokSzama + 1 > (_oldalszam - 1) * maxTetelPerOldal))
                 {
                     line = osszessor - maxTetelPerOldal * (_oldalszam - 1);
 
