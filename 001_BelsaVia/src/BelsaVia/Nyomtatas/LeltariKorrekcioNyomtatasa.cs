@@ -41,6 +41,13 @@ namespace BelsaVia.Nyomtatas {
             pd.DefaultPageSettings.Landscape = true;
             // PrintPage is called once per page until HasMorePages is false.
             pd.PrintPage += PdPrintPage;
+            // Each print run, including a preview render, starts paging and totals from zero.
+            pd.BeginPrint += (s, e) => {
+                _kinyomtatottTetelek = 0;
+                _oldalszam = 1;
+                _osszHiany = 0;
+                _osszTobblet = 0;
+            };
               
             if (elonezet) {
                 PrintPreviewDialog ppd = new PrintPreviewDialog {
