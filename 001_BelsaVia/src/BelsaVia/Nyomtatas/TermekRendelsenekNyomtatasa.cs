@@ -29,6 +29,7 @@ namespace BelsaVia.Nyomtatas
 
 			_nyomtatandoRendeles = nyomtatandoRendelesI;
 			peldany = peldanyI;
+			_pd.PrinterSettings.Copies = (short)peldany;
 			_oldalszam = 1;
 			_kinyomtatottTetelek = 0;
 			Dictionary<double, List<SzamlaTetel>> nyomtatandoTetelekRendeles = new Dictionary<double, List<SzamlaTetel>>();
