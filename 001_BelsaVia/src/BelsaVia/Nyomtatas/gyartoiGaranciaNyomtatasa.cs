@@ -34,6 +34,7 @@ namespace BelsaVia.Nyomtatas
             // StandardPrintController prints without the page-progress dialog.
             pd.PrintController = new StandardPrintController();
             _oldalszam = 1;
+            _kinyomtatottTetelek = 0;
             _peldany = peldanyszam;
             _garlista = garlista;
             // These alignments are changed on shared format objects, so they stay in effect for
