@@ -490,7 +490,7 @@ namespace BelsaVia.Nyomtatas
                 // start or from an item that began just before it. Example on page 2: i=50 with 3
                 // extra lines needs 50+3+1=54 <= 88, so it is drawn.
                 if ((i + extraLines + 1 <= oldalszam * lineNumberPerPage && i >= (oldalszam - 1) * lineNumberPerPage) ||
-                    (i <= (oldalszam - 1) * lineNumberPerPage && i + extraLines + 1 <= oldalszam * lineNumberPerPage && i + extraLines + 1 >= (oldalszam - 1) * lineNumberPerPage))
+                    (i <= (oldalszam - 1) * lineNumberPerPage && i + extraLines + 1 <= oldalszam * lineNumberPerPage && i + extraLines + 1 > (oldalszam - 1) * lineNumberPerPage))
                 {
                     // Converts the global row into a page-relative row. For example, i=50 on page
                     // 2 gives line 6.
