@@ -105,6 +105,11 @@ namespace BelsaVia
                     if (szamla.EddigKinyomtatvaEredeti < peldanyszam)
                         szamla.EddigKinyomtatvaEredeti = peldanyszam;
 
+                    if (nyomtatastAdattarbanRegisztral)
+                    {
+                        Adattar.nyomtatva(szamla);
+                    }
+
 
                 }
                 else
