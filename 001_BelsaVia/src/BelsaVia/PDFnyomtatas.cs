@@ -104,7 +104,7 @@ namespace BelsaVia
                     var szotar = new Dictionary<string, string>();
                     szotar.Add("rendelesazon", _szamla.Rendelesazonosito.ToString());
                     szotar.Add("partnernev", _szamla.Vevo.Partnernev);
-                    szotar.Add("kuldodomain", mail.felado.Split('@')[1]);
+                    szotar.Add("kuldodomain", mail.felado.Substring(mail.felado.LastIndexOf('@') + 1).TrimEnd('>'));
                     szotar.Add("cegnev", _szamla.Uzletadatok.CegNev);
                     szotar.Add("modositotta", MainWindow.CurrentApp.User.TeljesNev);
                     szotar.Add("raktar", _szamla.Raktar.Nev);
