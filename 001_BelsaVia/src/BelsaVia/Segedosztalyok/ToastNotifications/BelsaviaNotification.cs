@@ -62,6 +62,10 @@ namespace BelsaVia.Segedosztalyok.ToastNotifications
         {
             // Raise the event with the object sending this event as 1st param and the event as 2nd param
             OnClicked?.Invoke(this, e);
+            // A click on the balloon does not raise BalloonTipClosed, so the icon is released here
+            var thisIcon = (NotifyIcon)sender;
+            thisIcon.Visible = false;
+            thisIcon.Dispose();
         }
 
         public void Show()
