@@ -204,6 +204,7 @@ namespace BelsaVia.Szamlak
                 case Szamlatipus.sztornoszamla:
                     xSzamla.fejlec.szlatipus = szlatipus_tipus.stornoszamla;
                     break;
+                case Szamlatipus.helyesbitoszamla:
                 case Szamlatipus.helyesbitosztorno:
                 case Szamlatipus.visszaru:
                     xSzamla.fejlec.szlatipus = szlatipus_tipus.helyesbitoszamla;
