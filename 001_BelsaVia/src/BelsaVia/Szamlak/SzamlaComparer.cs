@@ -5,7 +5,7 @@ namespace BelsaVia.Szamlak
 
     /// <summary>
     /// Orders invoices by Kelt, newest first. Nulls sort before non-null invoices. Equal dates
-    /// never return 0.
+    /// return 0.
     /// </summary>
     class SzamlaComparer : IComparer<Szamla>
     {
@@ -17,9 +17,7 @@ namespace BelsaVia.Szamlak
                 return 1;
             if (sz1 == null)
                 return -1;
-            if (sz1.Kelt.CompareTo(sz2.Kelt) == 1)
-                return -1;
-            return 1;
+            return sz2.Kelt.CompareTo(sz1.Kelt);
         }
     }   
 
