@@ -193,8 +193,7 @@ namespace BelsaVia.Szamlak
 
         public object Clone()
         {
-            // Strings are immutable, so sharing the references is enough. Labels not listed here
-            // keep the values the constructor gives them, either empty or null.
+            // Strings are immutable, so sharing the references is enough.
             SzamlaNyelv szn = new SzamlaNyelv()
                                   {
                                       Adoalap = Adoalap,
@@ -245,7 +244,16 @@ namespace BelsaVia.Szamlak
                                       SztNeListaar = _sztNeListaar,
                                       GyariKod=GyariKod,
                                       Rogzitette=Rogzitette,
-                                      KeszpenzUtanvet = KeszpenzUtanvet
+                                      KeszpenzUtanvet = KeszpenzUtanvet,
+                                      Utanvet = Utanvet,
+                                      Hitelkartya = Hitelkartya,
+                                      Csekk = Csekk,
+                                      hitel = hitel,
+                                      _online = _online,
+                                      Proforma = Proforma,
+                                      Teteladatok = Teteladatok,
+                                      SztKedvezmeny = SztKedvezmeny,
+                                      EredetivelMegegyezoMasolat = EredetivelMegegyezoMasolat
                                   };
             return szn;
         }
