@@ -394,7 +394,7 @@ namespace BelsaVia.Szamlak
         {
             // The stored value is converted into this line's currency on every read.
             get { return Penznem.PenztAtvalt(_eredetiListaarNetto, Penznem, true); }
-            set { _eredetiListaarNetto = Penznem.PenztAtvalt(Tetel.AfaBesorolas.NettobolBruttotSzamol(value), Penznem, false); }
+            set { _eredetiListaarNetto = Penznem.PenztAtvalt(value, Penznem, false); }
         }
 
         public double NettoArGaranciaNelkul
@@ -495,7 +495,7 @@ namespace BelsaVia.Szamlak
         public List<string> GyariSzamokList
         {
             get { return _gyariSzamok; }
-            set { _gyariSzamok = value; }
+            set { _gyariSzamok = value; _gyariSzamokGyorsitas = null; }
         }
 
         public string GyariSzamok
