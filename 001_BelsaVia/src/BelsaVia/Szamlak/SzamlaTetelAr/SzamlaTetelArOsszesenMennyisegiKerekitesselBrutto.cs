@@ -32,9 +32,9 @@ namespace BelsaVia.Szamlak.SzamlaTetelAr
         public override object Clone()
         {
             var result = new SzamlaTetelArOsszesenMennyisegiKerekitesselBrutto(TizedesJegyekSzama, Afakulcs, Mennyiseg, KerekitetlenAlapar, KerekitesOtosrolFelfele);
-            // Replaces the unrounded price with the rounded unit price, so the clone's totals can
-            // differ from the original's.
-            result.SetBruttoEgysegarGaranciaNelkul(BruttoEgysegar);
+            // Sets the unrounded price again, so the clone's totals match
+            // the original's.
+            result.SetBruttoEgysegarGaranciaNelkul(KerekitetlenAlapar);
             return result;
         }
     }    
