@@ -31,9 +31,9 @@ namespace BelsaVia.Szamlak.SzamlaTetelAr
         public override object Clone()
         {
             var result = new SzamlaTetelArOsszesenMennyisegiKerekitesselNetto(TizedesJegyekSzama, Afakulcs, Mennyiseg, KerekitetlenAlapar, KerekitesOtosrolFelfele);
-            // Replaces the unrounded price with the rounded unit net price, so the clone's totals
-            // can differ from the original's.
-            result.SetNettoEgysegarGaranciaNelkul(NettoEgysegar);
+            // Keeps the unrounded price, so the clone's totals
+            // match the original's.
+            result.SetNettoEgysegarGaranciaNelkul(KerekitetlenAlapar);
             return result;
         }
     }    
