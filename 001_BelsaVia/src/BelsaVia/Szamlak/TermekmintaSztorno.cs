@@ -39,7 +39,10 @@ namespace BelsaVia.Szamlak
                     szur.Tipusok.Add(Szamlatipus.termekminta);
                     List<AbsztraktSzamla> tmp;
                     tmp = szur.getSzamlak();
-                    this.amitLezart = (Termekminta)(tmp[0]);
+                    if (tmp.Count > 0)
+                    {
+                        this.amitLezart = (Termekminta)(tmp[0]);
+                    }
                 }
                 return this.amitLezart;
             }
