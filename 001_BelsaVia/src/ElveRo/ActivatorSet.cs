@@ -419,6 +419,7 @@ namespace ElveRo
                 // The selection is cleared before the picker opens. If the user cancels, no
                 // product filter remains set.
                 kivalasztottTermek = null;
+                textBox1.Text = "";
 
                 OutlineContext szerkesztoablak = new OutlineContext();
                 DialogResult sel = szerkesztoablak.ShowDialog();
