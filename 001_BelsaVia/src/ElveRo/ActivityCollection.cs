@@ -410,7 +410,7 @@ namespace ElveRo
                     }
                     if (this.currentSurvey == null)
                     {
-                        Szamla szamla = AssemblyHelper.UpdateMenuItem(ara, customer, this.arc, this.aqz, this.arj, this.aqx,
+                        Szamla szamla = AssemblyHelper.UpdateMenuItem(ara, pos_height, this.arc, this.aqz, this.arj, this.aqx,
                             this.aqy, this.ard, this.aqv, this.arb, this.asp.Checked, false,
                             (aqj.Checked) ? SzamlaTetelNyomtatasiTipus.uzletiAzonosito : SzamlaTetelNyomtatasiTipus.szamla,
                             this.arm, this.aqr, this.aqs, this.oemCheckBox.Checked, false, (string)null);
@@ -579,7 +579,7 @@ namespace ElveRo
             Szamla result = AssemblyHelper.UpdateMenuItem(this.ara, asset, this.arc, this.aqz, this.arj, this.aqx, this.aqy,
                 this.ard, this.aqv, this.arb, this.asp.Checked, true,
                 (aqj.Checked) ? SzamlaTetelNyomtatasiTipus.uzletiAzonosito : SzamlaTetelNyomtatasiTipus.szamla,
-                this.arm, this.aqr, this.aqs, this.oemCheckBox.Checked, false, euroertek);
+                this.arm, this.aqr, this.aqs, this.oemCheckBox != null && this.oemCheckBox.Checked, false, euroertek);
             return result;
         }
 
