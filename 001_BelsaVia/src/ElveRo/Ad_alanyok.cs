@@ -30,9 +30,9 @@ namespace ElveRo
             if (a < parentData)
             {
                 numberOfPages = 1;
-                // A single page only fits when the rows stay at or below parentData - 15 (45).
+                // A single page only fits when the rows stay at or below parentData - 14 (46).
                 // Beyond that the summary and signature boxes need a second page.
-                numberOfPages += a > parentData - 15 ? 1 : 0;
+                numberOfPages += a > parentData - 14 ? 1 : 0;
             }
             else
             {
@@ -40,10 +40,10 @@ namespace ElveRo
                 // because later pages skip the header block and start higher. Example: 200 rows
                 // give 2 + (140 / 70) = 4 pages, and a remainder of 0 adds none.
                 numberOfPages = 2 + (a - parentData) / (parentData + 10);
-                // A remainder of more than parentData - 15 rows adds one more page. This matches
-                // the print handler, which asks for another page once a row index passes
-                // jelenlegiSzamma - 15 and so leaves room for the closing blocks.
-                numberOfPages += ((a - parentData) % (parentData + 10) > parentData - 15) ? 1 : 0;
+                // A remainder whose last row index passes the last 15 slots of its page adds one
+                // more page. This matches the print handler, which asks for another page once a row
+                // index passes jelenlegiSzamma - 15 and so leaves room for the closing blocks.
+                numberOfPages += ((a - parentData) % (parentData + 10) - 1 > (parentData + 10) - 15) ? 1 : 0;
             }
             // The handler is added to the caller's document on each call. Calling this again with
             // the same document would attach it a second time.
@@ -248,6 +248,7 @@ namespace ElveRo
             printDocument.PrinterSettings.PrinterName = BelsaVia.MainWindow.ChangeDatabase.FelhasznaloiBeallitasok.SzamlaNyomtato;
             printDocument.DefaultPageSettings.Landscape = true;
             printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(ChangeDatabase);
+            printDocument.BeginPrint += new System.Drawing.Printing.PrintEventHandler(ResetCounters);
             if (preview)
             {
                 System.Windows.Forms.PrintPreviewDialog printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
@@ -258,6 +259,13 @@ namespace ElveRo
             {
                 printDocument.Print();
             }
+        }
+
+        private static void ResetCounters(object sender, System.Drawing.Printing.PrintEventArgs e)
+        {
+            printedCount = 0;
+            pageNumber = 1;
+            befSum = 0; kivSum = 0;
         }
 
         private static void ChangeDatabase(object sender, System.Drawing.Printing.PrintPageEventArgs e)
