@@ -215,7 +215,6 @@ namespace BelsaVia.Ablakok.StatisztikakListak
                     var currentTermekCsoport = (TermekCsoport)cbTermekcsoport.SelectedItem;
                     _selectedTermekek = Adattar.GetTermekek(currentTermekCsoport);
                     TermekekbolTermekazonositok(termekAzonositok);
-                    Varakoztatas.start();
                     _partnerListaBrutto = Adattar.GetPartnerBruttoVasarlasiStatisztikaja(
                         ckbDatumraSzuressel.Checked ? dtpTol.Value : DateTime.MinValue,
                         ckbDatumraSzuressel.Checked ? dtpIg.Value : DateTime.MaxValue,
@@ -237,7 +236,6 @@ namespace BelsaVia.Ablakok.StatisztikakListak
                 }
                 else //nem választott , vagy termékkiválasztással
                 {
-                    Varakoztatas.start();
                     _partnerListaBrutto = Adattar.GetPartnerBruttoVasarlasiStatisztikaja(
                         ckbDatumraSzuressel.Checked ? dtpTol.Value : DateTime.MinValue,
                         ckbDatumraSzuressel.Checked ? dtpIg.Value : DateTime.MaxValue,
