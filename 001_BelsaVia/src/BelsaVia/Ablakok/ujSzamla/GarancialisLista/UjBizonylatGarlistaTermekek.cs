@@ -36,12 +36,13 @@ namespace BelsaVia.Ablakok.ujSzamla.GarancialisLista
         /// </summary>
         protected override void BtnLezarClick(object sender, EventArgs e)
         {
-            Alaposztalyok.GyartoiGaranciaUj garSzamla = this.CreateGarlista();
-
             if (lstSzamlaTetelek.Count > 0)
             {
                 try
                 {
+                    // Built inside the try, so a discount that is not a whole number is reported.
+                    Alaposztalyok.GyartoiGaranciaUj garSzamla = this.CreateGarlista();
+
                     // elmentjük a bizonylatot
                     try
                     {
