@@ -85,6 +85,31 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// SelejtezesForm, "Fájlból beolvasás": a line asking more than the warehouse holds is
+        /// refused on the first addition of the product too, so the list stays empty.
+        /// </summary>
+        [Fact]
+        public void SelejtezesFajlbolAKeszletnelTobbetElsoreSemVeszFel()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (SzamlaTests.Foablak())
+            {
+                string cikkszam = Egyedi("SELEJT");
+                Termek termek = UjTermek(Egyedi("Selejtezett"), cikkszam);
+                Bevetelez(termek, Adattar.GetRaktarak(false).First(), 5);
+                u.Fajlnev = UjFajl("selejt.txt");
+                System.IO.File.WriteAllLines(u.Fajlnev, new[] { "cikkszam\tmennyiseg", cikkszam + "\t8" });
+
+                using (Ablakok.Termekek.SelejtezesForm ablak = new Ablakok.Termekek.SelejtezesForm())
+                {
+                    Katt(ablak, "btnFajlbolBeolvasas_Click");
+                    Assert.Empty(Mezo<System.ComponentModel.BindingList<TermekKeszletCsokkentesTetel>>(ablak, "tetelek"));
+                }
+                Assert.Contains(u.Szovegek, s => s.Contains("A termékből nincs már ennyi raktáron!"));
+            }
+        }
+
+        /// <summary>
         /// SelejtezesForm, SajatFelhasznalasForm and SzallitoiVisszaruForm close their list with
         /// Adattar.SaveTermekKeszletCsokkentes; each takes the items out of the warehouse.
         /// </summary>
