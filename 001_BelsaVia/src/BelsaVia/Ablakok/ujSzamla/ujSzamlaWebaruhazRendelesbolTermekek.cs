@@ -108,24 +108,27 @@ namespace BelsaVia.Ablakok.ujSzamla
                     // ha kérték a részteljesítést, akkor csak a ténylegesen teljesített mennyiséget vonjuk le, 0, akkor pedig az törlődjön
                     if (cbxReszteljesites.Checked)
                     {
-                        // The invoiced quantity is subtracted from the order line with the same
-                        // article number. For example, ordered 5 and invoiced 3 leaves 2. Any line
-                        // seen at 0 or below is removed, and the inner loop then stops, because a
-                        // list cannot change while it is being enumerated.
+                        // The invoiced quantity is subtracted from the order lines with the same
+                        // article number, in turn, until it is used up. For example, ordered 5 and
+                        // invoiced 3 leaves 2. Any line seen at 0 or below is removed; the inner
+                        // loop enumerates a copy, so it may go on after a removal.
                         WebaruhazRendeles uj = _rendeles;
                         foreach (SzamlaTetel teljesitett in szamla.Tetelek)
                         {
-                            foreach (var tetel in uj.Tetelek)
+                            var maradek = teljesitett.Mennyiseg;
+                            foreach (var tetel in new List<SzamlaTetel>(uj.Tetelek))
                             {
-                                if (teljesitett.Tetel.Cikkszam == tetel.Tetel.Cikkszam)
+                                if (teljesitett.Tetel.Cikkszam == tetel.Tetel.Cikkszam && maradek > 0)
                                 {
-                                    tetel.Mennyiseg -= teljesitett.Mennyiseg;
+                                    var levon = Math.Min(maradek, tetel.Mennyiseg);
+                                    tetel.Mennyiseg -= levon;
+                                    maradek -= levon;
                                 }
 
                                 if (tetel.Mennyiseg <= 0)
                                 {
                                     uj.Tetelek.Remove(tetel);
-                                    break;
+                                    if (maradek <= 0) break;
                                 }
                             }
                         }
