@@ -197,6 +197,29 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// A collective invoice closed by an invoice stays a collective invoice; only a delivery
+        /// note becomes a handled one.
+        /// </summary>
+        [Fact]
+        public void ALezartGyujtoszamlaGyujtoszamlaMarad()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                CegAdatok();
+                Szamla minta = SzamlaTests.UjSzamla("gyujtomarad", 100, 1);
+                Gyujtoszamla gy = new Gyujtoszamla(MainWindow.CurrentApp.User, minta.Vevo, SzamlaTetel.CloneSzamlaTetelList(minta.Tetelek).ToList(), 0,
+                    DateTime.Today, "", minta.Uzletadatok, minta.Raktar);
+                gy.Azonosito = Adattar.AddSzamla(gy).Azon;
+
+                Adattar.GyujtoszamlaNagyLezar(new List<Gyujtoszamla> { (Gyujtoszamla)Adattar.GetBizonylatByAzon(gy.Azonosito) }, minta);
+
+                Assert.True(AmiLezarta(gy) > 0);
+                Assert.IsType<Gyujtoszamla>(Adattar.GetBizonylatByAzon(gy.Azonosito));
+            }
+        }
+
         private static int UtolsoBizonylat(string tipus)
         {
             return (int)DBCore.Scalar("SELECT max(azon) FROM szamlak WHERE tipus = '" + tipus + "'");
