@@ -472,7 +472,7 @@ namespace BelsaVia.Alaposztalyok
 
         void CellaKattintas(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex < 0) return;
+            if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
             if (this.Columns[e.ColumnIndex].Name != ElveRo.ImageToken.ChangeDatabase(287853)) return;
             // Clicking the checkbox cell toggles the row index in the list of checked rows. This
             // list is separate from the grid's own row selection.
