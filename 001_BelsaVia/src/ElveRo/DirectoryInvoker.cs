@@ -95,7 +95,7 @@ namespace ElveRo
         /// <param name="afa">Afa ertek</param>
         public void SelectAfakulcs(double afa)
         {
-            cmbAfakulcs.SelectedIndex = cmbAfakulcs.Items.IndexOf(afa.ToString());
+            cmbAfakulcs.SelectedIndex = cmbAfakulcs.Items.IndexOf(afa);
         }
 
         
@@ -142,7 +142,7 @@ namespace ElveRo
 
                     // The limit is the base discount plus the extra allowed discount. For example,
                     // with a base of 5 and an allowed 10, the limit is 15.
-                    if (double.Parse(txtKedvezmenySzazalek.Text) > engedelyezettKedvezmeny + alapKedvezmeny)
+                    if (txtKedvezmenySzazalek.Text != "" && double.Parse(txtKedvezmenySzazalek.Text) > engedelyezettKedvezmeny + alapKedvezmeny)
                     {
                         // An over-limit value is replaced with the larger of the two parts, not
                         // their sum. In the example above, an entry of 20 becomes 10.
