@@ -127,19 +127,19 @@ namespace BelsaVia
             if (_tel == "") return "";
             // The steps run in order and each one works on the result of the step before, so
             // reordering them changes the output.
-            if (_tel.Substring(0, 2) == "06")
+            if (_tel.StartsWith("06", StringComparison.Ordinal))
             {
                 _tel = "3" + _tel.Substring(1);
             }
-            if (_tel.Substring(0, 4) == "0036")
+            if (_tel.StartsWith("0036", StringComparison.Ordinal))
             {
                 _tel = _tel.Substring(2);
             }
-            if (_tel.Substring(0, 3) == "620" || _tel.Substring(0, 3) == "630" || _tel.Substring(0, 3) == "670")
+            if (_tel.StartsWith("620", StringComparison.Ordinal) || _tel.StartsWith("630", StringComparison.Ordinal) || _tel.StartsWith("670", StringComparison.Ordinal))
             {
                 if (_tel.Length == 10) _tel = "36" + _tel.Substring(1);
             }
-            if (_tel.Substring(0, 2) == "20" || _tel.Substring(0, 2) == "30" || _tel.Substring(0, 2) == "70")
+            if (_tel.StartsWith("20", StringComparison.Ordinal) || _tel.StartsWith("30", StringComparison.Ordinal) || _tel.StartsWith("70", StringComparison.Ordinal))
             {
                 if (_tel.Length == 9) _tel = "36" + _tel;
             }
