@@ -113,9 +113,9 @@ namespace ElveRo
                         // before any field is read.
                         item.Vevo = Adattar.eon(item.Vevo.Azonosito);
                         string houseNumber = "";
-                        // Property 16 false means courier delivery; the flag is true then, and the
+                        // Property 16 empty or false means courier delivery; the flag is true then, and the
                         // row goes to the "Előrendelés" sheet.
-                        bool flag = !Convert.ToBoolean(item.Tulajdonsagok[16].Ertek);
+                        bool flag = string.IsNullOrEmpty(item.Tulajdonsagok[16].Ertek) || !Convert.ToBoolean(item.Tulajdonsagok[16].Ertek);
                         // An order with a negative total is skipped with a message and gets no row
                         // on either sheet.
                         if (item.TeljesOsszeg < 0.0)
