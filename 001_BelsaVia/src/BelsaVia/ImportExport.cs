@@ -269,6 +269,8 @@ namespace BelsaVia
                     tabla.Load(dr);
                 }
 
+                if (File.Exists(fileName))
+                    File.Delete(fileName);
                 using (var pckg = new ExcelPackage(new FileInfo(fileName)))
                 {
                     var sheet = pckg.Workbook.Worksheets.Add("Termék export " + DateTime.Now.ToShortDateString());
@@ -768,6 +770,8 @@ namespace BelsaVia
             try
             {
 
+                if (File.Exists(fileName))
+                    File.Delete(fileName);
                 using (var pckg = new ExcelPackage(new FileInfo(fileName)))
                 {
                     var sheet = pckg.Workbook.Worksheets.Add("Számlatételek");
