@@ -21,6 +21,7 @@ namespace BelsaVia.Nyomtatas
             pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
             // StandardPrintController prints without the default "printing page" progress dialog.
             pd.PrintController = new StandardPrintController();
+            pd.PrintPage -= new PrintPageEventHandler(pd_PrintPageSzerviz);
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPageSzerviz);
             pd.Print();
         }
