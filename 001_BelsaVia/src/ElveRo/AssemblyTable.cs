@@ -44,8 +44,9 @@ namespace ElveRo
             // customer.
             QueueID = NetworkAddress[0].Vevo;
 
-            // The handler is added on every call to the shared static document and is never
-            // removed. A second call therefore runs the page handler twice for each page.
+            // The handler is detached before it is added to the shared static document, so it
+            // stays attached only once.
+            AssemblyTable.previousAddress.PrintPage -= new PrintPageEventHandler(ChangeDatabase);
             AssemblyTable.previousAddress.PrintPage += new PrintPageEventHandler(ChangeDatabase);
             AssemblyTable.previousAddress.Print();
         }
