@@ -20,8 +20,8 @@ namespace ElveRo
         }
 
         /// <summary>
-        /// One PrintDocument is shared by every call, so its printer and handlers persist between
-        /// calls.
+        /// One PrintDocument is shared by every call, so its printer persists between calls; the
+        /// page handler is detached before it is added again.
         /// </summary>
         readonly static PrintDocument printDocument = new PrintDocument();
 
@@ -35,6 +35,7 @@ namespace ElveRo
             printDocument.PrinterSettings.PrinterName = BelsaVia.MainWindow.ChangeDatabase.FelhasznaloiBeallitasok.SzamlaNyomtato;
             // StandardPrintController prints without showing the printing status dialog.
             printDocument.PrintController = new StandardPrintController();
+            printDocument.PrintPage -= new PrintPageEventHandler(PrintPage);
             printDocument.PrintPage += new PrintPageEventHandler(PrintPage);
             printDocument.Print();
         }
