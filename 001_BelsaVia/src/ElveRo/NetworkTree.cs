@@ -58,7 +58,7 @@ namespace ElveRo
 
             // The extra note appears only on the last page, two rows below the final item row.
             if (!variablePosition.HasMorePages)
-                variablePosition.Graphics.DrawString(valuesCache.ExtraMegjegyzes, LineInvoker.valuesID, System.Drawing.Brushes.Black, LineInvoker.dy.X + 10, BinaryTreeNodeConstData.Y + (SendMessage + 2) * TreeNodeDyn);
+                variablePosition.Graphics.DrawString(TreeNode, LineInvoker.valuesID, System.Drawing.Brushes.Black, LineInvoker.dy.X + 10, BinaryTreeNodeConstData.Y + (SendMessage + 2) * TreeNodeDyn);
             
             int asz = CommandToken.ChangeDatabase(variablePosition, SzamlaNyelv.Magyar, valuesCache.Felhasznalo, valuesCache.Raktar, false, ref LineInvoker.dy, ref LineInvoker.dz, true);
             EmulatorSite.ChangeDatabase(variablePosition, LineInvoker.dz.X, LineInvoker.dz.Y + 10, LineInvoker.dn);
