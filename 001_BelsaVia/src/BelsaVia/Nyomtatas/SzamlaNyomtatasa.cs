@@ -503,11 +503,10 @@ namespace BelsaVia.Nyomtatas
             Barcode.PrintBarcode(_nyomtatottSzamla.Cimsor.Sorszam, Szamlatipus.szamla, Convert.ToInt32(rightMargin) - 200, hivo.Y + lineHeight * 6, ev);
             string fizMod = GetFizetesiModNyelv();
             ev.Graphics.DrawString(fizMod, FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X), (float)(hivo.Y + lineHeight * 10));
-            // The first 10 characters of the default DateTime text are taken as the date, which
-            // depends on the culture's date format being 10 characters long.
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Teljesites.ToString().Substring(0, 10), FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X + 170), (float)(hivo.Y + lineHeight * 10));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Kelt.ToString().Substring(0, 10), FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X + 340), (float)(hivo.Y + lineHeight * 10));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.FizHat.ToString().Substring(0, 10), FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X + 510), (float)(hivo.Y + lineHeight * 10));
+            // The dates are printed in the culture's short date format.
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Teljesites.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X + 170), (float)(hivo.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Kelt.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X + 340), (float)(hivo.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.FizHat.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X + 510), (float)(hivo.Y + lineHeight * 10));
             ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Sorszam, FormazasiBeallitasok.Normal10, Brushes.Black, rightMargin, (float)(hivo.Y + lineHeight * 10), FormazasiBeallitasok.RightAlign);
             ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Mennyiseg, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 360 - 25), (float)(hivo.Y + lineHeight * 11 + 3));
             ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Afakulcs, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 480 - 10), (float)(hivo.Y + lineHeight * 11 + 3));
