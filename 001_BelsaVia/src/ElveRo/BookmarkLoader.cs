@@ -111,9 +111,8 @@ namespace ElveRo
             ev.Graphics.DrawString(BelsaVia.MainWindow.ChangeDatabase.ChangeDatabase.TeljesNev, LineInvoker.pathHeader, Brushes.Black, pontJobb.X + 225, pontJobb.Y + 3);
             string sorszam = adat.SorszamTeljes;
 
-            // Substring(0, 10) depends on the current culture's short date format being at least
-            // 10 characters long, otherwise it throws.
-            ev.Graphics.DrawString(DateTime.Now.Date.ToString().Substring(0, 10), LineInvoker.valuesID, Brushes.Black, pontJobb.X + 25, pontJobb.Y + 3 + 25); //dátum kiírása
+            // The date is printed in the culture's short date format.
+            ev.Graphics.DrawString(DateTime.Now.Date.ToShortDateString(), LineInvoker.valuesID, Brushes.Black, pontJobb.X + 25, pontJobb.Y + 3 + 25); //dátum kiírása
             ev.Graphics.DrawString(sorszam, LineInvoker.activeData, Brushes.Black, MAX_SZEL - 160, pontJobb.Y + 25, LineInvoker.dn);//fejléc sorszám
             ev.Graphics.DrawString(Translations.megnevezesTranslate, LineInvoker.filterDisposed, Brushes.Black, pontJobb.X + 40, pontJobb.Y + ELLTAR_SZELESSEG + 10);
             ev.Graphics.DrawString(Translations.megjegyzesTranslate + (!deliveryNote ? Translations.nemTranslate : string.Empty) + Translations.szallitolevelElotag, LineInvoker.filterDisposed, Brushes.Black, pontJobb.X + 45, pontJobb.Y + ELLTAR_SZELESSEG + 25);
