@@ -683,19 +683,18 @@ namespace ElveRo
                                 , Brushes.Black
                                 , SupplierLabelAndFrame.X
                                 , SupplierLabelAndFrame.Y + between * 10);
-            // The first 10 characters of the date text are taken. This depends on the current
-            // culture's date format and fails if the text is shorter than 10 characters.
-            ev.Graphics.DrawString(printData.Cimsor.Teljesites.ToString().Substring(0, 10)
+            // The dates are printed in the culture's short date format.
+            ev.Graphics.DrawString(printData.Cimsor.Teljesites.ToShortDateString()
                                 , LineInvoker.nextUrl
                                 , Brushes.Black
                                 , SupplierLabelAndFrame.X + 170
                                 , SupplierLabelAndFrame.Y + between * 10);
-            ev.Graphics.DrawString(printData.Cimsor.Kelt.ToString().Substring(0, 10)
+            ev.Graphics.DrawString(printData.Cimsor.Kelt.ToShortDateString()
                                 , LineInvoker.nextUrl
                                 , Brushes.Black
                                 , SupplierLabelAndFrame.X + 340
                                 , SupplierLabelAndFrame.Y + between * 10);
-            ev.Graphics.DrawString(printData.Cimsor.FizHat.ToString().Substring(0, 10)
+            ev.Graphics.DrawString(printData.Cimsor.FizHat.ToShortDateString()
                                 , LineInvoker.nextUrl
                                 , Brushes.Black
                                 , SupplierLabelAndFrame.X + 510
