@@ -116,7 +116,7 @@ namespace ElveRo
                         }
                         adatoksszam++;
                     }
-                    else if (counter > parentData * currentIndex) e.HasMorePages = true;
+                    else if (counter >= jelenlegiSzamma) e.HasMorePages = true;
                     counter++;
                 }
             }
