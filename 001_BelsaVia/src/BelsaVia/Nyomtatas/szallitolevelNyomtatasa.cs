@@ -339,6 +339,7 @@ namespace BelsaVia.Nyomtatas
             pd.PrintController = new StandardPrintController();
 
             oldalszam = 1;
+            kinyomtatottTetelek = 0;
             afaOsszesites = new Dictionary<double, List<SzamlaTetel>>();
 
             peldany = peldanyI;
