@@ -158,10 +158,10 @@ namespace ElveRo
                 // An item is drawn on this page when its number plus its text lines plus one fits
                 // below previousAddress * 44, and either it starts at or after the page's first
                 // slot or it starts earlier but still ends inside this page. Example, page 2:
-                // slots run 44 to 88, so an item at slot 40 with 3 text lines (40+3+1=44) is drawn
+                // slots run 44 to 88, so an item at slot 40 with 4 text lines (40+4+1=45) is drawn
                 // here.
                 if (activeHandle + nameContentHandle + 1 <= previousAddress * valueSelectState && activeHandle >= (previousAddress - 1) * valueSelectState ||
-                    activeHandle <= (previousAddress - 1) * valueSelectState && activeHandle + nameContentHandle + 1 <= previousAddress * valueSelectState && activeHandle + nameContentHandle + 1 >= (previousAddress - 1) * valueSelectState)
+                    activeHandle <= (previousAddress - 1) * valueSelectState && activeHandle + nameContentHandle + 1 <= previousAddress * valueSelectState && activeHandle + nameContentHandle + 1 > (previousAddress - 1) * valueSelectState)
                 {
                     // Converts the running slot count into a row on the current page, so the first
                     // row on page 2 is slot 45 - 44 = 1.
