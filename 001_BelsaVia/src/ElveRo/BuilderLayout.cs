@@ -6,7 +6,7 @@ using BelsaVia.Szamlak;
 namespace ElveRo
 {
     /// <summary>
-    /// Orders invoices newest first by Kelt. Equal dates never return 0.
+    /// Orders invoices newest first by Kelt. Equal dates return 0.
     /// </summary>
     class BuilderLayout : IComparer<Szamla>
     {
@@ -27,9 +27,7 @@ namespace ElveRo
                 return -1;
 
             DateTime t1 = sz1.Kelt;
-            if (t1.CompareTo(sz2.Kelt) == 1)
-                return -1;
-            return 1;
+            return sz2.Kelt.CompareTo(t1);
         }
     }
 }
