@@ -26,7 +26,7 @@ namespace ElveRo
         public override object Clone()
         {
             ComponentSite otthonok = new ComponentSite(TizedesJegyekSzama, Afakulcs, Mennyiseg, KerekitetlenAlapar, KerekitesOtosrolFelfele);
-            otthonok.SetBruttoEgysegarGaranciaNelkul(BruttoEgysegar);
+            otthonok.SetBruttoEgysegarGaranciaNelkul(KerekitetlenAlapar);
             return otthonok;
         }
     }
