@@ -23,8 +23,8 @@ namespace ElveRo
         {
             get
             {
-                // The search is limited to sample-type invoices closed by this id. Unlike
-                // ElozoSzamla, an empty result throws on a[0].
+                // The search is limited to sample-type invoices closed by this id. Like
+                // ElozoSzamla, an empty result leaves it null.
                 if (eredetiMinta == null)
                 {
                     BelsaVia.Alaposztalyok.SzamlaSzuro szuro = new BelsaVia.Alaposztalyok.SzamlaSzuro();
@@ -33,7 +33,10 @@ namespace ElveRo
                     szuro.Tipusok = new List<BelsaVia.Szamlatipus>();
                     szuro.Tipusok.Add(BelsaVia.Szamlatipus.termekminta);
                     List<AbsztraktSzamla> a = szuro.ChangeDatabase();
-                    eredetiMinta = (ConditionStream)a[0];
+                    if (a.Count > 0)
+                    {
+                        eredetiMinta = (ConditionStream)a[0];
+                    }
                 }
                 return eredetiMinta;
             }
