@@ -47,6 +47,7 @@ namespace ElveRo
 			// shows.
 			variablePosition.PrintController = new StandardPrintController();
 			oldalszam = 1;
+			tetelIndex = 0;
 			kapottErtek = valuesCache;
 			garancia = previousAddress;
 
