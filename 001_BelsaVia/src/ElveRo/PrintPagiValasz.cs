@@ -127,8 +127,8 @@ namespace ElveRo
 						// If the whole invoice block does not fit in the lines left on this page,
 						// the page is ended before anything of it is drawn, and the same invoice
 						// is tried again at line 0 on the next page. An invoice that is longer
-						// than linesPerPage on its own never fits on a page.
-						if (endLine > linesPerPage)
+						// than linesPerPage on its own is printed as it is on a page of its own.
+						if (endLine > linesPerPage && currentLine > 0)
 						{
 							currentLine = 0;
 							currentPage++;
@@ -186,9 +186,7 @@ namespace ElveRo
 
 		/// <summary>
 		/// Counts the item lines and description lines that DrawInvoices draws for one invoice, not
-		/// including the header or the total line. It reads the text before it is wrapped, so a
-		/// description wrapped into more lines by the width-90 wrapper gives a smaller count than
-		/// what is drawn.
+		/// including the header or the total line. It wraps the text at width 90 as it is drawn.
 		/// </summary>
 		private static int CountLines(Gyujtoszamla invoice)
 		{
@@ -200,6 +198,7 @@ namespace ElveRo
 					SzamlaTetel item = enumerator.Current;
 					lines++;
 					string description = item.ChangeDatabase();
+					description = LineInvoker.ChangeDatabase(description, 90);
 					int descriptionLines = 1;
 					int i = 0;
 					while (i < description.Length)
@@ -257,6 +256,7 @@ namespace ElveRo
 			amountFormat = LineInvoker.EditForm(invoice.Penznem.Tizedesjegy);
 			vatGroups = new Dictionary<double, List<SzamlaTetel>>();
 			currentPage = 1;
+			printedItems = 0;
 			// vatGroups is created empty just before this call and is passed to it. DrawSummary
 			// later reads it grouped by VAT rate, keyed by the rate.
 			pageCount = LineInvoker.ChangeDatabase(44, 0, vatGroups, pageCount, invoice.Tetelek, ref pendingText);
