@@ -519,6 +519,7 @@ namespace ElveRo
             DirectorySettings.document = previousAddress;
 
             activeId = variablePosition;
+            printDocument.PrinterSettings.Copies = (short)activeId;
 
             DirectorySettings.variablePosition = 1;
 
