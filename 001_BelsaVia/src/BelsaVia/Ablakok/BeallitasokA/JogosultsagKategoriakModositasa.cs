@@ -61,6 +61,8 @@ namespace BelsaVia.Ablakok.BeallitasokA
         /// </summary>
         protected override void DGWJogosultsagokCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (_dgwJogosultsagok.Columns[e.ColumnIndex].Name != "KategoriabaTartozik")
+                return;
             ((JogosultsagKategoria)_cbKategoriak.SelectedItem).GetJogosultsagok()[((JogosultsagKategoria)_cbKategoriak.SelectedItem).GetJogosultsagok().ElementAt(e.RowIndex).Key] =(bool) _dgwJogosultsagok[e.ColumnIndex, e.RowIndex].Value;
         }
 
