@@ -69,6 +69,7 @@ namespace BelsaVia.Ablakok.Termekek
 				if (_sorok.Count > 0 && _sorok.Last().Azonosito == t.Cikkszam && _sorok.Last().Hely == this._hely.Text)
 				{
 					_sorok.Last().Mennyiseg += mennyiseg;
+					AdatgyujtoSor.addFellelt(t, mennyiseg);
 				}
 				else
 				{ 
