@@ -119,6 +119,31 @@ namespace BelsaVia.Tests
             Adatbazis.GyorsitotarLicencMogott();
         }
 
+        /// <summary>
+        /// The warranty slip's auto-print box is saved as itself; the start-up exchange-rate refresh
+        /// (set in "Pénznemek") keeps its value (it got the box's value).
+        /// </summary>
+        [Fact]
+        public void AGaranciajegyNyomtatasaNemIrjaAtAzArfolyamFrissitest()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                foablak.FelhasznaloiBeallitasok.AutomatikusInditaskoriValutaarfolyamFrissites = false;
+                Form ablak = Menupont<Form>(foablak, "Nyomtatási beállítások");
+                foreach (string nev in new[] { "cbxSzamlaPrinters", "cbxGaranciaPrinters", "cbxBlokkNyomtato", "cbPDFNyomtato", "cbCimkeNyomtato", "cbCsomagnyomtato" })
+                    Mezo<ComboBox>(ablak, nev).SelectedItem = "PDF";
+                Mezo<CheckBox>(ablak, "ckbGaranciajegyAutomatikusNYomtatasa").Checked = true;
+                Mezo<Button>(ablak, "btnMentes").PerformClick();
+                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
+
+                FelhasznaloiBeallitasok beallitasok = Adattar.GetFelhasznaloiBeallitasok(foablak.User);
+                Assert.True(beallitasok.GaranciajegyAutomatikusanNyomtatja);
+                Assert.False(beallitasok.AutomatikusInditaskoriValutaarfolyamFrissites);
+            }
+            Adatbazis.GyorsitotarLicencMogott();
+        }
+
         [Fact]
         public void ASzamlatetelNyomtatasiKepeBizonylattipusonkentMentodik()
         {
