@@ -255,5 +255,33 @@ namespace BelsaVia.Tests
                 Assert.Contains("Sikerült: A termék sikeresen kiadásra került!", u.Szovegek);
             }
         }
+
+        /// <summary>
+        /// Raktár / Leltári korrekció: "-3" typed into a new-stock cell that held 10 gives 7 and the
+        /// difference -3 (it gave the typed amount less the old value: -7, and -17).
+        /// </summary>
+        [Fact]
+        public void ALeltariKorrekcioMinuszosBejegyzeseAKorabbiErtekbolVonLe()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Relativ"));
+                BizonylatMaradekTests.Bevetelez(termek, foablak.Raktar, 10);
+
+                Form ablak = Menubol(foablak, "Raktár", "Leltári korrekció");
+                Katt(ablak, "_btnLeltar_Click");
+                DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
+                DataGridViewRow sor = racs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["azon"].Value.ToString() == termek.Azonosito.ToString());
+                string oszlop = "r" + foablak.Raktar.Azonosito + "_ujkeszlet";
+                racs.Tag = "10";
+                sor.Cells[oszlop].Value = "-3";
+                Hiv(ablak, "dataGridView1_CellValueChanged", racs, new DataGridViewCellEventArgs(racs.Columns[oszlop].Index, sor.Index));
+
+                Assert.Equal(7, Convert.ToDouble(sor.Cells[oszlop].Value));
+                Assert.Equal(-3, Convert.ToDouble(sor.Cells["r" + foablak.Raktar.Azonosito + "_kulonbseg"].Value));
+                ablak.Close();
+            }
+        }
     }
 }
