@@ -80,7 +80,7 @@ namespace BelsaVia.Szamlak
             this.datum = datum;
         }
 
-        public int Azonosito { get => azonosito; set => azonosito = value; }
+        public int Azon { get => azonosito; set => azonosito = value; }
         public Felhasznalo Felhasznalo { get => felhasznalo; set => felhasznalo = value; }
         public double Osszeg { get => osszeg; set => osszeg = value; }
         public DateTime Datum { get => datum; set => datum = value; }
