@@ -99,10 +99,11 @@ namespace BelsaVia.Ablakok.ujSzamla
                 if (!MainWindow.CurrentApp.NyomtatotEllenoriz("")) return;
 
                 //First, let's create a Szamla
-                int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                 int count = Convert.ToInt32(nudPeldanyszam.Value);
                 try
                 {
+                    // Read inside the try, so a discount that is not a whole number is reported.
+                    int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                     // The eladas passed in is not used; SzamlatElkeszit always builds a new
                     // document.
                     eladas = SzamlatElkeszit(kedvezmeny, (Szamla)eladas, this._txbSorszam.Text);
