@@ -19,10 +19,11 @@ namespace BelsaVia.Ablakok.ujSzamla
         {
             if (lstSzamlaTetelek.Count > 0)
             {
-                int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                 int countPrint = Convert.ToInt32(nudPeldanyszam.Value);
                 try
                 {
+                    // Read inside the try, so a discount that is not a whole number is reported.
+                    int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                     Szamla szamla1 = null;
                     // The null passed in is overwritten; szamlatElkeszit always returns a new
                     // Termekminta.
