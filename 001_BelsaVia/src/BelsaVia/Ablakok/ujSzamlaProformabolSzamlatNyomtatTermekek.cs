@@ -28,9 +28,15 @@ namespace BelsaVia.Ablakok
         {
             if (lstSzamlaTetelek.Count > 0)
             {
+                // Az üres vagy nem egész kedvezmény hibaüzenet, az ablak nyitva marad.
+                int kedvezmenyTeljesSzamlara;
+                if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out kedvezmenyTeljesSzamlara))
+                {
+                    MainWindow.HibaUzenet("Érvénytelen kedvezmény érték!");
+                    return;
+                }
                 btnSzLezar.Enabled = false;
                 int peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-                int kedvezmenyTeljesSzamlara = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                 SzamlaTetelNyomtatasiTipus nyomtatasiTipus = RbSzamlatetelSzamlaNyomtatas.Checked ? SzamlaTetelNyomtatasiTipus.Brutto : SzamlaTetelNyomtatasiTipus.Netto;
 
                 Szamla szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmenyTeljesSzamlara, partner, kelt, TeljHat, fizHat, fizetesModja, penznem,
