@@ -38,8 +38,13 @@ namespace BelsaVia.Ablakok.SzervizNS
         {
             //Példányszám
             var peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-            // The discount field must hold an integer for Convert.ToInt32.
-            var teljescimletre = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
+            // Empty or non-integer discount text is reported and the form stays open.
+            int teljescimletre;
+            if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out teljescimletre))
+            {
+                MainWindow.HibaUzenet("Érvénytelen kedvezmény érték!");
+                return;
+            }
 
             // The invoice note starts with the worksheet summary, followed by any extra note.
             var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, teljescimletre, partner, kelt, TeljHat, fizHat,
