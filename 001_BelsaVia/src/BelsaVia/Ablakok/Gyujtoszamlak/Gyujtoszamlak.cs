@@ -36,9 +36,14 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
         protected override void BtnLezarClick(object sender, EventArgs e)
         {
             int peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-            // The discount box must hold an integer; text that cannot be converted throws here,
-            // before any invoice is built.
-            int szazalek = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
+            // Empty or non-integer discount text is reported and the form stays open, before any
+            // invoice is built.
+            int szazalek;
+            if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out szazalek))
+            {
+                MainWindow.HibaUzenet("Érvénytelen kedvezmény érték!");
+                return;
+            }
 
             // The same static note builder is reused so that a closing invoice made from delivery
             // notes gets the same list of serials.
@@ -514,7 +519,13 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
         protected override void BtnLezarClick(object sender, EventArgs e)
         {
             int peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-            int szazalek = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
+            // Empty or non-integer discount text is reported and the form stays open.
+            int szazalek;
+            if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out szazalek))
+            {
+                MainWindow.HibaUzenet("Érvénytelen kedvezmény érték!");
+                return;
+            }
 
             Szamla gyujtoszamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, szazalek, partner, kelt, TeljHat, fizHat, fizetesModja, penznem, ExtraMegjegyzestEloallit(extraMegjegyzes,
                 gyszamlak.Select(gysz => (AbsztraktSzamla)gysz)), nyelv, ckbForditottAfa.Checked, true,
