@@ -85,6 +85,8 @@ namespace BelsaVia.Tests
 
         /// <summary>
         /// The receipt-book sale as the menu item runs it: header (partner, receipt number), items, closing.
+        /// Closed first with "5,5" in the whole-document discount box (the box lets it through): the
+        /// error is reported, nothing is saved and the window stays open.
         /// </summary>
         [Fact]
         public void ASzamlatombosEladasABlokkSorszamavalMentodik()
@@ -103,6 +105,14 @@ namespace BelsaVia.Tests
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
                 ujSzamlaSzamlatombosEladasTermekek tetelek = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasTermekek>().Single();
                 Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
+                Ablak.Mezo<TextBox>(tetelek, "txbSzKedvezmenyTeljesSzamlara").Text = "5,5";
+                long elotte = Convert.ToInt64(DBCore.Scalar("SELECT count(*) FROM szamlak"));
+                Lezar(tetelek);
+                Assert.Contains(u.Szovegek, s => s.Contains("Hiba a számla lezárása során!"));
+                Assert.Equal(elotte, Convert.ToInt64(DBCore.Scalar("SELECT count(*) FROM szamlak")));
+                Assert.Contains(tetelek, foablak.MdiChildren);
+
+                Ablak.Mezo<TextBox>(tetelek, "txbSzKedvezmenyTeljesSzamlara").Text = "0";
                 Lezar(tetelek);
 
                 int azon = (int)DBCore.Scalar("SELECT max(azon) FROM szamlak");
@@ -110,36 +120,6 @@ namespace BelsaVia.Tests
                 Assert.True(eladas is SzamlatombosEladas, string.Join("\n", u.Szovegek));
                 Assert.Equal(500, eladas.TeljesOsszeg, 2);
                 Assert.Contains("B.sz.: B-77", eladas.ExtraMegjegyzes);
-            }
-        }
-
-        /// <summary>
-        /// The receipt-book sale closed with "5,5" in the whole-document discount box (the box lets
-        /// it through): the error is reported, nothing is saved and the window stays open.
-        /// </summary>
-        [Fact]
-        public void ASzamlatombosEladasNemEgeszKedvezmennyelHibatJelezEsNemMentodik()
-        {
-            using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
-            {
-                Szamla minta = SzamlaTests.UjSzamla("szamlatombosker", 250, 2);
-                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
-                foablak.Show();
-                Hiv(foablak, "SzamlatombosEladasToolStripMenuItemClick", foablak, EventArgs.Empty);
-                ujSzamlaSzamlatombosEladasSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasSzamla>().Single();
-                Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
-                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
-                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
-                ujSzamlaSzamlatombosEladasTermekek tetelek = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasTermekek>().Single();
-                Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
-                Ablak.Mezo<TextBox>(tetelek, "txbSzKedvezmenyTeljesSzamlara").Text = "5,5";
-                long elotte = Convert.ToInt64(DBCore.Scalar("SELECT count(*) FROM szamlak"));
-                Lezar(tetelek);
-
-                Assert.Contains(u.Szovegek, s => s.Contains("Hiba a számla lezárása során!"));
-                Assert.Equal(elotte, Convert.ToInt64(DBCore.Scalar("SELECT count(*) FROM szamlak")));
-                Assert.Contains(tetelek, foablak.MdiChildren);
             }
         }
 
