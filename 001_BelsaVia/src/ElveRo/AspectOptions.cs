@@ -191,13 +191,17 @@ namespace ElveRo
 
                     // Adding the same product again adds to its quantity: 2 and then 1.5 give one
                     // row with 3.5.
+                    double mennyiseg;
+                    if (!double.TryParse(recurlist.cix.Text, out mennyiseg)) {
+                        BelsaVia.MainWindow.eya("A mennyiségnek számnak kell lennie!");
+                        return;
+                    }
                     if (ingredients.ContainsKey(akupak) == false) {
-                        // A quantity that is not a number throws here and is not caught in this
-                        // method.
-                        ingredients.Add(akupak, Convert.ToDouble(recurlist.cix.Text));
+                        // The quantity has already been read as a number above.
+                        ingredients.Add(akupak, mennyiseg);
                     }
                     else {
-                        ingredients[akupak] = ingredients[akupak] + Convert.ToDouble(recurlist.cix.Text);
+                        ingredients[akupak] = ingredients[akupak] + mennyiseg;
                     }
 
                     QuoteNode();
