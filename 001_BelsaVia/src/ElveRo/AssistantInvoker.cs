@@ -242,11 +242,11 @@ namespace ElveRo {
 		}
 
 		private string GetColumnTitle (TermekOszlopok column) {
-			// Value-table columns are named by a word and a number; Substring(1) keeps everything
-			// after the first letter, and the number is used 1-based into valueTables, so number 1
+			// Value-table columns are named by a word and a number; the Substring keeps everything
+			// after the word, and the number is used 1-based into valueTables, so number 1
 			// reads valueTables[0].
 			if (column.ToString ( ).StartsWith ("ertek")) {
-				var value = int.Parse (column.ToString ( ).Substring (1));
+				var value = int.Parse (column.ToString ( ).Substring ("ertek".Length));
 
 				return valueTables[value - 1] + " (" + value + ")";
 			}
@@ -350,7 +350,7 @@ namespace ElveRo {
 
 		private string GetPropertyTitle (szamlatetelTulajdonsagok property) {
 			if (property.ToString ( ).StartsWith ("ertek")) {
-				var value = int.Parse (property.ToString ( ).Substring (1));
+				var value = int.Parse (property.ToString ( ).Substring ("ertek".Length));
 
 				return valueTables[value - 1] + " (" + value + ")";
 			}
@@ -381,14 +381,16 @@ namespace ElveRo {
 				settings.TermekdijjalSzamoljonSzamlaKeszitesekor = productFeeCheckBox.Checked;
 				Adattar.ChangeDatabase (settings);
 				// Stores the current user's settings first, then the same object again under each
-				// non-hidden user, replacing Felhasznalo each time; after the loop it holds the
-				// last user processed.
+				// non-hidden user, replacing Felhasznalo each time; after the loop the original
+				// user is put back.
+				var currentUser = settings.Felhasznalo;
 				var users = Adattar.epv ( );
 				foreach (var user in users) {
 					if (user.rejtett) continue;
 					settings.Felhasznalo = user;
 					Adattar.ChangeDatabase (settings);
 				}
+				settings.Felhasznalo = currentUser;
 				MainWindow.eyb ("Menük stílusa és sablonok beállításainak beállításai elmentve minden felhasználónkra.");
 				Close ( );
 			} catch (Exception ex) {
