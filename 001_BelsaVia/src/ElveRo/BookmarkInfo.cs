@@ -573,10 +573,10 @@ namespace ElveRo
                     row.Cells[column].Value = labels[row.Index];
                 }
             }
-            // Choosing a source always enables Save. In edit mode, choosing a target that matches
-            // SzamlaNyelv.Magyar disables it. The comparison is between the displayed name and
-            // Magyar.ToString().
-            saveButton.Enabled = fromSource || !(comboBox.SelectedItem.ToString() == SzamlaNyelv.Magyar.ToString());
+            // In add mode Save is always enabled. In edit mode it stays disabled while the selected
+            // target matches SzamlaNyelv.Magyar, whichever box changed. The comparison is between
+            // the displayed name and Magyar.ToString().
+            saveButton.Enabled = isNewLanguage || !(targetComboBox.SelectedItem?.ToString() == SzamlaNyelv.Magyar.ToString());
         }
 
         private void FillGrid(SzamlaNyelv language, bool fromSource)
