@@ -272,8 +272,8 @@ namespace ElveRo
         /// </summary>
         private static void EditForm(PrintPageEventArgs ev)
         {
-            // The page counter sits 10 units below the frame's bottom edge (1050 + 250).
-            ev.Graphics.DrawString(elemSzama + Translations.darabTranslate + lapBL + Translations.lapbol, LineInvoker.valuesID, Brushes.Black, 80, fejTStartValue.Y + pontJobb.Y + 10);
+            // The page counter sits 10 units below the frame's bottom edge (60 + 1050).
+            ev.Graphics.DrawString(elemSzama + Translations.darabTranslate + lapBL + Translations.lapbol, LineInvoker.valuesID, Brushes.Black, 80, fejTStartValue.Y + pontBal.Y + 10);
             EmulatorSite.ChangeDatabase(ev, 410f, 1115f);
         }
     }
