@@ -117,16 +117,19 @@ namespace ElveRo
 
         /// <summary>
         /// Runs on the UI thread after the worker ends. The 3 second sleep keeps the splash on
-        /// screen but blocks the UI thread. The form is closed before Finished is raised. Reading
-        /// ebb.Result throws if DoWork ended with an exception.
+        /// screen but blocks the UI thread. The form is closed before Finished is raised. If DoWork
+        /// ended with an exception, its message is shown, ebb.Result is not read and Result is
+        /// false.
         /// </summary>
         void ChangeDatabase(object eba, RunWorkerCompletedEventArgs ebb)
         {
             System.Threading.Thread.Sleep(3000);
             Close();
+            if (ebb.Error != null)
+                BelsaVia.MainWindow.HibaUzenet(ebb.Error.Message);
             if (Finished != null)
             {
-                Finished(this, new TreeNodeQueue() { Result = (bool)ebb.Result });
+                Finished(this, new TreeNodeQueue() { Result = ebb.Error == null && (bool)ebb.Result });
             }
         }
         /// <summary>
@@ -224,7 +227,7 @@ namespace ElveRo
                 isbeallitasokOlvashato = BelsaVia.Beallitasok.BeallitasokOlvas();
                 if (!isbeallitasokOlvashato)
                 {
-                    Close();
+                    BeginInvoke(new MethodInvoker(Close));
                     return false;
                 }
             }
