@@ -170,13 +170,13 @@ namespace ElveRo
                 position.Y += lineHeight;
                 // rowCount++ > 70 becomes true when rowCount was 71, so a page holds at most 71
                 // rows.
+                currentIndex++;
                 if (rowCount++ > 70)
                 {
                     break;
                 }
-                currentIndex++;
             }
-            if (currentIndex + 1 >= BuilderOptions.packages.Count)
+            if (currentIndex >= BuilderOptions.packages.Count)
             {
                 e.HasMorePages = false;
             }
@@ -184,9 +184,9 @@ namespace ElveRo
             {
                 e.HasMorePages = true;
             }
-            // The total and signature block are drawn only when the overall row count is 55 or
-            // less.
-            if (BuilderOptions.variablePosition <= 55)
+            // The total and signature block are drawn only when this page holds 55 rows or
+            // less; otherwise they go on the next page.
+            if (rowCount - 1 <= 55)
             {
                 e.Graphics.DrawString("Összesen " + BuilderOptions.variablePosition + " csomag.", LineInvoker.optionsHandle, Brushes.Black, position.X, position.Y);
                 e.Graphics.DrawString("Feladó:_________________", LineInvoker.nameHandle, Brushes.Black, new Point(position.X + 100, position.Y + 50));
