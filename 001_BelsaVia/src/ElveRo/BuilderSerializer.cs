@@ -91,7 +91,7 @@ namespace ElveRo
         protected override void ChangeDatabase(object sender, EventArgs e)
         {
             int hanyszor = Convert.ToInt32(this.ass.Value);
-            int arany = Convert.ToInt32(this.asl.Text);
+            double arany = Convert.ToDouble(this.asl.Text);
 
             // The final invoice gets a note listing the merged source receipts in front of the
             // user's note.
