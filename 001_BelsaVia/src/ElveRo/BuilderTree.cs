@@ -239,15 +239,15 @@ namespace ElveRo
             int barcodeWidth = Math.Min(15 * mw.SorszamTeljes.Length, mr.X - mq.X - 40);
             Aspect.EditForm(mw.SorszamTeljes, mw.Tipus, (mr.X - barcodeWidth) / 2, mq.Y + mp * (line + 1), e, barcodeWidth, mp * 2);
             line += 2;
-            e.Graphics.DrawString("Számla típusa: ", BuilderTree.parentValues, Brushes.Black, mq.X + 10, mq.Y + mp * ++line);
+            e.Graphics.DrawString("Sorszám: ", BuilderTree.parentValues, Brushes.Black, mq.X + 10, mq.Y + mp * ++line);
             e.Graphics.DrawString(number, BuilderTree.parentValues, Brushes.Black, mq.X + 150, mq.Y + mp * line);
-            e.Graphics.DrawString("Teljesítés dátuma: ", BuilderTree.parentValues, Brushes.Black, mq.X + 10, mq.Y + mp * ++line);
+            e.Graphics.DrawString("Kelt: ", BuilderTree.parentValues, Brushes.Black, mq.X + 10, mq.Y + mp * ++line);
             e.Graphics.DrawString(issueDate.ToShortDateString(), BuilderTree.parentValues, Brushes.Black, mq.X + 150, mq.Y + mp * line);
 
             // DateTime.MinValue means the date is not set and its row is skipped.
             if (completionDate != DateTime.MinValue)
             {
-                e.Graphics.DrawString("Fizetési mód: ", BuilderTree.parentValues, Brushes.Black, mq.X + 10, mq.Y + mp * ++line);
+                e.Graphics.DrawString("Teljesítés dátuma: ", BuilderTree.parentValues, Brushes.Black, mq.X + 10, mq.Y + mp * ++line);
                 e.Graphics.DrawString(completionDate.ToShortDateString(), BuilderTree.parentValues, Brushes.Black, mq.X + 150, mq.Y + mp * line);
             }
 
