@@ -92,6 +92,7 @@ namespace ElveRo
                     catch (DatabaseException ex)
                     {
                         MainWindow.eya("Nem sikerült elmenteni az adatbázisba!\r\n" + ex.Message);
+                        return;
                     }
                     aqq = CloseReason.None;
                     Close();
