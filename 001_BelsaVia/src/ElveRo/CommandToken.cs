@@ -156,9 +156,8 @@ namespace ElveRo
                 // serial number is used.
                 szamlaszam = szamla.SorszamTeljes;
             }
-            // A year placeholder in the number becomes the year at the time this method runs, not
-            // the invoice date.
-            szamlaszam = szamlaszam.Replace(Settings.Subject, DateTime.Now.Year.ToString());
+            // A year placeholder in the number becomes the year of the invoice date.
+            szamlaszam = szamlaszam.Replace(Settings.Subject, szamla.Kelt.Year.ToString());
 
             Cimsor cimsor = new Cimsor(szamla.FizetesiMod.ToString(), szamla.TeljesitesDatuma, szamla.Kelt, szamla.FizetesiHatarido, szamlaszam, szamla.Sorszam);
 
@@ -754,7 +753,7 @@ namespace ElveRo
                 {
                     //Ha van hely!!!
                     if (currentValue + nrOfLines + 1 <
-                        currentPage * 43 /* sorvastagság 16*/ /* Elso sor 5px-el kezdodik */)
+                        43 /* sorvastagság 16*/ /* Elso sor 5px-el kezdodik */)
                     {
                         currentValue++;
                         ev.Graphics.DrawString(szamlaSor.Sorszam + Settings.TogSettings, LineInvoker.nameHandle, Brushes.Black, left, top + 5 + currentValue * 16);
@@ -776,6 +775,10 @@ namespace ElveRo
                         // offset in the return uses this count on the last page.
                         printedRowCount += nrOfLines + 1;
                         itemIndex++;
+                    }
+                    else
+                    {
+                        break;
                     }
                 }
             }
