@@ -463,7 +463,7 @@ namespace ElveRo
             // entries.
             if (paymentMethodComboBox.Items.Contains(FizetesiMod.Atutalas))
                 paymentMethodComboBox.Items.Remove(FizetesiMod.Atutalas);
-            if (IsInputComplete())
+            if (IsInputComplete() && partnerNameTextBox.Text != "")
                 okButton.Enabled = true;
             else
                 okButton.Enabled = false;
@@ -748,7 +748,8 @@ namespace ElveRo
                                 return;
                         }
                     }
-                    PublishWindow();
+                    if (!PublishWindow())
+                        return;
                 }
                 else if (invoiceType == Szamlatipus.visszaru)
                 {
