@@ -111,7 +111,7 @@ namespace ElveRo
 			this.buttonSztornozas.Name = "buttonSztornozas";
 			this.buttonSztornozas.Size = new System.Drawing.Size(75, 23);
 			this.buttonSztornozas.TabIndex = 3;
-			this.buttonSztornozas.Text = "Bezárás";
+			this.buttonSztornozas.Text = "Új pénznem";
 			this.buttonSztornozas.UseVisualStyleBackColor = true;
 			this.buttonSztornozas.Click += new System.EventHandler(this.buttonAdd_Click);
 			// 
@@ -121,7 +121,7 @@ namespace ElveRo
 			this.buttonUjCikkKarton.Name = "buttonUjCikkKarton";
 			this.buttonUjCikkKarton.Size = new System.Drawing.Size(104, 23);
 			this.buttonUjCikkKarton.TabIndex = 1;
-			this.buttonUjCikkKarton.Text = "Új árfolyam rögzítése";
+			this.buttonUjCikkKarton.Text = "Pénznem törlése";
 			this.buttonUjCikkKarton.UseVisualStyleBackColor = true;
 			this.buttonUjCikkKarton.Click += new System.EventHandler(this.buttonDelete_Click);
 			// 
