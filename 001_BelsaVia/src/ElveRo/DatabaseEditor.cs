@@ -160,6 +160,10 @@ namespace ElveRo
       // Values are read from the grid into a new Penznem, so the editor works on a copy and not on
       // the bound row object.
       int KijeloltSor = MainWindow.GetSelectedRowIndex(dataGridViewArfolyamok);
+      if (KijeloltSor == -1)
+      {
+        return;
+      }
       int valutaazonosito = (int)dataGridViewArfolyamok.Rows[KijeloltSor].Cells[LogicClass.TABLECOLUMNAZONOSITO].Value;
       string valutajel = dataGridViewArfolyamok.Rows[KijeloltSor].Cells[LogicClass.TABLECOLUMNPENZNEMJEL].Value.ToString();
       string valutanev = dataGridViewArfolyamok.Rows[KijeloltSor].Cells[LogicClass.TABLECOLUMNNEV].Value.ToString();
