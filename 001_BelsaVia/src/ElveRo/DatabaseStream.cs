@@ -100,8 +100,8 @@ namespace ElveRo
             this.partner = partner;
             this.company = company;
             cmbCompanies.DataSource = new BindingSource(Adattar.ChangeDatabase, null);
-            cmbCompanies.DisplayMember = "Key";
-            cmbCompanies.ValueMember = "Value";
+            cmbCompanies.DisplayMember = "Value";
+            cmbCompanies.ValueMember = "Key";
             // FindString returns -1 when no entry starts with the company's text, which leaves the
             // combo without a selection.
             cmbCompanies.SelectedIndex = cmbCompanies.FindString(company.ToString());
