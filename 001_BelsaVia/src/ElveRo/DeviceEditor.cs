@@ -80,6 +80,8 @@ namespace ElveRo
         /// </summary>
         void message_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.ColumnIndex < 0 || e.RowIndex < 0)
+                return;
             String a = this.previousAddress.Columns[e.ColumnIndex].Name;
             if (a == "Torol")
             {
@@ -110,6 +112,8 @@ namespace ElveRo
         void Message_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Double click opens the row's invoice in a modal dialog together with the full list.
+            if (e.RowIndex < 0)
+                return;
             LineSite a = new LineSite((BelsaVia.Szamlak.AbsztraktSzamla)this.previousAddress.Rows[e.RowIndex].DataBoundItem, bet);
             DialogResult message_errors = a.ShowDialog();
         }
