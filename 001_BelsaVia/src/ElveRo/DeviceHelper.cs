@@ -27,11 +27,11 @@ namespace ElveRo
                 PartnerBetoltese(partnerAdatok);
             }
             // The price categories are loaded after PartnerBetoltese has run. The next lines then
-            // select the first entry whenever the list is not empty.
+            // select the partner's category, or the first entry, whenever the list is not empty.
             ActivityEventArgs.ChangeDatabase(cb_arkategoria.Items);
             if (cb_arkategoria.Items.Count > 0)
             {
-                cb_arkategoria.SelectedIndex = 0;
+                cb_arkategoria.SelectedIndex = partnerAdatok != null && partnerAdatok.Arkategoria >= 0 && partnerAdatok.Arkategoria < cb_arkategoria.Items.Count ? partnerAdatok.Arkategoria : 0;
             }
             // The partner group list is kept in a field. CsoportKeresese later maps a checked
             // item's text back to its group object.
@@ -47,6 +47,10 @@ namespace ElveRo
                 cb_kedvezmeny.Items.Add(kedvezmeny);
             }
             cb_kedvezmeny.SelectedIndex = 0;
+            if (partnerAdatok != null)
+            {
+                cb_kedvezmeny.SelectedItem = partnerAdatok.KeszpenzesKedvezmenyKategoria;
+            }
             tbCegnev.Select();
         }
 
@@ -103,6 +107,9 @@ namespace ElveRo
             Gyarto.Checked = partnerAdatok.Gyarto;
             AtutalassalFizethet.Checked = partnerAdatok.AtutalassalFizethet;
             Akciosarakrajogosult.Checked = partnerAdatok.Akciosarakrajogosult;
+            AlanyiAdomentes.Checked = partnerAdatok.alanyiAdoMentes;
+            m_txt_Internetesfelhasznalonev.Text = partnerAdatok.InternetesFelhasznalonev;
+            m_txt_Internetesjelszo.Text = partnerAdatok.InternetesJelszo;
             Partnerazonosito.Text = partnerAdatok.Partnerazonosito;
             Megjegyzes.Text = partnerAdatok.Megjegyzes;
             Orszag.Text = partnerAdatok.Orszag;
@@ -378,6 +385,13 @@ namespace ElveRo
             List<Partner> talalatok = BelsaVia.Adattar.EditForm(((TextBox)sender).Text, "", "");
             dgvPartners.DataSource = talalatok;
             OszlopokInicializalasa();
+            foreach (DataGridViewColumn oszlop in dgvPartners.Columns)
+            {
+                if (oszlop.IsDataBound)
+                {
+                    oszlop.Visible = false;
+                }
+            }
         }
 
         private void dgvPartners_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
