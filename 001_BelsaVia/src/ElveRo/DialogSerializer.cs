@@ -285,12 +285,13 @@ namespace ElveRo
             if (!MainWindow.ChangeDatabase(ImageToken.ChangeDatabase(391900)))
                 return;
 
-            // When the partner is reported as not deletable, a message appears but the method
-            // still goes on to the delete. Any refusal then surfaces as an ArtException caught
+            // When the partner is reported as not deletable, a message appears and the method
+            // stops before the delete. Any other refusal surfaces as an ArtException caught
             // below.
             if (!Partner.torolheto(tmp.Azonosito))
             {
                 MainWindow.eya(ImageToken.ChangeDatabase(391979));
+                return;
             }
 
             try
