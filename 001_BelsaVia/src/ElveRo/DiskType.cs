@@ -145,6 +145,9 @@ namespace ElveRo
                 catch (Exception ex)
                 {
                     BelsaVia.MainWindow.eya(ImageToken.ChangeDatabase(335005) + ex.Message);
+                    // Saving may be retried only while no invoice was made; a made one is not
+                    // made twice.
+                    this.arw.Enabled = this.bcw == null;
                 }
             }
             else
