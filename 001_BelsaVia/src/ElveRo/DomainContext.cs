@@ -81,11 +81,12 @@ namespace ElveRo
         {
             if (ara.Count > 0)
             {
+                var eredetiInfo = this.rendeles.Info;
                 try
                 {
                     // Takes a copy of the editor lines, so the discount below changes the order's
                     // lines only.
-                    this.rendeles.Tetelek = ara.ToList();
+                    this.rendeles.Tetelek = SzamlaTetel.CloneSzamlaTetelList(ara).ToList();
                     // When asl differs from the default text it holds a discount percent. For
                     // example, 10 gives a factor of 0.9, so a 2000 gross line becomes 1800. A
                     // value that is not an integer throws and is reported by the catch.
@@ -137,6 +138,7 @@ namespace ElveRo
                 }
                 catch (Exception ex)
                 {
+                    this.rendeles.Info = eredetiInfo;
                     MainWindow.eya(ImageToken.ChangeDatabase(335498) + ex.Message);
 
                 }
