@@ -122,6 +122,9 @@ namespace ElveRo
                     MainWindow.eya(ImageToken.ChangeDatabase(398690));
                     return;
                 }
+                // Parsed before the record is saved, so a parse failure here leaves nothing stored
+                // and the form open.
+                double osszeg = Convert.ToDouble(OsszegMezo.Text);
                 if (ujElem)
                 {
                     // -1 marks a not-yet-stored record; the identifier returned by the store
@@ -138,9 +141,6 @@ namespace ElveRo
                     Adattar.ewo(elem);
                     MainWindow.eyb(ImageToken.ChangeDatabase(398798));
                 }
-                // Runs after the record is saved, so a parse failure here leaves the record stored
-                // without a correcting entry and the form open.
-                double osszeg = Convert.ToDouble(OsszegMezo.Text);
                 // A correcting entry is booked only when the entered amount differs from the
                 // record's current amount. Example: stored 0, entered 1500 gives a document and a
                 // single line of 1500.
