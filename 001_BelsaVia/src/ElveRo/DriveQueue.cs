@@ -18,6 +18,7 @@ namespace ElveRo
         private List<string> filterWords = new List<string>();
         private bool textGrew;
         private int lastTextLength;
+        private string lastFilteredText = string.Empty;
         private BindingList<KeyValuePair<string, string>> items;
         private BindingList<KeyValuePair<string, string>> allItems;
         private IContainer components;
@@ -104,9 +105,9 @@ namespace ElveRo
 
         private void syncContent()
         {
-            // Growing text can only narrow the match, so the next filter can start from the
-            // already filtered items instead of the full list.
-            if (lastTextLength < filterTextBox.Text.Length)
+            // Text that extends the last filtered text can only narrow the match, so the next
+            // filter can start from the already filtered items instead of the full list.
+            if (filterTextBox.Text.StartsWith(lastFilteredText, StringComparison.Ordinal))
                 textGrew = true;
             else
                 textGrew = false;
@@ -126,10 +127,11 @@ namespace ElveRo
         private void ApplyFilter(object sender, EventArgs e)
         {
             filterTimer.Stop();
+            lastFilteredText = filterTextBox.Text;
             // Below the auto-filter length the words are dropped and every row is shown, except at
             // length 0. With empty text, Split returns one empty word, which also matches every
             // row.
-            if (lastTextLength < MainWindow.ChangeDatabase.FelhasznaloiBeallitasok.AutoFilterAfterXChar)
+            if (lastTextLength < MainWindow.CurrentApp.FelhasznaloiBeallitasok.AutoFilterAfterXChar)
             {
                 if (lastTextLength != 0)
                     filterWords = new List<string>();
