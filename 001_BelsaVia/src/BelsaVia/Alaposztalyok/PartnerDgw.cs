@@ -79,8 +79,8 @@ namespace BelsaVia.Alaposztalyok
             AutoGenerateColumns = true;
             DataSource = partners;
             AutoGenerateColumns = false;
-            // SetupColumns runs here and again in the constructor, so when assignable is true each
-            // run adds another "Hozzárendelés" checkbox column.
+            // SetupColumns runs here and again in the constructor; when assignable is true the
+            // "Hozzárendelés" checkbox column is added only once.
             SetupColumns();
         }
         private Partner FindPartner(int azonosito)
@@ -175,7 +175,7 @@ namespace BelsaVia.Alaposztalyok
             Columns[PartnerDGWOszlopok.AtutalasiNapszam.ToString()].Width = widths[PartnerDGWOszlopok.AtutalasiNapszam];
             // The checkbox column is the only editable one: the grid is made writable here, while
             // every bound column stays read-only as set in the constructor.
-            if (assignable)
+            if (assignable && !Columns.Contains("Hozzárendelés"))
             {
                 DataGridViewCheckBoxColumn column = new DataGridViewCheckBoxColumn();
                 column.Name = "Hozzárendelés";
