@@ -55,6 +55,7 @@ namespace ElveRo
             {
                 int dataGridViewColumn4 = this.gridDatabase.Columns.Add(this.viewTables[index].previousAddress, this.viewTables[index].previousAddress);
             }
+            this.gridDatabase.VirtualMode = true;
             this.gridDatabase.CellValueNeeded += new DataGridViewCellValueEventHandler(this.GridDatabase_CellValueNeeded);
             this.gridDatabase.Refresh();
         }
