@@ -89,12 +89,11 @@ namespace ElveRo
 			foreach (var me in aka)
 			{
 				// Where is lazy, so each item is checked against rows added earlier in this same
-				// loop. A duplicate Azonosito only adds to the quantity of the existing row.
+				// loop. A duplicate Cikkszam only adds to the quantity of the existing row.
 				foreach (var ti in me.Tetelek.Where(ti => !MergeIntoExisting(ti)))
 				{
 					items.Add((SzamlaTetel)ti.Clone());
-					// Keys are Cikkszam while merging uses Azonosito, so two items with the same
-					// Cikkszam but different Azonosito make Add throw.
+					// Keys are Cikkszam, the same key merging uses, so each key is added once.
 					this.chosen.Add(ti.Tetel.Cikkszam, false);
 					arrived.Add(ti.Tetel.Cikkszam, false);
 				}
@@ -225,7 +224,7 @@ namespace ElveRo
 		private bool MergeIntoExisting(SzamlaTetel tetel)
 		{
 			// Returns on the first match, so only one existing row is added to.
-			foreach (var item in items.Where(item => item.Tetel.Azonosito == tetel.Tetel.Azonosito))
+			foreach (var item in items.Where(item => item.Tetel.Cikkszam == tetel.Tetel.Cikkszam))
 			{
 				item.Mennyiseg += tetel.Mennyiseg;
 				return true;
