@@ -437,7 +437,7 @@ namespace ElveRo
                     }
                     foreach (AssistantStream adat in nyomtatasadatok)
                     {
-                        if (adat.ChangeDatabase != 0)
+                        if (adat.Sorrend != 0)
                         {
                             System.Reflection.PropertyInfo prop = variableCache.GetType().GetProperty(adat.ChangeDatabase);
 
@@ -1040,8 +1040,8 @@ namespace ElveRo
             foreach (AssistantStream busa in oszlopok)
             {
                 Rectangle rectangle = new Rectangle(num, nameHandle.Y + pathHeader + 10 + (constaRow / 2), busa.EditForm, 10);
-                // Columns with no field name keep their width but get no title.
-                if (busa.ChangeDatabase != 0)
+                // Columns at position 0 are not printed; they keep their width but get no title.
+                if (busa.Sorrend != 0)
                 {
                     if (parentValues)
                     {
