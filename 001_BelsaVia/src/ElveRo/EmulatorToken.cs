@@ -54,11 +54,17 @@ namespace ElveRo
                 List<AbsztraktSzamla> szamlak = new List<AbsztraktSzamla>();
                 foreach (SzamlaTetel item in cyf)
                 {
-                    // Each item's invoice is narrowed to that one item before it is added. When an
-                    // invoice has several items, the same object is added once per item and holds
-                    // only the last item's list.
-                    dcy[item].Tetelek = new List<SzamlaTetel>() { item };
-                    szamlak.Add(dcy[item]);
+                    // Each invoice is added once and narrowed to the selected items that belong to it.
+                    // The list is set with its first item, because reading an empty one loads the
+                    // stored items.
+                    AbsztraktSzamla szamla = dcy[item];
+                    if (szamlak.Contains(szamla))
+                    {
+                        szamla.Tetelek.Add(item);
+                        continue;
+                    }
+                    szamla.Tetelek = new List<SzamlaTetel>() { item };
+                    szamlak.Add(szamla);
                 }
                 // The radio choice picks the stock or the cash target.
                 PcitureType.ChangeDatabase(szamlak, this.previousAddress.Checked ? PcitureType.IconHelper.Raktar : PcitureType.IconHelper.Penztar, true);
