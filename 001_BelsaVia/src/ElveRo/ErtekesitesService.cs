@@ -296,7 +296,7 @@ namespace ElveRo
                 int arfolyam = Convert.ToInt32(this.arfolyamTextBox.Text);
                 // The preview works on a cloned item list, so building the preview does not change
                 // the items in the grid.
-                Szamla szamla = AssemblyHelper.UpdateMenuItem((IEnumerable<SzamlaTetel>)SzamlaTetel.CloneSzamlaTetelList(itemsBindingSource), arfolyam, displayPath, teljesitesDatum, keltDatum, hataridoDatum, fizetesiMod, penznem, szamlaTipus, kiegMobil, reszletesCheckBox.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, szamlaNyelv, uzletAdatok, szamlaRaktar, false, false, (string)null);
+                Szamla szamla = AssemblyHelper.UpdateMenuItem((IEnumerable<SzamlaTetel>)SzamlaTetel.CloneSzamlaTetelList(itemsBindingSource), arfolyam, displayPath != null ? displayPath : szamlaPartner, teljesitesDatum, keltDatum, hataridoDatum, fizetesiMod, penznem, szamlaTipus, kiegMobil, reszletesCheckBox.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, szamlaNyelv, uzletAdatok, szamlaRaktar, false, false, (string)null);
                 EmulatorSite.EditForm((AbsztraktSzamla)szamla);
             }
             catch (Exception ex)
