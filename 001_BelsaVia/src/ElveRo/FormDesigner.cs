@@ -305,6 +305,7 @@ namespace ElveRo
             catch (Exception ex)
             {
                 MainWindow.eya(ImageToken.ChangeDatabase(452558) + ex.Message);
+                return;
             }
 
             MainWindow.eyb(ImageToken.ChangeDatabase(328732));
