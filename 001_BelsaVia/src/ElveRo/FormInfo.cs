@@ -91,7 +91,7 @@ namespace ElveRo
         }
 
         /// <summary>
-        /// Colours every row by the text in its "statusz" cell. Each matched case uses continue to
+        /// Colours every row by the description of the status in its "statusz" cell. Each matched case uses continue to
         /// skip the white reset at the bottom. Any status not listed, including a new one, falls
         /// through to white. The cell must hold a value, because ToString is called on it directly.
         /// </summary>
@@ -100,7 +100,7 @@ namespace ElveRo
             foreach (DataGridViewRow row in this.webesRendelesek_dgv.Rows)
             {
                 string rendelesStatusz = row.Cells["statusz"].Value.ToString();
-                string text = rendelesStatusz;
+                string text = EnumHelper<rendelesStatusz>.GetEnumDescription(rendelesStatusz).ToLower();
                 switch (text)
                 {
                     case "feldolgozás alatt":
@@ -432,7 +432,7 @@ namespace ElveRo
         private void szamlakeszitesClick(object sender, EventArgs e)
         {
             WebaruhazRendeles webaruhazRendeles = this.getSelectedWARendeles(true);
-            webaruhazRendeles = Adattar.loadCommSpecific(webaruhazRendeles.Azon);
+            webaruhazRendeles = webaruhazRendeles == null ? null : Adattar.loadCommSpecific(webaruhazRendeles.Azon);
             bool flag = webaruhazRendeles == null;
             if (flag)
             {
@@ -468,7 +468,7 @@ namespace ElveRo
         private void fejlecModositasNyomtatScool_(object sender, EventArgs e)
         {
             WebaruhazRendeles webaruhazRendeles = this.getSelectedWARendeles(true);
-            webaruhazRendeles = Adattar.loadCommSpecific(webaruhazRendeles.Azon);
+            webaruhazRendeles = webaruhazRendeles == null ? null : Adattar.loadCommSpecific(webaruhazRendeles.Azon);
             bool flag = webaruhazRendeles == null;
             if (flag)
             {
@@ -515,6 +515,10 @@ namespace ElveRo
                 return;
             }
             WebaruhazRendeles webaruhazRendeles = this.getSelectedWARendeles(false);
+            if (webaruhazRendeles == null)
+            {
+                return;
+            }
             DBCore.ExecuteUpdate("webesrendelesek", new Ertekek("statusz", "torolve"), new Ertekek("id", webaruhazRendeles.Azon));
             this.FormInfo_SelectionChanged(null);
             // && binds tighter than ||. So it returns when the customer has no e-mail, or when an
@@ -671,7 +675,7 @@ namespace ElveRo
         private void butOrderEdit_Click(object sender, EventArgs e)
         {
             WebaruhazRendeles webaruhazRendeles = this.getSelectedWARendeles(true);
-            webaruhazRendeles = Adattar.loadCommSpecific(webaruhazRendeles.Azon);
+            webaruhazRendeles = webaruhazRendeles == null ? null : Adattar.loadCommSpecific(webaruhazRendeles.Azon);
             bool flag = webaruhazRendeles == null;
             if (flag)
             {
@@ -819,7 +823,7 @@ namespace ElveRo
         private void szamlaTipusButton_Click(object sender, EventArgs e)
         {
             WebaruhazRendeles webaruhazRendeles = this.getSelectedWARendeles(true);
-            webaruhazRendeles = Adattar.loadCommSpecific(webaruhazRendeles.Azon);
+            webaruhazRendeles = webaruhazRendeles == null ? null : Adattar.loadCommSpecific(webaruhazRendeles.Azon);
             if (webaruhazRendeles == null)
             {
                 DialogResult dialogResult = MessageBox.Show("Nincs rendelés betöltve!");
@@ -1149,7 +1153,7 @@ namespace ElveRo
             this.foglalasButton.Size = new Size(48, 48);
             this.foglalasButton.TabIndex = 5;
             this.foglalasButton.UseVisualStyleBackColor = false;
-            this.foglalasButton.Click += new EventHandler(this.fejlecModositasNyomtatScool_);
+            this.foglalasButton.Click += new EventHandler(this.foglalasToolStripMenuItem_Click);
             // 
             // lblHasonloPartner
             // 
