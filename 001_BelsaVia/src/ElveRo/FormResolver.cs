@@ -121,9 +121,11 @@ namespace ElveRo
             {
                 try
                 {
-                    if (_ablak != null)
+                    ViewInfo ablak = _ablak;
+                    if (ablak != null)
                     {
-                        DialogResult dr = _ablak.ShowDialog();
+                        ablak.Shown += (s, a) => { if (!isOngoing || _ablak != ablak) ablak.Close(); };
+                        DialogResult dr = ablak.ShowDialog();
                     }
 
                 }
