@@ -6,16 +6,16 @@ using BelsaVia.Szamlak;
 namespace BelsaVia.Szamlak
 {
     /// <summary>
-    /// Sorts invoice lines so that non-service lines come before service lines, and within each
-    /// group by descending line number.
+    /// Sorts invoice lines so that service lines come before non-service lines, and within each
+    /// group by ascending line number, as the printed invoice and the receipts list them.
     /// </summary>
     class SzamlaTetelComparer : IComparer<SzamlaTetel>, IComparer
     {
         public SzamlaTetelComparer() { }
 
         /// <summary>
-        /// The arguments are swapped here, but the other Compare overload does not swap them, so
-        /// the two overloads sort in opposite directions.
+        /// Both Compare overloads pass their arguments swapped, so the two overloads sort in the
+        /// same direction.
         /// </summary>
         public int Compare(SzamlaTetel szt2, SzamlaTetel szt1)
         {
@@ -24,8 +24,7 @@ namespace BelsaVia.Szamlak
 
         private static int Osszehasonlit(object elso, object masodik)
         {
-            // A null first argument returns -1 even when both are null, so this comparer never
-            // returns 0.
+            // A null first argument returns -1 even when both are null.
             if (elso == null)
                 return -1;
             if (masodik == null)
@@ -44,16 +43,18 @@ namespace BelsaVia.Szamlak
                     return -1;
 
             int t1sor = szt.Sorszam;
-            // Equal line numbers return 1 in both directions, which breaks the comparer contract.
-            // Sorting lines with duplicate numbers can give an unstable order.
-            if (t1sor.CompareTo(szt2.Sorszam) == 1)
+            // Equal line numbers compare as equal.
+            int kulonbseg = t1sor.CompareTo(szt2.Sorszam);
+            if (kulonbseg > 0)
                 return -1;
-            return 1;
+            if (kulonbseg < 0)
+                return 1;
+            return 0;
         }
 
         public int Compare(object x, object y)
         {
-            return Osszehasonlit(x, y);
+            return Osszehasonlit(y, x);
         }
     }
 }
