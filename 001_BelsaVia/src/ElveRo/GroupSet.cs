@@ -292,7 +292,7 @@ namespace ElveRo
 			// refreshes the remaining counter.
 			if (comboBox.SelectedIndex == 0)
 			{
-				((TextBox)this.FindControl(this.layoutGroupBox.Controls, "l" + comboBox.Name.Substring(2))).Text = "0";
+				((TextBox)this.FindControl(this.layoutGroupBox.Controls, "l" + comboBox.Name.Substring(1))).Text = "0";
 			}
 		}
 		private void OnLineCountChanged(object sender, EventArgs e)
@@ -340,7 +340,7 @@ namespace ElveRo
 			List<AssistantStream> list = new List<AssistantStream>();
 			foreach (ComboBox current in this.positionComboBoxes)
 			{
-				string key = current.Name.Substring(2);
+				string key = current.Name.Substring(1);
 				list.Add(new AssistantStream(
 					key,
 					((ComboBox)this.FindControl(this.layoutGroupBox.Controls, "d" + key)).SelectedIndex,
