@@ -139,13 +139,14 @@ namespace ElveRo
                 {
                     try
                     {
-                        // If the database step throws, the message is shown but the file write
-                        // below still runs with whatever Azonosito the object already had.
+                        // If the database step throws, the message is shown and nothing is
+                        // written to the file; the form stays open.
                         gyartoiGaranciaUj.Azonosito = Adattar.ChangeDatabase(gyartoiGaranciaUj).ChangeDatabase; // létrehozzuk a számlát
                     }
                     catch (DatabaseException e)
                     {
                         MainWindow.eya("A szamlatömb másik felhasználónak allokálva." + e.Message); 
+                        return;
                     }
                     
 
