@@ -36,10 +36,9 @@ namespace ElveRo
             ParrSell = new List<ParcelResult>();
 
             string barCode = "36";
-            // The date part of the barcode is a fixed literal; only the time of day changes
-            // between calls.
-            string value = "2019-03-23{0}";
-            string text = string.Format(value, DateTime.Now.ToString("HHmmss"));
+            // The date part of the barcode is the current date, followed by the time of day.
+            string value = "{0}";
+            string text = string.Format(value, DateTime.Now.ToString("yyyy-MM-ddHHmmss"));
             
             Parcel parcel = new Parcel();
             // The static counter wraps to 0 through 9. Two calls in the same second with the same
