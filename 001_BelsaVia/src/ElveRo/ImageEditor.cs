@@ -43,11 +43,10 @@ namespace ElveRo
                 return "";
             }
             
-            // Replaces the leading "6" with "36", so "06301234567" becomes "036301234567"; the
-            // 3630 check below does not match that result.
-            if (variablePosition.Substring(0, 2) == "62")
+            // Replaces the leading "06" with "36", so "06301234567" becomes "36301234567".
+            if (variablePosition.Substring(0, 2) == "06")
             {
-                variablePosition = "36" + variablePosition.Substring(1);
+                variablePosition = "36" + variablePosition.Substring(2);
             }
 
             // Strips the first two digits when the number starts with "3630", leaving "30..." to
