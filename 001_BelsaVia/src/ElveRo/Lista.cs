@@ -107,14 +107,12 @@ namespace ElveRo {
             if (rendeles2 == null && rendeles1 == null)
                 return 0;
 
-            // Equal dates never return 0; they fall through to 1. For example, two orders created
-            // on the same day compare as 1 in both directions, so their relative order after
-            // sorting is not fixed.
+            // Equal dates return 0, so two orders created on the same day compare as equal.
             DateTime dt = rendeles2.Kelt;
             if (dt.CompareTo(rendeles1.Kelt) == 1)
                 return -1;
 
-            return 1;
+            return dt == rendeles1.Kelt ? 0 : 1;
         }
 
 
@@ -255,8 +253,8 @@ namespace ElveRo {
         }
 
         /// <summary>
-        /// Maps the stored row indices back to invoices. After the rows are filtered again, a
-        /// stored index can point at a different invoice or past the end of the rows.
+        /// Maps the stored row indices back to invoices. Filtering the rows again clears the
+        /// stored indices.
         /// </summary>
         public List<AbsztraktSzamla> KijeloltSzamlak
         {
@@ -484,6 +482,7 @@ namespace ElveRo {
             try
             {
                 Columns[ImageToken.ChangeDatabase(287443)].Visible = szamlaSzuro.Elozmenyekkel;
+                kijeloltSorok.Clear();
                 szamlak.Clear();
                 List<AbsztraktSzamla> lista = szamlaSzuro.ChangeDatabase();
                 foreach (AbsztraktSzamla szamla in lista)
