@@ -115,11 +115,12 @@ namespace ElveRo {
             DialogSerializer s = new DialogSerializer("Adja meg az aktuális szállítót! (csak a visszáru képződésének helye)");
             System.Windows.Forms.DialogResult dr = s.ShowDialog();
             if (s.DialogResult == DialogResult.OK) {
-                szallito = s.fbf();
-                if (szallito == null) {
+                Partner valasztott = s.fbf();
+                if (valasztott == null) {
                     BelsaVia.MainWindow.eya("Nem megfelelő partner!");
                     return;
                 }
+                szallito = valasztott;
             }
         }
 
