@@ -293,7 +293,11 @@ namespace ElveRo
 				// nothing.
 				if(text.Length>=5 && text.Substring(0, 5)==ImageToken.ChangeDatabase(408283))
 				{
-					// Needs a selected row; with none, SelectedRows[0] throws.
+					// Needs a selected row; with none, nothing is changed.
+					if(this.dcw.SelectedRows.Count<1)
+					{
+						return;
+					}
 					int index=this.dcw.SelectedRows[0].Index;
 					string kod=text.Length>=10 ? text.Substring(5, 5) : "";
 					if(kod==ImageToken.ChangeDatabase(408294))
