@@ -61,9 +61,9 @@ namespace ElveRo
 				// nothing is written and the dialog stays open.
 				if (osszeg > this.hatralek && !MainWindow.ChangeDatabase("A beállított érték nem lehet nagyobb, mint a még fizetésre váró összeg!"))
 					return;
-				// Exact double equality: only an amount that parses to precisely the balance marks
-				// the invoice paid, dated now rather than the picked date.
-				if (osszeg == this.hatralek)
+				// An amount that reaches or exceeds the balance marks the invoice paid, dated now
+				// rather than the picked date.
+				if (osszeg >= this.hatralek)
 					Adattar.ChangeDatabase(szamla.Azonosito, DateTime.Now);
 				// The payment itself is always stored under the picked date, after any paid
 				// marking.
