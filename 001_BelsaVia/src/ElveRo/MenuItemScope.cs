@@ -52,12 +52,26 @@ namespace ElveRo
             dgwArsavok.CellValuePushed += dgwArsavok_CellValuePushed;
             dgwQuantityLeft.CellValueNeeded += dgwQuantityLeft_CellValueNeeded;
             dgwQuantityLeft.CellValuePushed += dgwQuantityLeft_CellValuePushed;
+            dgwQuantityLeft.RowsRemoved += dgwQuantityLeft_RowsRemoved;
 
             // Builds the columns and rows for the stored year count before the control shows it.
             GarancialisEvSzamFrissites();
             numGarenciaEvek.Value = garenciaEveSzama;
 
         }
+        private void dgwQuantityLeft_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            Dictionary<int, KeyValuePair<ArSav, List<double>>> regi = new Dictionary<int, KeyValuePair<ArSav, List<double>>>(soronkentiArSavok);
+            soronkentiArSavok.Clear();
+            foreach (KeyValuePair<int, KeyValuePair<ArSav, List<double>>> item in regi)
+            {
+                if (item.Key < e.RowIndex)
+                    soronkentiArSavok.Add(item.Key, item.Value);
+                else if (item.Key >= e.RowIndex + e.RowCount)
+                    soronkentiArSavok.Add(item.Key - e.RowCount, item.Value);
+            }
+        }
+
         private void dgwQuantityLeft_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             DataGridViewRow row = dgwQuantityLeft.Rows[e.RowIndex];
@@ -305,10 +319,12 @@ namespace ElveRo
             catch (FormatException)
             {
                 BelsaVia.MainWindow.AddResourceType("Egy tartalat konvertálás közben probléma adódott. Ellenőrizze az adatokat: \"tól\", \"ig\" értékek egész számok legyenek, \"évek\" oszlop tartalmazzon egészt és üres is lehet");
+                return;
             }
             catch (Exception ex)
             {
                 BelsaVia.MainWindow.AddResourceType("Váratlan hiba történt mentés közben: "+ex.Message);
+                return;
             }
             BelsaVia.MainWindow.KazettaFrissites("Mentés végrehajtva");
            
