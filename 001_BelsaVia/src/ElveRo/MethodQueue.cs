@@ -124,6 +124,7 @@ namespace ElveRo
             this.previousAddress.Clear();
             partnerCsoportList.Items.Clear();
             partner = previousAddress;
+            eredetiArkategoria = previousAddress.Arkategoria;
             // Contacts are reloaded before the fields are filled, because ChangeDatabase() binds
             // kapcsolattartok to the grid.
             QuoteNode();
@@ -265,6 +266,7 @@ namespace ElveRo
 
 
                     Adattar.UpdateMenuItem(partner);
+                    eredetiArkategoria = partner.Arkategoria;
                     if (partnerLista != null)
                         partnerLista.ChangeDatabase();
                     // Each listed group is matched to the partner's membership. A checked group
