@@ -120,8 +120,8 @@ namespace ElveRo
             if (invoice.Uzletadatok.PenztargepesEladasZarokep != null)
             {
                 Image penztargepesEladasZarokep = invoice.Uzletadatok.PenztargepesEladasZarokep;
-                // The Y position is num * mp without mq.Y, unlike the text rows above.
-                args.Graphics.DrawImage(penztargepesEladasZarokep, new Point(BuilderTree.mq.X - 10, num * BuilderTree.mp));
+                // The Y position is mq.Y + num * mp, like the text rows above.
+                args.Graphics.DrawImage(penztargepesEladasZarokep, new Point(BuilderTree.mq.X - 10, BuilderTree.mq.Y + num * BuilderTree.mp));
             }
         }
     }
