@@ -424,7 +424,6 @@ namespace ElveRo
                 }
 
                 btnGyariszamok.Enabled = dcl.Checked;
-                btnGyariszamok.Enabled = !dcl.Checked;
                 variablePosition.Enabled = dcl.Checked &&
                                      OutlineSerializer.ChangeDatabase(JogosultsagAltalanos
                                          .BeszerzesTorlese);
@@ -741,7 +740,13 @@ namespace ElveRo
 
             var t1 = beszerzes1.Datum;
             var result = t1.CompareTo(beszerzes2.Datum);
-            // Only a result of exactly 1 counts as later. Every other result returns 1.
+            // Only a result of exactly 1 counts as later. Equal dates return 0, and every other
+            // result returns 1.
+            if (result == 0)
+            {
+                return 0;
+            }
+
             if (result == 1)
             {
                 return -1;
