@@ -76,7 +76,7 @@ namespace ElveRo
                 lab.Location = new Point(80, 335);
 
                 Button btn2 = new Button();
-                btn2.Text = "Teljes kiegyenlítés";
+                btn2.Text = "Rögzít";
                 control1.Controls.Add(btn2);
                 btn2.Location = new Point(300, 330);
                 btn2.Click += this.PrintNetwork;
@@ -163,6 +163,7 @@ namespace ElveRo
                 EditForm(ujszamla);
                 // From here on, later payments apply to the reloaded invoice.
                 szamla = ujszamla;
+                hatralek = ujszamla.BruttoOsszeg - ujszamla.Vegosszeg;
 
 
                 if (!ujszamla.Teljesitett)
