@@ -698,11 +698,16 @@ namespace ElveRo
 
         /// <summary>
         /// Tests the NAV credentials exactly as typed, before saving. Only the first 8 characters
-        /// of the tax number are passed, so a tax number shorter than 8 characters makes Substring
-        /// throw.
+        /// of the tax number are passed, so a tax number shorter than 8 characters is reported as
+        /// an unsuccessful setup.
         /// </summary>
         private void BtnNavTest_Click(object sender, EventArgs e)
         {
+            if (txtNavTaxNumber.Text.Length < 8)
+            {
+                BelsaVia.MainWindow.eya("A NAV Online interfész beállítása nem volt sikeres!");
+                return;
+            }
             if (new NAVOnlineExport(txtNavLogin.Text, txtNavPassword.Text, txtNavSignKey.Text, txtNavExchangeKey.Text, txtNavTaxNumber.Text.Substring(0, 8)).ConnectionTest())
             {
                 BelsaVia.MainWindow.eyb(string.Concat("A NAV Online interfészhez sikeresen csatlakozott!", Environment.NewLine, "Megadott adatokat mentse el, hogy innentől is működjön a kapcsolat!"));
@@ -718,7 +723,7 @@ namespace ElveRo
         private void TxtInvoicePrefix_TextChanged(object sender, EventArgs e)
         {
             Label sampleLabel = lblInvoiceNumberSample;
-            string szamlaSorszamElotag = shop.SzamlaSorszamElotag;
+            string szamlaSorszamElotag = txtInvoicePrefix.Text;
             int year = DateTime.Now.Year;
             sampleLabel.Text = string.Concat(ImageToken.ChangeDatabase(458611), szamlaSorszamElotag.Replace("yyyy", year.ToString()), "xxxxxx");
         }
@@ -1158,13 +1163,13 @@ namespace ElveRo
             lblPhone.Name = "label15";
             lblPhone.Size = new Size(43, 13);
             lblPhone.TabIndex = 80;
-            lblPhone.Text = "E-mail:";
+            lblPhone.Text = "Tel.sz:";
             lblEmail.AutoSize = true;
             lblEmail.Location = new System.Drawing.Point(6, 220);
             lblEmail.Name = "label16";
             lblEmail.Size = new Size(35, 13);
             lblEmail.TabIndex = 79;
-            lblEmail.Text = "Tel.sz:";
+            lblEmail.Text = "E-mail:";
             txtPhone.Location = new System.Drawing.Point(134, 238);
             txtPhone.Name = "txtTelefon";
             txtPhone.Size = new Size(209, 20);
