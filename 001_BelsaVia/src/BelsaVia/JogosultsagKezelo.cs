@@ -27,7 +27,7 @@ namespace BelsaVia
             {
                 return felhasznalo;
             }
-            if ((felhasznalo.Azonosito == -1) && (felhasznalo.Username == BelsaVia.Beallitasok.GetInstance().AdminUser))
+            if ((felhasznalo != null) && (felhasznalo.Azonosito == -1) && (felhasznalo.Username == BelsaVia.Beallitasok.GetInstance().AdminUser))
             {
                 if (jelszo == BelsaVia.Beallitasok.GetInstance().AdminPass)
                 {
