@@ -99,6 +99,8 @@ BelsaVia.Adattar.FetchPettyCashMaxDocumentNumber(this.maximaletrbb);
 }
 catch (Exception ex)
 {
+if (btnBefizet != null)
+btnBefizet.Enabled = false;
 BelsaVia.MainWindow.ShowMessage(ex.Message);
 }
 }
