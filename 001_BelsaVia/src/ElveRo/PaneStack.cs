@@ -70,8 +70,8 @@ namespace ElveRo
                 Alaposztalyok.KedvezmenyKategoria kedvezmenyKategoria = this.KedvezmenyKategoriaKeres(this.kedvezmenyComboBox.Text);
                 Alaposztalyok.MennyisegiEgyseg mennyisegiEgyseg = (Alaposztalyok.MennyisegiEgyseg)this.mennyisegiEgysegComboBox.SelectedItem;
                 this.bht = new Alaposztalyok.Szolgaltatas(this.azonositoTextBox.Text, null, this.megnevezesTextBox.Text, Convert.ToDouble(this.kedvezmenyTextBox.Text), 0.0, afakulcs, kedvezmenyKategoria, mennyisegiEgyseg, this.bovebbenTextBox.Text);
-                // A database error is only reported: the dialog still closes with OK and bht still
-                // set, so callers cannot tell a failed save from a good one.
+                // A database error is reported and the dialog stays open with bht cleared, so it
+                // never closes with OK after a failed save.
                 try
                 {
                     Adattar.ChangeDatabase(this.bht, false);
@@ -79,6 +79,8 @@ namespace ElveRo
                 catch (DatabaseException ex)
                 {
                     MainWindow.eya("Adatbázishiba:" + ex.Message);
+                    this.bht = null;
+                    return;
                 }
                 base.DialogResult = DialogResult.OK;
                 base.Close();
