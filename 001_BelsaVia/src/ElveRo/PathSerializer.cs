@@ -197,10 +197,10 @@ namespace ElveRo
                 List<Arkategoria> loysaador = new List<Arkategoria>();
                 for (int i = 1; i <= 10; i++)
                 {
-                    // Both lookups index [0] and throw if no control has the name; that exception
-                    // lands in the catch below.
+                    // The combo box lookup indexes [0] and throws if no control has the name; that
+                    // exception lands in the catch below. The name box comes from the id map.
                     ComboBox cb = ((ComboBox)this.Controls.Find("baseComboBox" + i, true)[0]);
-                    TextBox tb = ((TextBox)this.Controls.Find("autoTextBox" + i, true)[0]);
+                    TextBox tb = categoryTextBoxes[i];
 
                     // Azonosito is the loop index, so the saved ids are always 1 to 10 in order.
                     Arkategoria lofo = new Arkategoria()
