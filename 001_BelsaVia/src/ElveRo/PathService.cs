@@ -260,6 +260,7 @@ namespace ElveRo
                     if (raktar == null || locationId == null)
                     {
                         MainWindow.eya("");
+                        return;
                     }
                     // An empty list raises here so no empty transfer is saved.
                     if (tetelek == null || tetelek.Count < 1)
