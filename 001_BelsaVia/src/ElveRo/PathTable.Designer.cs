@@ -78,7 +78,7 @@ namespace ElveRo
             {
                 BelsaVia.MainWindow.eya(
                     "Nem álltak rendelkezésre elhelyezkedések!");
-                this.Close();
+                this.Load += (sender, e) => this.Close();
             }
 
             this.kliensCbx.DataSource = this.kliensLista;
