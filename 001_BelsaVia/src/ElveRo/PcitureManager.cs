@@ -195,31 +195,31 @@ namespace ElveRo
             if (digits == "") { return ""; }
 
             // Magyarország ország kód hiányzik
-            if (digits.Substring(0, 2) == ImageToken.ChangeDatabase(192762))
+            if (digits.Length >= 2 && digits.Substring(0, 2) == ImageToken.ChangeDatabase(192762))
             {
                 // Keeps everything after the first digit and puts the replacement prefix in front
                 // of it.
                 digits = ImageToken.ChangeDatabase(192767) + digits.Substring(1);
             }
             // Van + de van 00 is, ezt rakja elő a telefonos
-            if (digits.Substring(0, 4) == ImageToken.ChangeDatabase(192770))
+            if (digits.Length >= 4 && digits.Substring(0, 4) == ImageToken.ChangeDatabase(192770))
             {
                 // Drops the first two digits, which removes a doubled international prefix.
                 digits = digits.Substring(2);
             }
             // üzemeltetői kódok hiányzik (70,30,20)
-            if (digits.Substring(0, 3) == ImageToken.ChangeDatabase(192779) ||
+            if (digits.Length >= 3 && (digits.Substring(0, 3) == ImageToken.ChangeDatabase(192779) ||
                 (digits.Substring(0, 3) == ImageToken.ChangeDatabase(192786) ||
-                digits.Substring(0, 3) == ImageToken.ChangeDatabase(192793)))
+                digits.Substring(0, 3) == ImageToken.ChangeDatabase(192793))))
             {
                 // A 10-digit number with one of these three-character starts has its first digit
                 // replaced by the prefix.
                 if (digits.Length == 10)
                     digits = ImageToken.ChangeDatabase(192800) + digits.Substring(1);
             }
-            if (digits.Substring(0, 2) == ImageToken.ChangeDatabase(192805) ||
+            if (digits.Length >= 2 && (digits.Substring(0, 2) == ImageToken.ChangeDatabase(192805) ||
                 (digits.Substring(0, 2) == ImageToken.ChangeDatabase(192810) ||
-                digits.Substring(0, 2) == ImageToken.ChangeDatabase(192815)))
+                digits.Substring(0, 2) == ImageToken.ChangeDatabase(192815))))
             {
                 // A 9-digit number with one of these two-character starts gets the prefix added in
                 // front.
