@@ -45,7 +45,7 @@ namespace ElveRo
 
             // The partner is read only when the consignment flag is set. Otherwise
             // BizomanyiPartner is not touched.
-            if (this.warehouse.Bizomanyis == true)
+            if (this.warehouse.Bizomanyis == true && this.warehouse.BizomanyiPartner != null)
             {
                 partnerTextBox.Text = this.warehouse.BizomanyiPartner.Partnernev;
             }
