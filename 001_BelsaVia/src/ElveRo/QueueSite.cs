@@ -35,6 +35,7 @@ namespace ElveRo
             // per-print state below is static, so only one print job can run at a time.
             printDoc.PrintController = new StandardPrintController();
             lapAktualis = 1;
+            currentInputItem = 0;
             elemSzama = elem;
             adat = szamla;
 
@@ -63,8 +64,7 @@ namespace ElveRo
             int sorMagassag;
             Point fuggolegesHatar;
             // currentInputItem is passed by ref, so the next page continues from the item where
-            // this page stopped. It is never reset here, so it carries over into the next print
-            // job.
+            // this page stopped. It is reset only when a new print job is set up.
             Point pont1 = EmulatorSite.ChangeDatabase(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.bizomanyikihelyezes, osszesitettTetelek, adat.Penznem.Tizedesjegy, ref currentInputItem, lapAktualis, punkt.X, 45, pont.X, szoveg, 40, out utolsoSor, out sorMagassag, out fuggolegesHatar, false);
             if (osszLap > lapAktualis)
             {
