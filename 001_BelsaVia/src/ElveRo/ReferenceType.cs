@@ -72,10 +72,10 @@ namespace ElveRo
             // buyer column stays empty.
             if (valuesCache == null)
                 return num;
-            previousAddress.Graphics.DrawString("Vevő:", BuilderTree.parentValues, (Brush)Brushes.Black, (float)ReferenceType.mz.X, (float)(ReferenceType.mz.Y + ReferenceType.my * ++num1));
-            previousAddress.Graphics.DrawString(valuesCache.Nev, BuilderTree.parentValues, (Brush)Brushes.Black, (float)(ReferenceType.mz.X + 10), (float)(ReferenceType.mz.Y + ReferenceType.my * ++num1));
-            previousAddress.Graphics.DrawString(valuesCache.Irszam + " " + valuesCache.Varos, BuilderTree.parentValues, (Brush)Brushes.Black, (float)(ReferenceType.mz.X + 10), (float)(ReferenceType.mz.Y + ReferenceType.my * ++num1));
-            previousAddress.Graphics.DrawString(valuesCache.UtcaHazszam, BuilderTree.parentValues, (Brush)Brushes.Black, (float)(ReferenceType.mz.X + 10), (float)(ReferenceType.mz.Y + ReferenceType.my * ++num1));
+            previousAddress.Graphics.DrawString("Vevő:", BuilderTree.parentValues, (Brush)Brushes.Black, (float)ReferenceType.na.X, (float)(ReferenceType.mz.Y + ReferenceType.my * ++num1), LineInvoker.dn);
+            previousAddress.Graphics.DrawString(valuesCache.Nev, BuilderTree.parentValues, (Brush)Brushes.Black, (float)ReferenceType.na.X, (float)(ReferenceType.mz.Y + ReferenceType.my * ++num1), LineInvoker.dn);
+            previousAddress.Graphics.DrawString(valuesCache.Irszam + " " + valuesCache.Varos, BuilderTree.parentValues, (Brush)Brushes.Black, (float)ReferenceType.na.X, (float)(ReferenceType.mz.Y + ReferenceType.my * ++num1), LineInvoker.dn);
+            previousAddress.Graphics.DrawString(valuesCache.UtcaHazszam, BuilderTree.parentValues, (Brush)Brushes.Black, (float)ReferenceType.na.X, (float)(ReferenceType.mz.Y + ReferenceType.my * ++num1), LineInvoker.dn);
             // The next section starts below whichever column is taller. With no title text, the
             // seller ends at row 7 after the trailing ++num and the buyer at row 4, so 7 is
             // returned.
