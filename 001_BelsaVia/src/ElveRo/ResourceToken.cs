@@ -93,6 +93,11 @@ namespace ElveRo
             {
                 cikkszamElotagBindingList.Add(item);
             }
+            // The first prefix added to an empty list binds the grid and sets up its columns here.
+            if (dgvElotagok.DataSource == null && cikkszamElotagBindingList.Count > 0)
+            {
+                OszlopokBeallitasa();
+            }
         }
 
         private bool LetezoElotag(string elotag)
