@@ -115,6 +115,12 @@ namespace ElveRo
                         e.Cancel = true;
                         MainWindow.eya("Nincs elegendő készlet a kiválasztott raktárban!");
                     }
+                    else
+                    {
+                        var row = (TermekKeszletCsokkentesTetel)gridItems.Rows[e.RowIndex].DataBoundItem;
+                        if (addedQuantities.ContainsKey(row.Termek))
+                            addedQuantities[row.Termek] += Convert.ToDouble(e.FormattedValue) - row.Mennyiseg;
+                    }
                 }
                 catch (Exception)
                 {
@@ -157,9 +163,9 @@ namespace ElveRo
         /// </summary>
         protected virtual void AddItem(TermekKeszletCsokkentesTetel item, bool checkStock = true)
         {
-            // This applies only once the product already has a total. For example, with stock 10,
+            // A product without a total counts from zero. For example, with stock 10,
             // 7 already added and 4 more requested, 11 > 10 throws.
-            if (checkStock && addedQuantities.ContainsKey(item.Termek) && item.Termek.Keszletek[(Raktar)cmbWarehouses.SelectedItem] < addedQuantities[item.Termek] + item.Mennyiseg)
+            if (checkStock && item.Termek.Keszletek[(Raktar)cmbWarehouses.SelectedItem] < (addedQuantities.ContainsKey(item.Termek) ? addedQuantities[item.Termek] : 0) + item.Mennyiseg)
             {
                 throw new Exception("Nincs elegendő készlet!");
             }
@@ -201,6 +207,8 @@ namespace ElveRo
                 var product = item.Termek;
                 quantities[product] = quantities[product] + item.Mennyiseg;
             }
+
+            cmbWarehouses.Enabled = false;
 
             // Redraws the virtual cells so the unit and stock columns reflect the new row.
             gridItems.Invalidate();
