@@ -142,9 +142,9 @@ namespace ElveRo
             string formatted;
 
             // Characters 1–4, 5–6 and 7–8 are read as year, month and day and joined with dots. A
-            // 9-character value "x20240315" gives "2024.03.15". Anything empty or shorter than 5
+            // 9-character value "x20240315" gives "2024.03.15". Anything empty or shorter than 9
             // leaves the combo on the "no packing yet" entry.
-            if (settings.E != String.Empty && settings.E.Length >= 5)
+            if (settings.E != String.Empty && settings.E.Length >= 9)
             {
                 formatted = settings.E.Substring(1, 4) + "." + settings.E.Substring(5, 2) + "." + settings.E.Substring(7, 2);
             }
