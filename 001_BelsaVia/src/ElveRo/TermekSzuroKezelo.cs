@@ -66,7 +66,7 @@ namespace ElveRo
         internal TermekSzuroKezelo(Control szulo, Point hely, Size meret, Dictionary<TextBox, string> mezok,
              Dictionary<CheckBox, string> kapcsolok, Label cimke, bool racsKapcsolo1, bool racsKapcsolo2, Button gomb,
              DatabaseAttribute meglevoRacs, bool termekekBetoltese, bool esemenyekKezelese, bool csakSzolgaltatas) :
-            this(szulo, hely, meret, mezok, kapcsolok, cimke, racsKapcsolo1, racsKapcsolo2, gomb, meglevoRacs, termekekBetoltese, true, csakSzolgaltatas, true)
+            this(szulo, hely, meret, mezok, kapcsolok, cimke, racsKapcsolo1, racsKapcsolo2, gomb, meglevoRacs, termekekBetoltese, esemenyekKezelese, csakSzolgaltatas, true)
         { }
 
         /// <summary>
@@ -90,8 +90,8 @@ namespace ElveRo
         {
             elozoErtekek = new Dictionary<string, string>();
 
-            // Without event handling the timer stays null, so any path that reaches Idozito_Tick
-            // or IdozitoUjrainditasa would throw.
+            // Without event handling the timer stays null, so any path that reaches
+            // IdozitoUjrainditasa would throw.
             if (esemenyekKezelese)
             {
                 gepelesIdozito = new Timer();
@@ -145,8 +145,8 @@ namespace ElveRo
             }
             gomb.Click += new EventHandler(this.EditForm);
 
-            // The grid must exist before TulcsordulasJelzese, which reads racs.Rows without a null
-            // check.
+            // The grid must exist before TulcsordulasJelzese, which does nothing while the grid is
+            // missing.
             RacsLetrehozasa(meglevoRacs, szulo, hely, meret, racsKapcsolo1, racsKapcsolo2, termekekBetoltese);
 
             TulcsordulasJelzese();
@@ -229,9 +229,9 @@ namespace ElveRo
 
             elozoErtekek.Add(Constants.CronPattern, "");
 
-            // Custom parameter keys are the parameter prefix plus 0 to 11; the setter subtracts
-            // one, so key 0 maps to index -1 and is dropped by the empty catch.
-            for (int i = 0; i < 12; i++)
+            // Custom parameter keys are the parameter prefix plus 1 to 12; the setter subtracts
+            // one, so they map to indexes 0 to 11.
+            for (int i = 1; i <= 12; i++)
                 elozoErtekek.Add(Constants.parameter + i, "");
         }
 
@@ -297,7 +297,8 @@ namespace ElveRo
         private void Idozito_Tick(object sender, EventArgs e)
         {
             // Stopping first makes one pause in typing give one refresh, not one per interval.
-            gepelesIdozito.Stop();
+            if (gepelesIdozito != null)
+                gepelesIdozito.Stop();
 
             Frissites(false);
 
@@ -488,7 +489,7 @@ namespace ElveRo
 
         private void TulcsordulasJelzese()
         {
-            if (tulcsordulasJelzo != null)
+            if (tulcsordulasJelzo != null && racs != null)
             {
                 // The label shows when the row count reaches the user's row limit, meaning results
                 // may have been cut off.
