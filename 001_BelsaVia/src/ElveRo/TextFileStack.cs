@@ -54,12 +54,16 @@ namespace ElveRo
             TextFileStack.pageBreaks = 0;
             TextFileStack.invoice = szamla;
             TextFileStack.numberFormat = LineInvoker.EditForm(szamla.Penznem.Tizedesjegy);
-            // Without l_ the print data and item print type stay from an earlier call, and
-            // OnPrintPage reads l_ without a null check.
+            // Without l_ there is no print data, and OnPrintPage is not subscribed because it
+            // reads l_ without a null check.
             if (TextFileStack.invoice.l_ != null)
             {
                 TextFileStack.printData = TextFileStack.invoice.l_;
                 TextFileStack.itemPrintType = BelsaVia.SzamlaTetelNyomtatasiTipus.szamla;
+            }
+            else
+            {
+                TextFileStack.printData = null;
             }
             // These are shared StringFormat objects; changing their alignment here affects every
             // other printer that uses them.
@@ -68,7 +72,10 @@ namespace ElveRo
             // The page count computed here is replaced in OnPrintPage by the stored summary's
             // Oldalszam, so the value actually used for paging comes from printData.
             TextFileStack.pageCount = LineInvoker.ChangeDatabase(44, 8, TextFileStack.itemGroups, TextFileStack.pageCount, TextFileStack.invoice.Tetelek, ref note);
-            document.PrintPage += new PrintPageEventHandler(OnPrintPage);
+            if (TextFileStack.printData != null)
+            {
+                document.PrintPage += new PrintPageEventHandler(OnPrintPage);
+            }
         }
 
         private static void OnPrintPage(object sender, PrintPageEventArgs e)
