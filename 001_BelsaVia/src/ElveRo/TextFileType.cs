@@ -301,8 +301,8 @@ namespace ElveRo
             {
                 try
                 {
-                    // Uses the first selected cell, not the clicked cell, to pick the row.
-                    int rowIndex = itemsGrid.SelectedCells[0].RowIndex;
+                    // Uses the clicked cell to pick the row.
+                    int rowIndex = e.RowIndex;
                     if (rowIndex < 0)
                     {
                         return;
