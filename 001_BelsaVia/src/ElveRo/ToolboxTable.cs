@@ -163,7 +163,7 @@ namespace ElveRo
             e.Graphics.DrawString(ImageToken.ChangeDatabase(266720), LineInvoker.valuesID, Brushes.Black, left + 10f, (float)(age + 5));
             e.Graphics.DrawString(ImageToken.ChangeDatabase(266739), LineInvoker.valuesID, Brushes.Black, left + 250f, (float)(age + 5));
             e.Graphics.DrawString(ImageToken.ChangeDatabase(266752), LineInvoker.valuesID, Brushes.Black, left + 570f, (float)(age + 5));
-            e.Graphics.DrawString(voucher.Penztar.ChangeDatabase, LineInvoker.valuesID, Brushes.Black, left + 70f, (float)(age + 5));
+            e.Graphics.DrawString(voucher.Penztar.Szöveg, LineInvoker.valuesID, Brushes.Black, left + 70f, (float)(age + 5));
             // The total is converted to long before WindowSettings formats it, which drops any
             // fraction and throws if the value is outside the long range.
             e.Graphics.DrawString(WindowSettings.ChangeDatabase(Convert.ToInt64(voucher.TeljesOsszeg)), LineInvoker.valuesID, Brushes.Black, left + 300f, (float)(age + 5));
