@@ -67,7 +67,7 @@ namespace ElveRo
                                 // and the inner loop breaks because the list has changed.
                                 ast1.Mennyiseg -= ast.Mennyiseg;
                             }
-                            if (ast1.Mennyiseg <= 0)
+                            if (ast.Tetel.Cikkszam == ast1.Tetel.Cikkszam && ast1.Mennyiseg <= 0)
                             {
                                 bool res = rendeles.Tetelek.Remove(ast1);
                                 break;
