@@ -138,6 +138,8 @@ namespace ElveRo
             btnRogzitKategoria.Enabled = false;
             btnTorolKategoria.Enabled = false;
             btnElement.Enabled = false;
+            btnBovitesHozzaad.Enabled = false;
+            btnBovitesAlkalmaz.Enabled = false;
         }
 
         /// <summary>
@@ -150,7 +152,10 @@ namespace ElveRo
             if (selectedIndex >= 0)
             {
                 var selectedTermek = (Termek)this.grid.Rows[selectedIndex].DataBoundItem;
-                MainWindow.InfoOutput("Törölve: " + _kedvezmenyesekMappa[selectedTermek]);
+                if (_kedvezmenyesekMappa.ContainsKey(selectedTermek))
+                {
+                    MainWindow.InfoOutput("Törölve: " + _kedvezmenyesekMappa[selectedTermek]);
+                }
             }
         }
 
