@@ -420,6 +420,7 @@ public class UpdaterService
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                throw;
             }
         }
     }
