@@ -144,9 +144,9 @@ namespace ElveRo
                     // with a base of 5 and an allowed 10, the limit is 15.
                     if (txtKedvezmenySzazalek.Text != "" && double.Parse(txtKedvezmenySzazalek.Text) > engedelyezettKedvezmeny + alapKedvezmeny)
                     {
-                        // An over-limit value is replaced with the larger of the two parts, not
-                        // their sum. In the example above, an entry of 20 becomes 10.
-                        txtKedvezmenySzazalek.Text = Math.Max(alapKedvezmeny, engedelyezettKedvezmeny).ToString();
+                        // An over-limit value is replaced with the limit itself, the sum of the
+                        // two parts. In the example above, an entry of 20 becomes 15.
+                        txtKedvezmenySzazalek.Text = (alapKedvezmeny + engedelyezettKedvezmeny).ToString();
 
                         MainWindow.eya("A bevitt kedvezmény nagyobb, mint a partner eladási szintjéhez engedélyezett " +
                             "kedvezmény: " + alapKedvezmeny + "+" + engedelyezettKedvezmeny + "=" + "!");
