@@ -105,10 +105,10 @@ namespace BelsaVia.Alaposztalyok
 
 				// A limit of 100 or more disables the check. Otherwise the ceiling is
 				// alapkedvezmeny + maxKedvezmeny. For example, with 5 + 10, an entry of 20 is
-				// replaced by Math.Max(5, 10) = 10.
+				// replaced by the ceiling, 5 + 10 = 15.
 				if (maxKedvezmeny < 100 && txbTKedvezmeny.Text != "" && double.Parse(txbTKedvezmeny.Text) > ( maxKedvezmeny + alapkedvezmeny ) )
 				{
-					txbTKedvezmeny.Text = Math.Max(alapkedvezmeny, maxKedvezmeny).ToString();
+					txbTKedvezmeny.Text = (alapkedvezmeny + maxKedvezmeny).ToString();
 					MainWindow.HibaUzenet("Az Ön által adható maximális kedvezmény mértéke: " + alapkedvezmeny.ToString() + "+" + maxKedvezmeny.ToString() + "%" );
 				}
 
