@@ -162,14 +162,17 @@ namespace BelsaVia.Tests
             }
         }
 
-        [Fact]
-        public void KetGyujtoszamlaEgySzamlavalZarul()
+        [Theory]
+        [InlineData("0", 600)]
+        // a fractional discount, which the preview takes too
+        [InlineData("2,5", 585)]
+        public void KetGyujtoszamlaEgySzamlavalZarul(string kedvezmeny, double vegosszeg)
         {
             using (Uzenetek u = new Uzenetek())
             using (MainWindow foablak = SzamlaTests.Foablak())
             {
                 CegAdatok();
-                Szamla minta = SzamlaTests.UjSzamla("gyujto", 100, 3);
+                Szamla minta = SzamlaTests.UjSzamla("gyujto" + kedvezmeny, 100, 3);
                 // as gyujtoszamlaTermekek.BtnLezarClick builds and saves them: a first one, then another for the same customer
                 List<Gyujtoszamla> gyujtok = new List<Gyujtoszamla>();
                 for (int i = 0; i < 2; i++)
@@ -188,12 +191,14 @@ namespace BelsaVia.Tests
                 penznem.SelectedIndex = penznem.FindStringExact("HUF");
                 Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
                 fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
-                Lezar(foablak.MdiChildren.OfType<gyujtoszamlaLezarSzamlaTermekek>().Single());
+                gyujtoszamlaLezarSzamlaTermekek tetelek = foablak.MdiChildren.OfType<gyujtoszamlaLezarSzamlaTermekek>().Single();
+                Ablak.Mezo<TextBox>(tetelek, "txbSzKedvezmenyTeljesSzamlara").Text = kedvezmeny;
+                Lezar(tetelek);
 
                 int szamlaAzon = AmiLezarta(gyujtok[0]);
                 Assert.True(szamlaAzon > 0, string.Join("\n", u.Szovegek));
                 Assert.Equal(szamlaAzon, AmiLezarta(gyujtok[1]));
-                Assert.Equal(600, Adattar.GetBizonylatByAzon(szamlaAzon).TeljesOsszeg, 2);
+                Assert.Equal(vegosszeg, Adattar.GetBizonylatByAzon(szamlaAzon).TeljesOsszeg, 2);
             }
         }
 

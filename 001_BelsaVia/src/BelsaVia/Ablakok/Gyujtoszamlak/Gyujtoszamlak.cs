@@ -36,10 +36,10 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
         protected override void BtnLezarClick(object sender, EventArgs e)
         {
             int peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-            // Empty or non-integer discount text is reported and the form stays open, before any
+            // Empty or non-numeric discount text is reported and the form stays open, before any
             // invoice is built.
-            int szazalek;
-            if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out szazalek))
+            double szazalek;
+            if (!double.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out szazalek))
             {
                 MainWindow.HibaUzenet("Érvénytelen kedvezmény érték!");
                 return;
@@ -519,9 +519,9 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
         protected override void BtnLezarClick(object sender, EventArgs e)
         {
             int peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-            // Empty or non-integer discount text is reported and the form stays open.
-            int szazalek;
-            if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out szazalek))
+            // Empty or non-numeric discount text is reported and the form stays open.
+            double szazalek;
+            if (!double.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out szazalek))
             {
                 MainWindow.HibaUzenet("Érvénytelen kedvezmény érték!");
                 return;
