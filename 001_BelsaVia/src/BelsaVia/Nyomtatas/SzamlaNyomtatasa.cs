@@ -160,9 +160,8 @@ namespace BelsaVia.Nyomtatas
             }
             
 
-            // A '#' in the serial number stands for the year and is replaced with the current year
-            // at print time, not the invoice date.
-            sorszam = sorszam.Replace("#", DateTime.Now.Year.ToString());
+            // A '#' in the serial number stands for the year of the invoice date.
+            sorszam = sorszam.Replace("#", szamla.Kelt.Year.ToString());
             SorszamFmTdFhK fejlec = new SorszamFmTdFhK(szamla.FizetesiMod.ToString(), szamla.TeljesitesDatuma, szamla.Kelt, szamla.FizetesiHatarido,
                 sorszam,szamla.Sorszam);
             List<MegjelenitettSzamlaTetel> megjelenitettSzamlaTetelek = Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(szamla.Tetelek, szamla.Penznem, szamla.Tipus);
@@ -529,11 +528,10 @@ namespace BelsaVia.Nyomtatas
                 // remark; the remark is wrapped at 90 characters first.
                 int sortordb = 1 + Nyomtato.SortorestSzamol(megjegyzes);
                 // An item is drawn only if it was not printed on an earlier page and it still fits
-                // the page budget. sorokSzamolasa starts at zero on every page but is compared
-                // against _oldalszam * 43, so the budget grows with the page number. For example,
-                // on page 2 the limit is 86.
+                // the page's 43 lines; the first item that does not fit ends the page, and the next
+                // page starts with it.
                 if (!(_kinyomtatottTetelek > _nyomtatottSzamla.Szamlatetelek.IndexOf(szamlatetel)) &&
-                    !(sorokSzamolasa + sortordb + 1 >= _oldalszam * 43))
+                    !(sorokSzamolasa + sortordb + 1 >= 43))
                 {
                     sorokSzamolasa += 1;
                     ev.Graphics.DrawString(szamlatetel.Sorszam + ". ", FormazasiBeallitasok.Bold10, Brushes.Black,
@@ -565,6 +563,10 @@ namespace BelsaVia.Nyomtatas
                     sorokSzamolasa += sortordb - 1;
                     _sorokSzamolasaUj += sortordb + 1;
                     _kinyomtatottTetelek++;
+                }
+                else if (!(_kinyomtatottTetelek > _nyomtatottSzamla.Szamlatetelek.IndexOf(szamlatetel)))
+                {
+                    break;
                 }
             }
             // HasMorePages is only ever set to true here. The caller relies on it to decide
