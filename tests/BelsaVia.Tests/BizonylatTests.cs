@@ -342,6 +342,28 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// The header's new search (btnClear) drops the chosen customer: Tovább stays off until
+        /// another one is chosen.
+        /// </summary>
+        [Fact]
+        public void AzUjKeresesUtanATovabbNemIndulARegiVevovel()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Partner vevo = SzamlaTests.UjSzamla("ujkereses", 100, 1).Vevo;
+                foablak.Show();
+                Ablak.Hiv(foablak, "SzamlaKesziteseToolStripMenuItem2Click", foablak, EventArgs.Empty);
+                ujSzamlaSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaSzamla>().Single();
+                Ablak.Hiv(fejlec, "partnertKivalaszt", vevo);
+                Button tovabb = Ablak.Mezo<Button>(fejlec, "btnTovabb");
+                Assert.True(tovabb.Enabled);
+                Ablak.Mezo<Button>(fejlec, "btnClear").PerformClick();
+                Assert.False(tovabb.Enabled);
+            }
+        }
+
         [Fact]
         public void ASztornoAzEredetiTeteleitNegativanMentiEsAzEredetitLezarja()
         {

@@ -450,7 +450,7 @@ namespace BelsaVia.Ablakok
             cbxSzamlaFizetesiMod.SelectedIndex = 0;
             if (cbxSzamlaFizetesiMod.Items.Contains(FizetesiMod.Atutalas))
                 cbxSzamlaFizetesiMod.Items.Remove(FizetesiMod.Atutalas);
-            if (isReady())
+            if (isReady() && txbSzamlaPartner.Text != "")
             {
                 btnTovabb.Enabled = true;
             }
