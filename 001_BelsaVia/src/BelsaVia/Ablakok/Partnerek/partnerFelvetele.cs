@@ -148,6 +148,8 @@ namespace BelsaVia.Ablakok.Partnerek
             // getDataFromInput relies on an item being selected and unboxes it with a (double)
             // cast.
             cbKeszpenzesKedvezmeny.SelectedIndex = 0;
+            if (partner != null)
+                cbKeszpenzesKedvezmeny.SelectedItem = partner.KeszpenzesKedvezmenyKategoria;
 
 
             txbPartnerNeve.Select();
@@ -162,8 +164,8 @@ namespace BelsaVia.Ablakok.Partnerek
         }
 
         /// <summary>
-        /// The internet login, VAT type, AAM flag, cash discount, groups and contact fields are not
-        /// filled from the partner.
+        /// The VAT type, groups and contact fields are not filled from the partner; the cash
+        /// discount is selected by the constructor once its list is filled.
         /// </summary>
         private void SetPartnerAdatai(Partner partner)
         {
@@ -175,6 +177,9 @@ namespace BelsaVia.Ablakok.Partnerek
             cbGyarto.Checked = partner.Gyarto;
             ckbAtutalassalFizethet.Checked = partner.AtutalassalFizethet;
             ckbAkciosArakraJogosult.Checked = partner.Akciosarakrajogosult;
+            cbAam.Checked = partner.alanyiAdoMentes;
+            txbInternetesFelhasznaloNev.Text = partner.InternetesFelhasznalonev;
+            txbInternetesJelszo.Text = partner.InternetesJelszo;
             txbPartnerazonosito.Text = partner.Partnerazonosito;
             txbMegjegyzes.Text = partner.Megjegyzes;
             txbOrszag.Text = partner.Orszag;
