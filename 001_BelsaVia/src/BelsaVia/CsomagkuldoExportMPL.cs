@@ -24,9 +24,9 @@ namespace BelsaVia
 
             foreach (DataRow row in outputtable.Rows)
             {
-                // Every value is wrapped in double quotes and the values are joined with ";". A
-                // DBNull value comes out as "".
-                var fields = row.ItemArray.Select(field => "\"" + field.ToString() + "\"").ToArray();
+                // Every value is wrapped in double quotes, a quote inside it doubled, and the values
+                // are joined with ";". A DBNull value comes out as "".
+                var fields = row.ItemArray.Select(field => "\"" + field.ToString().Replace("\"", "\"\"") + "\"").ToArray();
                 sb.AppendLine(string.Join(";", fields));
             }
 
