@@ -56,13 +56,14 @@ namespace BelsaVia.Ablakok.Termekek
 
             if (partnerKitoltoForm.DialogResult == DialogResult.OK)
             {
-                atvevo = partnerKitoltoForm.getSelectedPartner();
+                Partner valasztott = partnerKitoltoForm.getSelectedPartner();
 
-                if (atvevo == null)
+                if (valasztott == null)
                 {
                     MainWindow.HibaUzenet("Nem sikerült partnert kiválasztani!");
                     return;
                 }
+                atvevo = valasztott;
             }
         }
 
