@@ -331,6 +331,9 @@ namespace BelsaVia.Ablakok.Keresesek
 				// "SPECITOMEG2.5" writes "2.5" into property 1.
 				if (value.Length >= 5 && value.Substring(0, 5) == "SPECI")
 				{
+					// Without a selected row there is nothing to change.
+					if (DGWSzamlak.SelectedRows.Count < 1)
+						return;
 					int row = DGWSzamlak.SelectedRows[0].Index;
 					string szin = value.Substring(5, 5);
 					switch (szin)
