@@ -311,6 +311,7 @@ namespace BelsaVia.Ablakok.Partnerek
                     // The partner is saved first. Group membership is then compared against the
                     // newly built object.
                     Adattar.modifyPartner(this.currentPartner);
+                    this.kezdetiArkategoria = this.currentPartner.Arkategoria;
 
                     if (this.szuloForm != null)
                     {
