@@ -113,11 +113,11 @@ namespace BelsaVia.Nyomtatas
 
             sor = BlokkNyomtatoStatic.LablecNyomtatasa(ev, sor, _nyomtatandoEladas.Felhasznalo.TeljesNev, _nyomtatandoEladas.Peldanyszam, 1, "eredeti", _nyomtatandoEladas.ExtraMegjegyzes);
             sor += 2;
-            // The closing image is optional; its top is placed at sor line heights from zero, not
-            // offset by the top margin.
+            // The closing image is optional; its top is placed at sor line heights below the top
+            // margin, like the text rows.
             if(_nyomtatandoEladas.Uzletadatok.PenztargepesEladasZarokep != null)
             {
-                ev.Graphics.DrawImage(_nyomtatandoEladas.Uzletadatok.PenztargepesEladasZarokep, new Point(BlokkNyomtatoStatic.BalFelso.X - 10, sor * BlokkNyomtatoStatic.LineHeight));
+                ev.Graphics.DrawImage(_nyomtatandoEladas.Uzletadatok.PenztargepesEladasZarokep, new Point(BlokkNyomtatoStatic.BalFelso.X - 10, BlokkNyomtatoStatic.BalFelso.Y + sor * BlokkNyomtatoStatic.LineHeight));
             }
         }
     }
