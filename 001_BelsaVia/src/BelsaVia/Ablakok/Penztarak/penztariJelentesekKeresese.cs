@@ -91,6 +91,7 @@ namespace BelsaVia.Ablakok.Penztarak
             {
                 MainWindow.HibaUzenet("Vegyen fel pénztárat");
                 Close();
+                return;
             }
             cbPenztar.DataSource = _penztarak;
             DGWInit();
