@@ -47,7 +47,7 @@ namespace BelsaVia.Alaposztalyok
             Dictionary<TextBox, string> textbs, Dictionary<CheckBox, string> checkbs,
             Label tulcsordulasI, bool kijeloloOszloppal, bool rabat, Button btnKeres, TermekDgw termekDgw, bool feltoltseTermekekkel, bool autoKeres, bool szolgaltatassal) :
             this(parent, dgwLocation, dgwSize, textbs, checkbs, tulcsordulasI,
-            kijeloloOszloppal, rabat, btnKeres, termekDgw, feltoltseTermekekkel, true, szolgaltatassal, true)
+            kijeloloOszloppal, rabat, btnKeres, termekDgw, feltoltseTermekekkel, autoKeres, szolgaltatassal, true)
         { }
 
         /// <summary>
