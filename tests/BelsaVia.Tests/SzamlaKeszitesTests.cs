@@ -186,8 +186,14 @@ namespace BelsaVia.Tests
                 Adattar.modifyPartner(minta.Vevo);
                 WebaruhazRendeles rendeles = UjRendeles(minta);
 
-                // BeerkezoRendelesek opens the header step with the chosen order
-                Lezar(Tovabb<ujSzamlaWebaruhazRendelesbolTermekek>(foablak, new ujSzamlaWebaruhazRendelesbolSzamla(rendeles)));
+                // BeerkezoRendelesek opens the header step with the chosen order; a first close with
+                // a discount that is not a whole number fails and leaves the closing button usable
+                Form tetelek = Tovabb<ujSzamlaWebaruhazRendelesbolTermekek>(foablak, new ujSzamlaWebaruhazRendelesbolSzamla(rendeles));
+                TextBox kedvezmeny = Ablak.Mezo<TextBox>(tetelek, "txbSzKedvezmenyTeljesSzamlara");
+                kedvezmeny.Text = "1,5";
+                Lezar(tetelek);
+                kedvezmeny.Text = "0";
+                Lezar(tetelek);
 
                 WebaruhazRendeles olvasott = Adattar.getRendelesMindennel(rendeles.Azon);
                 Assert.True(olvasott.Szamlaazon > 0, string.Join("\n", u.Szovegek));

@@ -177,6 +177,8 @@ namespace BelsaVia.Ablakok.ujSzamla
                 catch (Exception exception3)
                 {
                     MainWindow.HibaUzenet("A lezárás sikertelen!\n" + exception3.Message);
+                    // Closing may be retried only while no invoice was made.
+                    btnSzLezar.Enabled = Elkeszultszamla == null;
                 }
             }
             else
