@@ -84,9 +84,12 @@ namespace BelsaVia.Ablakok.ujSzamla
         {
             if (lstSzamlaTetelek.Count > 0)
             {
+                string info = rendeles.Info;
                 try
                 {
-                    rendeles.Tetelek = lstSzamlaTetelek.ToList();
+                    // The order gets copies of the lines, so a failed save leaves the editor's
+                    // lines undiscounted and a retry discounts them once.
+                    rendeles.Tetelek = Szamlak.SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek).ToList();
                     // The discount is written into each item's gross price. For example, 10% on
                     // 2000 gives 1800. The box must parse as an integer. The rate is computed in
                     // decimal, and a note is put before the order info.
@@ -124,6 +127,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 }
                 catch (Exception exception3)
                 {
+                    rendeles.Info = info;
                     MainWindow.HibaUzenet("Hiba a rendelés módosítása során!\n" + exception3.Message);
                 }
             }
