@@ -221,6 +221,33 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// "Pénztár → Pénztárak kezelése → Új pénztár", saved with the opening amount cleared, then
+        /// with "0": the desk is stored once. Before, the desk was stored ahead of reading the
+        /// amount, so the failed save stored it and the second save stored it again.
+        /// </summary>
+        [Fact]
+        public void UresNyitoosszeggelAzUjPenztarEgyszerMentodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Ablak.Foablak())
+            {
+                string nev = Ablak.Egyedi("Pénztár");
+                Form kezeles = Ablak.Menubol(foablak, "Pénztár", "Pénztárak kezelése");
+                Ablak.Mezo<Button>(kezeles, "btnUjPenztar").PerformClick();
+                Form penztar = foablak.MdiChildren.OfType<Ablakok.Penztarak.penztar>().Single();
+                Ablak.Mezo<TextBox>(penztar, "txbNev").Text = nev;
+                Ablak.Mezo<TextBox>(penztar, "_txbTizedesjegy").Text = "0";
+                Ablak.Mezo<TextBox>(penztar, "txbNyitoOsszeg").Text = "";
+                Ablak.Mezo<Button>(penztar, "btnOk").PerformClick();
+                Ablak.Mezo<TextBox>(penztar, "txbNyitoOsszeg").Text = "0";
+                Ablak.Mezo<Button>(penztar, "btnOk").PerformClick();
+
+                Assert.Single(Adattar.GetPenztarak().Where(p => p.Nev == nev));
+                kezeles.Close();
+            }
+        }
+
         [Fact]
         public void ABevetelipenztarbizonylatNoveliAPenztarEgyenleget()
         {

@@ -96,6 +96,8 @@ namespace BelsaVia.Ablakok.Penztarak
                     return;
                 }
 
+                // Read before the desk is saved, so an empty or unreadable amount stores nothing.
+                double nyito = Convert.ToDouble(txbNyitoOsszeg.Text);
                 if (_ujPenztar)
                 {
                     // -1 stands until addPenztar returns the stored identifier. Decimal places are
@@ -112,9 +114,6 @@ namespace BelsaVia.Ablakok.Penztarak
                     MainWindow.Sikerult("A pénztárt módosítottuk!");
                 }
 
-                // Runs after the desk is saved, so a new desk already carries its identifier when
-                // the receipt refers to it.
-                double nyito = Convert.ToDouble(txbNyitoOsszeg.Text);
                 // The opening amount is booked only for a new desk or one without money (the
                 // desks the window asks it for), when it differs from the desk's balance.
                 if ((_ujPenztar || _aktPenztar.AktualisOsszeg == 0) && _aktPenztar.AktualisOsszeg != nyito)
