@@ -130,6 +130,31 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// A partner's reservation of two products with the same article number: the reservations
+        /// window opens with one row for them. Before, rows were merged by product while the tick
+        /// maps are keyed by article number, so opening the window threw.
+        /// </summary>
+        [Fact]
+        public void AFoglalasokAblakaAzonosCikkszamuTermekekkelIsMegnyilik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                CegAdatok();
+                Szamla minta = SzamlaTests.UjSzamla("cikkszam", 300, 1);
+                string cikkszam = Ablak.Egyedi("CSZ");
+                List<SzamlaTetel> tetelek = new List<SzamlaTetel> { new SzamlaTetel(Ablak.UjTermek(Ablak.Egyedi("Egyik"), cikkszam), 1, Penznem.Forint),
+                    new SzamlaTetel(Ablak.UjTermek(Ablak.Egyedi("Masik"), cikkszam), 2, Penznem.Forint) };
+                Adattar.AddSzamla(new KeszletFoglalas(MainWindow.CurrentApp.User, minta.Vevo, tetelek, 0, DateTime.Today, "",
+                    minta.Uzletadatok, MainWindow.CurrentApp.Raktar));
+
+                using (ujSzamlaFoglalasokElbiralasa ablak = new ujSzamlaFoglalasokElbiralasa(UjSzamlaAbstractSzamla.PartnerFoglalasai(minta.Vevo), minta.Vevo))
+                    Assert.Equal(3, Ablak.Mezo<IList<SzamlaTetel>>(ablak, "eladandoTetelek").Single().Mennyiseg);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
         [Fact]
         public void ASzallitolevelLezarasaSzamlatKeszitEsASzallitolevelLezarul()
         {

@@ -71,11 +71,9 @@ namespace BelsaVia.Ablakok
                 {
                     if (!szerepelemarazEladandoban(tetel))
                     {
-                        // Later items with the same Tetel.Azonosito only add their Mennyiseg onto
-                        // this one grid row.
+                        // Later items with the same Cikkszam only add their Mennyiseg onto this one
+                        // grid row, so each Cikkszam key is added once.
                         eladandoTetelek.Add((SzamlaTetel)tetel.Clone());
-                        // Dictionary.Add throws if two items with different Tetel.Azonosito share
-                        // a Cikkszam, so each Cikkszam must map to one Azonosito.
                         checkedEldobOrFelhasznal.Add(tetel.Tetel.Cikkszam, false);
                         checkedFelhasznal.Add(tetel.Tetel.Cikkszam, false);
                     }
@@ -195,7 +193,7 @@ namespace BelsaVia.Ablakok
         {
             foreach (var tetel in eladandoTetelek)
             {
-                if (tetel.Tetel.Azonosito == keresendo.Tetel.Azonosito)
+                if (tetel.Tetel.Cikkszam == keresendo.Tetel.Cikkszam)
                 {
                     tetel.Mennyiseg += keresendo.Mennyiseg;
                     return true;
