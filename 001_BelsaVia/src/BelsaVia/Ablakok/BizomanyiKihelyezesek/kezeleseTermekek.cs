@@ -107,7 +107,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
                 int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                 // The items are cloned so that building the preview leaves the edited list
                 // untouched.
-                Szamla sz = szamlaFelepiteseAdatokbol(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek), kedvezmeny, partner, kelt, TeljHat, fizHat, fizetesModja,
+                Szamla sz = szamlaFelepiteseAdatokbol(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek), kedvezmeny, partner == null ? BizomanyiPartner : partner, kelt, TeljHat, fizHat, fizetesModja,
                     penznem, extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, raktar, false, false, null);
                 Nyomtato.ShowPrintPreviewSzamla(sz);
             }
