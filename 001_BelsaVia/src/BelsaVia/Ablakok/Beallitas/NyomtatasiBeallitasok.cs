@@ -276,6 +276,10 @@ namespace BelsaVia.Ablakok.Beallitas
 						throw new Exception("Az összes példányszám nem lehet kisebb, mint az alapértelmezett példányszám!");
 					}
 				}
+				// The text box is filtered to digits as it changes, but an empty field still fails
+				// int.Parse; it is read before any setting is changed, and the exception lands in
+				// the catch below.
+				int zarolasIdo = int.Parse(txbSzamlairasIdo.Text);
 				if (_rbA4.Checked)
 				{
 					_settings.SzamlaNyomtatasa = NyomtatasTipus.A4es;
@@ -296,9 +300,7 @@ namespace BelsaVia.Ablakok.Beallitas
 				_settings.GaranciajegyAutomatikusanNyomtatja = ckbGaranciajegyAutomatikusNYomtatasa.Checked;
 				_settings.GarancialevelNyomtato = ((cbxGaranciaPrinters.SelectedItem == null) ? string.Empty : cbxGaranciaPrinters.SelectedItem.ToString());
 				_settings.BlokkNyomtato = (string)cbxBlokkNyomtato.SelectedItem;
-				// The text box is filtered to digits as it changes, but an empty field still fails
-				// int.Parse; that exception lands in the catch below.
-				_settings.ZarolasIdoPercben = int.Parse(txbSzamlairasIdo.Text);
+				_settings.ZarolasIdoPercben = zarolasIdo;
 				SzamlatipusonkentiNyotmatastMent(ckblSzamlaTipusaRaktarjegyekhez, _settings.RaktarjegyetSzamlatipusokhozNyomtat);
 				SzamlatipusonkentiNyotmatastMent(ckblSzamlaTipusaBlokkokhoz, _settings.BlokkotSzamlatipusokhozNyomtat);
 				// Store data is saved before user settings; if the second save fails, the first
