@@ -104,12 +104,12 @@ namespace BelsaVia
 			{
 				double temp = eredetimennyiseg - raktarkoziMozgatasTetel.Mennyiseg;
 
-				DBCore.ExecuteUpdate("keszlet_bnx", "r" + raktarazonHonnan + "=r" + raktarazonHonnan + "+" + temp.ToString(CultureInfo.InvariantCulture) + (raktarkoziMozgatasTetel.Mennyiseg < megtalalt ? ",r" + raktarazonHova + "=r" + raktarazonHova + "-" + temp.ToString(CultureInfo.InvariantCulture) : ""), "termekazon=" + raktarkoziMozgatasTetel.Termek.Azonosito);
+				DBCore.ExecuteUpdate("keszlet_bnx", "r" + raktarazonHonnan + "=r" + raktarazonHonnan + "+" + temp.ToString(CultureInfo.InvariantCulture) + (raktarkoziMozgatasTetel.Mennyiseg < megtalalt ? ",r" + raktarazonHova + "=r" + raktarazonHova + "-(" + temp.ToString(CultureInfo.InvariantCulture) + ")" : ""), "termekazon=" + raktarkoziMozgatasTetel.Termek.Azonosito);
 			}
 			else
 			{
 				double temp = eredetimennyiseg - raktarkoziMozgatasTetel.Mennyiseg;
-				DBCore.ExecuteUpdate("keszlet_bnx", "r" + raktarazonHonnan + "=r" + raktarazonHonnan + "+" + temp.ToString(CultureInfo.InvariantCulture) + ",r" + raktarazonHova + "=r" + raktarazonHova + "-" + temp.ToString(CultureInfo.InvariantCulture), "termekazon=" + raktarkoziMozgatasTetel.Termek.Azonosito);
+				DBCore.ExecuteUpdate("keszlet_bnx", "r" + raktarazonHonnan + "=r" + raktarazonHonnan + "+" + temp.ToString(CultureInfo.InvariantCulture) + ",r" + raktarazonHova + "=r" + raktarazonHova + "-(" + temp.ToString(CultureInfo.InvariantCulture) + ")", "termekazon=" + raktarkoziMozgatasTetel.Termek.Azonosito);
 			}
 			DBCore.ExecuteUpdate("mozgatasraktarakkozott", new Ertekek("mennyiseg", raktarkoziMozgatasTetel.Mennyiseg), raktarkoziMozgatasTetel.RaktarkoziMozgatasTetelAzon);
 			using (NpgsqlDataReader reader2 = DBCore.Query("UPDATE keszlet_bnx SET mozgatasalatt=ma.sum FROM (SELECT termekazon, SUM(mennyiseg-megtalalt) FROM mozgatasraktarakkozott WHERE ellenorizendo GROUP BY termekazon) as ma WHERE keszlet_bnx.termekazon=ma.termekazon;"))
