@@ -189,7 +189,6 @@ namespace BelsaVia.Ablakok.Beallitas.Torzs
             switch (Modositando)
             {
                 case 0:   // txbArfolyam2
-                    this.modositott = true;
                     double Kulso = this.getArfolyamFromList(this.cbxKeresztArfolyam1.Text);
                     double Cell = this.getArfolyamFromList(this.cbxKeresztArfolyam2.Text);
                     this.arfolyam1 = this.arfolyam2 * Cell / Kulso;
@@ -197,7 +196,6 @@ namespace BelsaVia.Ablakok.Beallitas.Torzs
                     this.txbKeresztArfolyam1.Text = System.Convert.ToString(string.Format("{0:0.00}", this.arfolyam1));
                     break;
                 case 2:   // txbArfolyam1
-                    this.modositott = true;
                     double Kulso2 = this.getArfolyamFromList(this.cbxKeresztArfolyam1.Text);
                     double Cell2 = this.getArfolyamFromList(this.cbxKeresztArfolyam2.Text);
                     this.arfolyam2 = this.arfolyam1 * Kulso2 / Cell2;
