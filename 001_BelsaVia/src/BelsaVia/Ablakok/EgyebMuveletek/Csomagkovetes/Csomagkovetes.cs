@@ -111,9 +111,6 @@ namespace BelsaVia.Ablakok.EgyebMuveletek.Csomagkovetes
             szotar.Add("modositotta", MainWindow.CurrentApp.User.TeljesNev);
             szotar.Add("raktar", rendeles.Raktar.Nev);
             szotar.Add("raktarmegjegyzes", MainWindow.CurrentApp.Raktar.emailmegjegyzes);
-            szotar.Add("csomagszam", csomag.Csomagszam);
-            szotar.Add("szallito", csomag.Szallito);
-            szotar.Add("csomagstatusz", csomag.Esemeny);
             e.szotar = szotar;
 
             K.kuldes(e, true, false);
