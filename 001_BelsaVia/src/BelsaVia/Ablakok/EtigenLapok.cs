@@ -538,8 +538,8 @@ namespace BelsaVia.Ablakok
                 pdp.WindowState = FormWindowState.Maximized;
                 pdp.PrintPreviewControl.Zoom = 1.5;
 
-                // The preview always draws the label frames. Afterwards the flag goes back to the
-                // form's checkbox setting, so printing is not affected.
+                // The preview draws the label frames; each run of the document (the preview, and a
+                // print from it) sets the flag, the list and the skip count again in BeginPrint.
                 keret = true;
                 pdp.ShowDialog();
                 keret = _keret.Checked;
