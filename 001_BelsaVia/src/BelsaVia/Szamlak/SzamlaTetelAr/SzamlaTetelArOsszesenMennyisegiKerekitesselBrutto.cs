@@ -32,9 +32,6 @@ namespace BelsaVia.Szamlak.SzamlaTetelAr
         public override object Clone()
         {
             var result = new SzamlaTetelArOsszesenMennyisegiKerekitesselBrutto(TizedesJegyekSzama, Afakulcs, Mennyiseg, KerekitetlenAlapar, KerekitesOtosrolFelfele);
-            // Sets the unrounded price again, so the clone's totals match
-            // the original's.
-            result.SetBruttoEgysegarGaranciaNelkul(KerekitetlenAlapar);
             return result;
         }
     }    

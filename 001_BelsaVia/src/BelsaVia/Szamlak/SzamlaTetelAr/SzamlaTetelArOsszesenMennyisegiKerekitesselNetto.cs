@@ -31,9 +31,6 @@ namespace BelsaVia.Szamlak.SzamlaTetelAr
         public override object Clone()
         {
             var result = new SzamlaTetelArOsszesenMennyisegiKerekitesselNetto(TizedesJegyekSzama, Afakulcs, Mennyiseg, KerekitetlenAlapar, KerekitesOtosrolFelfele);
-            // Keeps the unrounded price, so the clone's totals
-            // match the original's.
-            result.SetNettoEgysegarGaranciaNelkul(KerekitetlenAlapar);
             return result;
         }
     }    
