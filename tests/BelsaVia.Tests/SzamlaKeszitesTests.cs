@@ -205,6 +205,34 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// A new web-shop order (BeerkezoRendelesek → "Új rendelés") with a 10% discount: the order
+        /// the preview builds leaves the editor's lines as they are, so the stored order is
+        /// discounted once.
+        /// </summary>
+        [Fact]
+        public void AzUjWebesRendelesKedvezmenyeAzElonezetUtanIsEgyszerSzamit()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("uj rendeles", 1000, 1);
+                ujSzamlaWebaruhazRendelesKeszitese fejlec = new ujSzamlaWebaruhazRendelesKeszitese();
+                Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
+                Form tetelek = Tovabb<ujSzamlaWebaruhazRendelesKesziteseTermekek>(foablak, fejlec);
+                SzamlaTetel sor = minta.Tetelek[0];
+                Mezo<System.ComponentModel.BindingList<SzamlaTetel>>(tetelek, "lstSzamlaTetelek").Add(sor);
+                Mezo<TextBox>(tetelek, "txbSzKedvezmenyTeljesSzamlara").Text = "10";
+                // BtnNyomtatasiElonezetClick shows the order this builds
+                Hiv(tetelek, "CreateRendeles");
+                Lezar(tetelek);
+
+                int azon = DBCore.Scalar("SELECT max(azon) FROM webaruhaz.rendelesek WHERE partnerazon = " + minta.Vevo.Azonosito);
+                Assert.Equal(900, Adattar.getRendelesMindennel(azon).Tetelek.Single().BruttoErtek, 2);
+                Assert.Equal(1000, sor.BruttoErtek, 2);
+            }
+        }
+
+        /// <summary>
         /// An invoice from a consignment warehouse: BizomanyiRaktarKezelese hands the partner, the
         /// warehouse and the items to be invoiced to the header step; the invoice takes them from there.
         /// </summary>

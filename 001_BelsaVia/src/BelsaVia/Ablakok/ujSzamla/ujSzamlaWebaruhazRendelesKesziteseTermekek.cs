@@ -123,7 +123,9 @@ namespace BelsaVia.Ablakok.ujSzamla
             rendeles.Tulajdonsagok[0].Ertek = _cmbSzallitasimod.SelectedItem.ToString();
             rendeles.penznem = penznem;
             rendeles.Raktar = MainWindow.CurrentApp.Raktar;
-            rendeles.Tetelek = lstSzamlaTetelek.ToList();
+            // The order gets copies of the lines, so the discount below leaves the editor's lines
+            // as they are, and a preview before closing does not discount them again.
+            rendeles.Tetelek = SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek).ToList();
             rendeles.Info = extraMegjegyzes;
             // Only the exact text "0" skips the discount. Text that is not an integer makes
             // int.Parse throw, and the caller reports it.
