@@ -36,7 +36,7 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
         protected override void BtnLezarClick(object sender, EventArgs e)
         {
             int peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-            // Empty or non-numeric discount text is reported and the form stays open, before any
+            // Discount text that is not a number is reported and the form stays open, before any
             // invoice is built.
             double szazalek;
             if (!double.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out szazalek))
@@ -519,7 +519,7 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
         protected override void BtnLezarClick(object sender, EventArgs e)
         {
             int peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-            // Empty or non-numeric discount text is reported and the form stays open.
+            // Discount text that is not a number is reported and the form stays open.
             double szazalek;
             if (!double.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out szazalek))
             {

@@ -38,7 +38,7 @@ namespace BelsaVia.Ablakok.SzervizNS
         {
             //Példányszám
             var peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
-            // Empty or non-integer discount text is reported and the form stays open.
+            // Discount text that is not an integer is reported and the form stays open.
             int teljescimletre;
             if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out teljescimletre))
             {

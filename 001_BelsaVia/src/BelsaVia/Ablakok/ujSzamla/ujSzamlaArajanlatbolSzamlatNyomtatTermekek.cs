@@ -26,7 +26,7 @@ namespace BelsaVia.Ablakok.ujSzamla
         {
             if (lstSzamlaTetelek.Count > 0)
             {
-                // Empty or non-integer discount text is reported and the form stays open.
+                // Discount text that is not an integer is reported and the form stays open.
                 int kedvezmenyTeljeszamlara;
                 if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out kedvezmenyTeljeszamlara))
                 {
