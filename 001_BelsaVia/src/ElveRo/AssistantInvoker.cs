@@ -242,11 +242,11 @@ namespace ElveRo {
 		}
 
 		private string GetColumnTitle (TermekOszlopok column) {
-			// Value-table columns are named by a word and a number; the Substring keeps everything
-			// after the word, and the number is used 1-based into valueTables, so number 1
+			// Value-table columns are named e1..e12; Substring(1) keeps everything after the
+			// "e", and the number is used 1-based into valueTables, so number 1
 			// reads valueTables[0].
-			if (column.ToString ( ).StartsWith ("ertek")) {
-				var value = int.Parse (column.ToString ( ).Substring ("ertek".Length));
+			if (column.ToString ( ).StartsWith ("e")) {
+				var value = int.Parse (column.ToString ( ).Substring (1));
 
 				return valueTables[value - 1] + " (" + value + ")";
 			}
@@ -349,8 +349,8 @@ namespace ElveRo {
 		}
 
 		private string GetPropertyTitle (szamlatetelTulajdonsagok property) {
-			if (property.ToString ( ).StartsWith ("ertek")) {
-				var value = int.Parse (property.ToString ( ).Substring ("ertek".Length));
+			if (property.ToString ( ).StartsWith ("e")) {
+				var value = int.Parse (property.ToString ( ).Substring (1));
 
 				return valueTables[value - 1] + " (" + value + ")";
 			}
