@@ -263,9 +263,9 @@ namespace ElveRo
                 if (query.ChangeDatabase != 0)
                     values.Add(ImageToken.ChangeDatabase(191881), query.ChangeDatabase.ToString());
                 if (query.EditForm != null)
-                    values.Add(ImageToken.ChangeDatabase(191991), query.EditForm.ToString());
+                    values.Add(ImageToken.ChangeDatabase(191991), query.EditForm);
                 if (query.ChangeDatabase != null)
-                    values.Add(ImageToken.ChangeDatabase(60240), query.ChangeDatabase.ToString());
+                    values.Add(ImageToken.ChangeDatabase(60240), query.ChangeDatabase);
 
                 string response = Encoding.UTF8.GetString(client.UploadValues(address, values));
                 JObject json = JObject.Parse(response);
