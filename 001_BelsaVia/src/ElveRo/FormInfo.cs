@@ -91,7 +91,7 @@ namespace ElveRo
         }
 
         /// <summary>
-        /// Colours every row by the description of the status in its "statusz" cell. Each matched case uses continue to
+        /// Colours every row by the status name in its "statusz" cell. Each matched case uses continue to
         /// skip the white reset at the bottom. Any status not listed, including a new one, falls
         /// through to white. The cell must hold a value, because ToString is called on it directly.
         /// </summary>
@@ -100,23 +100,23 @@ namespace ElveRo
             foreach (DataGridViewRow row in this.webesRendelesek_dgv.Rows)
             {
                 string rendelesStatusz = row.Cells["statusz"].Value.ToString();
-                string text = EnumHelper<rendelesStatusz>.GetEnumDescription(rendelesStatusz).ToLower();
+                string text = rendelesStatusz;
                 switch (text)
                 {
-                    case "feldolgozás alatt":
+                    case "feldolgozas_alatt":
                         row.DefaultCellStyle.BackColor = Color.FromArgb(255, 255, 200);
                         continue;
-                    case "elkészült":
-                    case "kiszállítva":
-                    case "átvéve":
-                    case "teljesítve":
+                    case "szamlazva":
+                    case "szamlazhato":
+                    case "futarnak_atadva":
+                    case "atveheto":
                         row.DefaultCellStyle.BackColor = Color.FromArgb(188, 222, 180);
                         continue;
-                    case "elutasított":
-                    case "törölt":
+                    case "egyeztetes_szukseges":
+                    case "beerkezes_alatt":
                         row.DefaultCellStyle.BackColor = Color.FromArgb(255, 188, 188);
                         continue;
-                    case "lezárt":
+                    case "csomagolhato":
                         row.DefaultCellStyle.BackColor = Color.FromArgb(204, 204, 255);
                         continue;
                 }
