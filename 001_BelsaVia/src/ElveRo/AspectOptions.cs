@@ -193,7 +193,7 @@ namespace ElveRo
                     // row with 3.5.
                     double mennyiseg;
                     if (!double.TryParse(recurlist.cix.Text, out mennyiseg)) {
-                        BelsaVia.MainWindow.eya("A mennyiségnek számnak kell lennie!");
+                        BelsaVia.MainWindow.HibaUzenet("A mennyiségnek számnak kell lennie!");
                         return;
                     }
                     if (ingredients.ContainsKey(akupak) == false) {

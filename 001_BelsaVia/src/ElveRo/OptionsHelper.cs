@@ -705,7 +705,7 @@ namespace ElveRo
         {
             if (txtNavTaxNumber.Text.Length < 8)
             {
-                BelsaVia.MainWindow.eya("A NAV Online interfész beállítása nem volt sikeres!");
+                BelsaVia.MainWindow.HibaUzenet("A NAV Online interfész beállítása nem volt sikeres!");
                 return;
             }
             if (new NAVOnlineExport(txtNavLogin.Text, txtNavPassword.Text, txtNavSignKey.Text, txtNavExchangeKey.Text, txtNavTaxNumber.Text.Substring(0, 8)).ConnectionTest())
