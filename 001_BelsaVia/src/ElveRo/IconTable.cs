@@ -44,8 +44,8 @@ namespace ElveRo
             // The static counter wraps to 0 through 9. Two calls in the same second with the same
             // counter value give the same barcode.
             sorszam %= 10;
-            // A missing or unparsable property 16 counts as home delivery here, unlike the Excel
-            // export, which throws on such a value.
+            // A missing or unparsable property 16 counts as home delivery here; the Excel export
+            // also takes a missing one as home delivery, but throws on an unparsable one.
             houseNumber = (!bool.TryParse(previousAddress.Tulajdonsagok[16].Ertek, out defaultValue) || !defaultValue);
             flag = (previousAddress is Szamla && ((Szamla)previousAddress).FizetesiMod == FizetesiMod.Utanvet && previousAddress.TeljesOsszeg > 0.0);
             string houseNumber2 = "";
