@@ -302,8 +302,7 @@ class Kezelo(BaseHTTPRequestHandler):
         if muvelet == "parcel_status.php":
             szam = mezo("parcel_number")
             with _lock:
-                c = _csomagok.get(szam) or next((c for c in _csomagok.values() if c["szallito"] == "DPD"
-                                                  and c["adatok"].get("order_number") == szam), None)
+                c = _csomagok.get(szam)
             if c is None:
                 return self._json({"errmsg": "Unknown parcel number: " + szam})
             return self._json({"parcel_status": c["allapot"]})
@@ -339,8 +338,7 @@ class Kezelo(BaseHTTPRequestHandler):
         if muvelet == "parcel_delete.php":
             szamok = [s for s in mezo("parcels").split("|") if s]
             with _lock:
-                torolt = [s for s in list(_csomagok) if _csomagok[s]["szallito"] == "DPD"
-                          and (s in szamok or _csomagok[s]["adatok"].get("order_number") in szamok)]
+                torolt = [s for s in list(_csomagok) if _csomagok[s]["szallito"] == "DPD" and s in szamok]
                 for s in torolt:
                     del _csomagok[s]
             if not torolt:
