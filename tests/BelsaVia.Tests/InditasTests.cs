@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -49,6 +50,25 @@ namespace BelsaVia.Tests
             {
                 Inditas(uzenetek);
                 Assert.Empty(uzenetek.Szovegek);
+            }
+        }
+
+        /// <summary>
+        /// The splash's worker ended with an error: its message is shown and the start does not go on.
+        /// </summary>
+        [Fact]
+        public void ANyitokepMunkajanakHibajaMegjelenikEsNemIndul()
+        {
+            using (Uzenetek uzenetek = new Uzenetek())
+            using (ElveRo.BuilderContext nyitokep = new ElveRo.BuilderContext())
+            {
+                bool? indulhat = null;
+                nyitokep.Finished += (s, e) => indulhat = e.Result;
+                typeof(ElveRo.BuilderContext).GetMethod("ChangeDatabase", BindingFlags.Instance | BindingFlags.NonPublic, null,
+                    new[] { typeof(object), typeof(RunWorkerCompletedEventArgs) }, null)
+                    .Invoke(nyitokep, new object[] { null, new RunWorkerCompletedEventArgs(null, new Exception("a munka hibája"), false) });
+                Assert.Equal(new[] { "Hiba: a munka hibája" }, uzenetek.Szovegek);
+                Assert.False(indulhat);
             }
         }
 
