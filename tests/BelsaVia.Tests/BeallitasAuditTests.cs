@@ -258,31 +258,6 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
-        /// "Beállítások → Felhasználók → Új": the maximum discount typed into the new user's window
-        /// is saved with him (it was left out of the insert, so every new user got 0).
-        /// </summary>
-        [Fact]
-        public void AzUjFelhasznaloMaximalisKedvezmenyeMentodik()
-        {
-            using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
-            {
-                string nev = "kedv" + DateTime.Now.Ticks % 1000000;
-                Katt(Menubol(foablak, "Beállítások", "Felhasználók"), "btnUj_Click");
-                Form uj = foablak.MdiChildren.OfType<Ablakok.Beallitas.ujFelhasznalo>().Single();
-                Mezo<TextBox>(uj, "txbAzonosito").Text = nev;
-                Mezo<TextBox>(uj, "txbNev").Text = "Teszt " + nev;
-                Mezo<TextBox>(uj, "txbJelszo").Text = "titok5";
-                Mezo<TextBox>(uj, "txbJelszo2").Text = "titok5";
-                Mezo<NumericUpDown>(uj, "_udmaxkedvezmeny").Value = 15;
-                Mezo<DataGridView>(uj, "dgvRaktarak").Rows[0].Cells["eladhat"].Value = true;
-                Katt(uj, "btnOK_Click");
-                Assert.Empty(u.Szovegek);
-                Assert.Equal(15, Adattar.getFelhasznaloByUserName(nev).MaximumKedvezmeny);
-            }
-        }
-
-        /// <summary>
         /// A warehouse added, then "Felhasználók" shows the user's right to it; a permission category
         /// changed in "Jogosultsági kategóriák módosítása", then its user (read as the login reads
         /// him) has the right; "Átjelentkezés másik raktárba" offers the new warehouse and not the

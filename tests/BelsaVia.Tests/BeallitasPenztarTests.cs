@@ -91,9 +91,7 @@ namespace BelsaVia.Tests
             Adattar.modifyPartner(minta.Vevo);
             UjSzamlaAbstractSzamla fejlec = (UjSzamlaAbstractSzamla)Ablak.Menubol(foablak, "Számlázás", "Számla készítése");
             Ablak.Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
-            Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
-            fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
-            UjSzamlaSzamlaTermekek tetelek = foablak.MdiChildren.OfType<UjSzamlaSzamlaTermekek>().Single();
+            UjSzamlaSzamlaTermekek tetelek = SzamlaKeszitesTests.Tovabb<UjSzamlaSzamlaTermekek>(foablak, fejlec);
             Ablak.Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
 
             u.Kihagyott.Add(nameof(SzamlaLezarasa));
@@ -109,8 +107,7 @@ namespace BelsaVia.Tests
                     lezaras.DialogResult = DialogResult.Cancel;
             };
             valasz.Start();
-            Ablak.Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
-            Ablak.Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+            SzamlaKeszitesTests.Lezar(tetelek);
             valasz.Dispose();
         }
 
@@ -198,8 +195,9 @@ namespace BelsaVia.Tests
             using (MainWindow foablak = Ablak.Foablak())
             {
                 string nev = Ablak.Egyedi("Pénztár");
-                int azon = Adattar.addPenztar(new Penztar(nev, Penznem.Forint));
-                Adattar.savePenztaribizonylat(Bizonylat(true, Adattar.GetPenztarak().Single(p => p.Azonosito == azon), 3000));
+                Penztar uj = UjPenztar(nev);
+                int azon = uj.Azonosito;
+                Adattar.savePenztaribizonylat(Bizonylat(true, uj, 3000));
 
                 Form kezeles = Ablak.Menubol(foablak, "Pénztár", "Pénztárak kezelése");
                 DataGridView lista = Ablak.Mezo<DataGridView>(kezeles, "dgwPenztarak");

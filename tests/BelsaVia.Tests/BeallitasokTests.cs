@@ -87,12 +87,18 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// The print settings and copies are saved; the warranty slip's auto-print box is saved as
+        /// itself, and the start-up exchange-rate refresh (set in "Pénznemek") keeps its value (it
+        /// got the box's value).
+        /// </summary>
         [Fact]
         public void ANyomtatasiBeallitasokEsPeldanyszamokMegmaradnak()
         {
             using (Uzenetek uzenetek = new Uzenetek())
             using (MainWindow foablak = Foablak())
             {
+                foablak.FelhasznaloiBeallitasok.AutomatikusInditaskoriValutaarfolyamFrissites = false;
                 Form ablak = Menupont<Form>(foablak, "Nyomtatási beállítások");
                 foreach (string nev in new[] { "cbxSzamlaPrinters", "cbxGaranciaPrinters", "cbxBlokkNyomtato", "cbPDFNyomtato", "cbCimkeNyomtato", "cbCsomagnyomtato" })
                     Mezo<ComboBox>(ablak, nev).SelectedItem = "PDF";
@@ -100,6 +106,7 @@ namespace BelsaVia.Tests
                 Mezo<TextBox>(ablak, "txbSzamlairasIdo").Text = "7";
                 CheckedListBox blokk = Mezo<CheckedListBox>(ablak, "ckblSzamlaTipusaBlokkokhoz");
                 blokk.SetItemChecked(blokk.Items.IndexOf(Szamlatipus.szallitolevel), true);
+                Mezo<CheckBox>(ablak, "ckbGaranciajegyAutomatikusNYomtatasa").Checked = true;
                 DataGridView peldanyszamok = Mezo<DataGridView>(ablak, "dgwNyotmatasiPeldanyszamok");
                 DataGridViewRow sor = peldanyszamok.Rows.Cast<DataGridViewRow>().First(r => (Szamlatipus)r.Cells["tipus"].Value == Szamlatipus.szamla);
                 sor.Cells["osszpeldanyszam"].Value = 4;
@@ -112,34 +119,11 @@ namespace BelsaVia.Tests
                 Assert.Equal(NyomtatasTipus.BlokkNyomtatas, beallitasok.SzamlaNyomtatasa);
                 Assert.Equal(7, beallitasok.ZarolasIdoPercben);
                 Assert.True(beallitasok.BlokkotSzamlatipusokhozNyomtat[Szamlatipus.szallitolevel]);
+                Assert.True(beallitasok.GaranciajegyAutomatikusanNyomtatja);
+                Assert.False(beallitasok.AutomatikusInditaskoriValutaarfolyamFrissites);
                 NyomtatasiPeldanyszamok szamla = Adattar.GetUzletadatokTitkositatlan()[azon].Peldanyszamok[Szamlatipus.szamla];
                 Assert.Equal(4, szamla.Osszpeldanyszam);
                 Assert.Equal(3, szamla.Alapertelmezettpeldanyszam);
-            }
-            Adatbazis.GyorsitotarLicencMogott();
-        }
-
-        /// <summary>
-        /// The warranty slip's auto-print box is saved as itself; the start-up exchange-rate refresh
-        /// (set in "Pénznemek") keeps its value (it got the box's value).
-        /// </summary>
-        [Fact]
-        public void AGaranciajegyNyomtatasaNemIrjaAtAzArfolyamFrissitest()
-        {
-            using (Uzenetek uzenetek = new Uzenetek())
-            using (MainWindow foablak = Foablak())
-            {
-                foablak.FelhasznaloiBeallitasok.AutomatikusInditaskoriValutaarfolyamFrissites = false;
-                Form ablak = Menupont<Form>(foablak, "Nyomtatási beállítások");
-                foreach (string nev in new[] { "cbxSzamlaPrinters", "cbxGaranciaPrinters", "cbxBlokkNyomtato", "cbPDFNyomtato", "cbCimkeNyomtato", "cbCsomagnyomtato" })
-                    Mezo<ComboBox>(ablak, nev).SelectedItem = "PDF";
-                Mezo<CheckBox>(ablak, "ckbGaranciajegyAutomatikusNYomtatasa").Checked = true;
-                Mezo<Button>(ablak, "btnMentes").PerformClick();
-                Assert.True(ablak.IsDisposed, string.Join("\n", uzenetek.Szovegek));
-
-                FelhasznaloiBeallitasok beallitasok = Adattar.GetFelhasznaloiBeallitasok(foablak.User);
-                Assert.True(beallitasok.GaranciajegyAutomatikusanNyomtatja);
-                Assert.False(beallitasok.AutomatikusInditaskoriValutaarfolyamFrissites);
             }
             Adatbazis.GyorsitotarLicencMogott();
         }

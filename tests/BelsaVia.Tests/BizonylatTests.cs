@@ -187,6 +187,10 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// Two collective invoices closed by one invoice; each stays a collective invoice (only a
+        /// delivery note becomes a handled one).
+        /// </summary>
         [Theory]
         [InlineData("0", 600)]
         // a fractional discount, which the preview takes too
@@ -224,29 +228,7 @@ namespace BelsaVia.Tests
                 Assert.True(szamlaAzon > 0, string.Join("\n", u.Szovegek));
                 Assert.Equal(szamlaAzon, AmiLezarta(gyujtok[1]));
                 Assert.Equal(vegosszeg, Adattar.GetBizonylatByAzon(szamlaAzon).TeljesOsszeg, 2);
-            }
-        }
-
-        /// <summary>
-        /// A collective invoice closed by an invoice stays a collective invoice; only a delivery
-        /// note becomes a handled one.
-        /// </summary>
-        [Fact]
-        public void ALezartGyujtoszamlaGyujtoszamlaMarad()
-        {
-            using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = SzamlaTests.Foablak())
-            {
-                CegAdatok();
-                Szamla minta = SzamlaTests.UjSzamla("gyujtomarad", 100, 1);
-                Gyujtoszamla gy = new Gyujtoszamla(MainWindow.CurrentApp.User, minta.Vevo, SzamlaTetel.CloneSzamlaTetelList(minta.Tetelek).ToList(), 0,
-                    DateTime.Today, "", minta.Uzletadatok, minta.Raktar);
-                gy.Azonosito = Adattar.AddSzamla(gy).Azon;
-
-                Adattar.GyujtoszamlaNagyLezar(new List<Gyujtoszamla> { (Gyujtoszamla)Adattar.GetBizonylatByAzon(gy.Azonosito) }, minta);
-
-                Assert.True(AmiLezarta(gy) > 0);
-                Assert.IsType<Gyujtoszamla>(Adattar.GetBizonylatByAzon(gy.Azonosito));
+                Assert.All(gyujtok, gy => Assert.IsType<Gyujtoszamla>(Adattar.GetBizonylatByAzon(gy.Azonosito)));
             }
         }
 

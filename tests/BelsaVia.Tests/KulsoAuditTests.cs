@@ -59,7 +59,7 @@ namespace BelsaVia.Tests
         /// window's partner chooser sets it) searched, all their
         /// lines ticked ("Mindent kijelöl") and exported; returns the file's lines.
         /// </summary>
-        private static string[] TetelenkentiExport(MainWindow foablak, Uzenetek u, Partner partner)
+        internal static string[] TetelenkentiExport(MainWindow foablak, Uzenetek u, Partner partner)
         {
             foablak.Show();
             foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "Listák").DropDownItems

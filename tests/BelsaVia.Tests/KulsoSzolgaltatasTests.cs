@@ -162,13 +162,7 @@ namespace BelsaVia.Tests
                 racs.CurrentCell = racs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["azonosito"].Value.ToString() == azon.ToString()).Cells["azonosito"];
                 Mezo<Button>(ablak, "_btnSzamlaKeszitese").PerformClick();
                 var fejlec = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.ujSzamlaWebaruhazRendelesbolSzamla>().Single();
-                ComboBox penznem = Mezo<ComboBox>(fejlec, "cbxSzamlaPenznem");
-                penznem.SelectedIndex = penznem.FindStringExact("HUF");
-                Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
-                Mezo<Button>(fejlec, "btnTovabb").PerformClick();
-                Form tetelek = foablak.MdiChildren.OfType<BelsaVia.Ablakok.ujSzamla.ujSzamlaWebaruhazRendelesbolTermekek>().Single();
-                Mezo<NumericUpDown>(tetelek, "nudPeldanyszam").Value = 0;
-                Mezo<Button>(tetelek, "btnSzLezar").PerformClick();
+                SzamlaKeszitesTests.Lezar(SzamlaKeszitesTests.Tovabb<BelsaVia.Ablakok.ujSzamla.ujSzamlaWebaruhazRendelesbolTermekek>(foablak, fejlec));
 
                 WebaruhazRendeles olvasott = Adattar.getRendelesMindennel(azon);
                 Assert.True(olvasott.Szamlaazon != 0, string.Join("\n", u.Szovegek));

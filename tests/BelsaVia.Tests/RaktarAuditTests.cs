@@ -169,8 +169,7 @@ namespace BelsaVia.Tests
                 string cikkszam = "BK" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
                 Termek termek = UjTermek(Egyedi("Kihelyezett"), cikkszam);
                 BizonylatMaradekTests.Bevetelez(termek, foablak.Raktar, 10);
-                Partner partner = new Partner(Egyedi("Bizomanyos"), "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
-                Adattar.partnertFelvesz(partner);
+                Partner partner = RaktarTests.BizomanyiPartner();
                 foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = string.Empty;
 
                 Form fejlec = Menubol(foablak, "Raktár", "Bizományi kihelyezés készítése");
@@ -200,63 +199,6 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
-        /// Raktár / Termék kiadása: the invoice chosen in its dialog, the unit's barcode scanned and
-        /// its serial typed in; the question after the last serial answered yes hands the goods
-        /// over and the window closes. Before, the window closed inside the grid's
-        /// CellValueChanged and Mono's grid threw a NullReferenceException from EndEdit.
-        /// </summary>
-        [Fact]
-        public void ATermekKiadasaAzUtolsoGyariszamUtanKivetelNelkulBezarul()
-        {
-            using (Uzenetek u = new Uzenetek())
-            using (MainWindow foablak = Foablak())
-            {
-                Szamla szamla = SzamlaTests.UjSzamla(Egyedi("kiadas"), 1000, 1);
-                AlapAdatok();
-                Termek termek = new Termek("", Egyedi("Kiadott"), 1000, Adattar.getKedvezmenyKategoriak().First(), Adattar.GetAfaKulcsok().First())
-                {
-                    MennyisegiEgyseg = Adattar.GetMennyisegiEgysegek().First(),
-                    Vonalkod = "59" + Guid.NewGuid().ToString("N").Substring(0, 10)
-                };
-                termek.Azonosito = Adattar.TermeketFelvesz(termek, false);
-                szamla.Tetelek.Clear();
-                szamla.Tetelek.Add(new SzamlaTetel(termek, 1, Penznem.Forint));
-                AbsztraktSzamla kesz = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
-                    Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
-
-                // the invoice found by its number in the dialog, selected, "Számla kiválasztása"
-                u.Kihagyott.Add(nameof(SzamlaKivalasztasa));
-                Timer valasz = new Timer { Interval = 100 };
-                valasz.Tick += (o, e) =>
-                {
-                    SzamlaKivalasztasa kivalaszto = Application.OpenForms.OfType<SzamlaKivalasztasa>().FirstOrDefault(f => f.Visible);
-                    if (kivalaszto == null)
-                        return;
-                    valasz.Stop();
-                    Mezo<TextBox>(kivalaszto, "txbSzamla").Text = kesz.Sorszam.ToString();
-                    kivalaszto.btnKeres.PerformClick();
-                    kivalaszto.DGWSzamlak.Rows.Cast<DataGridViewRow>().Single(r => ((AbsztraktSzamla)r.DataBoundItem).Azonosito == kesz.Azonosito).Selected = true;
-                    Mezo<Button>(kivalaszto, "btnFakultativ").PerformClick();
-                };
-                valasz.Start();
-                Form ablak = Menubol(foablak, "Raktár", "Termék kiadása");
-                valasz.Dispose();
-                Assert.IsType<termekekKiadasa>(ablak);
-                Mezo<CheckBox>(ablak, "ckbNyomtatas").Checked = false;
-                Mezo<TextBox>(ablak, "txbVonalkod").Text = termek.Vonalkod;
-                Hiv(ablak, "txbVonalkod_KeyDown", ablak, new KeyEventArgs(Keys.Return));
-                DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
-                racs.EditingControl.Text = "SN-" + termek.Vonalkod;
-                racs.EndEdit();
-                Application.DoEvents();
-
-                Assert.True(ablak.IsDisposed, string.Join("\n", u.Szovegek));
-                Assert.Equal(new[] { "SN-" + termek.Vonalkod }, ((Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito)).Tetelek.Single().GyariSzamokList);
-                Assert.Contains("Sikerült: A termék sikeresen kiadásra került!", u.Szovegek);
-            }
-        }
-
-        /// <summary>
         /// Raktár / Leltári korrekció: "-3" typed into a new-stock cell that held 10 gives 7 and the
         /// difference -3 (it gave the typed amount less the old value: -7, and -17).
         /// </summary>
@@ -274,7 +216,10 @@ namespace BelsaVia.Tests
                 DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
                 DataGridViewRow sor = racs.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["azon"].Value.ToString() == termek.Azonosito.ToString());
                 string oszlop = "r" + foablak.Raktar.Azonosito + "_ujkeszlet";
-                racs.Tag = "10";
+                // the cell holds 10 (typed before); the edit begins on it, which keeps that value
+                sor.Cells[oszlop].Value = 10;
+                racs.CurrentCell = sor.Cells[oszlop];
+                Hiv(ablak, "dataGridView1_CellBeginEdit", racs, new DataGridViewCellCancelEventArgs(racs.Columns[oszlop].Index, sor.Index));
                 sor.Cells[oszlop].Value = "-3";
                 Hiv(ablak, "dataGridView1_CellValueChanged", racs, new DataGridViewCellEventArgs(racs.Columns[oszlop].Index, sor.Index));
 

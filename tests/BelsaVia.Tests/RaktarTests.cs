@@ -398,7 +398,7 @@ namespace BelsaVia.Tests
             return (BizomanyiKihelyezes)szuro.getSzamlak().Single();
         }
 
-        private static Partner BizomanyiPartner()
+        internal static Partner BizomanyiPartner()
         {
             Partner partner = new Partner(Egyedi("Bizomanyos"), "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
             Adattar.partnertFelvesz(partner);

@@ -27,7 +27,7 @@ namespace BelsaVia.Tests
         /// <summary>
         /// The header step: forint, cash, then Tovább (which opens the items step in the main window).
         /// </summary>
-        private static T Tovabb<T>(MainWindow foablak, UjSzamlaAbstractSzamla fejlec) where T : Form
+        internal static T Tovabb<T>(MainWindow foablak, UjSzamlaAbstractSzamla fejlec) where T : Form
         {
             foablak.Show();
             fejlec.Show();
@@ -41,7 +41,7 @@ namespace BelsaVia.Tests
         /// <summary>
         /// The items step: the closing button as the user presses it, with no copies to print.
         /// </summary>
-        private static void Lezar(Form ablak)
+        internal static void Lezar(Form ablak)
         {
             ablak.Show();
             Ablak.Mezo<NumericUpDown>(ablak, "nudPeldanyszam").Value = 0;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BelsaVia;
 using BelsaVia.Ablakok;
 using BelsaVia.Ablakok.EgyebMuveletek;
+using BelsaVia.Ablakok.Keresesek;
 using BelsaVia.Ablakok.Termekek;
 using BelsaVia.Alaposztalyok;
 using BelsaVia.Szamlak;
@@ -262,16 +263,21 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
-        /// Termék kiadása: each unit of the invoice gets its serial number typed in after its
-        /// barcode is scanned; the button saves them on the invoice line. (Two units of one
-        /// product: the second scan must reach the second unit, though Mono raises CellValueChanged
-        /// twice when the edit ends on the focus change.)
+        /// Raktár / Termék kiadása: the invoice chosen in its dialog; each unit of it gets its
+        /// serial number typed in after its barcode is scanned, and the hand-over saves them on the
+        /// invoice line. (Two units of one product: the second scan must reach the second unit,
+        /// though Mono raises CellValueChanged twice when the edit ends on the focus change.) The
+        /// question after the last serial declined, the button hands the goods over; answered yes,
+        /// the window does it and closes. Before, it closed inside the grid's CellValueChanged and
+        /// Mono's grid threw a NullReferenceException from EndEdit.
         /// </summary>
-        [Fact]
-        public void ATermekKiadasaAGyariszamokatASzamlaTeteleireMenti()
+        [Theory]
+        [InlineData(DialogResult.No)]
+        [InlineData(DialogResult.Yes)]
+        public void ATermekKiadasaAGyariszamokatASzamlaTeteleireMenti(DialogResult kiadjaMost)
         {
-            // "all units have their serial: hand them over now?" is declined; the button does it
-            using (Uzenetek u = new Uzenetek(DialogResult.No))
+            // the answer to "all units have their serial: hand them over now?"
+            using (Uzenetek u = new Uzenetek(kiadjaMost))
             using (MainWindow foablak = Foablak())
             {
                 Szamla szamla = SzamlaTests.UjSzamla(Egyedi("kiadas"), 1000, 1);
@@ -289,9 +295,24 @@ namespace BelsaVia.Tests
                 AbsztraktSzamla kesz = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null, 0, null, null, null, false,
                     Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
 
-                termekekKiadasa ablak = new termekekKiadasa((Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito));
-                ablak.MdiParent = foablak;
-                ablak.Show();
+                // the invoice found by its number in the dialog, selected, "Számla kiválasztása"
+                u.Kihagyott.Add(nameof(SzamlaKivalasztasa));
+                Timer valasz = new Timer { Interval = 100 };
+                valasz.Tick += (o, e) =>
+                {
+                    SzamlaKivalasztasa kivalaszto = Application.OpenForms.OfType<SzamlaKivalasztasa>().FirstOrDefault(f => f.Visible);
+                    if (kivalaszto == null)
+                        return;
+                    valasz.Stop();
+                    Mezo<TextBox>(kivalaszto, "txbSzamla").Text = kesz.Sorszam.ToString();
+                    kivalaszto.btnKeres.PerformClick();
+                    kivalaszto.DGWSzamlak.Rows.Cast<DataGridViewRow>().Single(r => ((AbsztraktSzamla)r.DataBoundItem).Azonosito == kesz.Azonosito).Selected = true;
+                    Mezo<Button>(kivalaszto, "btnFakultativ").PerformClick();
+                };
+                valasz.Start();
+                Form ablak = Menubol(foablak, "Raktár", "Termék kiadása");
+                valasz.Dispose();
+                Assert.IsType<termekekKiadasa>(ablak);
                 Mezo<CheckBox>(ablak, "ckbNyomtatas").Checked = false;
                 DataGridView racs = Mezo<DataGridView>(ablak, "dataGridView1");
                 foreach (string gyariszam in gyariszamok)
@@ -302,11 +323,14 @@ namespace BelsaVia.Tests
                     racs.EditingControl.Text = gyariszam;
                     racs.EndEdit();
                 }
-                Mezo<Button>(ablak, "btnKiadas").PerformClick();
+                Application.DoEvents();
+                if (kiadjaMost == DialogResult.No)
+                    Mezo<Button>(ablak, "btnKiadas").PerformClick();
 
                 Assert.True(ablak.IsDisposed, string.Join("\n", u.Szovegek));
                 Szamla utana = (Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito);
                 Assert.Equal(gyariszamok, utana.Tetelek.Single().GyariSzamokList);
+                Assert.Contains("Sikerült: A termék sikeresen kiadásra került!", u.Szovegek);
             }
         }
 
