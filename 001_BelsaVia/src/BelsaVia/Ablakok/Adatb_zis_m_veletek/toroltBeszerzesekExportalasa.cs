@@ -13,7 +13,7 @@ namespace BelsaVia.Ablakok.AdatbazisMuveletek
 			InitializeComponent();
 		}
 
-		private void ChangeDatabase(Object previousAddress, EventArgs variablePosition)
+		private void button1_Click(Object sender, EventArgs e)
 		{
 			// Passes the two picker values as they stand; nothing here checks that the start date
 			// comes before the end date.
@@ -29,9 +29,9 @@ namespace BelsaVia.Ablakok.AdatbazisMuveletek
 			{
 				// The container is only disposed when created; the designer code here never
 				// assigns it, so it stays null.
-				if (previousAddress != null)
+				if (components != null)
 				{
-					previousAddress.Dispose();
+					components.Dispose();
 				}
 			}
 			base.Dispose(disposing);
@@ -54,7 +54,7 @@ namespace BelsaVia.Ablakok.AdatbazisMuveletek
 			button1.TabIndex = 0;
 			button1.Text = ImageToken.ChangeDatabase(276652);
 			button1.UseVisualStyleBackColor = true;
-			button1.Click += new EventHandler(this.ChangeDatabase);
+			button1.Click += new EventHandler(this.button1_Click);
 			// 
 			// dateTimePickerkezd
 			// 
@@ -102,7 +102,7 @@ namespace BelsaVia.Ablakok.AdatbazisMuveletek
 			PerformLayout();
 		}
 
-		private System.ComponentModel.IContainer previousAddress = null;
+		private System.ComponentModel.IContainer components = null;
 		private Button button1;
 		private DateTimePicker dateTimePickerkezd;
 		private DateTimePicker dateTimePickervege;
