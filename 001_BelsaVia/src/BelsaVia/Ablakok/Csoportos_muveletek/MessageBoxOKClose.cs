@@ -93,20 +93,20 @@ namespace BelsaVia.Ablakok.Csoportos_műveletek
         /// The title set here replaces the one from the layout, and the message comes from the
         /// caller.
         /// </summary>
-        public MessageBoxOKClose(string eba)
+        public MessageBoxOKClose(string uzenet)
         {
             InitializeComponent();
             Text = ElveRo.ImageToken.ChangeDatabase(4978);
-            messageLabel.Text = eba;
+            messageLabel.Text = uzenet;
         }
 
         /// <summary>
         /// Returns true only for OK. The No button, the window's close box or any other result
         /// gives false.
         /// </summary>
-        internal static bool Show(string eba)
+        internal static bool Show(string uzenet)
         {
-            MessageBoxOKClose errView = new MessageBoxOKClose(eba);
+            MessageBoxOKClose errView = new MessageBoxOKClose(uzenet);
             DialogResult dr = errView.ShowDialog();
             if (errView.DialogResult == DialogResult.OK)
                 return true;
@@ -118,7 +118,7 @@ namespace BelsaVia.Ablakok.Csoportos_műveletek
         /// <summary>
         /// OK button handler: sets the result, which also ends ShowDialog.
         /// </summary>
-        private void OkButtonClick(object eba, EventArgs ebb)
+        private void OkButtonClick(object sender, EventArgs e)
         {
             DialogResult = DialogResult.OK;
             Close();
@@ -126,7 +126,7 @@ namespace BelsaVia.Ablakok.Csoportos_műveletek
         /// <summary>
         /// Uses No rather than Cancel, but Show(string) treats both the same way.
         /// </summary>
-        private void BezarButtonClick(object eba, EventArgs ebb)
+        private void BezarButtonClick(object sender, EventArgs e)
         {
             DialogResult = DialogResult.No;
             Close();
