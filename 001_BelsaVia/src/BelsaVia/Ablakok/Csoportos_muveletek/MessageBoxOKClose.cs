@@ -107,11 +107,10 @@ namespace BelsaVia.Ablakok.Csoportos_műveletek
         internal static bool Show(string uzenet)
         {
             MessageBoxOKClose errView = new MessageBoxOKClose(uzenet);
-            DialogResult dr = errView.ShowDialog();
+            errView.ShowDialog();
             if (errView.DialogResult == DialogResult.OK)
                 return true;
 
-            dr = errView.DialogResult;
             return false;
         }
 
