@@ -42,7 +42,7 @@ namespace BelsaVia.Ablakok.Csoportos_műveletek
             okButton.Click += new System.EventHandler(OkButtonClick);
 
             //
-            // cancelButton
+            // bezarButton
             // 
             bezarButton.Location = new System.Drawing.Point(138, 78);
             bezarButton.Name = ElveRo.ImageToken.ChangeDatabase(302773);
