@@ -473,10 +473,10 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 
         void DgwSzamlakCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            int hey = -1;
-            if (e.Button == MouseButtons.Right && (hey = MainWindow.GetSelectedRowId(_dgwSzamlak)) >= 0)
+            int index = -1;
+            if (e.Button == MouseButtons.Right && (index = MainWindow.GetSelectedRowId(_dgwSzamlak)) >= 0)
             {
-                MainWindow.CurrentApp.MDIShow(typeof(szamlaAdatai), _dgwSzamlak.Rows[hey].DataBoundItem, _dgwSzamlak.getSzamlak());
+                MainWindow.CurrentApp.MDIShow(typeof(szamlaAdatai), _dgwSzamlak.Rows[index].DataBoundItem, _dgwSzamlak.getSzamlak());
             }
         }
 
@@ -489,11 +489,11 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             }
             try
             {
-                int num2 = -1;
+                int index = -1;
                 if (MainWindow.GetSelectedRowId(_dgwSzamlak) >= 0)
                 {
-                    num2 = MainWindow.GetSelectedRowId(_dgwSzamlak);
-                    AbsztraktSzamla szamla = (AbsztraktSzamla)_dgwSzamlak.Rows[num2].DataBoundItem;
+                    index = MainWindow.GetSelectedRowId(_dgwSzamlak);
+                    AbsztraktSzamla szamla = (AbsztraktSzamla)_dgwSzamlak.Rows[index].DataBoundItem;
 
 
                     if (szamla.Raktar != MainWindow.CurrentApp.Raktar)
@@ -591,12 +591,12 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                 foreach (DataGridViewRow sor in _dgvRendelesek.SelectedRows)
                 {
                     WebaruhazRendeles rendelese = Adattar.getRendelesMindennel(int.Parse(sor.Cells["azonosito"].Value.ToString()));
-                    int partnerCompare = rendelese.partnerAzon;
-                    if (partnerAzon != 0 && partnerAzon != partnerCompare)
+                    int rendelesPartnerAzon = rendelese.partnerAzon;
+                    if (partnerAzon != 0 && partnerAzon != rendelesPartnerAzon)
                     {
                         return;
                     }
-                    partnerAzon = partnerCompare;
+                    partnerAzon = rendelesPartnerAzon;
                 }
                 _btnOSszevon.Enabled = true;
             }
