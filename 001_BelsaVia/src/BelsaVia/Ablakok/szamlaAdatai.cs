@@ -619,11 +619,11 @@ namespace BelsaVia.Ablakok
             // Stepping past either end of the list is ignored, so the first and last documents
             // stay put.
             if (_szamlak == null) return;
-            int helo = _szamlak.IndexOf(_szamla);
-            helo = helo + (next ? 1 : -1);
+            int index = _szamlak.IndexOf(_szamla);
+            index = index + (next ? 1 : -1);
 
-            if (helo >= 0 && helo < _szamlak.Count)
-                SetBySzamla(_szamlak[helo]);
+            if (index >= 0 && index < _szamlak.Count)
+                SetBySzamla(_szamlak[index]);
         }
 
         private void btnKeszpenzzelKiegyenlit_Click(object sender, EventArgs e)

@@ -132,10 +132,10 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek
                 {
                     if (!item.IsNewRow)
                     {
-                        var lam = item.DataBoundItem as UrlSync;
+                        var us = item.DataBoundItem as UrlSync;
 
                         // The database delete runs first, so if it throws, the grid row stays.
-                        Adattar.delURLsync(lam.Azon);
+                        Adattar.delURLsync(us.Azon);
                         _dgv.Rows.Remove(item);
                     }
 

@@ -367,24 +367,24 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                     {
                         uj.addTetel(new RaktarkoziMozgatasTetel(pair.Key, pair.Value, "") { Ellenorizendo = _ellenorizendo.Checked });
                     }
-                    int darab = Adattar.mozgatRaktarakKozott(uj, true, true);
+                    int mozgatasAzon = Adattar.mozgatRaktarakKozott(uj, true, true);
                     // The returned number is used to reload the saved transfer, and the reloaded
                     // record is what gets printed.
-                    uj = Adattar.GetMozgatasRaktarakKozott(darab);
+                    uj = Adattar.GetMozgatasRaktarakKozott(mozgatasAzon);
 
-                    int yomtatService = 0;
+                    int peldanyszam = 0;
 
                     if (rbNy0.Checked)
-                        yomtatService = 0;
+                        peldanyszam = 0;
                     else if (rbNy1.Checked)
-                        yomtatService = 1;
+                        peldanyszam = 1;
                     else if (rbNy2.Checked)
-                        yomtatService = 2;
+                        peldanyszam = 2;
 
 
                     // Prints 0, 1 or 2 copies. Each copy's failure is caught, since the transfer
                     // is already saved and the list must still be cleared.
-                    for (int i = 0; i < yomtatService; i++)
+                    for (int i = 0; i < peldanyszam; i++)
                     {
                         try
                         {

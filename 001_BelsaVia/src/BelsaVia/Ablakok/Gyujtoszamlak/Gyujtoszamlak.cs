@@ -145,9 +145,9 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
                             Close();
                         }
                     }
-                    catch (Exception Ayy)
+                    catch (Exception ex)
                     {
-                        MainWindow.HibaUzenet("Hiba a szállítólevél lezárása során!\n" + Ayy.Message);
+                        MainWindow.HibaUzenet("Hiba a szállítólevél lezárása során!\n" + ex.Message);
                     }
                 }
                 catch (Exception)
