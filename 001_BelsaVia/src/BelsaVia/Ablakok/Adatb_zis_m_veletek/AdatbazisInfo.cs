@@ -42,12 +42,9 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek
 			_sqlLOG.AppendText(ConnectionHandler.LOG);
 			_info.Text = "";
 			_info.Text = "PGSQL ADATBÁZIS INFO" + Environment.NewLine + "------------------------------------" + Environment.NewLine + Environment.NewLine;
-			TextBox info = _info;
-			info.Text = info.Text + "Kapcsolatok száma: " + ConnectionHandler._connections.Count + Environment.NewLine;
-			TextBox info2 = _info;
-			info2.Text = info2.Text + "------------------------------------" + Environment.NewLine;
-			TextBox info3 = _info;
-			info3.Text = info3.Text + "PROCESSZ INFO" + Environment.NewLine + "------------------------------------" + Environment.NewLine + Environment.NewLine;
+			_info.Text += "Kapcsolatok száma: " + ConnectionHandler._connections.Count + Environment.NewLine;
+			_info.Text += "------------------------------------" + Environment.NewLine;
+			_info.Text += "PROCESSZ INFO" + Environment.NewLine + "------------------------------------" + Environment.NewLine + Environment.NewLine;
 			foreach (KeyValuePair<int, Npgsql.NpgsqlConnection> connection in ConnectionHandler._connections)
 			{
 				string str = "UNKNOWN";
@@ -68,8 +65,7 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek
 				// A failure on one connection shows an error, and the loop goes on with the rest.
 				try
 				{
-					TextBox info4 = _info;
-					info4.Text = info4.Text + num + ": " + connection.Value.FullState.ToString() + ", last used: " + str + Environment.NewLine;
+					_info.Text += num + ": " + connection.Value.FullState.ToString() + ", last used: " + str + Environment.NewLine;
 				}
 				catch (Exception ex)
 				{
