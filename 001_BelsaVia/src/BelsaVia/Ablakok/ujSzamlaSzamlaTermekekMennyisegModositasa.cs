@@ -167,8 +167,7 @@ namespace BelsaVia.Ablakok
         // An empty quantity box counts as quantity 1.
         if (this.txbMennyiseg.Text == "")
         {
-          double num = 1.0;
-          this.szamlaTetel.Mennyiseg = num;
+          this.szamlaTetel.Mennyiseg = 1.0;
         }
         else
         {

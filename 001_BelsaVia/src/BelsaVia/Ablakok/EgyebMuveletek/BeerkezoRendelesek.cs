@@ -288,8 +288,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             int index = dgw.SelectedCells[0].RowIndex;
             DataGridViewRow row = dgw.Rows[index];
             string azonosito = Convert.ToString(row.Cells["azonosito"].Value);
-            var rendeles = Adattar.getRendelesMindennel(int.Parse(dgw.SelectedRows[0].Cells["azonosito"].Value.ToString()));
-            return rendeles;
+            return Adattar.getRendelesMindennel(int.Parse(dgw.SelectedRows[0].Cells["azonosito"].Value.ToString()));
         }
 
         /// <summary>
