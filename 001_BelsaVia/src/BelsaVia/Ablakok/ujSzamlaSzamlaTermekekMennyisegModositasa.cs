@@ -54,7 +54,7 @@ namespace BelsaVia.Ablakok
       this.keszlet = keszlet;
       this.afak = Adattar.GetAfaKulcsok();
       foreach (Afakulcs afa in this.afak)
-        this.cbAfa.Items.Add((object) afa.Mertek);
+        this.cbAfa.Items.Add(afa.Mertek);
       this.adatokatFrissit();
       this.btnModosit.Focus();
       this.txbTKedvezmeny.Click += new EventHandler(MainWindow.CurrentApp.TxbClickSelect);
@@ -119,7 +119,7 @@ namespace BelsaVia.Ablakok
         if (p == afa.Mertek)
           return afa;
       }
-      return (Afakulcs) null;
+      return null;
     }
 
     private void btnModosit_Click(object sender, EventArgs e)
@@ -203,21 +203,21 @@ namespace BelsaVia.Ablakok
       // Enter in this box confirms the dialog like the OK button.
       if (e.KeyChar != '\r')
         return;
-      this.btnModosit_Click((object) this, (EventArgs) e);
+      this.btnModosit_Click(this, e);
     }
 
     private void txbTListaAr_KeyPress(object sender, KeyPressEventArgs e)
     {
       if (e.KeyChar != '\r')
         return;
-      this.btnModosit_Click((object) this, (EventArgs) e);
+      this.btnModosit_Click(this, e);
     }
 
     private void txbTKedvezmeny_KeyPress(object sender, KeyPressEventArgs e)
     {
       if (e.KeyChar != '\r')
         return;
-      this.btnModosit_Click((object) this, (EventArgs) e);
+      this.btnModosit_Click(this, e);
     }
 
     private void btnMegse_Click(object sender, EventArgs e)

@@ -253,7 +253,7 @@ namespace BelsaVia.Ablakok.Beallitas
                     return;
                 }
 				Dictionary<Szamlatipus, NyomtatasiPeldanyszamok> dictionary = new Dictionary<Szamlatipus, NyomtatasiPeldanyszamok>();
-				foreach (DataGridViewRow item in (IEnumerable)dgwNyotmatasiPeldanyszamok.Rows)
+				foreach (DataGridViewRow item in dgwNyotmatasiPeldanyszamok.Rows)
 				{
 					// The hidden "tipus" column holds the enum key placed there when the rows were
 					// built, so every row maps back to its document type.

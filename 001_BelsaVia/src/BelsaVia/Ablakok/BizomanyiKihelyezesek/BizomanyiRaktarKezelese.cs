@@ -69,7 +69,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
 
             btnErvenyesit.BackColor = MainWindow.CurrentApp.FelhasznaloiBeallitasok.LezargombSzine;
 
-            _lstTermekek=new BindingList<BizomanyiTermek>((IList<BizomanyiTermek>)Adattar.getBizomanyiRaktarTermekek(r));
+            _lstTermekek=new BindingList<BizomanyiTermek>(Adattar.getBizomanyiRaktarTermekek(r));
 
             _partner = r.BizomanyiPartner;
             _lblPartner.Text = r.BizomanyiPartner.Partnernev;

@@ -288,12 +288,12 @@ namespace BelsaVia.Ablakok.Raktarozas
                 using (PdfSharp.Pdf.PdfDocument doc = new PdfSharp.Pdf.PdfDocument())
                 {
                     // Ez lesz a PDF méretének kiszámítása -> mindezt 72-es felbontással kell szorozni mivel 1 inch = 72pixel
-                    double width = (double)int.Parse(txtX.Text) / 25.4 * 72; // mm
+                    double width = int.Parse(txtX.Text) / 25.4 * 72; // mm
 
                     // Millimetres to points at 72 per inch: the default 40 mm gives 40 / 25.4 * 72
                     // ≈ 113.4 and 30 mm gives about 85.0. A non-integer entry makes int.Parse
                     // throw, which ends in the error message.
-                    double height = (double)int.Parse(txtY.Text) / 25.4 * 72; // mm
+                    double height = int.Parse(txtY.Text) / 25.4 * 72; // mm
 
                     PdfGenerateConfig config = new PdfGenerateConfig
                     {
