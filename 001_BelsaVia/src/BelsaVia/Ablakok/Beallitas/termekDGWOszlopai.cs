@@ -96,7 +96,7 @@ namespace BelsaVia.Ablakok.Beallitas
                     // net or gross is chosen.
                     e.NewValue = e.CurrentValue;
                 }
-                else if ((int)e.NewValue == 0)
+                else if (e.NewValue == CheckState.Unchecked)
                 {
                     arkategoriaCheckState = false;
                     removeListofColsFromDgwOszlopok(rbBrutto.Checked ?
