@@ -170,7 +170,7 @@ namespace BelsaVia.Ablakok.Beallitas
 			// Hidden, but needed at save time to recover each row's document type.
 			dgwNyotmatasiPeldanyszamok.Columns["tipus"].Visible = false;
 			dgwNyotmatasiPeldanyszamok.Columns["tipusDisplay"].Width = 150;
-			dgwNyotmatasiPeldanyszamok.DataError += DataGridView1DataError;
+			dgwNyotmatasiPeldanyszamok.DataError += DgwNyotmatasiPeldanyszamokDataError;
 			switch (_settings.SzamlaNyomtatasa)
 			{
 			case NyomtatasTipus.A4es:
@@ -203,7 +203,7 @@ namespace BelsaVia.Ablakok.Beallitas
 		/// Raised when a copy-count cell can't be converted to the int value type set on its
 		/// column.
 		/// </summary>
-		private static void DataGridView1DataError(object sender, DataGridViewDataErrorEventArgs e)
+		private static void DgwNyotmatasiPeldanyszamokDataError(object sender, DataGridViewDataErrorEventArgs e)
 		{
 			MainWindow.HibaUzenet("Adjon meg egy egész számot!");
 		}

@@ -40,12 +40,12 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             // CellValueNeeded once VirtualMode is on.
             _dgwTermekek.Columns.Add("Mennyiseg", @"Mennyiség");
 
-            _dgwTermekek.CellValueNeeded += DataGridView1CellValueNeeded;
+            _dgwTermekek.CellValueNeeded += DgwTermekekCellValueNeeded;
             _dgwTermekek.ReadOnly = true;
             _dgwTermekek.VirtualMode = true;
         }
 
-        private void DataGridView1CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        private void DgwTermekekCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             var columnName = _dgwTermekek.Columns[e.ColumnIndex].Name;
             // The row index goes into _termekek, and the quantity is then looked up in _tetelek. A
