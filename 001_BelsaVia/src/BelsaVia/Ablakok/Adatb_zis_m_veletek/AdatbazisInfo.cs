@@ -47,17 +47,17 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek
 			_info.Text += "PROCESSZ INFO" + Environment.NewLine + "------------------------------------" + Environment.NewLine + Environment.NewLine;
 			foreach (KeyValuePair<int, Npgsql.NpgsqlConnection> connection in ConnectionHandler._connections)
 			{
-				string str = "UNKNOWN";
+				string utolsoHasznalat = "UNKNOWN";
 				// A connection with no recorded last use is shown as "UNKNOWN".
 				if (ConnectionHandler._lastusingConnection.ContainsKey(connection.Key))
 				{
-					str = ConnectionHandler._lastusingConnection[connection.Key].ToShortDateString() + " " + ConnectionHandler._lastusingConnection[connection.Key].ToLongTimeString();
+					utolsoHasznalat = ConnectionHandler._lastusingConnection[connection.Key].ToShortDateString() + " " + ConnectionHandler._lastusingConnection[connection.Key].ToLongTimeString();
 				}
 				// If reading the process id throws, the line is still written, with 0 as the id.
-				int num = 0;
+				int processId = 0;
 				try
 				{
-					num = connection.Value.ProcessID;
+					processId = connection.Value.ProcessID;
 				}
 				catch
 				{
@@ -65,7 +65,7 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek
 				// A failure on one connection shows an error, and the loop goes on with the rest.
 				try
 				{
-					_info.Text += num + ": " + connection.Value.FullState.ToString() + ", last used: " + str + Environment.NewLine;
+					_info.Text += processId + ": " + connection.Value.FullState.ToString() + ", last used: " + utolsoHasznalat + Environment.NewLine;
 				}
 				catch (Exception ex)
 				{

@@ -41,13 +41,13 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek
 			}
 			// This compares against the tab's Name, so any tab other than "_fajlbol" is treated as
 			// the pasted-text source.
-			bool flag = tabControl1.SelectedTab.Name == "_fajlbol";
-			if (flag && string.IsNullOrEmpty(txbFileName.Text))
+			bool fajlbol = tabControl1.SelectedTab.Name == "_fajlbol";
+			if (fajlbol && string.IsNullOrEmpty(txbFileName.Text))
 			{
 				MainWindow.HibaUzenet("Válasszon ki file-t!");
 				return;
 			}
-			if (flag)
+			if (fajlbol)
 			{
 				if (!MainWindow.Biztosan("A művelet végrehajtásával végleges módosításokat okozhat! A frissítés megkezdése előtt javasoljuk készítsen biztonsági mentést! Megkezdi a frissítést?"))
 				{
@@ -72,7 +72,7 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek
 				}
 			}
 			// The file path has been handled, so return before the text branch.
-			if (flag)
+			if (fajlbol)
 			{
 				return;
 			}
@@ -93,10 +93,10 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek
 					Varakoztatas.end();
 					MainWindow.Sikerult("A műveletet végrehajtottuk!");
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
 					Varakoztatas.end();
-					MainWindow.HibaUzenet("A frissítés nem hajtható végre!\n" + ex2.Message);
+					MainWindow.HibaUzenet("A frissítés nem hajtható végre!\n" + ex.Message);
 				}
 				finally
 				{

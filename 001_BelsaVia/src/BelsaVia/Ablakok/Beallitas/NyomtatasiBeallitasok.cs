@@ -135,10 +135,10 @@ namespace BelsaVia.Ablakok.Beallitas
 			{
 				// Runs only when no PDF printer was saved. It tries the lowercase match first,
 				// then uppercase; on -1 the default chosen by NyomtatokListazasa stays.
-				int num = ((cbPDFNyomtato.FindSubStringIndex("pdf", StringComparison.CurrentCulture) <= -1) ? cbPDFNyomtato.FindSubStringIndex("PDF", StringComparison.CurrentCulture) : cbPDFNyomtato.FindSubStringIndex("pdf", StringComparison.CurrentCulture));
-				if (num > -1)
+				int pdfIndex = ((cbPDFNyomtato.FindSubStringIndex("pdf", StringComparison.CurrentCulture) <= -1) ? cbPDFNyomtato.FindSubStringIndex("PDF", StringComparison.CurrentCulture) : cbPDFNyomtato.FindSubStringIndex("pdf", StringComparison.CurrentCulture));
+				if (pdfIndex > -1)
 				{
-					cbPDFNyomtato.SelectedIndex = num;
+					cbPDFNyomtato.SelectedIndex = pdfIndex;
 				}
 			}
 			ckbGaranciajegyAutomatikusNYomtatasa.Checked = _settings.GaranciajegyAutomatikusanNyomtatja;
@@ -252,7 +252,7 @@ namespace BelsaVia.Ablakok.Beallitas
                     MainWindow.HibaUzenet("Kérjük minden nyomtatási formához rendeljen hozzá egy nyomtatót!");
                     return;
                 }
-				Dictionary<Szamlatipus, NyomtatasiPeldanyszamok> dictionary = new Dictionary<Szamlatipus, NyomtatasiPeldanyszamok>();
+				Dictionary<Szamlatipus, NyomtatasiPeldanyszamok> peldanyszamok = new Dictionary<Szamlatipus, NyomtatasiPeldanyszamok>();
 				foreach (DataGridViewRow item in dgwNyotmatasiPeldanyszamok.Rows)
 				{
 					// The hidden "tipus" column holds the enum key placed there when the rows were
@@ -266,7 +266,7 @@ namespace BelsaVia.Ablakok.Beallitas
 					};
 					// Keys come from the rows, which were built from a dictionary, so each type
 					// appears once and Add never meets a duplicate.
-					dictionary.Add(nyomtatasiPeldanyszamok.Tipus, nyomtatasiPeldanyszamok);
+					peldanyszamok.Add(nyomtatasiPeldanyszamok.Tipus, nyomtatasiPeldanyszamok);
 					if (nyomtatasiPeldanyszamok.Osszpeldanyszam < nyomtatasiPeldanyszamok.Alapertelmezettpeldanyszam)
 					{
 						// Throwing here skips the assignment and both saves below, so nothing is
@@ -305,7 +305,7 @@ namespace BelsaVia.Ablakok.Beallitas
 				SzamlatipusonkentiNyotmatastMent(ckblSzamlaTipusaBlokkokhoz, _settings.BlokkotSzamlatipusokhozNyomtat);
 				// Store data is saved before user settings; if the second save fails, the first
 				// has already been written.
-				Adattar.UzletAdatok.Peldanyszamok = dictionary;
+				Adattar.UzletAdatok.Peldanyszamok = peldanyszamok;
 				Adattar.SaveUzletAdatok(Adattar.UzletAdatok);
 				Adattar.SaveFelhasznaloiBeallitasok(_settings);
 			}
