@@ -1,5 +1,5 @@
 -- BelsaVia PostgreSQL schema (plainest working form), rebuilt from the SQL in the code:
--- Adattar*.cs, adattar.27.cs, Adattar_Penztar.cs, DBCore.cs, 0.3_getter_setter.cs,
+-- Adattar*.cs, Adattar_Penztar.cs, DBCore.cs,
 -- Alaposztalyok/*.cs, ImportExport.cs and a few windows under Ablakok/.
 -- Load into a fresh database owned by belsavia:
 --   psql -v ON_ERROR_STOP=1 -h 127.0.0.1 -U belsavia -d belsavia -f 001_BelsaVia/db/schema.sql
@@ -1460,7 +1460,7 @@ CREATE TABLE webaruhaz.csomaginfo (
 CREATE VIEW webaruhaz.v_partnerek AS
     SELECT * FROM public.partnerek;
 
--- Order lines keyed by their order (Adattar.5 getRendelesTetelekasSzamlaList names this
+-- Order lines keyed by their order (Adattar.WebaruhazRendelesek.cs getRendelesTetelekasSzamlaList names this
 -- relation "rendelestelelek" and filters rendelestelelek.azon by the order id).
 CREATE VIEW webaruhaz.rendelestelelek AS
     SELECT rendelesazon AS azon, azon AS tetelazon, termekazon, mennyiseg, ar
