@@ -13,11 +13,11 @@ using BelsaVia;
         {
             string inputfile = fajl;
             TabSepInput inputStream = null;
-            var honnan = new Dictionary<BelsaVia.Alaposztalyok.Beszerzes, double>();
-            var mikortol = new Dictionary<BelsaVia.Alaposztalyok.Beszerzes, double>();
-            var bizSzams = new Dictionary<BelsaVia.Alaposztalyok.Beszerzes, string>();
-            var bizBeals = new Dictionary<BelsaVia.Alaposztalyok.Beszerzes, string>();
-            var cimsorok = new List<BelsaVia.Alaposztalyok.Beszerzes>();
+            var hivatalosBeszArok = new Dictionary<BelsaVia.Alaposztalyok.Beszerzes, double>();
+            var tenylegesBeszArok = new Dictionary<BelsaVia.Alaposztalyok.Beszerzes, double>();
+            var bizonylatszamok = new Dictionary<BelsaVia.Alaposztalyok.Beszerzes, string>();
+            var beszallitok = new Dictionary<BelsaVia.Alaposztalyok.Beszerzes, string>();
+            var osszesBeszerzes = new List<BelsaVia.Alaposztalyok.Beszerzes>();
 
             try
             {
@@ -89,12 +89,12 @@ using BelsaVia;
                             }
                         }
 
-                        string bizbeall = string.Empty;
+                        string beszallito = string.Empty;
                         if (sor[4] != string.Empty)
                         {
                             try
                             {
-                                bizbeall = sor[4];
+                                beszallito = sor[4];
                             }
                             catch (Exception)
                             {
@@ -105,25 +105,25 @@ using BelsaVia;
                         BelsaVia.Alaposztalyok.Beszerzes bes = GetBeszerzesTetelByAzon(azon);
                         // When the ID matches no purchase, bes is null and bes.Azonosito below
                         // throws. The row is then counted as faulty, but null has already been
-                        // added to cimsorok.
-                        cimsorok.Add(bes);
+                        // added to osszesBeszerzes.
+                        osszesBeszerzes.Add(bes);
                         if (hivatalosBeszerzesiar != 0)
                         {
                             // A zero price means "leave unchanged", so it is left out of the maps.
                             // A repeated ID throws on Add and counts as a faulty row.
-                            honnan.Add(bes, hivatalosBeszerzesiar);
+                            hivatalosBeszArok.Add(bes, hivatalosBeszerzesiar);
                         }
                         if (tenyleges != 0)
                         {
-                            mikortol.Add(bes, tenyleges);
+                            tenylegesBeszArok.Add(bes, tenyleges);
                         }
                         if (bizonylatszam != string.Empty)
                         {
-                            bizSzams.Add(bes, bizonylatszam);
+                            bizonylatszamok.Add(bes, bizonylatszam);
                         }
-                        if (bizbeall != string.Empty)
+                        if (beszallito != string.Empty)
                         {
-                            bizBeals.Add(bes, bizbeall);
+                            beszallitok.Add(bes, beszallito);
                         }
 
                         info.info("Beszerzés:", bes.Azonosito.ToString(), "A beszerzés módosításának megadása szintaktikailag helyes volt.");
@@ -137,7 +137,7 @@ using BelsaVia;
                 }
 
                 // The valid rows are applied together after the whole file has been read.
-                BeszerzestModosit(cimsorok, bizSzams, mikortol, honnan, bizBeals);
+                BeszerzestModosit(osszesBeszerzes, bizonylatszamok, tenylegesBeszArok, hivatalosBeszArok, beszallitok);
                 info.rendez();
                 MainWindow.Sikerult(string.Format("Összesen {0} beszerzés módosítása lett megkísérelve.\nEbből nem kerültek módosításra (hibásak): {1}", sorokszama, hibas));
             }
