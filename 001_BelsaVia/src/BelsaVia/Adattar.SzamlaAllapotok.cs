@@ -149,7 +149,7 @@ namespace BelsaVia
         {
             // The lock ends this many minutes from now, measured by the local clock.
             int zarolasIdoPercben = MainWindow.CurrentApp.FelhasznaloiBeallitasok.ZarolasIdoPercben;
-            DateTime orvosSzabaKeZelesiIdeje = DateTime.Now.AddMinutes(zarolasIdoPercben);
+            DateTime zarolasVege = DateTime.Now.AddMinutes(zarolasIdoPercben);
             try
             {
                 // Only locks whose expiry is still in the future block a new one; expired values
@@ -166,7 +166,7 @@ namespace BelsaVia
                 }
                 // The check and the update are separate statements without a transaction, so two
                 // callers can both pass the check before either writes.
-                DBCore.ExecuteUpdate("szamlak", new Ertekek("lockedfoglalas", orvosSzabaKeZelesiIdeje), new Ertekek("vevoazon", p.Azonosito));
+                DBCore.ExecuteUpdate("szamlak", new Ertekek("lockedfoglalas", zarolasVege), new Ertekek("vevoazon", p.Azonosito));
             }
             catch (Exception Ex)
             {
