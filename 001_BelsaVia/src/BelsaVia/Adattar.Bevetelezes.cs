@@ -586,12 +586,12 @@ namespace BelsaVia
                         string szamokString = termekCikkszam.Substring(sorszam.Elotag.Length, termekCikkszam.Length - sorszam.Elotag.Length);
                         try
                         {
-                            int kapcsosJelek = System.Convert.ToInt32(szamokString);
+                            int beirtSorszam = System.Convert.ToInt32(szamokString);
                             // Because of this comparison, a later matching prefix overrides an
                             // earlier one, and only the last match in the list is saved.
-                            if (sorszam.Sorszam <= kapcsosJelek)
+                            if (sorszam.Sorszam <= beirtSorszam)
                             {
-                                legnagyobbSorszam = kapcsosJelek + 1;
+                                legnagyobbSorszam = beirtSorszam + 1;
                                 legnagyobbSorszamElotag = sorszam.Elotag;
                             }
                         }
