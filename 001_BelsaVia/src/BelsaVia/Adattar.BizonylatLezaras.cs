@@ -597,31 +597,31 @@ namespace BelsaVia
         {
             try
             {
-                foreach (var termenek in kulonbseg)
+                foreach (var termekkulonbseg in kulonbseg)
                 {
-                    foreach (KeyValuePair<int, double> orses in termenek.Value)
+                    foreach (KeyValuePair<int, double> elteres in termekkulonbseg.Value)
                     {
-                        if (orses.Value != 0)
+                        if (elteres.Value != 0)
                         {
-                            Beszerzes bes = new Beszerzes(termenek.Key, DateTime.Now, GetRaktarByAzon(orses.Key), 0, 0, 0, "Leltári korrekció", string.Empty, MainWindow.CurrentApp.User, Penznem.Forint);
-                            BeszerzesTorzs bst = new BeszerzesTorzs(MainWindow.CurrentApp.User, DateTime.Now, GetRaktarByAzon(orses.Key), Penznem.Forint, bes)
+                            Beszerzes bes = new Beszerzes(termekkulonbseg.Key, DateTime.Now, GetRaktarByAzon(elteres.Key), 0, 0, 0, "Leltári korrekció", string.Empty, MainWindow.CurrentApp.User, Penznem.Forint);
+                            BeszerzesTorzs bst = new BeszerzesTorzs(MainWindow.CurrentApp.User, DateTime.Now, GetRaktarByAzon(elteres.Key), Penznem.Forint, bes)
                             { BizonylatSzam = "Leltári korrekció" };
-                            Beszerzes bekeres = GetLastBeszerzes(termenek.Key);
-                            if (bekeres != null)
+                            Beszerzes lastBeszerzes = GetLastBeszerzes(termekkulonbseg.Key);
+                            if (lastBeszerzes != null)
                             {
-                                bes.ValutasAr = bekeres.ValutasAr;
-                                bes.TenylegesBeszAr = bekeres.TenylegesBeszAr;
+                                bes.ValutasAr = lastBeszerzes.ValutasAr;
+                                bes.TenylegesBeszAr = lastBeszerzes.TenylegesBeszAr;
                             }
-                            bes.Mennyiseg = orses.Value;
+                            bes.Mennyiseg = elteres.Value;
                             Ertekek where = new Ertekek();
-                            where.Add("termekazon", termenek.Key.Azonosito);
-                            where.Add("raktarazon", orses.Key);
+                            where.Add("termekazon", termekkulonbseg.Key.Azonosito);
+                            where.Add("raktarazon", elteres.Key);
                             DBCore.ExecuteDelete("leltarikorrekcio", where);
-                            if (orses.Value < 0)
+                            if (elteres.Value < 0)
                             {
                                 // For a negative difference, the absolute amount is also moved
                                 // through the stock-count correction stock type.
-                                Keszlet2.KeszletMozgatas(termenek.Key, GetRaktarByAzon(orses.Key), Keszlet2.Keszlettipus.Leltarikorrekcio, -orses.Value, true);
+                                Keszlet2.KeszletMozgatas(termekkulonbseg.Key, GetRaktarByAzon(elteres.Key), Keszlet2.Keszlettipus.Leltarikorrekcio, -elteres.Value, true);
                             }
                             TermekBevetelezes(bst, true, false);
                         }
@@ -629,7 +629,7 @@ namespace BelsaVia
                     Ertekek updVals = new Ertekek();
                     updVals.Add("utolsoleltar", DateTime.Now);
                     updVals.Add("leltarozando", false);
-                    DBCore.ExecuteUpdate("termekek", updVals, termenek.Key.Azonosito);
+                    DBCore.ExecuteUpdate("termekek", updVals, termekkulonbseg.Key.Azonosito);
                 }
             }
             catch (Exception e)
@@ -652,21 +652,21 @@ namespace BelsaVia
                     Raktar r = GetRaktarByAzon(kvp.Key);
                     BeszerzesTorzs bt = new BeszerzesTorzs(MainWindow.CurrentApp.User, DateTime.Now, r, Penznem.Forint) { BizonylatSzam = "Leltári korrekció" };
                     List<Beszerzes> bszLista = new List<Beszerzes>();
-                    foreach (KeyValuePair<Termek, double> termenekosor in kvp.Value)
+                    foreach (KeyValuePair<Termek, double> termekkulonbseg in kvp.Value)
                     {
-                        Termek t = termenekosor.Key;
-                        double mennyiseg = termenekosor.Value;
+                        Termek t = termekkulonbseg.Key;
+                        double mennyiseg = termekkulonbseg.Value;
                         Ertekek where = new Ertekek();
                         where.Add("termekazon", t.Azonosito);
                         where.Add("raktarazon", r.Azonosito);
                         DBCore.ExecuteDelete("leltarikorrekcio", where);
-                        if (termenekosor.Value != 0)
+                        if (termekkulonbseg.Value != 0)
                         {
                             Beszerzes bes = new Beszerzes(t, DateTime.Now, r, 0, 0, 0, "Leltári korrekció", string.Empty, MainWindow.CurrentApp.User, Penznem.Forint);
                             // Assumes each product has an earlier purchase, since the result of
                             // getUtolsoBeszerzes is used without a check.
                             bes.TenylegesBeszAr = getUtolsoBeszerzes(t).TenylegesBeszAr;
-                            bes.Mennyiseg = termenekosor.Value;
+                            bes.Mennyiseg = termekkulonbseg.Value;
                             Ertekek updvals = new Ertekek();
                             updvals.Add("utolsoleltar", DateTime.Now);
                             updvals.Add("leltarozando", false);
