@@ -61,23 +61,23 @@ namespace BelsaVia
                     }
                     if (reader["tulajdonsagazon"] != DBNull.Value)
                     {
-                        int azon2 = (int)reader["tulajdonsagazon"];
-                        if (!MunkalapTartalmazzaATulajdonsagot(munkalap, azon2))
+                        int tulajdonsagAzon = (int)reader["tulajdonsagazon"];
+                        if (!MunkalapTartalmazzaATulajdonsagot(munkalap, tulajdonsagAzon))
                         {
-                            MunkalapTulajdonsag munkalapTulajdonsag = GetMunkalapTulajdonsag(azon2);
+                            MunkalapTulajdonsag munkalapTulajdonsag = GetMunkalapTulajdonsag(tulajdonsagAzon);
                             munkalap.EgyeniTulajdonsagok.Add(munkalapTulajdonsag, DBCore.ReadNullHelyettUresStr(reader["tartalom"]).ToString());
                         }
                     }
                     if (reader["termekazon"] != DBNull.Value)
                     {
-                        int num = (int)reader["termekazon"];
-                        if (!MunkalapTartalmazzaTermeket(munkalap, num))
+                        int termekazon = (int)reader["termekazon"];
+                        if (!MunkalapTartalmazzaTermeket(munkalap, termekazon))
                         {
-                            Termek key = new Termek
+                            Termek termek = new Termek
                             {
-                                Azonosito = num
+                                Azonosito = termekazon
                             };
-                            munkalap.Tetelek.Add(key, (double)reader["mennyiseg"]);
+                            munkalap.Tetelek.Add(termek, (double)reader["mennyiseg"]);
                         }
                     }
                 }
@@ -173,11 +173,10 @@ namespace BelsaVia
                 return string.Empty;
             }
             string str = " AND (";
-            string[] v = tulajdonsag.Split(' ');
-            string[] array = v;
-            foreach (string arg in array)
+            string[] szavak = tulajdonsag.Split(' ');
+            foreach (string szo in szavak)
             {
-                str = str + " munkalaplaptulajdonsagok.tartalom like '%" + arg.Replace("'", "''") + "%' OR";
+                str = str + " munkalaplaptulajdonsagok.tartalom like '%" + szo.Replace("'", "''") + "%' OR";
             }
 
             // This removes the trailing " OR" (three characters) left by the loop.
@@ -498,16 +497,16 @@ namespace BelsaVia
                 // used for both the order row and its lines. PostgreSQL does not roll back
                 // sequence values, so a failed save leaves a gap in the numbering. The object
                 // keeps the new id even if the transaction is rolled back.
-                int num = DBCore.Scalar("SELECT nextval('rendeles_azonosito_seq') ");
+                int azon = DBCore.Scalar("SELECT nextval('rendeles_azonosito_seq') ");
                 Ertekek ertekek = new Ertekek();
                 ertekek.Add("partnerazon", rendeles.Partner.Azonosito);
                 ertekek.Add("datum", rendeles.Datum);
                 ertekek.Add("atutalassal", rendeles.FizetesiMod == FizetesiMod.Atutalas);
                 ertekek.Add("felhasznaloazon", rendeles.Felhasznalo.Azonosito);
-                ertekek.Add("azon", num);
-                rendeles.Azonosito = num;
+                ertekek.Add("azon", azon);
+                rendeles.Azonosito = azon;
                 DBCore.ExecuteInsert("rendelesekgyartotol", ertekek);
-                insertRendelesTetelek(num, rendeles.Termekek);
+                insertRendelesTetelek(azon, rendeles.Termekek);
                 trans.Commit();
             }
             catch (Exception ex)
@@ -566,57 +565,57 @@ namespace BelsaVia
             try
             {
                 List<RendelesGyartotol_OLD> list = new List<RendelesGyartotol_OLD>();
-                string empty = string.Empty;
+                string termekWhere = string.Empty;
                 if (termekAzonok != null)
                 {
-                    empty = createWhereForTermekezaonok(termekAzonok);
+                    termekWhere = createWhereForTermekezaonok(termekAzonok);
                 }
                 // The guards avoid an ArgumentOutOfRangeException from AddDays at the DateTime
                 // limits. The strict comparisons on the day before and the day after keep both end
                 // days inside the range.
-                string text = "datum > '" + ((tol == DateTime.MinValue) ? tol : tol.AddDays(-1.0)).ToShortDateString() + "' AND datum < '" + ((ig == DateTime.MaxValue) ? ig : ig.AddDays(1.0)).ToShortDateString() + "' ";
+                string where = "datum > '" + ((tol == DateTime.MinValue) ? tol : tol.AddDays(-1.0)).ToShortDateString() + "' AND datum < '" + ((ig == DateTime.MaxValue) ? ig : ig.AddDays(1.0)).ToShortDateString() + "' ";
                 if (rendelesazon != -1)
                 {
-                    text = text + " AND rendelesazon = " + rendelesazon;
+                    where = where + " AND rendelesazon = " + rendelesazon;
                 }
                 if (szallito != null)
                 {
-                    text = text + " AND partnerazon = " + szallito.Azonosito;
+                    where = where + " AND partnerazon = " + szallito.Azonosito;
                 }
-                if (!string.IsNullOrEmpty(empty))
+                if (!string.IsNullOrEmpty(termekWhere))
                 {
                     // The leading space is supplied by the date condition, which ends with a
                     // space.
-                    text = text + "AND (" + empty + ")";
+                    where = where + "AND (" + termekWhere + ")";
                 }
                 // The rows are ordered by order id, newest first. The dictionary groups the lines
                 // under the order they belong to, and the list keeps the order of first
                 // appearance.
-                using (NpgsqlDataReader npgsqlDataReader = DBCore.ExecuteSelect("*", "rendelestetelek left join rendelesekgyartotol on rendelestetelek.rendelesazon = rendelesekgyartotol.azon", text, noLimit: true, orderby: false, "rendelesekgyartotol.azon desc"))
+                using (NpgsqlDataReader npgsqlDataReader = DBCore.ExecuteSelect("*", "rendelestetelek left join rendelesekgyartotol on rendelestetelek.rendelesazon = rendelesekgyartotol.azon", where, noLimit: true, orderby: false, "rendelesekgyartotol.azon desc"))
                 {
-                    Dictionary<int, RendelesGyartotol_OLD> dictionary = new Dictionary<int, RendelesGyartotol_OLD>();
+                    Dictionary<int, RendelesGyartotol_OLD> rendelesek = new Dictionary<int, RendelesGyartotol_OLD>();
                     while (npgsqlDataReader.Read())
                     {
-                        int num = (int)npgsqlDataReader["rendelesazon"];
-                        if (!dictionary.ContainsKey(num))
+                        int azon = (int)npgsqlDataReader["rendelesazon"];
+                        if (!rendelesek.ContainsKey(azon))
                         {
-                            RendelesGyartotol_OLD rendelesGyartotol_OLD = new RendelesGyartotol_OLD(num, getPartnerByAzonosito((int)npgsqlDataReader["partnerazon"]), new Dictionary<Termek, double>(), (DateTime)npgsqlDataReader["datum"], ((string)npgsqlDataReader["atutalassal"] != "N") ? FizetesiMod.Atutalas : FizetesiMod.Keszpenz, getFelhasznaloByAzon((int)npgsqlDataReader["felhasznaloazon"]));
-                            list.Add(rendelesGyartotol_OLD);
-                            dictionary.Add(num, rendelesGyartotol_OLD);
+                            RendelesGyartotol_OLD rendeles = new RendelesGyartotol_OLD(azon, getPartnerByAzonosito((int)npgsqlDataReader["partnerazon"]), new Dictionary<Termek, double>(), (DateTime)npgsqlDataReader["datum"], ((string)npgsqlDataReader["atutalassal"] != "N") ? FizetesiMod.Atutalas : FizetesiMod.Keszpenz, getFelhasznaloByAzon((int)npgsqlDataReader["felhasznaloazon"]));
+                            list.Add(rendeles);
+                            rendelesek.Add(azon, rendeles);
                         }
-                        Termek key;
+                        Termek termek;
                         // A null product id means a free-text line, which is rebuilt from the
                         // columns stored on the line itself.
                         if (DBCore.ReadNull(npgsqlDataReader["termekazon"]) != null)
                         {
-                            key = GetTermekByAzon((int)npgsqlDataReader["termekazon"]);
+                            termek = GetTermekByAzon((int)npgsqlDataReader["termekazon"]);
                         }
                         else
                         {
-                            key = new Termek((string)npgsqlDataReader["cikkszam"], (string)npgsqlDataReader["nev"], (string)npgsqlDataReader["gyarikod"], GetMennyisegiEgysegByAzon((int)npgsqlDataReader["mennyisegiegysegazon"]));
+                            termek = new Termek((string)npgsqlDataReader["cikkszam"], (string)npgsqlDataReader["nev"], (string)npgsqlDataReader["gyarikod"], GetMennyisegiEgysegByAzon((int)npgsqlDataReader["mennyisegiegysegazon"]));
                         }
-                        double value = (double)npgsqlDataReader["mennyiseg"];
-                        dictionary[num].Termekek.Add(key, value);
+                        double mennyiseg = (double)npgsqlDataReader["mennyiseg"];
+                        rendelesek[azon].Termekek.Add(termek, mennyiseg);
                     }
                     return list;
                 }
@@ -674,16 +673,16 @@ namespace BelsaVia
                     {
                         Termek termek = FillTermekData(npgsqlDataReader, true, null, true);
                         HianyzoTermek hianyzoTermek = new HianyzoTermek(termek);
-                        decimal num = (decimal)termek.Keszletek[raktar];
+                        decimal keszlet = (decimal)termek.Keszletek[raktar];
                         // The shortage is what is needed to reach the maximum, not the minimum.
                         // For example, with a maximum of 10 and a stock of 3, the shortage is 7.
-                        hianyzoTermek.HianyzoMennyiseg = termek.minMaxKeszletek[raktar].max - num;
+                        hianyzoTermek.HianyzoMennyiseg = termek.minMaxKeszletek[raktar].max - keszlet;
                         hianyzoTermek.UtolsoBeszallito = npgsqlDataReader["beszallito"].ToString();
-                        decimal result;
+                        decimal utolsoBeszar;
                         // When the product has no purchase, the price is null and TryParse fails,
                         // so the last purchase price becomes 0.
-                        decimal.TryParse(npgsqlDataReader["tenylegesbeszar"].ToString(), out result);
-                        hianyzoTermek.UtolsoBeszar = result;
+                        decimal.TryParse(npgsqlDataReader["tenylegesbeszar"].ToString(), out utolsoBeszar);
+                        hianyzoTermek.UtolsoBeszar = utolsoBeszar;
                         list.Add(hianyzoTermek);
                     }
                     return list;
