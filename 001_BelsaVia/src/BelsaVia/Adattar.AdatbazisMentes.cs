@@ -80,8 +80,8 @@ namespace BelsaVia {
 					szla.Vevo.SzallitasicimIrszam == "" ? szla.Vevo.Partnernev : szla.Vevo.SzallitasicimNev,
 					szla.Vevo.SzallitasicimIrszam == "" ? szla.Vevo.Irszam : szla.Vevo.SzallitasicimIrszam,
 					szla.Vevo.SzallitasicimIrszam == "" ? szla.Vevo.Varos : szla.Vevo.SzallitasicimVaros,
-					szla.Tulajdonsagok[(int)SzamlaTulajdonsag.Darabszam].Ertek, szla.TeljesOsszeg, ok? szla.teljesosszeg : 0,
-					((szla.Tulajdonsagok[(int)SzamlaTulajdonsag.Toronyeru].Ertek.ToUpper() == "TRUE") ? "TER,TOR," : "") +
+					szla.Tulajdonsagok[SzamlaTulajdonsag.Darabszam].Ertek, szla.TeljesOsszeg, ok? szla.teljesosszeg : 0,
+					((szla.Tulajdonsagok[SzamlaTulajdonsag.Toronyeru].Ertek.ToUpper() == "TRUE") ? "TER,TOR," : "") +
 					 (ok ? "UVT," : "") + "IDO,ORZ_5,ENY,KH_HA,SZK",
 						szla.ExtraMegjegyzes.Replace(Environment.NewLine, "") + " ",szla.SorszamTeljes+" ",
 						szla.Vevo.Email, CsomagkuldoExportMPL.telszamFormazasa(szla.Vevo.Mobil != "" ? szla.Vevo.Mobil : szla.Vevo.Telefon), "", "",

@@ -116,7 +116,7 @@ namespace BelsaVia
         internal static bool TermekbolTortenteBevetelezes(Alaposztalyok.Termek termek)
         {
             // The count query is built by string concatenation from the product's integer id.
-            int darabszam = (int)DBCore.Scalar("SELECT COUNT(1) FROM beszerzesek WHERE termekazon = " + termek.Azonosito.ToString());
+            int darabszam = DBCore.Scalar("SELECT COUNT(1) FROM beszerzesek WHERE termekazon = " + termek.Azonosito.ToString());
             return darabszam < 1 ? false : true;
         }
 
@@ -299,7 +299,7 @@ namespace BelsaVia
 
                 // The id is drawn from the sequence first so it can be returned through the out
                 // parameter as well as inserted.
-                azon = (int)DBCore.Scalar("SELECT nextval('szamlakbejovo_seq_azon');");
+                azon = DBCore.Scalar("SELECT nextval('szamlakbejovo_seq_azon');");
 
                 Ertekek ertekek = new Ertekek(
                     new KeyValuePair<string, dynamic>("azon", azon),

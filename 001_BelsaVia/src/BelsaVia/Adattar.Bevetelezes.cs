@@ -457,7 +457,7 @@ namespace BelsaVia
             try
             {
                 tr = ConnectionHandler.getConnection().BeginTransaction();
-                int termekAzon = TermeketFelvesz((Termek)termek, true);
+                int termekAzon = TermeketFelvesz(termek, true);
 
                 foreach (KeyValuePair<Termek, double> kvp in termek.Osszetevok)
                 {

@@ -367,7 +367,7 @@ namespace BelsaVia
                 // A nonzero szamlaamilezarta means the invoice is already closed by another
                 // document; a reversal invoice points at itself, which is how the two error
                 // messages are told apart.
-                int korabbiVoltStornozva = (int)DBCore.Scalar("SELECT szamlaamilezarta FROM szamlak WHERE azon = " + stornozando.Azonosito);
+                int korabbiVoltStornozva = DBCore.Scalar("SELECT szamlaamilezarta FROM szamlak WHERE azon = " + stornozando.Azonosito);
                 if (korabbiVoltStornozva > 0)
                 {
                     if (korabbiVoltStornozva == stornozando.Azonosito) { throw new ArtException("Ez egy sztornószámla, nem sztornózható"); }

@@ -315,7 +315,7 @@ namespace BelsaVia
             // and are not loaded by this method.
             string jelszo = ((string)DBCore.ReadNullHelyettUresStr(dataReader["password"]));
             Felhasznalo felhasznalo = new Felhasznalo((string)dataReader["username"], (string)dataReader["teljesnev"], jelszo,
-                GetJogosultsagKategoriaByAzon((int)dataReader["jogosultsagkategoriaazon"]), (Dictionary<Raktar, bool>)null,(int)dataReader["maxkedvezmeny"],(bool)dataReader["rejtett"],(bool)dataReader["arkategoriatmodosithat"]);
+                GetJogosultsagKategoriaByAzon((int)dataReader["jogosultsagkategoriaazon"]), null,(int)dataReader["maxkedvezmeny"],(bool)dataReader["rejtett"],(bool)dataReader["arkategoriatmodosithat"]);
             
             // A missing last-online time is replaced with a fixed early placeholder date rather
             // than left null.

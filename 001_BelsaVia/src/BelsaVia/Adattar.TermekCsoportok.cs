@@ -674,7 +674,7 @@ namespace BelsaVia {
         /// </summary>
         private static void KeszletCsokkentesSztornok(AbsztraktSzamla szamla, SzamlaTetel sztetel, bool tortenettel, bool keszletetKezeljen)
         {
-            Szamla amitLezart = szamla is TermekmintaSztorno ? (Szamla)((TermekmintaSztorno)szamla).AmitLezart : (szamla as Sztornoszamla).AmitLezart;
+            Szamla amitLezart = szamla is TermekmintaSztorno ? ((TermekmintaSztorno)szamla).AmitLezart : (szamla as Sztornoszamla).AmitLezart;
             // Services were never in stock, and cancelling a correcting invoice reverses nothing
             // because the correcting invoice moved no stock. In both cases only the cancel number
             // below is written.

@@ -269,7 +269,7 @@ WHERE mikor>= '" + fromStr + @"' AND mikor<='" + toStr + @"' " + termekWhere + @
                     string date2 = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString().PadLeft(2, '0') + "-" + DateTime.Now.Day.ToString().PadLeft(2, '0');
                     // One asynchronous request is sent per currency; the currency object travels
                     // as UserState so the completion handler knows which one to update.
-                    proxy.GetExchangeRatesAsync(date1, date2, p.Jel, (object)p);
+                    proxy.GetExchangeRatesAsync(date1, date2, p.Jel, p);
                 }
             }
             catch (Exception ex)

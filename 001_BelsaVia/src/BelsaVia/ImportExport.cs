@@ -1614,7 +1614,7 @@ namespace BelsaVia
             String[] rowp = new String[cols.Length];
             for (int i = 0; i < cols.Length; i++)
             {
-                DataGridViewCell cell = (DataGridViewCell) row.Cells[cols[i]];
+                DataGridViewCell cell = row.Cells[cols[i]];
                 if (cell.Value == null)
                 {
                     rowp[i] = String.Empty;
