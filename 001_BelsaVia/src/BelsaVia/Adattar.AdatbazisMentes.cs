@@ -767,8 +767,7 @@ namespace BelsaVia {
 				string sql = "SELECT SUM(mennyiseg) FROM rendelestetelek WHERE termekazon = " + termek.Azonosito.ToString();
 				// The sum is read as an int, so fractional quantities are not kept in the double
 				// that is returned.
-				int o = DBCore.Scalar(sql);
-				return o;
+				return DBCore.Scalar(sql);
 			} catch (Exception exc) {
 				throw DBCore.DBEx("Rendelés alatti készlet nem kérhető le", exc);
 			}

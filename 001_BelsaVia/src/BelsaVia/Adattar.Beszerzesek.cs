@@ -633,8 +633,7 @@ namespace BelsaVia
         }
         private static RaktarKeszletSor FillRaktarKeszletSor(NpgsqlDataReader dr)
         {
-            RaktarKeszletSor retval = new RaktarKeszletSor((int)dr["azon"], (int)dr["termekazon"], (int)dr["beszerzesazon"], (int)dr["raktarazon"], (double)dr["mennyiseg"]);
-            return retval;
+            return new RaktarKeszletSor((int)dr["azon"], (int)dr["termekazon"], (int)dr["beszerzesazon"], (int)dr["raktarazon"], (double)dr["mennyiseg"]);
         }
 
         /// <summary>

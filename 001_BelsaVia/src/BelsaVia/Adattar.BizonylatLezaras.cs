@@ -79,8 +79,7 @@ namespace BelsaVia
             }
             if (belerakott)
             {
-                KeszletFoglalas ujFoglalas = new KeszletFoglalas(minta.Felhasznalo, minta.Vevo, tetelek, 0, minta.Kelt, string.Empty, UzletAdatok, minta.Raktar);
-                return ujFoglalas;
+                return new KeszletFoglalas(minta.Felhasznalo, minta.Vevo, tetelek, 0, minta.Kelt, string.Empty, UzletAdatok, minta.Raktar);
             }
             else
             {
@@ -130,8 +129,7 @@ namespace BelsaVia
                     DBCore.ExecuteUpdate("szamlak", updVals, os.Azonosito);
                 }
                 jelenlegiTranzakcio.Commit();
-                SzamlaReturnVals visszateresiErtekek = new SzamlaReturnVals(lezaras.Azonosito, lezaras.Sorszam);
-                return visszateresiErtekek;
+                return new SzamlaReturnVals(lezaras.Azonosito, lezaras.Sorszam);
             }
             catch (Exception e)
             {

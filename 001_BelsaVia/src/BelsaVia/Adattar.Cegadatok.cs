@@ -492,8 +492,7 @@ namespace BelsaVia
                 byte[] imageBytes = m.ToArray();
 
                 // Convert byte[] to Base64 String
-                string base64String = Convert.ToBase64String(imageBytes);
-                return base64String;
+                return Convert.ToBase64String(imageBytes);
             }
         }
         /// <summary>
@@ -509,8 +508,7 @@ namespace BelsaVia
             // Convert byte[] to Image
             ms.Write(imageBytes, 0, imageBytes.Length);
             // The second argument turns on embedded colour management during loading.
-            Image image = Image.FromStream(ms, true);
-            return image;
+            return Image.FromStream(ms, true);
         }
 
         /// <summary>

@@ -933,8 +933,7 @@ namespace BelsaVia
                 szuro = new PartnerSzuro();
             }
 
-            List<Partner> lis = getPartnerek(szuro, false);
-            return lis;
+            return getPartnerek(szuro, false);
             
         }
 

@@ -14,20 +14,17 @@ namespace BelsaVia
     {
         private static BizomanyiKihelyezes DoCreateBizomanyi(NpgsqlDataReader dr, bool torolt)
         {
-            BizomanyiKihelyezes bk = new BizomanyiKihelyezes { KihelyezesDatuma = (DateTime)dr["szallitasdatuma"], Peldanyszam = (int)dr["osszpeldanyszam"], Torolt = torolt, BizomanyiNyomtatvanyTipus = BizomanyiNyomtatvanyTipus.BizomanyiKihelyezes };
-            return bk;
+            return new BizomanyiKihelyezes { KihelyezesDatuma = (DateTime)dr["szallitasdatuma"], Peldanyszam = (int)dr["osszpeldanyszam"], Torolt = torolt, BizomanyiNyomtatvanyTipus = BizomanyiNyomtatvanyTipus.BizomanyiKihelyezes };
         }
 
         private static GyartoiGaranciaUj DoCreateGyartoiGarancia(NpgsqlDataReader dr)
         {
-            GyartoiGaranciaUj bk = new GyartoiGaranciaUj { Peldanyszam = (int)dr["osszpeldanyszam"]};
-            return bk;
+            return new GyartoiGaranciaUj { Peldanyszam = (int)dr["osszpeldanyszam"]};
         }
 
         private static AbsztraktSzamla DoCreateBizomanyiVisszahelyezes(NpgsqlDataReader dr)
         {
-            BizomanyiVisszavetelezese bk = new BizomanyiVisszavetelezese { KihelyezesDatuma = (DateTime)dr["szallitasdatuma"], Peldanyszam = (int)dr["osszpeldanyszam"], BizomanyiNyomtatvanyTipus = BizomanyiNyomtatvanyTipus.RaktarbaVisszahelyezes };
-            return bk;
+            return new BizomanyiVisszavetelezese { KihelyezesDatuma = (DateTime)dr["szallitasdatuma"], Peldanyszam = (int)dr["osszpeldanyszam"], BizomanyiNyomtatvanyTipus = BizomanyiNyomtatvanyTipus.RaktarbaVisszahelyezes };
         }
 
         private static Proforma DoCreateProforma(NpgsqlDataReader dr)
@@ -45,8 +42,7 @@ namespace BelsaVia
 
         private static KeszletFoglalas DoCreateFoglalas(NpgsqlDataReader dr, bool belsohivas)
         {
-            KeszletFoglalas kf = new KeszletFoglalas { Peldanyszam = (int)dr["osszpeldanyszam"] };
-            return kf;
+            return new KeszletFoglalas { Peldanyszam = (int)dr["osszpeldanyszam"] };
         }
 
         private static Szallitolevel DoCreateSzallitolevel(NpgsqlDataReader dr)

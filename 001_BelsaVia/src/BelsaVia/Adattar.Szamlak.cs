@@ -393,8 +393,7 @@ namespace BelsaVia
                 sendSzamlaToNAV(szamla as Szamlak.Szamla);
             }
 
-            SzamlaReturnVals ret = new SzamlaReturnVals(szamla.Azonosito,szamla.Sorszam);
-            return ret;
+            return new SzamlaReturnVals(szamla.Azonosito,szamla.Sorszam);
         }
 
         /// <summary>

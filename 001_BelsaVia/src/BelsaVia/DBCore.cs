@@ -201,8 +201,7 @@ namespace BelsaVia
                     NpgsqlCommand commands = connection.CreateCommand();
                     commands.CommandText = comm;
                     commands.CommandTimeout = 0;
-                    NpgsqlDataReader reader = commands.ExecuteReader();
-                    return reader;
+                    return commands.ExecuteReader();
                 }
             }
             catch (Exception e)
@@ -237,8 +236,7 @@ namespace BelsaVia
             {
                 lock (_lock)
                 {
-                    int affectedRows = commands.ExecuteNonQuery();
-                    return affectedRows;
+                    return commands.ExecuteNonQuery();
                 }
             }
             catch (Exception e)

@@ -207,8 +207,7 @@ namespace BelsaVia
                 var response = await _httpClient.PostAsync($"/api/label/{pageSize}", content);
                 response.EnsureSuccessStatusCode();
 
-                var pdfData = await response.Content.ReadAsByteArrayAsync();
-                return pdfData;
+                return await response.Content.ReadAsByteArrayAsync();
             }
             catch (HttpRequestException httpRequestException)
             {
