@@ -264,7 +264,7 @@ namespace BelsaVia
             try
             {
                 // Any unparsable or missing count falls back to 1 parcel.
-                db = Int32.Parse(szamla.Tulajdonsagok[1].Ertek);
+                db = Int32.Parse(szamla.Tulajdonsagok[SzamlaTulajdonsag.Darabszam].Ertek);
             }
             catch
             {

@@ -330,7 +330,7 @@ namespace BelsaVia
 
             var parcel = new Csomagexport2.DPDParcel(cimadat, szamla.Tulajdonsagok[17].Ertek, decimal.Parse(szamla.Tulajdonsagok[2].Ertek), szamla.SorszamTeljes, "D")
             {
-                Csomagszam = int.Parse(szamla.Tulajdonsagok[1].Ertek)
+                Csomagszam = int.Parse(szamla.Tulajdonsagok[Szamlak.SzamlaTulajdonsag.Darabszam].Ertek)
             };
             try
             {

@@ -205,7 +205,7 @@ namespace BelsaVia
             {
                 // A missing or non-numeric count falls back to 1. Zero or a negative value also
                 // leaves only the first item, because the loop below starts at 1.
-                itemdb = int.Parse(szamla.Tulajdonsagok[1].Ertek);
+                itemdb = int.Parse(szamla.Tulajdonsagok[Szamlak.SzamlaTulajdonsag.Darabszam].Ertek);
             }
             catch
             {itemdb = 1;}

@@ -139,7 +139,7 @@ namespace BelsaVia
                 try
                 {
                     // Parcel count comes from property 1, with 1 when it is not an integer.
-                    parcelItem.ParcelCount = int.Parse(szamla.Tulajdonsagok[1].Ertek);
+                    parcelItem.ParcelCount = int.Parse(szamla.Tulajdonsagok[SzamlaTulajdonsag.Darabszam].Ertek);
                 }
                 catch
                 {
