@@ -481,9 +481,9 @@ namespace BelsaVia
 		/// <returns>A keresett rekord egy MennyisegiEgyseg példányként.</returns>
 		private static MennyisegiEgyseg GetMennyisegiEgysegByAzon(int azon)
 		{
-			foreach (MennyisegiEgyseg picsa in GetMennyisegiEgysegek())
+			foreach (MennyisegiEgyseg me in GetMennyisegiEgysegek())
 			{
-				if (picsa.Azonosito == azon) return picsa;
+				if (me.Azonosito == azon) return me;
 			}
 			// Unlike some other lookups, a missing id throws instead of returning null.
 			throw new ArtException("Nincs " + azon.ToString() + " azonosítójú mennyiségiegység");
@@ -496,9 +496,9 @@ namespace BelsaVia
 		/// <returns>A keresett rekord egy MennyisegiEgyseg példányként.</returns>
 		internal static MennyisegiEgyseg GetMennyisegiEgysegByNev(string nev)
 		{
-			foreach (MennyisegiEgyseg picsa in GetMennyisegiEgysegek())
+			foreach (MennyisegiEgyseg me in GetMennyisegiEgysegek())
 			{
-				if (picsa.Nev == nev) return picsa;
+				if (me.Nev == nev) return me;
 			}
 			throw new ArtException("Nincs " + nev + " nevű mennyiségi egység");
 		}
@@ -513,9 +513,9 @@ namespace BelsaVia
 		/// <returns>AdatbázisbanLévőEgyetlenPéldány; ha nem lenne megfelelő azonosítójú, akkor FizetesiMod.Osszes értékkel tér vissza</returns>
 		internal static FizetesiMod GetFizetesiModByAzon(int azon)
 		{
-			foreach (KeyValuePair<FizetesiMod, int> picsa in GetFizetesiModok())
+			foreach (KeyValuePair<FizetesiMod, int> pair in GetFizetesiModok())
 			{
-				if (azon == picsa.Value) return picsa.Key;
+				if (azon == pair.Value) return pair.Key;
 			}
 			// An unknown id gives FizetesiMod.Osszes, so callers cannot tell a miss from a real
 			// Osszes entry.
@@ -529,9 +529,9 @@ namespace BelsaVia
 		/// <returns>AdatbázisbanLévőID; ha nem lenne megfelelő, akkor -1 értékkel tér vissza</returns>
 		internal static int GetFizetesiModAzon(FizetesiMod azon)
 		{
-			foreach (KeyValuePair<FizetesiMod, int> picsa in GetFizetesiModok())
+			foreach (KeyValuePair<FizetesiMod, int> pair in GetFizetesiModok())
 			{
-				if (azon == picsa.Key) return picsa.Value;
+				if (azon == pair.Key) return pair.Value;
 			}
 			// -1 marks an enum value that has no row in the database.
 			return -1;
@@ -939,9 +939,9 @@ namespace BelsaVia
 		/// <returns></returns>
 		internal static Penznem GetPenznemByAzon(int azon)
 		{
-			foreach (Penznem picsa in GetPenznemek())
+			foreach (Penznem p in GetPenznemek())
 			{
-				if (picsa.Azonosito == azon) return picsa;
+				if (p.Azonosito == azon) return p;
 			}
 			throw new ArtException("Nincs " + azon.ToString() + " azonosítójú pénznem");
 		}
@@ -953,9 +953,9 @@ namespace BelsaVia
 		/// <returns></returns>
 		internal static Penznem GetPenznemByName(string jel)
 		{
-			foreach (Penznem picsa in GetPenznemek())
+			foreach (Penznem p in GetPenznemek())
 			{
-				if (picsa.Jel == jel) return picsa;
+				if (p.Jel == jel) return p;
 			}
 			throw new ArtException("Nincs " + jel + " jelű pénznem");
 		}
