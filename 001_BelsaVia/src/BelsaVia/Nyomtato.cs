@@ -782,7 +782,7 @@ namespace BelsaVia
             System.Drawing.Point endMargin = FormazasiBeallitasok.EndMargin;
 
             // The buyer block starts 30 units right of the page centre.
-            int szfmazoma = (endMargin.X - topMargin.X) / 2 + 30;
+            int vevoBlokkX = (endMargin.X - topMargin.X) / 2 + 30;
             var vasarlo = nyelv.VasarloNeveCime + (ketnyelvu ? "/" + SzamlaNyelv.Magyar.VasarloNeveCime : string.Empty);
             if (tipus == Szamlatipus.termekrendelese)
             {
@@ -796,34 +796,34 @@ namespace BelsaVia
             {
                 vasarlo = "Beszállító neve, címe:";
             }
-            ev.Graphics.DrawString(vasarlo, FormazasiBeallitasok.Bold6, Brushes.Black, szfmazoma, topMargin.Y + 2);
+            ev.Graphics.DrawString(vasarlo, FormazasiBeallitasok.Bold6, Brushes.Black, vevoBlokkX, topMargin.Y + 2);
             // A name wrapped onto two lines starts 10 units higher so both lines fit above the
             // address.
             string nev = FormazasiBeallitasok.SzovegetPontosanDarabol(vevo.Nev, 40);
-            ev.Graphics.DrawString(nev, FormazasiBeallitasok.Bold11, Brushes.Black, szfmazoma + 5, topMargin.Y + (nev.Contains("\n") ? 10 : 20));
-            ev.Graphics.DrawString(vevo.Irszam + ", " + vevo.Varos, FormazasiBeallitasok.Bold9, Brushes.Black, szfmazoma + 10, topMargin.Y + 45);
-            ev.Graphics.DrawString(vevo.UtcaHazszam, FormazasiBeallitasok.Bold9, Brushes.Black, szfmazoma + 10, topMargin.Y + 60);
+            ev.Graphics.DrawString(nev, FormazasiBeallitasok.Bold11, Brushes.Black, vevoBlokkX + 5, topMargin.Y + (nev.Contains("\n") ? 10 : 20));
+            ev.Graphics.DrawString(vevo.Irszam + ", " + vevo.Varos, FormazasiBeallitasok.Bold9, Brushes.Black, vevoBlokkX + 10, topMargin.Y + 45);
+            ev.Graphics.DrawString(vevo.UtcaHazszam, FormazasiBeallitasok.Bold9, Brushes.Black, vevoBlokkX + 10, topMargin.Y + 60);
             // The shipping block is printed only when allowed and a shipping city is set.
             if (vevo.Szallitasiadatmegjelenhet && vevo.SzallitasiVaros != null && vevo.SzallitasiVaros != string.Empty)
             {
-                ev.Graphics.DrawString(nyelv.VasarloSzallitasiNeveCime + (ketnyelvu ? "/" + SzamlaNyelv.Magyar.VasarloSzallitasiNeveCime : string.Empty), FormazasiBeallitasok.Bold6, Brushes.Black, szfmazoma, topMargin.Y + 74);
+                ev.Graphics.DrawString(nyelv.VasarloSzallitasiNeveCime + (ketnyelvu ? "/" + SzamlaNyelv.Magyar.VasarloSzallitasiNeveCime : string.Empty), FormazasiBeallitasok.Bold6, Brushes.Black, vevoBlokkX, topMargin.Y + 74);
                 // With no shipping company name, the shipping person's name is shown instead.
-                ev.Graphics.DrawString((vevo.SzallitasiCegnev == "" ? vevo.SzallitasiNev ?? "" : vevo.SzallitasiCegnev + ", "), FormazasiBeallitasok.Bold11, Brushes.Black, szfmazoma + 5, topMargin.Y + 83);
-                ev.Graphics.DrawString(vevo.SzallitasiIszam + ", " + vevo.SzallitasiVaros, FormazasiBeallitasok.Bold9, Brushes.Black, szfmazoma + 10, topMargin.Y + 101);
-                ev.Graphics.DrawString(vevo.SzallitasiUtca, FormazasiBeallitasok.Bold9, Brushes.Black, szfmazoma + 10, topMargin.Y + 116);
+                ev.Graphics.DrawString((vevo.SzallitasiCegnev == "" ? vevo.SzallitasiNev ?? "" : vevo.SzallitasiCegnev + ", "), FormazasiBeallitasok.Bold11, Brushes.Black, vevoBlokkX + 5, topMargin.Y + 83);
+                ev.Graphics.DrawString(vevo.SzallitasiIszam + ", " + vevo.SzallitasiVaros, FormazasiBeallitasok.Bold9, Brushes.Black, vevoBlokkX + 10, topMargin.Y + 101);
+                ev.Graphics.DrawString(vevo.SzallitasiUtca, FormazasiBeallitasok.Bold9, Brushes.Black, vevoBlokkX + 10, topMargin.Y + 116);
             }
             if (vevo.telefon != null && vevo.telefon != string.Empty)
             {
-                ev.Graphics.DrawString(vevo.telefon, FormazasiBeallitasok.Normal8, Brushes.Black, szfmazoma + 10, topMargin.Y + 131);
+                ev.Graphics.DrawString(vevo.telefon, FormazasiBeallitasok.Normal8, Brushes.Black, vevoBlokkX + 10, topMargin.Y + 131);
             }
             // The e-mail address is printed only on orders.
             if (vevo.email != null && vevo.email != string.Empty && tipus == Szamlatipus.megrendeles)
             {
-                ev.Graphics.DrawString(vevo.email, FormazasiBeallitasok.Normal8, Brushes.Black, szfmazoma + 150, topMargin.Y + 131);
+                ev.Graphics.DrawString(vevo.email, FormazasiBeallitasok.Normal8, Brushes.Black, vevoBlokkX + 150, topMargin.Y + 131);
             }
             if (vevo.Adoszam != null && vevo.Adoszam != string.Empty)
             {
-                ev.Graphics.DrawString(nyelv.SzamlakibocsatoAdoszam + (ketnyelvu ? "/" + SzamlaNyelv.Magyar.SzamlakibocsatoAdoszam : string.Empty), FormazasiBeallitasok.Bold7, Brushes.Black, szfmazoma + 10, topMargin.Y + 150);
+                ev.Graphics.DrawString(nyelv.SzamlakibocsatoAdoszam + (ketnyelvu ? "/" + SzamlaNyelv.Magyar.SzamlakibocsatoAdoszam : string.Empty), FormazasiBeallitasok.Bold7, Brushes.Black, vevoBlokkX + 10, topMargin.Y + 150);
                 ev.Graphics.DrawString(vevo.Adoszam, FormazasiBeallitasok.Normal8, Brushes.Black, topMargin.X + (ketnyelvu ? 600 : 450), topMargin.Y + 150);
             }
         }
