@@ -107,10 +107,10 @@ namespace BelsaVia
             if (e.KeyCode == Keys.Enter)
             {
                 ((ToolStripTextBox)sender).ForeColor = System.Drawing.Color.Black;
-                string Tevekenyseg = ((ToolStripTextBox)sender).Text;
+                string keresettSzoveg = ((ToolStripTextBox)sender).Text;
                 try
                 {
-                    Gyorskereso.handleInput(Tevekenyseg);
+                    Gyorskereso.handleInput(keresettSzoveg);
                 }
                 catch (Exception)
                 {
