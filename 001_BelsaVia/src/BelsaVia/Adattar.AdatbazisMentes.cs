@@ -94,7 +94,7 @@ namespace BelsaVia {
 		/// <summary>
 		/// The full backup dumps the main and system databases plus one database per closing into a
 		/// temp folder, then zips them. The wait indicator is closed in finally as well, because a
-		/// failure before line 115 would otherwise leave it open.
+		/// failure before the end() call in the try would otherwise leave it open.
 		/// </summary>
 		public static void AdatbazisMentesTeljes(string fileToSave) {
             try {
