@@ -436,12 +436,12 @@ namespace BelsaVia
         /// <returns></returns>
         private static string azonokSzerinitLimitesWhere(NpgsqlConnection connection, string table, string @where, bool teljesLista = false)
         {
-            // With no condition and a row limit of 10000000 or no settings available, an empty
+            // With no condition and a row limit of SOROK_LIMIT_NINCS or no settings available, an empty
             // string is returned, so no id filter is applied at all.
             if (String.IsNullOrEmpty(where))
             {
                 if (MainWindow.CurrentApp == null || MainWindow.CurrentApp.FelhasznaloiBeallitasok == null || 
-                MainWindow.CurrentApp.FelhasznaloiBeallitasok.AdatbazisSorLimit == 10000000)
+                MainWindow.CurrentApp.FelhasznaloiBeallitasok.AdatbazisSorLimit == FelhasznaloiBeallitasok.SOROK_LIMIT_NINCS)
                 {
                     return String.Empty;
                 }

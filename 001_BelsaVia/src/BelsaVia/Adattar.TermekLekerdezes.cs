@@ -838,10 +838,10 @@ namespace BelsaVia
 
             var strWhereFull = strWhere + strAkcios + strSzabadszavas + strRaktarak + strCsoportok + strFogyasztasiEgyseg;
 
-            // A non-negative id, or the value -11, pins the query to a single product and skips
+            // A non-negative id, or ELOLEG_AZONOSITO (-11), pins the query to a single product and skips
             // the gyartott/szolgaltatas filters below. Other negative ids fall through to the type
             // filters.
-            if (szuro.Azonosito >= 0 || szuro.Azonosito == -11)
+            if (szuro.Azonosito >= 0 || szuro.Azonosito == Termek.ELOLEG_AZONOSITO)
             {
                 strWhereFull = strWhereFull + " AND termekek.azon = " + szuro.Azonosito;
             }
