@@ -63,8 +63,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.printlabelResponse BelsaVia.GLSConnect.ApplicationServicesPortType.printlabel(BelsaVia.GLSConnect.printlabelRequest previousAddress) {
-            return base.Channel.printlabel(previousAddress);
+        BelsaVia.GLSConnect.printlabelResponse BelsaVia.GLSConnect.ApplicationServicesPortType.printlabel(BelsaVia.GLSConnect.printlabelRequest request) {
+            return base.Channel.printlabel(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.printlabelResponse> printlabelAsync(string username, string password, string senderid, string sender_name, string sender_address, string sender_city, string sender_zipcode, string sender_country, string sender_contact, string sender_phone, string sender_email, string consig_name, string consig_address, string consig_city, string consig_zipcode, string consig_country, string consig_contact, string consig_phone, string consig_email, int pcount, string pickupdate, string content, string clientref, decimal codamount, string codref, BelsaVia.GLSConnect.svcData[] services, string printertemplate, bool printit, string timestamp, string hash, bool customlabel, bool is_autoprint_pdfs, string gapid) {
@@ -105,8 +105,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).printlabelAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.printlabelResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.printlabelAsync(BelsaVia.GLSConnect.printlabelRequest previousAddress) {
-            return base.Channel.printlabelAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.printlabelResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.printlabelAsync(BelsaVia.GLSConnect.printlabelRequest request) {
+            return base.Channel.printlabelAsync(request);
         }
         
         public BelsaVia.GLSConnect.printlabel_result deletelabels(string username, string password, string senderid, string[] pclids, string gapid) {
@@ -121,8 +121,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.deletelabelsResponse BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels(BelsaVia.GLSConnect.deletelabelsRequest previousAddress) {
-            return base.Channel.deletelabels(previousAddress);
+        BelsaVia.GLSConnect.deletelabelsResponse BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels(BelsaVia.GLSConnect.deletelabelsRequest request) {
+            return base.Channel.deletelabels(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.deletelabelsResponse> deletelabelsAsync(string username, string password, string senderid, string[] pclids, string gapid) {
@@ -135,8 +135,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).deletelabelsAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.deletelabelsResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabelsAsync(BelsaVia.GLSConnect.deletelabelsRequest previousAddress) {
-            return base.Channel.deletelabelsAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.deletelabelsResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabelsAsync(BelsaVia.GLSConnect.deletelabelsRequest request) {
+            return base.Channel.deletelabelsAsync(request);
         }
         
         public string getglshash(string username, string password, string senderid, string sender_name, string sender_address, string sender_city, string sender_zipcode, string sender_country, string sender_contact, string sender_phone, string sender_email, string consig_name, string consig_address, string consig_city, string consig_zipcode, string consig_country, string consig_contact, string consig_phone, string consig_email, int pcount, string pickupdate, string content, string clientref, decimal codamount, string codref, string gapid) {
@@ -172,8 +172,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.getglshashResponse BelsaVia.GLSConnect.ApplicationServicesPortType.getglshash(BelsaVia.GLSConnect.getglshashRequest previousAddress) {
-            return base.Channel.getglshash(previousAddress);
+        BelsaVia.GLSConnect.getglshashResponse BelsaVia.GLSConnect.ApplicationServicesPortType.getglshash(BelsaVia.GLSConnect.getglshashRequest request) {
+            return base.Channel.getglshash(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.getglshashResponse> getglshashAsync(string username, string password, string senderid, string sender_name, string sender_address, string sender_city, string sender_zipcode, string sender_country, string sender_contact, string sender_phone, string sender_email, string consig_name, string consig_address, string consig_city, string consig_zipcode, string consig_country, string consig_contact, string consig_phone, string consig_email, int pcount, string pickupdate, string content, string clientref, decimal codamount, string codref, string gapid) {
@@ -207,8 +207,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).getglshashAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.getglshashResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.getglshashAsync(BelsaVia.GLSConnect.getglshashRequest previousAddress) {
-            return base.Channel.getglshashAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.getglshashResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.getglshashAsync(BelsaVia.GLSConnect.getglshashRequest request) {
+            return base.Channel.getglshashAsync(request);
         }
         
         public BelsaVia.GLSConnect.PrepareReturn[] preparelabels(string username, string password, string senderid, string data, string gapid) {
@@ -223,8 +223,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.preparelabelsResponse BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels(BelsaVia.GLSConnect.preparelabelsRequest previousAddress) {
-            return base.Channel.preparelabels(previousAddress);
+        BelsaVia.GLSConnect.preparelabelsResponse BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels(BelsaVia.GLSConnect.preparelabelsRequest request) {
+            return base.Channel.preparelabels(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.preparelabelsResponse> preparelabelsAsync(string username, string password, string senderid, string data, string gapid) {
@@ -237,8 +237,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).preparelabelsAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.preparelabelsResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabelsAsync(BelsaVia.GLSConnect.preparelabelsRequest previousAddress) {
-            return base.Channel.preparelabelsAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.preparelabelsResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabelsAsync(BelsaVia.GLSConnect.preparelabelsRequest request) {
+            return base.Channel.preparelabelsAsync(request);
         }
         
         public string preparelabels_xml(string username, string password, string senderid, string data, string gapid) {
@@ -253,8 +253,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.preparelabels_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels_xml(BelsaVia.GLSConnect.preparelabels_xmlRequest previousAddress) {
-            return base.Channel.preparelabels_xml(previousAddress);
+        BelsaVia.GLSConnect.preparelabels_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels_xml(BelsaVia.GLSConnect.preparelabels_xmlRequest request) {
+            return base.Channel.preparelabels_xml(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.preparelabels_xmlResponse> preparelabels_xmlAsync(string username, string password, string senderid, string data, string gapid) {
@@ -267,8 +267,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).preparelabels_xmlAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.preparelabels_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels_xmlAsync(BelsaVia.GLSConnect.preparelabels_xmlRequest previousAddress) {
-            return base.Channel.preparelabels_xmlAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.preparelabels_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels_xmlAsync(BelsaVia.GLSConnect.preparelabels_xmlRequest request) {
+            return base.Channel.preparelabels_xmlAsync(request);
         }
         
         public string deletelabels_xml(string username, string password, string senderid, string data, string gapid) {
@@ -283,8 +283,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.deletelabels_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels_xml(BelsaVia.GLSConnect.deletelabels_xmlRequest previousAddress) {
-            return base.Channel.deletelabels_xml(previousAddress);
+        BelsaVia.GLSConnect.deletelabels_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels_xml(BelsaVia.GLSConnect.deletelabels_xmlRequest request) {
+            return base.Channel.deletelabels_xml(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.deletelabels_xmlResponse> deletelabels_xmlAsync(string username, string password, string senderid, string data, string gapid) {
@@ -297,8 +297,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).deletelabels_xmlAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.deletelabels_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels_xmlAsync(BelsaVia.GLSConnect.deletelabels_xmlRequest previousAddress) {
-            return base.Channel.deletelabels_xmlAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.deletelabels_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels_xmlAsync(BelsaVia.GLSConnect.deletelabels_xmlRequest request) {
+            return base.Channel.deletelabels_xmlAsync(request);
         }
         
         public byte[] deletelabels_gzipped_xml(string username, string password, string senderid, byte[] data, string gapid) {
@@ -313,8 +313,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.deletelabels_gzipped_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels_gzipped_xml(BelsaVia.GLSConnect.deletelabels_gzipped_xmlRequest previousAddress) {
-            return base.Channel.deletelabels_gzipped_xml(previousAddress);
+        BelsaVia.GLSConnect.deletelabels_gzipped_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels_gzipped_xml(BelsaVia.GLSConnect.deletelabels_gzipped_xmlRequest request) {
+            return base.Channel.deletelabels_gzipped_xml(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.deletelabels_gzipped_xmlResponse> deletelabels_gzipped_xmlAsync(string username, string password, string senderid, byte[] data, string gapid) {
@@ -327,8 +327,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).deletelabels_gzipped_xmlAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.deletelabels_gzipped_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels_gzipped_xmlAsync(BelsaVia.GLSConnect.deletelabels_gzipped_xmlRequest previousAddress) {
-            return base.Channel.deletelabels_gzipped_xmlAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.deletelabels_gzipped_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.deletelabels_gzipped_xmlAsync(BelsaVia.GLSConnect.deletelabels_gzipped_xmlRequest request) {
+            return base.Channel.deletelabels_gzipped_xmlAsync(request);
         }
         
         public byte[] preparelabels_gzipped_xml(string username, string password, string senderid, byte[] data, string gapid) {
@@ -343,8 +343,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.preparelabels_gzipped_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels_gzipped_xml(BelsaVia.GLSConnect.preparelabels_gzipped_xmlRequest previousAddress) {
-            return base.Channel.preparelabels_gzipped_xml(previousAddress);
+        BelsaVia.GLSConnect.preparelabels_gzipped_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels_gzipped_xml(BelsaVia.GLSConnect.preparelabels_gzipped_xmlRequest request) {
+            return base.Channel.preparelabels_gzipped_xml(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.preparelabels_gzipped_xmlResponse> preparelabels_gzipped_xmlAsync(string username, string password, string senderid, byte[] data, string gapid) {
@@ -357,8 +357,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).preparelabels_gzipped_xmlAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.preparelabels_gzipped_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels_gzipped_xmlAsync(BelsaVia.GLSConnect.preparelabels_gzipped_xmlRequest previousAddress) {
-            return base.Channel.preparelabels_gzipped_xmlAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.preparelabels_gzipped_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.preparelabels_gzipped_xmlAsync(BelsaVia.GLSConnect.preparelabels_gzipped_xmlRequest request) {
+            return base.Channel.preparelabels_gzipped_xmlAsync(request);
         }
         
         public string getprintedlabels_xml(string username, string password, string senderid, string data, string printertemplate, bool is_autoprint_pdfs, string gapid) {
@@ -375,8 +375,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.getprintedlabels_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_xml(BelsaVia.GLSConnect.getprintedlabels_xmlRequest previousAddress) {
-            return base.Channel.getprintedlabels_xml(previousAddress);
+        BelsaVia.GLSConnect.getprintedlabels_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_xml(BelsaVia.GLSConnect.getprintedlabels_xmlRequest request) {
+            return base.Channel.getprintedlabels_xml(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.getprintedlabels_xmlResponse> getprintedlabels_xmlAsync(string username, string password, string senderid, string data, string printertemplate, bool is_autoprint_pdfs, string gapid) {
@@ -391,8 +391,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).getprintedlabels_xmlAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.getprintedlabels_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_xmlAsync(BelsaVia.GLSConnect.getprintedlabels_xmlRequest previousAddress) {
-            return base.Channel.getprintedlabels_xmlAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.getprintedlabels_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_xmlAsync(BelsaVia.GLSConnect.getprintedlabels_xmlRequest request) {
+            return base.Channel.getprintedlabels_xmlAsync(request);
         }
         
         public byte[] getprintedlabels_gzipped_xml(string username, string password, string senderid, byte[] data, string printertemplate, bool is_autoprint_pdfs, string gapid) {
@@ -409,8 +409,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.getprintedlabels_gzipped_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_gzipped_xml(BelsaVia.GLSConnect.getprintedlabels_gzipped_xmlRequest previousAddress) {
-            return base.Channel.getprintedlabels_gzipped_xml(previousAddress);
+        BelsaVia.GLSConnect.getprintedlabels_gzipped_xmlResponse BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_gzipped_xml(BelsaVia.GLSConnect.getprintedlabels_gzipped_xmlRequest request) {
+            return base.Channel.getprintedlabels_gzipped_xml(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.getprintedlabels_gzipped_xmlResponse> getprintedlabels_gzipped_xmlAsync(string username, string password, string senderid, byte[] data, string printertemplate, bool is_autoprint_pdfs, string gapid) {
@@ -425,8 +425,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).getprintedlabels_gzipped_xmlAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.getprintedlabels_gzipped_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_gzipped_xmlAsync(BelsaVia.GLSConnect.getprintedlabels_gzipped_xmlRequest previousAddress) {
-            return base.Channel.getprintedlabels_gzipped_xmlAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.getprintedlabels_gzipped_xmlResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_gzipped_xmlAsync(BelsaVia.GLSConnect.getprintedlabels_gzipped_xmlRequest request) {
+            return base.Channel.getprintedlabels_gzipped_xmlAsync(request);
         }
         
         public byte[] getprintedlabels_zipped_pdfs(string username, string password, string senderid, byte[] data, string printertemplate, bool is_autoprint_pdfs, string gapid) {
@@ -443,8 +443,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.getprintedlabels_zipped_pdfsResponse BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_zipped_pdfs(BelsaVia.GLSConnect.getprintedlabels_zipped_pdfsRequest previousAddress) {
-            return base.Channel.getprintedlabels_zipped_pdfs(previousAddress);
+        BelsaVia.GLSConnect.getprintedlabels_zipped_pdfsResponse BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_zipped_pdfs(BelsaVia.GLSConnect.getprintedlabels_zipped_pdfsRequest request) {
+            return base.Channel.getprintedlabels_zipped_pdfs(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.getprintedlabels_zipped_pdfsResponse> getprintedlabels_zipped_pdfsAsync(string username, string password, string senderid, byte[] data, string printertemplate, bool is_autoprint_pdfs, string gapid) {
@@ -459,8 +459,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).getprintedlabels_zipped_pdfsAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.getprintedlabels_zipped_pdfsResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_zipped_pdfsAsync(BelsaVia.GLSConnect.getprintedlabels_zipped_pdfsRequest previousAddress) {
-            return base.Channel.getprintedlabels_zipped_pdfsAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.getprintedlabels_zipped_pdfsResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.getprintedlabels_zipped_pdfsAsync(BelsaVia.GLSConnect.getprintedlabels_zipped_pdfsRequest request) {
+            return base.Channel.getprintedlabels_zipped_pdfsAsync(request);
         }
         
         public BelsaVia.GLSConnect.standard_result modifycod(string username, string password, string senderid, string pclid, decimal codamount, string email, string gapid) {
@@ -477,8 +477,8 @@ namespace BelsaVia.GLSConnect {
             return retVal.@return;
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        BelsaVia.GLSConnect.modifycodResponse BelsaVia.GLSConnect.ApplicationServicesPortType.modifycod(BelsaVia.GLSConnect.modifycodRequest previousAddress) {
-            return base.Channel.modifycod(previousAddress);
+        BelsaVia.GLSConnect.modifycodResponse BelsaVia.GLSConnect.ApplicationServicesPortType.modifycod(BelsaVia.GLSConnect.modifycodRequest request) {
+            return base.Channel.modifycod(request);
         }
         
         public System.Threading.Tasks.Task<BelsaVia.GLSConnect.modifycodResponse> modifycodAsync(string username, string password, string senderid, string pclid, decimal codamount, string email, string gapid) {
@@ -493,8 +493,8 @@ namespace BelsaVia.GLSConnect {
             return ((BelsaVia.GLSConnect.ApplicationServicesPortType)(this)).modifycodAsync(inValue);
         }
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.Threading.Tasks.Task<BelsaVia.GLSConnect.modifycodResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.modifycodAsync(BelsaVia.GLSConnect.modifycodRequest previousAddress) {
-            return base.Channel.modifycodAsync(previousAddress);
+        System.Threading.Tasks.Task<BelsaVia.GLSConnect.modifycodResponse> BelsaVia.GLSConnect.ApplicationServicesPortType.modifycodAsync(BelsaVia.GLSConnect.modifycodRequest request) {
+            return base.Channel.modifycodAsync(request);
         }
     }
 }
