@@ -290,7 +290,7 @@ namespace BelsaVia.Tests
                 Assert.True(JogosultsagKezelo.HasRight(Adattar.getFelhasznaloByUserName(nev), JogosultsagAltalanos.AktivBelephet));
 
                 Form valaszto = Menubol(foablak, "Fájl", "Átjelentkezés másik raktárba");
-                List<int> raktarak = Mezo<ComboBox>(valaszto, "possKeysList").Items.Cast<Raktar>().Select(r => r.Azonosito).ToList();
+                List<int> raktarak = Mezo<ComboBox>(valaszto, "cbRaktar").Items.Cast<Raktar>().Select(r => r.Azonosito).ToList();
                 Assert.Contains(raktar, raktarak);
                 Assert.DoesNotContain(foablak.Raktar.Azonosito, raktarak);
                 Assert.Equal(new[] { "Sikerült: A kategóriát módosítottuk!" }, u.Szovegek);

@@ -131,9 +131,9 @@ namespace BelsaVia.Tests
                 foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
                     .Single(i => i.Text == "Átjelentkezés másik raktárba").PerformClick();
                 ElveRo.EmulatorDictionary valaszto = foablak.MdiChildren.OfType<ElveRo.EmulatorDictionary>().Single();
-                ComboBox raktarak = Mezo<ComboBox>(valaszto, "possKeysList");
+                ComboBox raktarak = Mezo<ComboBox>(valaszto, "cbRaktar");
                 Assert.Equal(new[] { masikAzon }, raktarak.Items.Cast<Raktar>().Select(r => r.Azonosito));
-                Mezo<Button>(valaszto, "questionNodeRank").PerformClick();
+                Mezo<Button>(valaszto, "btnOk").PerformClick();
 
                 Assert.Equal(masikAzon, MainWindow.CurrentApp.Raktar.Azonosito);
                 Assert.Contains("Átjelentkezés B", foablak.Text);

@@ -180,8 +180,8 @@ namespace BelsaVia
         /// </summary>
         internal void RaktarValtas(ElveRo.EmulatorDictionary ablak)
         {
-            if (ablak.previousAddress != null)
-                Raktar = ablak.previousAddress;
+            if (ablak.valasztottRaktar != null)
+                Raktar = ablak.valasztottRaktar;
             ablak.Close();
         }
 

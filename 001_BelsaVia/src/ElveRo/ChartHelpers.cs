@@ -57,11 +57,11 @@ namespace ElveRo
     }
 
     /// <summary>
-    /// Picks a target warehouse other than the current one. The choice is left in previousAddress.
+    /// Picks a target warehouse other than the current one. The choice is left in valasztottRaktar.
     /// </summary>
     class EmulatorDictionary : Form
     {
-        ComboBox possKeysList;
+        ComboBox cbRaktar;
         #region Windows Form Designer generated code
         private IContainer components = null;
         protected override void Dispose(bool disposing)
@@ -78,94 +78,94 @@ namespace ElveRo
         #endregion
 
         #region Windows Form Designer generated code
-        private void ChangeDatabase()
+        private void InitializeComponent()
         {
-            questionNodeRank = new System.Windows.Forms.Button();
-            values = new System.Windows.Forms.Button();
-            possKeysList = new System.Windows.Forms.ComboBox();
-            LiveNetwork = new System.Windows.Forms.Label();
+            btnOk = new System.Windows.Forms.Button();
+            btnMegse = new System.Windows.Forms.Button();
+            cbRaktar = new System.Windows.Forms.ComboBox();
+            lblRaktar = new System.Windows.Forms.Label();
             SuspendLayout();
             // 
             // button1
             // 
-            questionNodeRank.Location = new System.Drawing.Point(153, 70);
-            questionNodeRank.Name = ImageToken.ChangeDatabase(276692);
-            questionNodeRank.Size = new System.Drawing.Size(87, 33);
-            questionNodeRank.TabIndex = 2;
-            questionNodeRank.Text = ImageToken.ChangeDatabase(276717);
-            questionNodeRank.UseVisualStyleBackColor = true;
-            questionNodeRank.Click += new System.EventHandler(EditForm);
+            btnOk.Location = new System.Drawing.Point(153, 70);
+            btnOk.Name = ImageToken.ChangeDatabase(276692);
+            btnOk.Size = new System.Drawing.Size(87, 33);
+            btnOk.TabIndex = 2;
+            btnOk.Text = ImageToken.ChangeDatabase(276717);
+            btnOk.UseVisualStyleBackColor = true;
+            btnOk.Click += new System.EventHandler(BtnOkClick);
             // 
             // button2
             // 
-            values.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            values.Location = new System.Drawing.Point(44, 70);
-            values.Name = ImageToken.ChangeDatabase(302884);
-            values.Size = new System.Drawing.Size(86, 33);
-            values.TabIndex = 3;
-            values.Text = ImageToken.ChangeDatabase(302901);
-            values.UseVisualStyleBackColor = true;
-            values.Click += new System.EventHandler(ChangeDatabase);
+            btnMegse.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            btnMegse.Location = new System.Drawing.Point(44, 70);
+            btnMegse.Name = ImageToken.ChangeDatabase(302884);
+            btnMegse.Size = new System.Drawing.Size(86, 33);
+            btnMegse.TabIndex = 3;
+            btnMegse.Text = ImageToken.ChangeDatabase(302901);
+            btnMegse.UseVisualStyleBackColor = true;
+            btnMegse.Click += new System.EventHandler(BtnMegseClick);
             // 
             // comboBox1
             // 
-            possKeysList.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            possKeysList.Font = new System.Drawing.Font(ImageToken.ChangeDatabase(461), 14.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)238);
-            possKeysList.FormattingEnabled = true;
-            possKeysList.Location = new System.Drawing.Point(44, 32);
-            possKeysList.Name = ImageToken.ChangeDatabase(302914);
-            possKeysList.Size = new System.Drawing.Size(196, 32);
-            possKeysList.TabIndex = 1;
+            cbRaktar.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cbRaktar.Font = new System.Drawing.Font(ImageToken.ChangeDatabase(461), 14.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)238);
+            cbRaktar.FormattingEnabled = true;
+            cbRaktar.Location = new System.Drawing.Point(44, 32);
+            cbRaktar.Name = ImageToken.ChangeDatabase(302914);
+            cbRaktar.Size = new System.Drawing.Size(196, 32);
+            cbRaktar.TabIndex = 1;
             // 
             // label1
             // 
-            LiveNetwork.AutoSize = true;
-            LiveNetwork.Location = new System.Drawing.Point(56, 11);
-            LiveNetwork.Name = ImageToken.ChangeDatabase(502);
-            LiveNetwork.Size = new System.Drawing.Size(171, 13);
-            LiveNetwork.TabIndex = 3;
-            LiveNetwork.Text = ImageToken.ChangeDatabase(302937);
+            lblRaktar.AutoSize = true;
+            lblRaktar.Location = new System.Drawing.Point(56, 11);
+            lblRaktar.Name = ImageToken.ChangeDatabase(502);
+            lblRaktar.Size = new System.Drawing.Size(171, 13);
+            lblRaktar.TabIndex = 3;
+            lblRaktar.Text = ImageToken.ChangeDatabase(302937);
             // 
             // EmulatorDictionary
             // 
-            AcceptButton = questionNodeRank;
+            AcceptButton = btnOk;
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            CancelButton = values;
+            CancelButton = btnMegse;
             ClientSize = new System.Drawing.Size(284, 121);
-            Controls.Add(LiveNetwork);
-            Controls.Add(possKeysList);
-            Controls.Add(values);
-            Controls.Add(questionNodeRank);
+            Controls.Add(lblRaktar);
+            Controls.Add(cbRaktar);
+            Controls.Add(btnMegse);
+            Controls.Add(btnOk);
             MaximizeBox = false;
             MaximumSize = new System.Drawing.Size(300, 160);
             MinimizeBox = false;
             Name = ImageToken.ChangeDatabase(303006);
             StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             Text = ImageToken.ChangeDatabase(303031);
-            Load += new System.EventHandler(QuoteNode);
+            Load += new System.EventHandler(EmulatorDictionaryLoad);
             ResumeLayout(false);
             PerformLayout();
 
         }
         #endregion
-        private System.Windows.Forms.Button questionNodeRank;
-        private System.Windows.Forms.Button values;
-        internal Raktar previousAddress;
-        private System.Windows.Forms.Label LiveNetwork;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnMegse;
+        internal Raktar valasztottRaktar;
+        private System.Windows.Forms.Label lblRaktar;
 
         /// <summary>
-        /// previousAddress stays null until OK is pressed with an item selected. If loading the
+        /// valasztottRaktar stays null until OK is pressed with an item selected. If loading the
         /// warehouses fails, a message is shown and the constructor returns with the list empty.
         /// </summary>
         public EmulatorDictionary()
         {
-            ChangeDatabase();
-            previousAddress = null;
-            List<Raktar> errRaktarak = null;
+            InitializeComponent();
+            valasztottRaktar = null;
+            List<Raktar> raktarak = null;
             try
             {
-                errRaktarak = BelsaVia.Adattar.GetRaktarak(false);
+                raktarak = BelsaVia.Adattar.GetRaktarak(false);
             }
             catch (BelsaVia.ArtException ae)
             {
@@ -174,21 +174,21 @@ namespace ElveRo
             }
 
             // The current warehouse is left out by its id (the list may be read anew since), and so
-            // is any warehouse the OutlineSerializer check rejects.
-            foreach (Raktar r in errRaktarak)
+            // is any warehouse the user has no right to.
+            foreach (Raktar r in raktarak)
                 if (r.Azonosito != BelsaVia.MainWindow.CurrentApp.Raktar.Azonosito)
                     if (JogosultsagKezelo.HasRight(BelsaVia.MainWindow.CurrentApp.User, r))                      
-                        possKeysList.Items.Add(r);
+                        cbRaktar.Items.Add(r);
 
             // With at least one item, the first is preselected. With none, SelectedItem stays
-            // null, and OK leaves previousAddress null.
-            if (possKeysList.Items.Count > 0)
-                possKeysList.SelectedIndex = 0;
+            // null, and OK leaves valasztottRaktar null.
+            if (cbRaktar.Items.Count > 0)
+                cbRaktar.SelectedIndex = 0;
 
-            possKeysList.Select();
+            cbRaktar.Select();
         }
 
-        private void ChangeDatabase(object eba, EventArgs ebb)
+        private void BtnMegseClick(object sender, EventArgs e)
         {
             Close();
         }
@@ -197,15 +197,15 @@ namespace ElveRo
         /// The form is handed to the main window even when nothing is selected. This handler does
         /// not close the dialog.
         /// </summary>
-        private void EditForm(object eba, EventArgs ebb)
+        private void BtnOkClick(object sender, EventArgs e)
         {
-            if (possKeysList.SelectedItem != null)
-                previousAddress = (Raktar)possKeysList.SelectedItem;
+            if (cbRaktar.SelectedItem != null)
+                valasztottRaktar = (Raktar)cbRaktar.SelectedItem;
             BelsaVia.MainWindow.CurrentApp.RaktarValtas(this);
             BelsaVia.MainWindow.CurrentApp.FejlecFrissitese();
         }
 
-        private void QuoteNode(object eba, EventArgs ebb)
+        private void EmulatorDictionaryLoad(object sender, EventArgs e)
         {
         }
     }
