@@ -29,17 +29,17 @@ namespace ElveRo
         /// de-duplicated by Azonosito, and the first occurrence is kept in grid order. This form
         /// closes once the customer list dialog returns.
         /// </summary>
-        protected override void BtnFakultativClick(object eba, EventArgs ebb)
+        protected override void BtnFakultativClick(object sender, EventArgs e)
         {
-            List<Partner> drawMarkersList = new List<Partner>();
+            List<Partner> vevok = new List<Partner>();
             foreach (DataGridViewRow dgvr in DGWSzamlak.Rows)
             {
-                AbsztraktSzamla influx = (AbsztraktSzamla)dgvr.DataBoundItem;
-                if (!EditForm(drawMarkersList, influx.Vevo))
-                    drawMarkersList.Add(influx.Vevo);
+                AbsztraktSzamla szamla = (AbsztraktSzamla)dgvr.DataBoundItem;
+                if (!Tartalmazza(vevok, szamla.Vevo))
+                    vevok.Add(szamla.Vevo);
             }
-            levelesCimlista digitsList = new levelesCimlista(drawMarkersList);
-            DialogResult dr = digitsList.ShowDialog();
+            levelesCimlista cimlista = new levelesCimlista(vevok);
+            DialogResult dr = cimlista.ShowDialog();
             Close();
         }
 
@@ -47,10 +47,10 @@ namespace ElveRo
         /// Linear scan, so de-duplicating n rows takes up to n*n comparisons. An empty list gives
         /// false.
         /// </summary>
-        private bool EditForm(List<Partner> valuesCache, Partner links)
+        private bool Tartalmazza(List<Partner> partnerek, Partner partner)
         {
-            foreach (Partner s in valuesCache)
-                if (s.Azonosito == links.Azonosito)
+            foreach (Partner s in partnerek)
+                if (s.Azonosito == partner.Azonosito)
                     return true;
             return false;
         }
