@@ -64,7 +64,7 @@ namespace BelsaVia.Tests
             {
                 bool? indulhat = null;
                 nyitokep.Finished += (s, e) => indulhat = e.Result;
-                typeof(ElveRo.BuilderContext).GetMethod("ChangeDatabase", BindingFlags.Instance | BindingFlags.NonPublic, null,
+                typeof(ElveRo.BuilderContext).GetMethod("Worker_RunWorkerCompleted", BindingFlags.Instance | BindingFlags.NonPublic, null,
                     new[] { typeof(object), typeof(RunWorkerCompletedEventArgs) }, null)
                     .Invoke(nyitokep, new object[] { null, new RunWorkerCompletedEventArgs(null, new Exception("a munka hibája"), false) });
                 Assert.Equal(new[] { "Hiba: a munka hibája" }, uzenetek.Szovegek);

@@ -69,7 +69,7 @@ namespace BelsaVia
             bool indulhat = false;
             ElveRo.BuilderContext nyitokep = new ElveRo.BuilderContext();
             nyitokep.Finished += (s, e) => indulhat = e.Result;
-            nyitokep.ChangeDatabase();
+            nyitokep.Start();
             Application.Run(new ApplicationContext(nyitokep));
             return indulhat;
         }

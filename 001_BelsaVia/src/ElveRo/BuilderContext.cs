@@ -16,7 +16,7 @@ namespace ElveRo
     /// </summary>
     class BuilderContext : Form
     {
-        internal class TreeNodeQueue : EventArgs
+        internal class FinishedEventArgs : EventArgs
         {
             bool result;
             public bool Result
@@ -32,17 +32,17 @@ namespace ElveRo
         /// Raised after the splash has closed. Result is true only when the settings could be read
         /// and the check in ChangeDatabase(DoWorkEventArgs) ran to its end.
         /// </summary>
-        public event EventHandler<TreeNodeQueue> Finished;
+        public event EventHandler<FinishedEventArgs> Finished;
 
         /// <summary>
         /// The worker is started before Show, so the checks run while the splash is on screen. The
         /// completion handler closes the form and raises Finished.
         /// </summary>
-        public void ChangeDatabase()
+        public void Start()
         {
             BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += new DoWorkEventHandler(ChangeDatabase);
-            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ChangeDatabase);
+            worker.DoWork += new DoWorkEventHandler(Worker_DoWork);
+            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(Worker_RunWorkerCompleted);
             worker.RunWorkerAsync();
             Show();
         }
@@ -91,53 +91,53 @@ namespace ElveRo
         /// </summary>
         public BuilderContext()
         {
-            UpdateMenuItem();
+            InitializeComponent();
             // The winter picture and blue text apply from 24 to 31 December inclusive; on every
             // other day the default image set in the layout stays.
             if (DateTime.Now.Month == 12)
                 if (DateTime.Now.Day > 23)
                     if (DateTime.Now.Day <= 31)
                     {
-                        variablePosition.ForeColor = copyrightLabel.ForeColor = System.Drawing.Color.FromArgb(44, 88, 204);
+                        registeredNameLabel.ForeColor = copyrightLabel.ForeColor = System.Drawing.Color.FromArgb(44, 88, 204);
                         BackgroundImage = (System.Drawing.Image)BelsaVia.Properties.Resources.wintersplashscreen;
                     }
             // The registered name comes from an ini file in the start-up folder. One fixed value
             // shows a fixed text, any other non-empty name is shown with a suffix, and an empty
             // value clears the label.
-            Ini.IniFile valuesCache = new Ini.IniFile(Application.StartupPath + ImageToken.ChangeDatabase(190832));
-            registeredName = valuesCache.IniReadValue(ImageToken.ChangeDatabase(73713), ImageToken.ChangeDatabase(190949));
+            Ini.IniFile ini = new Ini.IniFile(Application.StartupPath + ImageToken.ChangeDatabase(190832));
+            registeredName = ini.IniReadValue(ImageToken.ChangeDatabase(73713), ImageToken.ChangeDatabase(190949));
             if (registeredName == ImageToken.ChangeDatabase(221786))
-                variablePosition.Text = ImageToken.ChangeDatabase(298185);
+                registeredNameLabel.Text = ImageToken.ChangeDatabase(298185);
             else
                 if (registeredName != "")
-                variablePosition.Text = registeredName + ImageToken.ChangeDatabase(298372);
-            else variablePosition.Text = "";
+                registeredNameLabel.Text = registeredName + ImageToken.ChangeDatabase(298372);
+            else registeredNameLabel.Text = "";
 
         }
 
         /// <summary>
         /// Runs on the UI thread after the worker ends. The 3 second sleep keeps the splash on
         /// screen but blocks the UI thread. The form is closed before Finished is raised. If DoWork
-        /// ended with an exception, its message is shown, ebb.Result is not read and Result is
+        /// ended with an exception, its message is shown, e.Result is not read and Result is
         /// false.
         /// </summary>
-        void ChangeDatabase(object eba, RunWorkerCompletedEventArgs ebb)
+        void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             System.Threading.Thread.Sleep(3000);
             Close();
-            if (ebb.Error != null)
-                BelsaVia.MainWindow.HibaUzenet(ebb.Error.Message);
+            if (e.Error != null)
+                BelsaVia.MainWindow.HibaUzenet(e.Error.Message);
             if (Finished != null)
             {
-                Finished(this, new TreeNodeQueue() { Result = ebb.Error == null && (bool)ebb.Result });
+                Finished(this, new FinishedEventArgs() { Result = e.Error == null && (bool)e.Result });
             }
         }
         /// <summary>
         /// Runs on the worker thread; the update call comes before the start-up checks.
         /// </summary>
-        void ChangeDatabase(object eba, DoWorkEventArgs ebb)
+        void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            bool isUpdated = BelsaVia.Alaposztalyok.WebSite.RefreshBelsaViaUpdate(registeredName); ChangeDatabase(ebb);
+            bool isUpdated = BelsaVia.Alaposztalyok.WebSite.RefreshBelsaViaUpdate(registeredName); ChangeDatabase(e);
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace ElveRo
             catch { }
         }
 
-        void ChangeDatabase(object eba, EventArgs ebb)
+        void BuilderContext_Load(object sender, EventArgs e)
         {
             copyrightLabel.Text = ImageToken.ChangeDatabase(297930) + DateTime.Now.Year + ImageToken.ChangeDatabase(298013);
         }
@@ -208,7 +208,7 @@ namespace ElveRo
         bool CanStart()
         {
             bool eyi = false;
-            if (EditForm())
+            if (BeallitasokOlvashatok())
                 return true;
             return eyi;
         }
@@ -217,7 +217,7 @@ namespace ElveRo
         /// read again. The dialog's result is ignored: only the second read decides. If that read
         /// also fails, the splash closes and false is returned.
         /// </summary>
-        bool EditForm()
+        bool BeallitasokOlvashatok()
         {
             bool isbeallitasokOlvashato = BelsaVia.Beallitasok.BeallitasokOlvas();
             if (!isbeallitasokOlvashato)
@@ -255,10 +255,10 @@ namespace ElveRo
         /// Two transparent labels over a 400x300 borderless background image, centred on screen,
         /// with a wait cursor.
         /// </summary>
-        private void UpdateMenuItem()
+        private void InitializeComponent()
         {
             copyrightLabel = new System.Windows.Forms.Label();
-            variablePosition = new System.Windows.Forms.Label();
+            registeredNameLabel = new System.Windows.Forms.Label();
             SuspendLayout();
             //
             // label1
@@ -276,16 +276,16 @@ namespace ElveRo
             //
             // label2
             //
-            variablePosition.BackColor = System.Drawing.Color.Transparent;
-            variablePosition.Font = new System.Drawing.Font(ImageToken.ChangeDatabase(461), 7f);
-            variablePosition.ForeColor = System.Drawing.Color.White;
-            variablePosition.Location = new System.Drawing.Point(12, 155);
-            variablePosition.Name = ImageToken.ChangeDatabase(298174);
-            variablePosition.Size = new System.Drawing.Size(376, 15);
-            variablePosition.TabIndex = 1;
-            variablePosition.Text = ImageToken.ChangeDatabase(298185);
-            variablePosition.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            variablePosition.UseWaitCursor = true;
+            registeredNameLabel.BackColor = System.Drawing.Color.Transparent;
+            registeredNameLabel.Font = new System.Drawing.Font(ImageToken.ChangeDatabase(461), 7f);
+            registeredNameLabel.ForeColor = System.Drawing.Color.White;
+            registeredNameLabel.Location = new System.Drawing.Point(12, 155);
+            registeredNameLabel.Name = ImageToken.ChangeDatabase(298174);
+            registeredNameLabel.Size = new System.Drawing.Size(376, 15);
+            registeredNameLabel.TabIndex = 1;
+            registeredNameLabel.Text = ImageToken.ChangeDatabase(298185);
+            registeredNameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            registeredNameLabel.UseWaitCursor = true;
             //
             // SplashScreen
             //
@@ -293,21 +293,21 @@ namespace ElveRo
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             BackgroundImage = (System.Drawing.Image)BelsaVia.Properties.Resources.splashscreen;
             ClientSize = new System.Drawing.Size(400, 300);
-            Controls.Add(variablePosition);
+            Controls.Add(registeredNameLabel);
             Controls.Add(copyrightLabel);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             Name = ImageToken.ChangeDatabase(298232);
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = ImageToken.ChangeDatabase(298277);
             UseWaitCursor = true;
-            Load += new System.EventHandler(ChangeDatabase);
+            Load += new System.EventHandler(BuilderContext_Load);
             ResumeLayout(false);
 
         }
 
 
         private System.Windows.Forms.Label copyrightLabel;
-        private System.Windows.Forms.Label variablePosition;
+        private System.Windows.Forms.Label registeredNameLabel;
         #endregion
     }
 }
