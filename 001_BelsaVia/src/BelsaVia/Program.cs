@@ -111,7 +111,7 @@ namespace BelsaVia
 
         internal static bool Bejelentkezes(out Felhasznalo felhasznalo, out Alaposztalyok.Raktar raktar)
         {
-            using (ElveRo.StreamStream belepes = new ElveRo.StreamStream())
+            using (ElveRo.BelepoAblak belepes = new ElveRo.BelepoAblak())
             {
                 bool ok = belepes.ShowDialog() == DialogResult.OK;
                 felhasznalo = belepes.User;

@@ -8,7 +8,7 @@ namespace ElveRo
     using System.Drawing;
     using System.Windows.Forms;
 
-    internal class StreamStream : Form
+    internal class BelepoAblak : Form
     {
         private BelsaVia.Felhasznalo user;
         private Raktar raktar;
@@ -24,7 +24,7 @@ namespace ElveRo
         private ComboBox alapUzletComboBox;
         private Label alapUzletLabel;
 
-        public StreamStream()
+        public BelepoAblak()
         {
             this.InitializeComponent();
 
