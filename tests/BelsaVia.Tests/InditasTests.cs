@@ -60,11 +60,11 @@ namespace BelsaVia.Tests
         public void ANyitokepMunkajanakHibajaMegjelenikEsNemIndul()
         {
             using (Uzenetek uzenetek = new Uzenetek())
-            using (ElveRo.BuilderContext nyitokep = new ElveRo.BuilderContext())
+            using (ElveRo.Nyitokep nyitokep = new ElveRo.Nyitokep())
             {
                 bool? indulhat = null;
                 nyitokep.Finished += (s, e) => indulhat = e.Result;
-                typeof(ElveRo.BuilderContext).GetMethod("Worker_RunWorkerCompleted", BindingFlags.Instance | BindingFlags.NonPublic, null,
+                typeof(ElveRo.Nyitokep).GetMethod("Worker_RunWorkerCompleted", BindingFlags.Instance | BindingFlags.NonPublic, null,
                     new[] { typeof(object), typeof(RunWorkerCompletedEventArgs) }, null)
                     .Invoke(nyitokep, new object[] { null, new RunWorkerCompletedEventArgs(null, new Exception("a munka hibája"), false) });
                 Assert.Equal(new[] { "Hiba: a munka hibája" }, uzenetek.Szovegek);

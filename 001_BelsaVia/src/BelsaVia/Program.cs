@@ -67,7 +67,7 @@ namespace BelsaVia
         internal static bool NyitokepFuttatasa()
         {
             bool indulhat = false;
-            ElveRo.BuilderContext nyitokep = new ElveRo.BuilderContext();
+            ElveRo.Nyitokep nyitokep = new ElveRo.Nyitokep();
             nyitokep.Finished += (s, e) => indulhat = e.Result;
             nyitokep.Start();
             Application.Run(new ApplicationContext(nyitokep));

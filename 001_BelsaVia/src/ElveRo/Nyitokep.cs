@@ -14,7 +14,7 @@ namespace ElveRo
     /// Splash form that runs the start-up checks on a background worker while it is visible, then
     /// closes itself and reports the outcome through Finished.
     /// </summary>
-    class BuilderContext : Form
+    class Nyitokep : Form
     {
         internal class FinishedEventArgs : EventArgs
         {
@@ -89,7 +89,7 @@ namespace ElveRo
         /// The layout is built first so both labels exist before the holiday colour and image are
         /// applied.
         /// </summary>
-        public BuilderContext()
+        public Nyitokep()
         {
             InitializeComponent();
             // The winter picture and blue text apply from 24 to 31 December inclusive; on every
@@ -200,7 +200,7 @@ namespace ElveRo
             catch { }
         }
 
-        void BuilderContext_Load(object sender, EventArgs e)
+        void Nyitokep_Load(object sender, EventArgs e)
         {
             copyrightLabel.Text = ImageToken.ChangeDatabase(297930) + DateTime.Now.Year + ImageToken.ChangeDatabase(298013);
         }
@@ -300,7 +300,7 @@ namespace ElveRo
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = ImageToken.ChangeDatabase(298277);
             UseWaitCursor = true;
-            Load += new System.EventHandler(BuilderContext_Load);
+            Load += new System.EventHandler(Nyitokep_Load);
             ResumeLayout(false);
 
         }
