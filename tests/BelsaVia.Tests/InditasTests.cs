@@ -130,7 +130,7 @@ namespace BelsaVia.Tests
                 foablak.Show();
                 foablak.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
                     .Single(i => i.Text == "Átjelentkezés másik raktárba").PerformClick();
-                ElveRo.EmulatorDictionary valaszto = foablak.MdiChildren.OfType<ElveRo.EmulatorDictionary>().Single();
+                ElveRo.RaktarValaszto valaszto = foablak.MdiChildren.OfType<ElveRo.RaktarValaszto>().Single();
                 ComboBox raktarak = Mezo<ComboBox>(valaszto, "cbRaktar");
                 Assert.Equal(new[] { masikAzon }, raktarak.Items.Cast<Raktar>().Select(r => r.Azonosito));
                 Mezo<Button>(valaszto, "btnOk").PerformClick();

@@ -166,7 +166,7 @@ namespace BelsaVia
 
         private void AtjelentkezesTsbClick(object sender, EventArgs e)
         {
-            MDIShow(typeof(ElveRo.EmulatorDictionary));
+            MDIShow(typeof(ElveRo.RaktarValaszto));
         }
 
         private void ChatToolStripMenuItemClick(object sender, EventArgs e)
@@ -175,10 +175,10 @@ namespace BelsaVia
         }
 
         /// <summary>
-        /// A raktárválasztó (ElveRo.EmulatorDictionary) OK gombja adja át magát: a választott
+        /// A raktárválasztó (ElveRo.RaktarValaszto) OK gombja adja át magát: a választott
         /// raktár lesz az aktuális, és az ablak bezárul.
         /// </summary>
-        internal void RaktarValtas(ElveRo.EmulatorDictionary ablak)
+        internal void RaktarValtas(ElveRo.RaktarValaszto ablak)
         {
             if (ablak.valasztottRaktar != null)
                 Raktar = ablak.valasztottRaktar;

@@ -119,7 +119,7 @@ namespace ElveRo
         private void QuoteNode(object ebb, EventArgs ebc)
         {
             Close();
-            BelsaVia.MainWindow.ChangeDatabase.ChangeDatabase(typeof(EmulatorDictionary));
+            BelsaVia.MainWindow.ChangeDatabase.ChangeDatabase(typeof(RaktarValaszto));
         }
     }
 }

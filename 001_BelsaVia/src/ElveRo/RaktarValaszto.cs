@@ -15,9 +15,9 @@ namespace ElveRo
     /// Takes the invoices listed in the inherited grid and opens a list of their distinct
     /// customers.
     /// </summary>
-    class NodeProvider : BizonylatokKeresese
+    class VevokCimlistaja : BizonylatokKeresese
     {
-        public NodeProvider()
+        public VevokCimlistaja()
             : base(null, true)
         {
             btnFakultativ.Text = ImageToken.ChangeDatabase(302851);
@@ -59,7 +59,7 @@ namespace ElveRo
     /// <summary>
     /// Picks a target warehouse other than the current one. The choice is left in valasztottRaktar.
     /// </summary>
-    class EmulatorDictionary : Form
+    class RaktarValaszto : Form
     {
         ComboBox cbRaktar;
         #region Windows Form Designer generated code
@@ -126,7 +126,7 @@ namespace ElveRo
             lblRaktar.TabIndex = 3;
             lblRaktar.Text = ImageToken.ChangeDatabase(302937);
             // 
-            // EmulatorDictionary
+            // RaktarValaszto
             // 
             AcceptButton = btnOk;
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
@@ -143,7 +143,7 @@ namespace ElveRo
             Name = ImageToken.ChangeDatabase(303006);
             StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             Text = ImageToken.ChangeDatabase(303031);
-            Load += new System.EventHandler(EmulatorDictionaryLoad);
+            Load += new System.EventHandler(RaktarValasztoLoad);
             ResumeLayout(false);
             PerformLayout();
 
@@ -158,7 +158,7 @@ namespace ElveRo
         /// valasztottRaktar stays null until OK is pressed with an item selected. If loading the
         /// warehouses fails, a message is shown and the constructor returns with the list empty.
         /// </summary>
-        public EmulatorDictionary()
+        public RaktarValaszto()
         {
             InitializeComponent();
             valasztottRaktar = null;
@@ -205,7 +205,7 @@ namespace ElveRo
             BelsaVia.MainWindow.CurrentApp.FejlecFrissitese();
         }
 
-        private void EmulatorDictionaryLoad(object sender, EventArgs e)
+        private void RaktarValasztoLoad(object sender, EventArgs e)
         {
         }
     }
