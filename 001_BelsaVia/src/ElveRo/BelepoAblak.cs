@@ -37,7 +37,7 @@ namespace ElveRo
             {
                 if (!felhasznalo.rejtett)
                 {
-                    int i = this.userComboBox.Items.Add(felhasznalo);
+                    this.userComboBox.Items.Add(felhasznalo);
                 }
             }
 
@@ -91,7 +91,7 @@ namespace ElveRo
             {
                 Beallitasok.GetInstance().LastRaktar = valasztottRaktar.Nev;
             }
-            bool flag = Beallitasok.FajlbaMent();
+            Beallitasok.FajlbaMent();
             felhasznalo.AlapUzlet = Adattar.UzletekAdatai[((KeyValuePair<int, string>)this.alapUzletComboBox.SelectedItem).Key];
             this.User = felhasznalo;
             this.Raktar = valasztottRaktar;
@@ -159,11 +159,11 @@ namespace ElveRo
                         this.inditButton.Enabled = true;
                         this.Height = 225 + 40;
                         this.raktarLabel.Text = "Raktár:";
-                        int i = this.raktarComboBox.Items.Add(list[0].Nev);
+                        this.raktarComboBox.Items.Add(list[0].Nev);
                         this.raktarComboBox.SelectedIndex = 0;
                         this.raktarComboBox.Enabled = false;
                         this.User = felhasznalo;
-                        bool flag = this.inditButton.Focus();
+                        this.inditButton.Focus();
                         return;
                     }
                 }
@@ -175,7 +175,7 @@ namespace ElveRo
                 this.Height = 225 + 30;
                 foreach (Raktar raktar in list)
                 {
-                    int i = this.raktarComboBox.Items.Add(raktar.Nev);
+                    this.raktarComboBox.Items.Add(raktar.Nev);
                 }
                 if (Beallitasok.GetInstance().alapuzlet != "")
                 {
@@ -198,7 +198,7 @@ namespace ElveRo
                     this.raktarComboBox.SelectedIndex = 0;
                 }
                 this.User = felhasznalo;
-                bool flag2 = this.inditButton.Focus();
+                this.inditButton.Focus();
             }
             catch (Exception ex)
             {

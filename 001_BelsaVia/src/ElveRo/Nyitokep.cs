@@ -192,8 +192,7 @@ namespace ElveRo
         {
             try
             {
-                System.Diagnostics.Process eax =
-                    BelsaVia.Adattar.runProcess(Application.StartupPath + ImageToken.ChangeDatabase(297849),
+                BelsaVia.Adattar.runProcess(Application.StartupPath + ImageToken.ChangeDatabase(297849),
                     string.Empty,
                     false);
             }
@@ -207,10 +206,9 @@ namespace ElveRo
 
         bool CanStart()
         {
-            bool eyi = false;
             if (BeallitasokOlvashatok())
                 return true;
-            return eyi;
+            return false;
         }
         /// <summary>
         /// If the settings cannot be read, the defaults dialog is shown once and the settings are
@@ -223,7 +221,7 @@ namespace ElveRo
             if (!isbeallitasokOlvashato)
             {
                 var AlapertelmezettBeallitasokBetoltese = new BelsaVia.Ablakok.AlapertelmezettBeallitasokBetoltese();
-                DialogResult result = AlapertelmezettBeallitasokBetoltese.ShowDialog();
+                AlapertelmezettBeallitasokBetoltese.ShowDialog();
                 isbeallitasokOlvashato = BelsaVia.Beallitasok.BeallitasokOlvas();
                 if (!isbeallitasokOlvashato)
                 {

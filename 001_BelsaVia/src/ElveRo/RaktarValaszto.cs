@@ -39,7 +39,7 @@ namespace ElveRo
                     vevok.Add(szamla.Vevo);
             }
             levelesCimlista cimlista = new levelesCimlista(vevok);
-            DialogResult dr = cimlista.ShowDialog();
+            cimlista.ShowDialog();
             Close();
         }
 
