@@ -113,7 +113,7 @@ namespace ElveRo
                 {
                     if (felhasznalo.Azonosito == -1)
                     {
-                        this.Belepes(felhasznalo, (Raktar)null);
+                        this.Belepes(felhasznalo, null);
                         return;
                     }
                     this.RaktarakBetoltese(felhasznalo);

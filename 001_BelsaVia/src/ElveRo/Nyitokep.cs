@@ -99,7 +99,7 @@ namespace ElveRo
                     if (DateTime.Now.Day <= 31)
                     {
                         registeredNameLabel.ForeColor = copyrightLabel.ForeColor = System.Drawing.Color.FromArgb(44, 88, 204);
-                        BackgroundImage = (System.Drawing.Image)BelsaVia.Properties.Resources.wintersplashscreen;
+                        BackgroundImage = BelsaVia.Properties.Resources.wintersplashscreen;
                     }
             // The registered name comes from an ini file in the start-up folder. One fixed value
             // shows a fixed text, any other non-empty name is shown with a suffix, and an empty
@@ -289,7 +289,7 @@ namespace ElveRo
             //
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            BackgroundImage = (System.Drawing.Image)BelsaVia.Properties.Resources.splashscreen;
+            BackgroundImage = BelsaVia.Properties.Resources.splashscreen;
             ClientSize = new System.Drawing.Size(400, 300);
             Controls.Add(registeredNameLabel);
             Controls.Add(copyrightLabel);
