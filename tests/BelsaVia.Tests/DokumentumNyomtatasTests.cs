@@ -16,7 +16,7 @@ using static BelsaVia.Tests.Ablak;
 namespace BelsaVia.Tests
 {
     /// <summary>
-    /// Printing of the documents other than the invoice (issue #5): each through the program's own
+    /// Printing of the documents other than the invoice: each through the program's own
     /// print call for it, on the CUPS PDF printer, read back with pdftotext (NyomtatasPdfTests).
     /// </summary>
     [Collection("adatbazis")]

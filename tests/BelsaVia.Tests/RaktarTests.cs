@@ -11,7 +11,7 @@ using static BelsaVia.Tests.Ablak;
 namespace BelsaVia.Tests
 {
     /// <summary>
-    /// Stock and warehouses (issue #6): the jobs of the stock windows, each through the Adattar
+    /// Stock and warehouses: the jobs of the stock windows, each through the Adattar
     /// calls its window makes when the user closes it, on products made here.
     /// </summary>
     [Collection("adatbazis")]

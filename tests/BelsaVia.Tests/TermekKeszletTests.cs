@@ -16,7 +16,7 @@ using static BelsaVia.Tests.Ablak;
 namespace BelsaVia.Tests
 {
     /// <summary>
-    /// Products and stock (issue #6): the service and manufactured-product forms, the tariff-code
+    /// Products and stock: the service and manufactured-product forms, the tariff-code
     /// picker, the cost spread and serial numbers of a receipt, issuing products, the stock checks
     /// by scanning and the photo window, each through its window on products made here.
     /// </summary>

@@ -8,7 +8,7 @@ using Xunit;
 namespace BelsaVia.Tests
 {
     /// <summary>
-    /// Products and partners (issues #6 and #7): a product is created as TermekLetrehozasa saves
+    /// Products and partners: a product is created as TermekLetrehozasa saves
     /// it and found by the product search, an existing product is received into a warehouse, and
     /// a partner is created as partnerFelvetele saves it and found by the partner search.
     /// </summary>
