@@ -199,7 +199,6 @@ namespace BelsaVia.NAV
 
         public QueryTransactionStatusResponse getInvoiceStatus(String transactionID)
         {
-            QueryTransactionStatusResponse result = new QueryTransactionStatusResponse();
             // The header is kept in a variable so the signature covers the same requestId and
             // timestamp that go out.
             BasicHeaderType header = getHeader();
@@ -325,7 +324,6 @@ namespace BelsaVia.NAV
             int i = 0;
             String requestSignatureSum = "";
 
-            BelsaVia.Segedosztalyok.Crc32 crc32 = new BelsaVia.Segedosztalyok.Crc32();
             foreach (InvoiceData szamla in szamlak)
             {
                 InvoiceOperationType InvOperation = new InvoiceOperationType();
@@ -335,12 +333,9 @@ namespace BelsaVia.NAV
                 InvOperation.invoiceData = Encoding.UTF8.GetBytes(BelsaVia.Segedosztalyok.XMLSerializeObject.SerializeObject<InvoiceData>(szamla));
 
                 request.invoiceOperations.invoiceOperation[i] = InvOperation;
-                String base64 = UTF8Encoding.UTF8.GetString(InvOperation.invoiceData);
 
                 // The signature hashes a second serialization made by the same call. Both must
                 // yield identical XML, or the signature will not match the submitted data.
-                uint computedCRC32 = BelsaVia.Segedosztalyok.Crc32.getcrc32value(BelsaVia.Segedosztalyok.StringExtension.Base64Encode(BelsaVia.Segedosztalyok.XMLSerializeObject.SerializeObject<InvoiceData>(szamla)));
-
                 // Per invoice, SHA3-512 of "CREATE" plus the Base64 XML, uppercased. For two
                 // invoices the sum is the first hash followed by the second.
                 requestSignatureSum += BelsaVia.Segedosztalyok.StringExtension.SHA3_512("CREATE"+BelsaVia.Segedosztalyok.StringExtension.Base64Encode(BelsaVia.Segedosztalyok.XMLSerializeObject.SerializeObject<InvoiceData>(szamla))).ToUpper();
