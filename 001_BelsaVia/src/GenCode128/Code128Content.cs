@@ -62,9 +62,7 @@ namespace GenCode128
             //checksum end
 
             al.Add(Code128Code.StopCode());
-            int[] returnValue = al.ToArray(typeof(int)) as int[];
-
-            return returnValue;
+            return al.ToArray(typeof(int)) as int[];
         }
         /// <summary>
         /// Votes on the first two characters: +1 for each CodeA-only, -1 for each CodeB-only. Only

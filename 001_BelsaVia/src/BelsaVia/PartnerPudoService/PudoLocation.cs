@@ -69,8 +69,7 @@ namespace BelsaVia.PartnerPudoService
                 jsonString = Encoding.UTF8.GetString(jsonData);
             }
 
-            List<PudoLocation> result = JsonConvert.DeserializeObject<List<PudoLocation>>(jsonString);
-            return result;
+            return JsonConvert.DeserializeObject<List<PudoLocation>>(jsonString);
         }
         /// <summary>
         /// The list shows each point by shop name, which is null if the field was absent.
