@@ -43,8 +43,8 @@ namespace GenCode128
 
             for (int i = 0; i < bytes.Length; i++)
             {
-                int dataByte = (int)bytes[i];
-                int nextDataByte = i + 1 < bytes.Length ? (int)bytes[i + 1] : -1;
+                int dataByte = bytes[i];
+                int nextDataByte = i + 1 < bytes.Length ? bytes[i + 1] : -1;
                 // startSet is passed by ref so a switch made for one character carries over to the
                 // characters after it.
                 al.AddRange(Code128Code.CodesForChar(dataByte, nextDataByte, ref startSet));
