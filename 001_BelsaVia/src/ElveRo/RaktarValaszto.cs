@@ -194,8 +194,8 @@ namespace ElveRo
         }
 
         /// <summary>
-        /// The form is handed to the main window even when nothing is selected. This handler does
-        /// not close the dialog.
+        /// The form is handed to the main window even when nothing is selected; the main window's
+        /// RaktarValtas closes it.
         /// </summary>
         private void BtnOkClick(object sender, EventArgs e)
         {
