@@ -53,12 +53,12 @@ namespace BelsaVia.Ablakok.Termekek
             get { return columns; }
         }
 
-        private void SorokTorolve(object previousAddress, DataGridViewRowsRemovedEventArgs variablePosition)
+        private void SorokTorolve(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             SorszamokFrissitese();
         }
 
-        private void SorokHozzaadva(object previousAddress, DataGridViewRowsAddedEventArgs variablePosition)
+        private void SorokHozzaadva(object sender, DataGridViewRowsAddedEventArgs e)
         {
             // Ez csak az elemszámok miatt kell mások nem zavarják
             SorszamokFrissitese();
@@ -76,7 +76,7 @@ namespace BelsaVia.Ablakok.Termekek
             }
         }
 
-        private void OkButtonClick(object previousAddress, EventArgs variablePosition)
+        private void OkButtonClick(object sender, EventArgs e)
         {
             columns = new List<string>();
             // The new-row line and blank rows have a null value and are skipped. Duplicate names

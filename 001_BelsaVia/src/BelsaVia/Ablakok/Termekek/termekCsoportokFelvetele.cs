@@ -11,7 +11,7 @@ namespace BelsaVia.Ablakok.Termekek
 			textBox2.Select();
 		}
 
-		private void ChangeDatabase(Object previousAddress, EventArgs variablePosition)
+		private void ChangeDatabase(Object sender, EventArgs e)
 		{
 			// Only the first box is required; the second may be empty and is passed through
 			// unchanged.
@@ -38,7 +38,7 @@ namespace BelsaVia.Ablakok.Termekek
 		/// <summary>
 		/// Cancel also has DialogResult set, so Escape or this button close the dialog either way.
 		/// </summary>
-		private void EditForm(Object previousAddress, EventArgs variablePosition)
+		private void EditForm(Object sender, EventArgs e)
 		{
 			Close();
 		}
@@ -47,9 +47,9 @@ namespace BelsaVia.Ablakok.Termekek
 		{
 			if (disposing)
 			{
-				if (previousAddress != null)
+				if (components != null)
 				{
-					previousAddress.Dispose();
+					components.Dispose();
 				}
 			}
 			base.Dispose(disposing);
@@ -134,7 +134,7 @@ namespace BelsaVia.Ablakok.Termekek
 			PerformLayout();
 		}
 
-		private System.ComponentModel.IContainer previousAddress = null;
+		private System.ComponentModel.IContainer components = null;
 		private Button button1;
 		private Label label1;
 		private Label label2;
