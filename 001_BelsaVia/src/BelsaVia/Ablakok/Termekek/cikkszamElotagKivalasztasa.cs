@@ -17,14 +17,14 @@ namespace BelsaVia.Ablakok.Termekek
 
         public cikkszamElotagKivalasztasa()
         {
-            EditForm();
+            InitializeComponent();
             // The grid is bound to this list in the next call, so the list must be loaded after
-            // the controls exist and before ChangeDatabase runs.
+            // the controls exist and before dgwInit runs.
             prefixes = BelsaVia.Adattar.getCikkszamSorszamok();
-            ChangeDatabase();
+            dgwInit();
         }
 
-        private void ChangeDatabase()
+        private void dgwInit()
         {
             prefixGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
@@ -50,16 +50,16 @@ namespace BelsaVia.Ablakok.Termekek
             this.prefixGrid.Columns["Elotag"].DisplayIndex = 2;
 
             // A double-click on the grid does the same as the select button.
-            this.prefixGrid.DoubleClick += new EventHandler(ChangeDatabase);
+            this.prefixGrid.DoubleClick += new EventHandler(prefixGrid_DoubleClick);
         }
 
-        private void ChangeDatabase(object sender, EventArgs e)
+        private void prefixGrid_DoubleClick(object sender, EventArgs e)
         {
             //DoubleClick
-            EditForm(this, new EventArgs());
+            selectButton_Click(this, new EventArgs());
         }
 
-        private void EditForm(object sender, EventArgs e)
+        private void selectButton_Click(object sender, EventArgs e)
         {
             // A value of -1 or less means no usable row; then nothing is set and the dialog stays
             // open.
@@ -91,7 +91,7 @@ namespace BelsaVia.Ablakok.Termekek
             base.Dispose(disposing);
         }
 
-        private void EditForm()
+        private void InitializeComponent()
         {
             this.topPanel = new System.Windows.Forms.Panel();
             this.selectButton = new System.Windows.Forms.Button();
@@ -117,7 +117,7 @@ namespace BelsaVia.Ablakok.Termekek
             this.selectButton.TabIndex = 2;
             this.selectButton.Text = "&Kiválaszt";
             this.selectButton.UseVisualStyleBackColor = true;
-            this.selectButton.Click += new System.EventHandler(this.EditForm);
+            this.selectButton.Click += new System.EventHandler(this.selectButton_Click);
             // 
             // prefixGrid
             // 
@@ -128,7 +128,7 @@ namespace BelsaVia.Ablakok.Termekek
             this.prefixGrid.Size = new System.Drawing.Size(525, 410);
             this.prefixGrid.TabIndex = 0;
             // 
-            // EmulatorStream
+            // cikkszamElotagKivalasztasa
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -11,7 +11,7 @@ namespace BelsaVia.Ablakok.Termekek
 			textBox2.Select();
 		}
 
-		private void ChangeDatabase(Object sender, EventArgs e)
+		private void button1_Click(Object sender, EventArgs e)
 		{
 			// Only the first box is required; the second may be empty and is passed through
 			// unchanged.
@@ -38,7 +38,7 @@ namespace BelsaVia.Ablakok.Termekek
 		/// <summary>
 		/// Cancel also has DialogResult set, so Escape or this button close the dialog either way.
 		/// </summary>
-		private void EditForm(Object sender, EventArgs e)
+		private void button2_Click(Object sender, EventArgs e)
 		{
 			Close();
 		}
@@ -73,7 +73,7 @@ namespace BelsaVia.Ablakok.Termekek
 			button1.TabIndex = 2;
 			button1.Text = ElveRo.ImageToken.ChangeDatabase(336519);
 			button1.UseVisualStyleBackColor = true;
-			button1.Click += new EventHandler(this.ChangeDatabase);
+			button1.Click += new EventHandler(this.button1_Click);
 			// 
 			// label1
 			// 
@@ -116,7 +116,7 @@ namespace BelsaVia.Ablakok.Termekek
 			button2.TabIndex = 3;
 			button2.Text = ElveRo.ImageToken.ChangeDatabase(314422);
 			button2.UseVisualStyleBackColor = true;
-			button2.Click += new EventHandler(this.EditForm);
+			button2.Click += new EventHandler(this.button2_Click);
 			AcceptButton = button1;
 			AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
