@@ -63,13 +63,13 @@ namespace BelsaVia.Ablakok.Termekek
         {
             // A value of -1 or less means no usable row; then nothing is set and the dialog stays
             // open.
-            int egeszSorok = BelsaVia.MainWindow.GetSelectedRowId(prefixGrid);
+            int index = BelsaVia.MainWindow.GetSelectedRowId(prefixGrid);
 
-            if (egeszSorok > -1)
+            if (index > -1)
             {
                 // The selection is handed back through this field and DialogResult OK, and Close
                 // ends ShowDialog for the caller.
-                kivalasztottCikkszamElotag = (CikkszamElotag)prefixGrid.Rows[egeszSorok].DataBoundItem;
+                kivalasztottCikkszamElotag = (CikkszamElotag)prefixGrid.Rows[index].DataBoundItem;
                 DialogResult = System.Windows.Forms.DialogResult.OK;
                 Close();
             }
