@@ -246,7 +246,7 @@ namespace BelsaVia.Tests
                 using (bevetelezesekGyariszamok ablak = new bevetelezesekGyariszamok(mentett.Gyariszamok))
                 {
                     ablak.Show();
-                    DataGridView racs = Mezo<DataGridView>(ablak, "maradek");
+                    DataGridView racs = Mezo<DataGridView>(ablak, "dgwGyariszamok");
                     racs.Rows.Add(masodik);
                     Mezo<Button>(ablak, "okButton").PerformClick();
                     Assert.Equal(DialogResult.OK, ablak.DialogResult);

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace BelsaVia.Ablakok.Termekek
 {
     /// <summary>
-    /// Edits a list of column names one per row. The result is read through Gyariszamok after the dialog
+    /// Edits a list of serial numbers one per row. The result is read through Gyariszamok after the dialog
     /// returns OK.
     /// </summary>
     class bevetelezesekGyariszamok : Form
@@ -17,40 +17,40 @@ namespace BelsaVia.Ablakok.Termekek
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Panel topPanel;
         private System.Windows.Forms.Label hintLabel;
-        private System.Windows.Forms.DataGridView maradek;
+        private System.Windows.Forms.DataGridView dgwGyariszamok;
         private System.Windows.Forms.Label titleLabel;
-        private System.Windows.Forms.DataGridViewTextBoxColumn column;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colGyariszam;
         private System.Windows.Forms.DataGridViewTextBoxColumn spareColumn;
-        private List<string> columns = new List<string>();
+        private List<string> gyariszamok = new List<string>();
 
-        public bevetelezesekGyariszamok(List<string> ignoredColumns)
+        public bevetelezesekGyariszamok(List<string> eddigiGyariszamok)
         {
             InitializeComponent();
             // When the list is null, the row numbering handlers are never attached and nothing is
             // selected.
-            if (ignoredColumns == null)
+            if (eddigiGyariszamok == null)
             {
                 return;
             }
-            maradek.RowHeadersWidth = 60;
-            maradek.RowsAdded += SorokHozzaadva;
-            maradek.RowsRemoved += SorokTorolve;
+            dgwGyariszamok.RowHeadersWidth = 60;
+            dgwGyariszamok.RowsAdded += SorokHozzaadva;
+            dgwGyariszamok.RowsRemoved += SorokTorolve;
 
-            foreach (var s in ignoredColumns)
+            foreach (var gyariszam in eddigiGyariszamok)
             {
-                var n = maradek.Rows.Add(s);    
+                var n = dgwGyariszamok.Rows.Add(gyariszam);    
             }
 
-            maradek.Select();
+            dgwGyariszamok.Select();
             // Rows[0] always exists because the grid keeps a new-row line even when the list is
             // empty.
-            maradek.Rows[0].Cells[0].Selected = true;
+            dgwGyariszamok.Rows[0].Cells[0].Selected = true;
         }
 
         internal List<string> Gyariszamok
         {
             // Stays an empty list until OK is pressed, so a cancelled dialog yields no names.
-            get { return columns; }
+            get { return gyariszamok; }
         }
 
         private void SorokTorolve(object sender, DataGridViewRowsRemovedEventArgs e)
@@ -68,24 +68,24 @@ namespace BelsaVia.Ablakok.Termekek
         {
             // Stops at Count - 2 so the trailing new-row line gets no number. For 3 names plus the
             // new row, rows 0 to 2 are labelled 1 to 3.
-            for (int i = 0; i <= maradek.Rows.Count - 2; i++)
+            for (int i = 0; i <= dgwGyariszamok.Rows.Count - 2; i++)
             {
                 // The numeral is the format string and the looked-up text is only an argument, so
                 // the header shows just the number.
-                maradek.Rows[i].HeaderCell.Value = string.Format((i + 1).ToString(), ElveRo.ImageToken.ChangeDatabase(78018));
+                dgwGyariszamok.Rows[i].HeaderCell.Value = string.Format((i + 1).ToString(), ElveRo.ImageToken.ChangeDatabase(78018));
             }
         }
 
         private void OkButtonClick(object sender, EventArgs e)
         {
-            columns = new List<string>();
+            gyariszamok = new List<string>();
             // The new-row line and blank rows have a null value and are skipped. Duplicate names
             // are kept.
-            foreach (DataGridViewRow r in maradek.Rows)
+            foreach (DataGridViewRow r in dgwGyariszamok.Rows)
             {
                 // r.Cells[0].Value is obj.
                 if (r.Cells[0].Value != null)
-                    columns.Add(r.Cells[0].Value.ToString());
+                    gyariszamok.Add(r.Cells[0].Value.ToString());
             }
             DialogResult = DialogResult.OK;
             Close();
@@ -107,12 +107,12 @@ namespace BelsaVia.Ablakok.Termekek
             this.topPanel = new System.Windows.Forms.Panel();
             this.titleLabel = new System.Windows.Forms.Label();
             this.hintLabel = new System.Windows.Forms.Label();
-            this.maradek = new System.Windows.Forms.DataGridView();
-            this.column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgwGyariszamok = new System.Windows.Forms.DataGridView();
+            this.colGyariszam = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.spareColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.bottomPanel.SuspendLayout();
             this.topPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.maradek)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgwGyariszamok)).BeginInit();
             this.SuspendLayout();
             // 
             // bottomPanel
@@ -162,22 +162,22 @@ namespace BelsaVia.Ablakok.Termekek
             this.hintLabel.TabIndex = 0;
             this.hintLabel.Text = ElveRo.ImageToken.ChangeDatabase(359323);
             // 
-            // maradek
+            // dgwGyariszamok
             // 
-            this.maradek.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgwGyariszamok.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             // Only the first column joins the grid, so every row holds one name in Cells[0].
-            this.maradek.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.column});
-            this.maradek.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.maradek.Location = new System.Drawing.Point(0, 62);
-            this.maradek.Name = ElveRo.ImageToken.ChangeDatabase(323748);
-            this.maradek.Size = new System.Drawing.Size(466, 192);
-            this.maradek.TabIndex = 2;
+            this.dgwGyariszamok.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colGyariszam});
+            this.dgwGyariszamok.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgwGyariszamok.Location = new System.Drawing.Point(0, 62);
+            this.dgwGyariszamok.Name = ElveRo.ImageToken.ChangeDatabase(323748);
+            this.dgwGyariszamok.Size = new System.Drawing.Size(466, 192);
+            this.dgwGyariszamok.TabIndex = 2;
             // 
-            // column
+            // colGyariszam
             // 
-            this.column.HeaderText = ElveRo.ImageToken.ChangeDatabase(273182);
-            this.column.Name = ElveRo.ImageToken.ChangeDatabase(326729);
+            this.colGyariszam.HeaderText = ElveRo.ImageToken.ChangeDatabase(273182);
+            this.colGyariszam.Name = ElveRo.ImageToken.ChangeDatabase(326729);
             // 
             // spareColumn
             // 
@@ -190,7 +190,7 @@ namespace BelsaVia.Ablakok.Termekek
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(466, 300);
-            this.Controls.Add(this.maradek);
+            this.Controls.Add(this.dgwGyariszamok);
             this.Controls.Add(this.topPanel);
             this.Controls.Add(this.bottomPanel);
             this.Name = ElveRo.ImageToken.ChangeDatabase(359473);
@@ -199,7 +199,7 @@ namespace BelsaVia.Ablakok.Termekek
             this.bottomPanel.ResumeLayout(false);
             this.topPanel.ResumeLayout(false);
             this.topPanel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.maradek)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgwGyariszamok)).EndInit();
             this.ResumeLayout(false);
         }
     }
