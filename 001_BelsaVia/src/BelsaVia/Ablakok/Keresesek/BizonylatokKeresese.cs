@@ -535,7 +535,7 @@ namespace BelsaVia.Ablakok.Keresesek
             var a = (Szamlak.AbsztraktSzamla) DGWSzamlak.Rows[e.RowIndex].DataBoundItem;
             if (DGWSzamlak.Columns[e.ColumnIndex].Name == "Orszag")
             {
-                e.Value = a.Vevo != null ? (object) a.Vevo.Orszag : null;
+                e.Value = a.Vevo != null ? a.Vevo.Orszag : null;
             }
             if (DGWSzamlak.Columns[e.ColumnIndex].Name == "Adoszam")
             {
@@ -614,7 +614,7 @@ namespace BelsaVia.Ablakok.Keresesek
                     e.Value = DicsSzamlatetelSzamla[t].Vevo;
                     break;
                 case "Orszag":
-                    e.Value = DicsSzamlatetelSzamla[t].Vevo != null ? (object) DicsSzamlatetelSzamla[t].Vevo.Orszag : null;
+                    e.Value = DicsSzamlatetelSzamla[t].Vevo != null ? DicsSzamlatetelSzamla[t].Vevo.Orszag : null;
                     break;
                 case "Datum":
                     e.Value = DicsSzamlatetelSzamla[t].Kelt;

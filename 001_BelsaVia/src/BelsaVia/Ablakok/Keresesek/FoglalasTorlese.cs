@@ -45,8 +45,8 @@ namespace BelsaVia.Ablakok.Keresesek
 
             // The copy count limits come from the invoice type's settings, not the reservation
             // type's.
-            nudPeldanyszam.Maximum = (decimal)Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.szamla].Osszpeldanyszam;
-            nudPeldanyszam.Value = (decimal)Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.szamla].Alapertelmezettpeldanyszam;
+            nudPeldanyszam.Maximum = Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.szamla].Osszpeldanyszam;
+            nudPeldanyszam.Value = Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.szamla].Alapertelmezettpeldanyszam;
         }
         protected override void BtnFakultativClick(object sender, EventArgs e)
         {

@@ -98,8 +98,8 @@ namespace BelsaVia.Ablakok.Termekek
             this.cbRaktar.DataSource = this.raktarak;
             // Maximum is set before Value. A default above the default Maximum of 100 would
             // otherwise throw ArgumentOutOfRangeException.
-            this.nudPeldanyszam.Maximum = (decimal)Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.selejtezes].Osszpeldanyszam;
-            this.nudPeldanyszam.Value = (decimal)Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.selejtezes].Alapertelmezettpeldanyszam;
+            this.nudPeldanyszam.Maximum = Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.selejtezes].Osszpeldanyszam;
+            this.nudPeldanyszam.Value = Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.selejtezes].Alapertelmezettpeldanyszam;
             this.btnLezar.BackColor = MainWindow.CurrentApp.FelhasznaloiBeallitasok.LezargombSzine;
         }
 

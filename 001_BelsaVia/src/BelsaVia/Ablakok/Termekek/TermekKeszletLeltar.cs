@@ -43,7 +43,7 @@ namespace BelsaVia.Ablakok.Termekek
             // Assigns inside the condition: stock in the selected warehouse plus the adjustments
             // recorded so far, e.g. stock 3 and recorded 2 give 5. The label is shown only when
             // this is above zero.
-            if ((leltaridoben = Adattar.getKeszletKiegyenlites((Termek)t, (Raktar)this._cbxRaktar.SelectedItem) + t.Keszletek[(Raktar)this._cbxRaktar.SelectedItem]) > 0 )
+            if ((leltaridoben = Adattar.getKeszletKiegyenlites(t, (Raktar)this._cbxRaktar.SelectedItem) + t.Keszletek[(Raktar)this._cbxRaktar.SelectedItem]) > 0 )
 			{
 				_lblEddigMegtalalt.Visible = true;
 				_lblEddigMegtalalt.Text = leltaridoben.ToString() + " " + t.MennyisegiEgyseg.Nev + " eddig berögzített mennyiség";

@@ -47,7 +47,7 @@ namespace BelsaVia.Ablakok.ujSzamla
 
         private void dgw_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            foreach (DataGridViewRow row in (IEnumerable)dgw.Rows)
+            foreach (DataGridViewRow row in dgw.Rows)
             {
                 // Column 15 is positional and must hold a boxed double, or the unboxing cast
                 // throws.

@@ -76,7 +76,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             for (int i = 0; i < SzamlaTulajdonsag.SzamlaTulajdonsagokSzama; i++)
             {
                 SzamlaTulajdonsag szamlaTulajdonsag = _szamlatulajdonsagok.FirstOrDefault((SzamlaTulajdonsag s) => s.Azon == i);
-                szamlaTulajdonsag.Ertek = (szamlaTulajdonsag.Eldontendo ? ((CheckBox)(object)_ertekek[szamlaTulajdonsag]).Checked.ToString() : ((Control)_ertekek[szamlaTulajdonsag]).Text);
+                szamlaTulajdonsag.Ertek = (szamlaTulajdonsag.Eldontendo ? ((CheckBox)_ertekek[szamlaTulajdonsag]).Checked.ToString() : _ertekek[szamlaTulajdonsag].Text);
             }
             return _szamlatulajdonsagok;
         }

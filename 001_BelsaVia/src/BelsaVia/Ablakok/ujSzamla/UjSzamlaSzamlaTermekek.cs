@@ -363,7 +363,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                                                                       ? SzamlaTetelNyomtatasiTipus.Brutto
                                                                       : SzamlaTetelNyomtatasiTipus.Netto, this._egyeniSzamlaTulajdonsagok, _uzletAdatok,
                                                                   hl, _ckbUzletbenMarad.Checked, false, null);
-                        _mentettSzamla = (SzamlaMentes) (object) BtnLezarSzamlaElkeszitese(szamla, null, peldanyszam, eldobandoFoglalasok, felhasznalandoFoglalasok, _timer1,
+                        _mentettSzamla = (SzamlaMentes) BtnLezarSzamlaElkeszitese(szamla, null, peldanyszam, eldobandoFoglalasok, felhasznalandoFoglalasok, _timer1,
                                                                                   Adattar.LezarTipusok.szamlaMentes, null, null, null, null, false, false, false, false,
                                                                                   NyomtatasTipus.A4es, null, _rbPDFNyomtatas.Checked);
                         // The reservations are cleared once they have been used by the first save,

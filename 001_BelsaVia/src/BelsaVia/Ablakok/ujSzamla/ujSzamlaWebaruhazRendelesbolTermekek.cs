@@ -102,7 +102,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                     var peldany = Convert.ToInt32(nudPeldanyszam.Value);
                     int kedvezenny2 = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                     var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezenny2, partner, kelt, TeljHat, fizHat, fizetesModja, penznem, "Rendelésazonosító: " + _rendeles.Azon.ToString() + Environment.NewLine + extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl);
-                    var abszszlaszamla = BtnLezarSzamlaElkeszitese(szamla, peldany, (WebaruhazRendeles)_rendeles, GetNyomtatasTipus(), ckbRaktarjegyNyomtatasa.Checked, _rbPDFNyomtatas.Checked, _elolegSzamlak);
+                    var abszszlaszamla = BtnLezarSzamlaElkeszitese(szamla, peldany, _rendeles, GetNyomtatasTipus(), ckbRaktarjegyNyomtatasa.Checked, _rbPDFNyomtatas.Checked, _elolegSzamlak);
                     Elkeszultszamla = abszszlaszamla;
 
                     // ha kérték a részteljesítést, akkor csak a ténylegesen teljesített mennyiséget vonjuk le, 0, akkor pedig az törlődjön
@@ -143,9 +143,9 @@ namespace BelsaVia.Ablakok.ujSzamla
                     {
                         foreach (var item in abszszlaszamla.Tetelek)
                         {
-                            if (((SzamlaTetel)item).BruttoErtek >= 10000.0)
+                            if (item.BruttoErtek >= 10000.0)
                             {
-                                JotallasiTetelek jot = new JotallasiTetelek((object)abszszlaszamla as Szamla);
+                                JotallasiTetelek jot = new JotallasiTetelek(abszszlaszamla as Szamla);
                                 jot.ShowDialog();
                                 break;
                             }
@@ -162,7 +162,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                     {
                         try
                         {
-                            PDFnyomtatas.PDFkuldeseugyfelnekAzonnal((Szamla)szamla, true);
+                            PDFnyomtatas.PDFkuldeseugyfelnekAzonnal(szamla, true);
                         }
                         catch (Exception ex)
                         {
@@ -292,7 +292,7 @@ namespace BelsaVia.Ablakok.ujSzamla
 
                 var kedvezmeny2 = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                 var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny2, partner, kelt, TeljHat, fizHat, fizetesModja, penznem, "Rendelésazonosító: " + _rendeles.Azon.ToString() + Environment.NewLine + extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl);
-                Nyomtato.ShowPrintPreviewSzamla((AbsztraktSzamla)szamla);
+                Nyomtato.ShowPrintPreviewSzamla(szamla);
             }
             catch (Exception exception2)
             {

@@ -27,8 +27,8 @@ namespace BelsaVia.Ablakok.ujSzamla.BizomanyiRaktarak
                                     FizetesiMod fizModI, Penznem penznemI,
                                     List<Szamlak.SzamlaTetel> szamlazandoTetelek, Szamlak.SzamlaNyelv nyelv, List<Szamlak.AbsztraktSzamla> elolegSzamlak, UzletAdatok uzletAdatok,
                                     Raktar raktar)
-            : base(partnerI, keltI, teljHatI, fizHatI, fizModI, penznemI, Szamlatipus.szamla, (string)null, (List<Szamlak.SzamlaTetel>)null, (List<Szamlak.SzamlaTetel>)null,
-            (List<Szamlak.SzamlaMentes>)null, (List<Szamlak.SzamlaMentes>)null, 0, nyelv, elolegSzamlak,
+            : base(partnerI, keltI, teljHatI, fizHatI, fizModI, penznemI, Szamlatipus.szamla, null, null, null,
+            null, null, 0, nyelv, elolegSzamlak,
             uzletAdatok, raktar)
         {
             InitializeComponent();
