@@ -38,7 +38,7 @@ namespace BelsaVia.Ablakok.Termekek
 
             foreach (var gyariszam in eddigiGyariszamok)
             {
-                var n = dgwGyariszamok.Rows.Add(gyariszam);    
+                dgwGyariszamok.Rows.Add(gyariszam);
             }
 
             dgwGyariszamok.Select();

@@ -48,11 +48,6 @@ namespace BelsaVia.Ablakok.ujSzamla
         internal override void btnTovabb_Click(object sender, EventArgs e)
         {
             Close();
-            DateTime kelt = Kelt;
-            DateTime teljhat = TeljHat;
-            DateTime fizhat = FizHat;
-            FizetesiMod fizmod = FizetesModja;
-            Penznem penznem = Penznem;
         }
     }
 }

@@ -28,9 +28,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 {
                     mennyisegek.Add(szamlaTetel.Tetel, 0);
                 }
-                Dictionary<Termek, double> osszesites = mennyisegek;
-                Termek tetel = szamlaTetel.Tetel;
-                osszesites[tetel] = osszesites[tetel] + szamlaTetel.Mennyiseg;
+                mennyisegek[szamlaTetel.Tetel] += szamlaTetel.Mennyiseg;
             }
             return mennyisegek;
         }
