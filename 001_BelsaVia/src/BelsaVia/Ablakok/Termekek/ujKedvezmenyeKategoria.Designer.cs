@@ -35,8 +35,8 @@ namespace BelsaVia.Ablakok.Termekek
         {
             this.lblNev = new System.Windows.Forms.Label();
             this.txbNev = new System.Windows.Forms.TextBox();
-            this.lblKategoriak = new System.Windows.Forms.Label[11];
-            this.txbKategoriak = new System.Windows.Forms.TextBox[11];
+            this.lblKategoriak = new System.Windows.Forms.Label[Alaposztalyok.KedvezmenyKategoria.KATEGORIAK_SZAMA + 1];
+            this.txbKategoriak = new System.Windows.Forms.TextBox[Alaposztalyok.KedvezmenyKategoria.KATEGORIAK_SZAMA + 1];
             this.btnMent = new System.Windows.Forms.Button();
             this.btnMegse = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -60,7 +60,7 @@ namespace BelsaVia.Ablakok.Termekek
             // 
             // lblKategoriak, txbKategoriak
             // 
-            for (int i = 1; i <= 10; i++)
+            for (int i = 1; i <= Alaposztalyok.KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
             {
                 this.lblKategoriak[i] = new System.Windows.Forms.Label();
                 this.lblKategoriak[i].AutoSize = true;
