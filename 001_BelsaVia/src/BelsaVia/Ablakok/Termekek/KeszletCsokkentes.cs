@@ -194,7 +194,7 @@ namespace BelsaVia.Ablakok.Termekek
             {
                 throw new Exception("A termékből nincs pozitív készlet raktáron!");
             }
-            bool flag = false;
+            bool osszevonva = false;
             foreach (TermekKeszletCsokkentesTetel current in this.tetelek)
             {
                 // Rows merge only when both the item number and the comment match. Otherwise the
@@ -202,11 +202,11 @@ namespace BelsaVia.Ablakok.Termekek
                 if (current.Termek.Cikkszam == tetel.Termek.Cikkszam && current.Megjegyzes == tetel.Megjegyzes)
                 {
                     current.Mennyiseg += tetel.Mennyiseg;
-                    flag = true;
+                    osszevonva = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!osszevonva)
             {
                 this.tetelek.Add(tetel);
             }
