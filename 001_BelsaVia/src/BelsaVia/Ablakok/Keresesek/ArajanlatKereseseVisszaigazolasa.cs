@@ -24,8 +24,8 @@ namespace BelsaVia.Ablakok.Keresesek
                 int r = MainWindow.GetSelectedRowId(DGWSzamlak);
                 if (r >= 0)
                 {
-                    Arajanlat bv = (Arajanlat)DGWSzamlak.Rows[r].DataBoundItem;
-                    ujSzamlaArajanlatbolVisszaigazolas ujSzamla = new ujSzamlaArajanlatbolVisszaigazolas(bv);
+                    Arajanlat arajanlat = (Arajanlat)DGWSzamlak.Rows[r].DataBoundItem;
+                    ujSzamlaArajanlatbolVisszaigazolas ujSzamla = new ujSzamlaArajanlatbolVisszaigazolas(arajanlat);
                     MainWindow.CurrentApp.NewShowdialog(ujSzamla);
                 }
                 this.Close();

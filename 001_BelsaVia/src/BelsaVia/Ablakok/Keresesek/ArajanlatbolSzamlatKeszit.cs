@@ -21,8 +21,8 @@ namespace BelsaVia.Ablakok.Keresesek
 				int r=MainWindow.GetSelectedRowId(DGWSzamlak);
 				if(r>=0)
 				{
-					Arajanlat bv=(Arajanlat) DGWSzamlak.Rows[r].DataBoundItem;
-					ujSzamlaArajanlatbolSzamlatNyomtat ujSzamla=new ujSzamlaArajanlatbolSzamlatNyomtat(bv);
+					Arajanlat arajanlat=(Arajanlat) DGWSzamlak.Rows[r].DataBoundItem;
+					ujSzamlaArajanlatbolSzamlatNyomtat ujSzamla=new ujSzamlaArajanlatbolSzamlatNyomtat(arajanlat);
 					MainWindow.CurrentApp.NewShowdialog(ujSzamla);
 				}
 				Close();

@@ -259,13 +259,13 @@ namespace BelsaVia.Ablakok.Keresesek
                     return;
                 }
                 Beszerzes besz = _dicsBesz[id];
-                bevetelezesekGyariszamok ew = new bevetelezesekGyariszamok(besz.Gyariszamok);
-                ew.ShowDialog();
-                if (ew.DialogResult == DialogResult.OK)
+                bevetelezesekGyariszamok gyariszamok = new bevetelezesekGyariszamok(besz.Gyariszamok);
+                gyariszamok.ShowDialog();
+                if (gyariszamok.DialogResult == DialogResult.OK)
                 {
                     // The new serial numbers are assigned to the object before Adattar saves them.
                     // If saving throws, the in-memory list has already changed.
-                    besz.Gyariszamok = ew.Gyariszamok;
+                    besz.Gyariszamok = gyariszamok.Gyariszamok;
                     Adattar.GyariSzamokatModosit(besz);
                 }
 
