@@ -62,11 +62,11 @@ namespace BelsaVia.Ablakok.ujSzamla
 
 		private void BtnPartnerKivalasztasaClick(object sender, EventArgs e)
 		{
-			partnerekKeresese Men = new partnerekKeresese("szamlakimutatas");
-			Men.ShowDialog();
-			if (Men.DialogResult == System.Windows.Forms.DialogResult.OK)
+			partnerekKeresese pk = new partnerekKeresese("szamlakimutatas");
+			pk.ShowDialog();
+			if (pk.DialogResult == System.Windows.Forms.DialogResult.OK)
 			{
-				Partner valasztottPartner = Men.getSelectedPartner();
+				Partner valasztottPartner = pk.getSelectedPartner();
 				if (valasztottPartner == null)
 				{
 					MainWindow.HibaUzenet("Nem sikerült partnert kiválasztani!");
