@@ -48,60 +48,60 @@ namespace BelsaVia.Alaposztalyok
         /// </summary>
         public static Ceg GetCegContent(string cegnev)
         {
-            Ceg cg = new Ceg();
+            Ceg ceg = new Ceg();
 
             string cegUrl = GetContentURL(cegnev);
-            if (cegUrl == "Nincs találat!") return cg;
+            if (cegUrl == "Nincs találat!") return ceg;
             HtmlDocument cegContent = new HtmlDocument();
             cegContent.LoadHtml(GetContent(cegUrl));
 
-            HtmlNodeCollection termek = cegContent.DocumentNode.SelectNodes("//dt[@*]");
-            HtmlNodeCollection termekAdatok = cegContent.DocumentNode.SelectNodes("//dd[@*]");
-            HtmlNodeCollection jogo = cegContent.DocumentNode.SelectNodes("//div[@id='pluscont']");
+            HtmlNodeCollection mezoNevek = cegContent.DocumentNode.SelectNodes("//dt[@*]");
+            HtmlNodeCollection mezoErtekek = cegContent.DocumentNode.SelectNodes("//dd[@*]");
+            HtmlNodeCollection jogosultak = cegContent.DocumentNode.SelectNodes("//div[@id='pluscont']");
             List<HtmlNode> ujsor = cegContent.DocumentNode.SelectNodes("//div").Where(node => !node.HasAttributes).ToList();
 
 
             int i = 0;
-            foreach (HtmlNode item in termek)
+            foreach (HtmlNode item in mezoNevek)
             {
                 // The dt labels and dd values are matched by position, so both lists must be the
                 // same length and order.
                 switch (item.InnerText)
                 {
                     case "Rövidített név":
-                        cg.roviditett_nev = termekAdatok[i].InnerText;
+                        ceg.roviditett_nev = mezoErtekek[i].InnerText;
                         break;
                     case "Teljes név":
-                        cg.teljes_nev = termekAdatok[i].InnerText;
+                        ceg.teljes_nev = mezoErtekek[i].InnerText;
                         break;
                     case "Székhely":
-                        cg.szekhely = termekAdatok[i].InnerText;
+                        ceg.szekhely = mezoErtekek[i].InnerText;
                         break;
                     case "Telephelyek száma":
-                        cg.telephelyek = Convert.ToInt32(termekAdatok[i].InnerText);
+                        ceg.telephelyek = Convert.ToInt32(mezoErtekek[i].InnerText);
                         break;
                     case "Alapítás éve":
-                        cg.alapitas_eve = Convert.ToInt32(termekAdatok[i].InnerText);
+                        ceg.alapitas_eve = Convert.ToInt32(mezoErtekek[i].InnerText);
                         break;
                     case "Adószám":
-                        cg.adoszam = termekAdatok[i].InnerText;
+                        ceg.adoszam = mezoErtekek[i].InnerText;
                         break;
                     case "Főtevékenység":
-                        cg.fotevekenyseg = termekAdatok[i].InnerText;
+                        ceg.fotevekenyseg = mezoErtekek[i].InnerText;
                         break;
                 }
                 i++;
             }
 
-            cg.pozitiv_informaciok = cegContent.DocumentNode.SelectSingleNode("//ul[@class='poz']").InnerText;
-            cg.negativ_informaciok = cegContent.DocumentNode.SelectSingleNode("//ul[@class='neg']").InnerText;
+            ceg.pozitiv_informaciok = cegContent.DocumentNode.SelectSingleNode("//ul[@class='poz']").InnerText;
+            ceg.negativ_informaciok = cegContent.DocumentNode.SelectSingleNode("//ul[@class='neg']").InnerText;
             // Drops a fixed 33-character heading from the text; shorter text throws.
-            cg.cegjegyzesre_jogosultak = jogo[0].InnerText.Substring(33, jogo[0].InnerText.Length - 33);
-            cg.uzletkotesi_javaslat = ujsor[0].InnerText;
-            cg.ismeretlen = false;
+            ceg.cegjegyzesre_jogosultak = jogosultak[0].InnerText.Substring(33, jogosultak[0].InnerText.Length - 33);
+            ceg.uzletkotesi_javaslat = ujsor[0].InnerText;
+            ceg.ismeretlen = false;
 
 
-            return cg;
+            return ceg;
         }
         private static string GetContentURL(string cegnev = "")
         {
