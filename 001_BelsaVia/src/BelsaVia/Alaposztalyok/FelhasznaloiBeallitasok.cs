@@ -400,27 +400,27 @@ namespace BelsaVia.Alaposztalyok
         /// </summary>
         private void KezdetiSorrendetBeallit()
         {
-            var sszzek = 0;
-            TermekOszlopSorrend.Add(TermekOszlopok.cikkszam, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.megnevezes, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.osszeskeszlet, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.aktualisraktar, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.mennyisegiegyseg, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.listaar, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.akcios, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.akciosar, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.kategoriasArBrutto1, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.kategoriasArBrutto2, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.rendelesAlatt, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.fogyas, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.termekdij, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.afabesorolas, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.minkeszlet, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.maxkeszlet, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.garancia, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.termekcsoport, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.kedvezmenykategoria, sszzek++);
-            TermekOszlopSorrend.Add(TermekOszlopok.vtszszj, sszzek);
+            var pozicio = 0;
+            TermekOszlopSorrend.Add(TermekOszlopok.cikkszam, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.megnevezes, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.osszeskeszlet, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.aktualisraktar, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.mennyisegiegyseg, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.listaar, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.akcios, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.akciosar, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.kategoriasArBrutto1, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.kategoriasArBrutto2, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.rendelesAlatt, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.fogyas, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.termekdij, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.afabesorolas, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.minkeszlet, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.maxkeszlet, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.garancia, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.termekcsoport, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.kedvezmenykategoria, pozicio++);
+            TermekOszlopSorrend.Add(TermekOszlopok.vtszszj, pozicio);
         }
 
         /// <summary>
@@ -509,8 +509,8 @@ namespace BelsaVia.Alaposztalyok
         {
             try
             {
-                Dictionary<TermekOszlopok, int> TermekOszlopSorrendjegy = new Dictionary<TermekOszlopok, int>();
-                Dictionary<TermekOszlopok, int> TermekOszlopSzelesseg_jegy = new Dictionary<TermekOszlopok, int>();
+                Dictionary<TermekOszlopok, int> ujSorrend = new Dictionary<TermekOszlopok, int>();
+                Dictionary<TermekOszlopok, int> ujSzelesseg = new Dictionary<TermekOszlopok, int>();
                 foreach (DataGridViewColumn column in dgw.Columns)
                 {
                     TermekOszlopok kulcs;
@@ -519,16 +519,16 @@ namespace BelsaVia.Alaposztalyok
                     // below swallows the exception, and nothing is assigned or saved. The stored
                     // settings then stay as they were.
                     kulcs = (TermekOszlopok)Enum.Parse(typeof(TermekOszlopok), column.Name);
-                    TermekOszlopSorrendjegy.Add(kulcs, column.DisplayIndex);
-                    TermekOszlopSzelesseg_jegy.Add(kulcs, column.Width);
+                    ujSorrend.Add(kulcs, column.DisplayIndex);
+                    ujSzelesseg.Add(kulcs, column.Width);
                 }
 
                 if (sorrenddel)
                 {
-                    TermekOszlopSorrend = TermekOszlopSorrendjegy;
+                    TermekOszlopSorrend = ujSorrend;
                 }
 
-                TermekOszlopSzelesseg = TermekOszlopSzelesseg_jegy;
+                TermekOszlopSzelesseg = ujSzelesseg;
 
                 Adattar.SaveBeallitasokTermekOszlopok(this);
             }
