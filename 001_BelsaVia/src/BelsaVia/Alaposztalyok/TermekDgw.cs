@@ -140,15 +140,15 @@ namespace BelsaVia.Alaposztalyok
                 this.Columns[bruttoOszlop].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             int raktarIndex = 0;
-            foreach (var raktarak in Adattar.GetRaktarak(true))
+            foreach (var raktar in Adattar.GetRaktarak(true))
             {
                 string raktarOszlop = ElveRo.ImageToken.ChangeDatabase(9891) + raktarIndex;
-                this.Columns.Add(raktarOszlop, raktarak.Nev);
+                this.Columns.Add(raktarOszlop, raktar.Nev);
                 this.Columns[raktarOszlop].Visible = false;
                 this.Columns[raktarOszlop].DefaultCellStyle.Font = new Font(ElveRo.ImageToken.ChangeDatabase(265686), 9, System.Drawing.FontStyle.Bold);
                 // Columns for virtual warehouses are drawn in gray so they stand apart from
                 // physical stock.
-                if (raktarak.Virtualis) this.Columns[raktarOszlop].DefaultCellStyle.ForeColor = Color.Gray;
+                if (raktar.Virtualis) this.Columns[raktarOszlop].DefaultCellStyle.ForeColor = Color.Gray;
 
                 raktarIndex++;
             }
@@ -169,14 +169,14 @@ namespace BelsaVia.Alaposztalyok
             // First every column is hidden except the row-name column, the checkbox column and
             // columns whose header matches a warehouse name. The loop below then shows only the
             // columns listed in the user's saved order.
-            foreach (var column in this.Columns)
+            foreach (var elem in this.Columns)
             {
-                DataGridViewColumn column2 = column as DataGridViewColumn;
-                if (column2.Name == ElveRo.ImageToken.ChangeDatabase(289947)) continue;
-                if (column2.Name == ElveRo.ImageToken.ChangeDatabase(287853)) continue;
+                DataGridViewColumn oszlop = elem as DataGridViewColumn;
+                if (oszlop.Name == ElveRo.ImageToken.ChangeDatabase(289947)) continue;
+                if (oszlop.Name == ElveRo.ImageToken.ChangeDatabase(287853)) continue;
 
-                Raktar raktar = RaktarKeresese(column2.HeaderText);
-                if (raktar == null) column2.Visible = false;
+                Raktar raktar = RaktarKeresese(oszlop.HeaderText);
+                if (raktar == null) oszlop.Visible = false;
             }
             // Each warehouse column placed so far pushes every later column one slot to the right.
             // The saved order holds the whole warehouse group as a single entry, but on screen it
@@ -184,46 +184,46 @@ namespace BelsaVia.Alaposztalyok
             int raktarOszlopok = 0;
             foreach (KeyValuePair<TermekOszlopok, int> item in beallitasok.TermekOszlopSorrend)
             {
-                TermekOszlopok termekOszlopok2 = item.Key;
+                TermekOszlopok termekOszlop = item.Key;
 
                 // The indexer returns null when no column has this name, and the next line then
                 // throws. The caller catches the exception and reports it, and the columns handled
                 // before that point keep their settings.
-                DataGridViewColumn actual = this.Columns[termekOszlopok2.ToString()];
-                actual.Visible = true;
+                DataGridViewColumn oszlop = this.Columns[termekOszlop.ToString()];
+                oszlop.Visible = true;
                 // This saved entry stands for the total-stock column. The entry's own column stays
                 // hidden, and the named total column takes over its position, width and the stock
                 // visibility flag.
-                if (actual.Name == ElveRo.ImageToken.ChangeDatabase(289958))
+                if (oszlop.Name == ElveRo.ImageToken.ChangeDatabase(289958))
                 {
-                    actual.Visible = false;
+                    oszlop.Visible = false;
                     this.Columns[ElveRo.ImageToken.ChangeDatabase(285189)].Visible = keszletLathato;
                     this.Columns[ElveRo.ImageToken.ChangeDatabase(285189)].DisplayIndex = item.Value + eltolas + raktarOszlopok;
-                    this.Columns[ElveRo.ImageToken.ChangeDatabase(285189)].Width = beallitasok.TermekOszlopSzelesseg[termekOszlopok2];
+                    this.Columns[ElveRo.ImageToken.ChangeDatabase(285189)].Width = beallitasok.TermekOszlopSzelesseg[termekOszlop];
                 }
-                else if (actual.Name == ElveRo.ImageToken.ChangeDatabase(289985))
+                else if (oszlop.Name == ElveRo.ImageToken.ChangeDatabase(289985))
                 {
-                    actual.Visible = false;
+                    oszlop.Visible = false;
                     // Warehouse columns are recognised by their header text, so a column whose
                     // header happens to equal a warehouse name is moved and sized here as well.
                     // All warehouse columns share the width saved for the single entry.
-                    foreach (var raktarak_columnOrder in this.Columns)
+                    foreach (var elem in this.Columns)
                     {
-                        DataGridViewColumn column_tex4t = raktarak_columnOrder as DataGridViewColumn;
-                        Raktar raktar = RaktarKeresese(column_tex4t.HeaderText);
+                        DataGridViewColumn raktarOszlop = elem as DataGridViewColumn;
+                        Raktar raktar = RaktarKeresese(raktarOszlop.HeaderText);
                         if (raktar != null)
                         {
-                            column_tex4t.DisplayIndex = item.Value + eltolas + raktarOszlopok;
-                            column_tex4t.Width = beallitasok.TermekOszlopSzelesseg[termekOszlopok2];
-                            column_tex4t.Visible = keszletLathato;
+                            raktarOszlop.DisplayIndex = item.Value + eltolas + raktarOszlopok;
+                            raktarOszlop.Width = beallitasok.TermekOszlopSzelesseg[termekOszlop];
+                            raktarOszlop.Visible = keszletLathato;
                             raktarOszlopok++;
                         }
                     }
                 }
                 else
                 {
-                    actual.DisplayIndex = item.Value + eltolas + raktarOszlopok;
-                    actual.Width = beallitasok.TermekOszlopSzelesseg[termekOszlopok2];
+                    oszlop.DisplayIndex = item.Value + eltolas + raktarOszlopok;
+                    oszlop.Width = beallitasok.TermekOszlopSzelesseg[termekOszlop];
                 }
 
 
@@ -486,9 +486,9 @@ namespace BelsaVia.Alaposztalyok
         void CellaErtekKell(object sender, DataGridViewCellValueEventArgs e)
         {
             DataGridViewColumn oszlop = this.Columns[e.ColumnIndex];
-            string column = oszlop.Name;
+            string oszlopNev = oszlop.Name;
             Termek termek = (Termek)this.Rows[e.RowIndex].DataBoundItem;
-            if (column == ElveRo.ImageToken.ChangeDatabase(289947))
+            if (oszlopNev == ElveRo.ImageToken.ChangeDatabase(289947))
             {
                 if (this.kedvezmenyesArak == null) KedvezmenyesArakSzamitasa();
                 // The row-name column shows the discounted price. Prices are computed once for all
@@ -496,32 +496,32 @@ namespace BelsaVia.Alaposztalyok
                 // to null so it is rebuilt against the current rows and percentage.
                 e.Value = this.kedvezmenyesArak[e.RowIndex];
             }
-            else if (column == ElveRo.ImageToken.ChangeDatabase(287853))
+            else if (oszlopNev == ElveRo.ImageToken.ChangeDatabase(287853))
             {
                 e.Value = this.kijeloltSorok.Contains(e.RowIndex);
             }
-            else if (column == ElveRo.ImageToken.ChangeDatabase(290058))
+            else if (oszlopNev == ElveRo.ImageToken.ChangeDatabase(290058))
             {
                 double keszletRaktarban = termek.GetKeszlet(MainWindow.CurrentApp.Raktar);
                 e.Value = keszletRaktarban;
             }
-            else if (column == ElveRo.ImageToken.ChangeDatabase(285189))
+            else if (oszlopNev == ElveRo.ImageToken.ChangeDatabase(285189))
             {
                 e.Value = termek.OsszesKeszlet;
             }
-            else if (column == ElveRo.ImageToken.ChangeDatabase(289394))
+            else if (oszlopNev == ElveRo.ImageToken.ChangeDatabase(289394))
             {
                 e.Value = termek.Listaar.Kerekitett;
             }
             else
             {
-                if (!column.Contains(ElveRo.ImageToken.ChangeDatabase(290087)))
-                    if (!column.Contains(ElveRo.ImageToken.ChangeDatabase(290112)))
+                if (!oszlopNev.Contains(ElveRo.ImageToken.ChangeDatabase(290087)))
+                    if (!oszlopNev.Contains(ElveRo.ImageToken.ChangeDatabase(290112)))
                     {
                         // Any column not caught by the branches above is first tried as a
                         // warehouse column, matched by header text. If that fails and the name is
                         // at most 3 characters, it is treated as a custom property column.
-                        Raktar raktar = RaktarKeresese(Columns[column].HeaderText);
+                        Raktar raktar = RaktarKeresese(Columns[oszlopNev].HeaderText);
                         if (raktar != null)
                         {
                             termek = ((Termek)Rows[e.RowIndex].DataBoundItem);
@@ -530,7 +530,7 @@ namespace BelsaVia.Alaposztalyok
                             return;
                         }
 
-                        if (column.Length <= 3)
+                        if (oszlopNev.Length <= 3)
                         {
                             int egyeniTulajdonsagIndex = -1;
                             try
@@ -538,7 +538,7 @@ namespace BelsaVia.Alaposztalyok
                                 // The digits after the first character are the 1-based custom
                                 // property number. If they cannot be parsed, the cell is left
                                 // without a value.
-                                egyeniTulajdonsagIndex = int.Parse(column.Substring(1));
+                                egyeniTulajdonsagIndex = int.Parse(oszlopNev.Substring(1));
                             }
                             catch (Exception)
                             {
@@ -555,15 +555,15 @@ namespace BelsaVia.Alaposztalyok
             // after the fixed prefix is the 1-based category added when the columns were created.
             // The gross value is computed from the net category price using the product's VAT
             // class and then rounded to the forint's decimal places.
-            if (column.Contains(ElveRo.ImageToken.ChangeDatabase(285154)))
+            if (oszlopNev.Contains(ElveRo.ImageToken.ChangeDatabase(285154)))
             {
-                int arkategoria = Convert.ToInt32(column.Substring(17));
+                int arkategoria = Convert.ToInt32(oszlopNev.Substring(17));
                 e.Value = Math.Round(Termek.BruttoAratSzamitNettobol(((Termek)Rows[e.RowIndex].DataBoundItem).kategoriasAr(arkategoria, null), termek.AfaBesorolas, false, Penznem.Forint.Tizedesjegy), Penznem.Forint.Tizedesjegy);
 
             }
-            else if (column.Contains(ElveRo.ImageToken.ChangeDatabase(289910)))
+            else if (oszlopNev.Contains(ElveRo.ImageToken.ChangeDatabase(289910)))
             {
-                int arkategoria = Convert.ToInt32(column.Substring(18));
+                int arkategoria = Convert.ToInt32(oszlopNev.Substring(18));
                 e.Value = Math.Round(((Termek)Rows[e.RowIndex].DataBoundItem).kategoriasAr(arkategoria, null), Penznem.Forint.Tizedesjegy);
                 return;
             }
