@@ -282,7 +282,7 @@ namespace BelsaVia.Alaposztalyok
             {
                 this.reszletes = reszletes;
 
-                List<Raktar> raktarak2 = Adattar.GetRaktarak(true);
+                Adattar.GetRaktarak(true);
             }
             catch (Exception ex)
             {
