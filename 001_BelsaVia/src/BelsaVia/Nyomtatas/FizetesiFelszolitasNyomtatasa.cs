@@ -56,75 +56,75 @@ namespace BelsaVia.Nyomtatas
                     FormazasiBeallitasok.EndMargin.X, FormazasiBeallitasok.EndMargin.Y));
             // The table starts the text's line count plus 4 rows of 15 units below the header; for
             // example, 3 lines give (3 + 4) * 15 = 105.
-            int toRiggyebb = (sorszam + 4) * 15;
+            int yEltolas = (sorszam + 4) * 15;
 
             ev.Graphics.DrawString("Számlaszám",
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 50,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString("Kelt",
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 140,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString("Fizetési határidő",
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 240,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString("Bruttó összeg",
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 340,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString("Hátralék",
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 420,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString("Késedelem(nap)",
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 515,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString("Késedelmi kamat",
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 620,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString("Összesen",
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 715,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas,
                 FormazasiBeallitasok.CenterAlign);
 
             // The rule spans the width between the margins, shifted to start where the header
             // ends.
             ev.Graphics.DrawLine(FormazasiBeallitasok.Pen,
                 new Point(FormazasiBeallitasok.EndOfHeader.X,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15),
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15),
                 new Point(FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X + FormazasiBeallitasok.EndOfHeader.X,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15));
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15));
 
             // The first data row sits one row (15) below the column headers; row i then sits 15 *
             // i lower.
-            toRiggyebb += 15;
+            yEltolas += 15;
             int i = 0;
             double osszTeljesBruttoOsszeg = 0;
             double osszLekotottOsszeg = 0;
@@ -140,39 +140,39 @@ namespace BelsaVia.Nyomtatas
 
                 ev.Graphics.DrawString(szamla.SorszamTeljes, FormazasiBeallitasok.Bold9, Brushes.Black,
                     FormazasiBeallitasok.EndOfHeader.X + 50,
-                    FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                    FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                     FormazasiBeallitasok.CenterAlign);
 
                 ev.Graphics.DrawString(szamla.Kelt.ToShortDateString(), FormazasiBeallitasok.Bold9, Brushes.Black,
                     FormazasiBeallitasok.EndOfHeader.X + 140,
-                    FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                    FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                     FormazasiBeallitasok.CenterAlign);
 
                 ev.Graphics.DrawString(((Szamla)szamla).FizetesiHatarido.ToShortDateString(), FormazasiBeallitasok.Bold9, Brushes.Black,
                     FormazasiBeallitasok.EndOfHeader.X + 240,
-                    FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                    FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                     FormazasiBeallitasok.CenterAlign);
 
                 ev.Graphics.DrawString(szamla.TeljesOsszeg.ToString(), FormazasiBeallitasok.Bold9, Brushes.Black,
                     FormazasiBeallitasok.EndOfHeader.X + 340,
-                    FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                    FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                     FormazasiBeallitasok.CenterAlign);
 
                 ev.Graphics.DrawString(hatralek.ToString(), FormazasiBeallitasok.Bold9, Brushes.Black,
                     FormazasiBeallitasok.EndOfHeader.X + 420,
-                    FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                    FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                     FormazasiBeallitasok.CenterAlign);
 
                 ev.Graphics.DrawString(keses.ToString(), FormazasiBeallitasok.Bold9, Brushes.Black,
                     FormazasiBeallitasok.EndOfHeader.X + 515,
-                    FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                    FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                     FormazasiBeallitasok.CenterAlign);
 
                 ev.Graphics.DrawString(((Szamla)szamla).KesedelmiKamatOsszege.ToString(),
                     FormazasiBeallitasok.Bold9,
                     Brushes.Black,
                     FormazasiBeallitasok.EndOfHeader.X + 620,
-                    FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                    FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                     FormazasiBeallitasok.CenterAlign);
 
                 // The row total is the amount still due plus the late interest, the same sum that
@@ -181,7 +181,7 @@ namespace BelsaVia.Nyomtatas
                     FormazasiBeallitasok.Bold9,
                     Brushes.Black,
                     FormazasiBeallitasok.EndOfHeader.X + 715,
-                    FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                    FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                     FormazasiBeallitasok.CenterAlign);
                 i++;
                 osszTeljesBruttoOsszeg += szamla.TeljesOsszeg;
@@ -195,9 +195,9 @@ namespace BelsaVia.Nyomtatas
 
             ev.Graphics.DrawLine(FormazasiBeallitasok.Pen,
                 new Point(FormazasiBeallitasok.EndOfHeader.X,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i),
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i),
                 new Point(FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X + FormazasiBeallitasok.EndOfHeader.X,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i));
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i));
 
             // The totals row takes the row position just after the last invoice, on the same line
             // as the closing rule.
@@ -205,35 +205,35 @@ namespace BelsaVia.Nyomtatas
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 50,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString(osszTeljesBruttoOsszeg.ToString(),
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 340,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString(osszLekotottOsszeg.ToString(),
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 420,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString(osszKesedelmiKamat.ToString(),
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 620,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                 FormazasiBeallitasok.CenterAlign);
 
             ev.Graphics.DrawString(osszKesedelmiKamatteljes.ToString(),
                 FormazasiBeallitasok.Bold9,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 715,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * i,
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * i,
                 FormazasiBeallitasok.CenterAlign);
 
             // Counts the totals row so the closing text starts below it.
@@ -241,7 +241,7 @@ namespace BelsaVia.Nyomtatas
 
             // For example, 2 invoices make i = 3 here, so the text starts 3 * 15 + 15 = 60 units
             // below the first data row.
-            toRiggyebb += (i) * 15 + 15;
+            yEltolas += (i) * 15 + 15;
             // The closing text is split into lines of at most 120 characters, and its line count
             // moves the date and signature lines below it.
             string buffer = FormazasiBeallitasok.SzovegetDarabol(Adattar.UzletAdatok.FizetesiFelszolitasVegsoSzoveg, 120);
@@ -250,21 +250,21 @@ namespace BelsaVia.Nyomtatas
                 FormazasiBeallitasok.Normal10,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 25,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb);
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas);
 
             // The date is the current print date, not a date of the invoices.
             ev.Graphics.DrawString("Dátum: " + System.DateTime.Now.ToShortDateString(),
                 FormazasiBeallitasok.Normal10,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 25,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * uj_sorszam + 40);
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * uj_sorszam + 40);
 
             // The signature line sits 20 units below the date, on the right side.
             ev.Graphics.DrawString("...............................\n" + "       Ügyintéző",
                 FormazasiBeallitasok.Normal10,
                 Brushes.Black,
                 FormazasiBeallitasok.EndOfHeader.X + 600,
-                FormazasiBeallitasok.EndOfHeader.Y + toRiggyebb + 15 * uj_sorszam + 60);
+                FormazasiBeallitasok.EndOfHeader.Y + yEltolas + 15 * uj_sorszam + 60);
         }
     }
 }
