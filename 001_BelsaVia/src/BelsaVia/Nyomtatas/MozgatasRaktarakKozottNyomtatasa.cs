@@ -126,25 +126,13 @@ namespace BelsaVia.Nyomtatas
 			// The item header is printed as a consignment movement when either warehouse is a
 			// consignment one, and as a normal invoice layout otherwise.
 			Nyomtato.TetelekFejlecSoratNyomtat(e, nyelv, aktMozgatas.Hova.Bizomanyis || aktMozgatas.Honnan.Bizomanyis ? SzamlaTetelNyomtatasiTipus.raktarkozimozgatas : SzamlaTetelNyomtatasiTipus.szamla, false, maxBurkoloPont.X, tetelFejPont, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, FormazasiBeallitasok.FizetesiModHeight, keretezesModja.nincsKeret);
-            System.Drawing.Printing.PrintPageEventArgs e1 = esemeny;
-            SzamlaNyelv nyelv1 = SzamlaNyelv.Magyar;
-            SzamlaTetelNyomtatasiTipus szamlaTetelNyomtatasiTipus1 = aktMozgatas.Hova.Bizomanyis || aktMozgatas.Honnan.Bizomanyis ? SzamlaTetelNyomtatasiTipus.raktarkozimozgatas : SzamlaTetelNyomtatasiTipus.szamla;
-            System.Collections.Generic.List<MegjelenitettSzamlaTetel> tetelek = sorok;
-            int tizedesjegyek = Penznem.Forint.Tizedesjegy;
-            int pad = kinyomtatottSorok;
-            int oldal = aktualisOldal;
-            int tetelXPozicio = kezdetiBurkoloPont.X;
-            int tetelYPozicio = FormazasiBeallitasok.FizetesiModHeight;
-            float maxBurkoloPontX1 = (float)maxBurkoloPont.X;
-            System.Drawing.Point pont1 = tetelFejPont;
-            int afa = 60;
-            int maxhosszOszlop;
-            int maxhosszOszlop1;
-            // pad goes in as the count of rows already printed and comes back advanced, so the
+            SzamlaTetelNyomtatasiTipus tetelNyomtatasiTipus = aktMozgatas.Hova.Bizomanyis || aktMozgatas.Honnan.Bizomanyis ? SzamlaTetelNyomtatasiTipus.raktarkozimozgatas : SzamlaTetelNyomtatasiTipus.szamla;
+            int line;
+            int termekSorHeight;
+            // kinyomtatottSorok goes in as the count of rows already printed and comes back advanced, so the
             // next page continues from the first row not yet printed.
-            System.Drawing.Point pont2 = Nyomtato.TetelekNyomtatasaHagyomanyos(e1, nyelv1, szamlaTetelNyomtatasiTipus1, tetelek, tizedesjegyek, ref pad, oldal, tetelXPozicio, tetelYPozicio, maxBurkoloPontX1, pont1, afa, out maxhosszOszlop, out maxhosszOszlop1, out szlapontPoint, false);
+            Nyomtato.TetelekNyomtatasaHagyomanyos(e, nyelv, tetelNyomtatasiTipus, sorok, Penznem.Forint.Tizedesjegy, ref kinyomtatottSorok, aktualisOldal, kezdetiBurkoloPont.X, FormazasiBeallitasok.FizetesiModHeight, maxBurkoloPont.X, tetelFejPont, 60, out line, out termekSorHeight, out szlapontPoint, false);
 
-            kinyomtatottSorok = pad;
             // More pages are requested while the current page number is below the precomputed
             // total. With 3 pages, pages 1 and 2 set true and page 3 sets false.
             esemeny.HasMorePages = (aktualisOldal < oldalakSzama ? true : false);
