@@ -72,14 +72,14 @@ namespace BelsaVia.Nyomtatas
             termekek = new Dictionary<Termek, double>();
 
             // Átmozgatandó termékek listájának létrehozása
-            foreach (RaktarkoziMozgatasTetel element in mozgatas.Tetelek)
+            foreach (RaktarkoziMozgatasTetel tetel in mozgatas.Tetelek)
             {
                 // The dictionary is keyed by product, so a second line for the same product throws
                 // on Add. That line is reported and skipped, and its quantity is not added to the
                 // first one.
                 try
                 {
-                    termekek.Add(element.Termek, element.Mennyiseg);
+                    termekek.Add(tetel.Termek, tetel.Mennyiseg);
                 }
                 catch (Exception ex)
                 {
@@ -96,10 +96,10 @@ namespace BelsaVia.Nyomtatas
             kinyomtatottSorok = 0;
             sorok = SzamlaSorokFeltoltese();
 
-            string akkor = string.Empty;
+            string megjegyzes = string.Empty;
             // The page count is worked out from the prepared lines before printing; A4Nyomtatas
             // compares against it to decide HasMorePages.
-            oldalakSzama = FormazasiBeallitasok.HosszuMegjegyzesekkelElokeszit(60, 0, 0, oldalakSzama, sorok, ref akkor);
+            oldalakSzama = FormazasiBeallitasok.HosszuMegjegyzesekkelElokeszit(60, 0, 0, oldalakSzama, sorok, ref megjegyzes);
 
             // Nyomtatás indítása
             nyomtatoDokumentum.Print();
@@ -203,7 +203,7 @@ namespace BelsaVia.Nyomtatas
         // Számlázó dataSet feltöltése a nyomtatáshoz
         private static List<MegjelenitettSzamlaTetel> SzamlaSorokFeltoltese()
         {
-            List<MegjelenitettSzamlaTetel> hvt = new List<MegjelenitettSzamlaTetel>();
+            List<MegjelenitettSzamlaTetel> msztk = new List<MegjelenitettSzamlaTetel>();
             int pozicio = 1;
 
             foreach (KeyValuePair<Termek, double> item in termekek)
@@ -245,47 +245,47 @@ namespace BelsaVia.Nyomtatas
                     item.Key.Vonalkod
                 );
 
-                hvt.Add(ujsor);
+                msztk.Add(ujsor);
 
                 pozicio++;
             }
 
-            return hvt;
+            return msztk;
         }
 
         private static void BlokkNyomtatas(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            int akkor = BlokkFejlecNyomtatas(e);
+            int sorSzamolasa = BlokkFejlecNyomtatas(e);
 
             // Fixed 12-unit row height, used for the factory-code / barcode line.
-            int maxHossz = 12;
+            int sorMagassag = 12;
 
             System.Drawing.Point kezdetiPont = new System.Drawing.Point(5, 5);
 
             // Skips one row where the item header sits.
-            akkor++; // Tételek fejlécének helye
+            sorSzamolasa++; // Tételek fejlécének helye
 
             foreach (RaktarkoziMozgatasTetel item in aktMozgatas.Tetelek)
             {
                 // The wrap helper returns the next free row; subtracting 1 puts the cursor back on
                 // the last row it used.
-                akkor = BlokkNyomtatoStatic.szovegNyomtatasa(item.Termek.Megnevezes, e, akkor, FormazasiBeallitasok.LeftAlign) - 1;
+                sorSzamolasa = BlokkNyomtatoStatic.szovegNyomtatasa(item.Termek.Megnevezes, e, sorSzamolasa, FormazasiBeallitasok.LeftAlign) - 1;
 
-                akkor = BlokkNyomtatoStatic.szovegNyomtatasa(item.Megjegyzes, e, ++akkor, FormazasiBeallitasok.LeftAlign) - 1;
+                sorSzamolasa = BlokkNyomtatoStatic.szovegNyomtatasa(item.Megjegyzes, e, ++sorSzamolasa, FormazasiBeallitasok.LeftAlign) - 1;
 
-                BlokkNyomtatoStatic.SorKetSzelereNyomtat(e, akkor++, BlokkNyomtatoStatic.BetuKicsiBold, item.Termek.Cikkszam, item.Mennyiseg.ToString() + ElveRo.ImageToken.ChangeDatabase(795) + item.Termek.MennyisegiEgyseg);
+                BlokkNyomtatoStatic.SorKetSzelereNyomtat(e, sorSzamolasa++, BlokkNyomtatoStatic.BetuKicsiBold, item.Termek.Cikkszam, item.Mennyiseg.ToString() + ElveRo.ImageToken.ChangeDatabase(795) + item.Termek.MennyisegiEgyseg);
 
                 e.Graphics.DrawString(item.Termek.GyariKod + ElveRo.ImageToken.ChangeDatabase(795) + item.Termek.Vonalkod, BlokkNyomtatoStatic.BetuAtlagBold,
-                    System.Drawing.Brushes.Black, 0, kezdetiPont.Y + (maxHossz * ++akkor) - 3);
+                    System.Drawing.Brushes.Black, 0, kezdetiPont.Y + (sorMagassag * ++sorSzamolasa) - 3);
 
                 e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoVonal, BlokkNyomtatoStatic.BetuAtlag,
-                        System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++akkor - 3);
+                        System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa - 3);
             }
 
 
             // The receipt is always one page, however many items it has.
             e.HasMorePages = false;
-            BlokkZaras(e, akkor);
+            BlokkZaras(e, sorSzamolasa);
         }
 
         /// <summary>
@@ -295,16 +295,16 @@ namespace BelsaVia.Nyomtatas
         private static int BlokkFejlecNyomtatas(System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Számla fejlécének helye
-            int akkor = 0;
+            int sorSzamolasa = 0;
             if (aktMozgatas.Honnan.Bizomanyis)
             {
                 e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoPont, BlokkNyomtatoStatic.BetuAtlag, System.Drawing.Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y);
-                e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271454), BlokkNyomtatoStatic.Focim, System.Drawing.Brushes.Black, (BlokkNyomtatoStatic.JobbFelso.X - BlokkNyomtatoStatic.BalFelso.X) / 2, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++akkor, FormazasiBeallitasok.CenterAlign);
+                e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271454), BlokkNyomtatoStatic.Focim, System.Drawing.Brushes.Black, (BlokkNyomtatoStatic.JobbFelso.X - BlokkNyomtatoStatic.BalFelso.X) / 2, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa, FormazasiBeallitasok.CenterAlign);
             }
             else if (aktMozgatas.Hova.Bizomanyis)
             {
                 e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoPont, BlokkNyomtatoStatic.BetuAtlag, System.Drawing.Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y);
-                e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(270460), BlokkNyomtatoStatic.Focim, System.Drawing.Brushes.Black, (BlokkNyomtatoStatic.JobbFelso.X - BlokkNyomtatoStatic.BalFelso.X) / 2, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++akkor, FormazasiBeallitasok.CenterAlign);
+                e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(270460), BlokkNyomtatoStatic.Focim, System.Drawing.Brushes.Black, (BlokkNyomtatoStatic.JobbFelso.X - BlokkNyomtatoStatic.BalFelso.X) / 2, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa, FormazasiBeallitasok.CenterAlign);
             }
             else
             {
@@ -321,39 +321,39 @@ namespace BelsaVia.Nyomtatas
                 e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoPont, BlokkNyomtatoStatic.BetuAtlag, System.Drawing.Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y);
                 e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271493),
                     BlokkNyomtatoStatic.Focim, ellenorizendo ? System.Drawing.Brushes.White : System.Drawing.Brushes.Black, (BlokkNyomtatoStatic.JobbFelso.X - BlokkNyomtatoStatic.BalFelso.X) / 2,
-                    BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++akkor, FormazasiBeallitasok.CenterAlign);
+                    BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa, FormazasiBeallitasok.CenterAlign);
                 if (ellenorizendo)
                 {
-                    ++akkor;
+                    ++sorSzamolasa;
                     e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271528),
                         BlokkNyomtatoStatic.Focim, ellenorizendo ? System.Drawing.Brushes.White : System.Drawing.Brushes.Black, (BlokkNyomtatoStatic.JobbFelso.X - BlokkNyomtatoStatic.BalFelso.X) / 2,
-                        BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++akkor, FormazasiBeallitasok.CenterAlign);
+                        BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa, FormazasiBeallitasok.CenterAlign);
                 }
             }
 
-            ++akkor;
-            e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoPont, BlokkNyomtatoStatic.BetuAtlag, System.Drawing.Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++akkor);
+            ++sorSzamolasa;
+            e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoPont, BlokkNyomtatoStatic.BetuAtlag, System.Drawing.Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
 
-            ++akkor;
-            e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271569) + forrasRaktar.Nev, BlokkNyomtatoStatic.BetuNagyNormal, System.Drawing.Brushes.Black, 10, BlokkNyomtatoStatic.LineHeight * ++akkor);
-            e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271588) + celRaktar.Nev, BlokkNyomtatoStatic.BetuNagy, System.Drawing.Brushes.Black, 10, BlokkNyomtatoStatic.LineHeight * ++akkor + 2);
+            ++sorSzamolasa;
+            e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271569) + forrasRaktar.Nev, BlokkNyomtatoStatic.BetuNagyNormal, System.Drawing.Brushes.Black, 10, BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
+            e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271588) + celRaktar.Nev, BlokkNyomtatoStatic.BetuNagy, System.Drawing.Brushes.Black, 10, BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa + 2);
 
-            ++akkor;
+            ++sorSzamolasa;
             if (mozgatasAzon != int.MinValue)
-                e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271607) + mozgatasAzon, BlokkNyomtatoStatic.BetuKicsiBold, System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++akkor);
+                e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271607) + mozgatasAzon, BlokkNyomtatoStatic.BetuKicsiBold, System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
 
-            e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271634) + (aktMozgatas == null ? MainWindow.CurrentApp.User.TeljesNev : aktMozgatas.Felhasznalo.TeljesNev), BlokkNyomtatoStatic.BetuKicsiBold, System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++akkor);
+            e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271634) + (aktMozgatas == null ? MainWindow.CurrentApp.User.TeljesNev : aktMozgatas.Felhasznalo.TeljesNev), BlokkNyomtatoStatic.BetuKicsiBold, System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
 
             e.Graphics.DrawString(ElveRo.ImageToken.ChangeDatabase(271427) + (aktMozgatas == null
                     ? DateTime.Now.ToShortDateString() + ElveRo.ImageToken.ChangeDatabase(795) + DateTime.Now.ToShortTimeString()
-                    : aktMozgatas.Datum.ToShortDateString() + ElveRo.ImageToken.ChangeDatabase(795) + aktMozgatas.Datum.ToShortTimeString()), BlokkNyomtatoStatic.BetuKicsiBold, System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++akkor);
+                    : aktMozgatas.Datum.ToShortDateString() + ElveRo.ImageToken.ChangeDatabase(795) + aktMozgatas.Datum.ToShortTimeString()), BlokkNyomtatoStatic.BetuKicsiBold, System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
 
             // The barcode goes two rows above the current cursor, next to the ID, user and date
             // lines. It is printed even when the ID is int.MinValue.
-            Barcode.PrintBarcode(ElveRo.ImageToken.ChangeDatabase(271418) + mozgatasAzon.ToString(), Szamlatipus.nullTipus, BlokkNyomtatoStatic.BalFelso.X + 120, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * (akkor - 2) - 7, e, 150, BlokkNyomtatoStatic.LineHeight * 2);
+            Barcode.PrintBarcode(ElveRo.ImageToken.ChangeDatabase(271418) + mozgatasAzon.ToString(), Szamlatipus.nullTipus, BlokkNyomtatoStatic.BalFelso.X + 120, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * (sorSzamolasa - 2) - 7, e, 150, BlokkNyomtatoStatic.LineHeight * 2);
 
-            e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoVonal, BlokkNyomtatoStatic.BetuAtlagBold, System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++akkor - 5);
-            return akkor;
+            e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoVonal, BlokkNyomtatoStatic.BetuAtlagBold, System.Drawing.Brushes.Black, 0, BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa - 5);
+            return sorSzamolasa;
         }
 
         private static void BlokkZaras(System.Drawing.Printing.PrintPageEventArgs e, int sor)
