@@ -46,8 +46,8 @@ namespace BelsaVia.Nyomtatas
             // controller would show.
             nyomtatoDokumentum.PrintController = new System.Drawing.Printing.StandardPrintController();
             nyomtatoDokumentum.DocumentName = mozgatas.Azon + ElveRo.ImageToken.ChangeDatabase(271139);
-            // These alignments are set on shared formats that the page handlers use later: dn
-            // right-aligns and dp centres text.
+            // These alignments are set on shared formats that the page handlers use later: RightAlign
+            // right-aligns and CenterAlign centres text.
             FormazasiBeallitasok.RightAlign.Alignment = System.Drawing.StringAlignment.Far;
             FormazasiBeallitasok.CenterAlign.Alignment = System.Drawing.StringAlignment.Center;
 
