@@ -211,11 +211,11 @@ namespace BelsaVia.Nyomtatas
             // The items are sorted in place before every page, so their order must be the same on
             // each page for the printed-item cursor to stay valid.
             _nyomtatottSzamla.Szamlatetelek.Sort();
-            int negyveniktetelyranttartok;
-            int ivH;
+            int termekSorHeight;
+            int line;
             Point topMargin ;
             Nyomtato.TetelekNyomtatasaHagyomanyos(ev, _nyomtatottSzamla.Nyelv,_szamlatetelNyomtatasiTipus, _nyomtatottSzamla.Szamlatetelek, _nyomtatottSzamla.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam,
-             leftMargin, 45, endmargin.X, startTorzs, 44, out ivH, out negyveniktetelyranttartok, out topMargin, _nyomtatandoSzamla.Forditottafa);
+             leftMargin, 45, endmargin.X, startTorzs, 44, out line, out termekSorHeight, out topMargin, _nyomtatandoSzamla.Forditottafa);
             // Each call draws one page; the page counter is compared with the total page count
             // taken from the summary, and the spooler calls this handler again while HasMorePages
             // stays true.
@@ -234,7 +234,7 @@ namespace BelsaVia.Nyomtatas
             if (!ev.HasMorePages && !_megjegyzestUjOldalra)
             {
                 Nyomtato.OsszesitestNyomtat(ev, ketnyelvu, leftMargin, topMargin, endmargin.X, 
-                    negyveniktetelyranttartok, ivH,
+                    termekSorHeight, line,
                     topMarginP, _nyomtatottSzamla.Osszegzes, _nyomtatottSzamla.Nyelv,
                     _nyomtatottSzamla.Megjegyzes, _nyomtatottSzamla.Penznem, _nyomtatandoSzamla.Penznem.Arfolyam,
                     _nyomtatottSzamla.SzamlaVegiMegjegyzesKoversege, _nyomtatottSzamla.SzamlaVegiMegjegyzesNagysaga,_nyomtatottSzamla.Vevo.alanyiAdoMentes,_nyomtatandoSzamla.Forditottafa  );
@@ -439,7 +439,7 @@ namespace BelsaVia.Nyomtatas
             // lineHeight is reduced by 2 here, so a caller passing 20 gets 18 unit rows. The buyer
             // address rows use a step 4 units smaller than that, which is 14.
             lineHeight -= 2;
-            int aH2 = lineHeight - 4;
+            int cimSorLepes = lineHeight - 4;
 
             ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, szlaSzel1.X, szlaSzel1.Y - lineHeight, szlaSzel2.X, szlaSzel2.Y - lineHeight);
             ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, szlaSzel1.X, szlaSzel1.Y + 40 - lineHeight, szlaSzel2.X, szlaSzel2.Y + 40 - lineHeight);
@@ -459,61 +459,61 @@ namespace BelsaVia.Nyomtatas
                 ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Peldany + ": " + _nyomtatottSzamla.NyomtatandoOsszPeldany + "/" + _peldany + " " + _nyomtatottSzamla.Nyelv.EredetivelMegegyezoMasolat + " (" + " " + _nyomtatottSzamla.Osszegzes.Oldalszam + "/" + " " + _oldalszam + ". " + _nyomtatottSzamla.Nyelv.Oldal + ")", FormazasiBeallitasok.Normal10, Brushes.Black, (szlaSzel1.X + 380), (szlaSzel1.Y + 27), FormazasiBeallitasok.CenterAlign);
             }
             float rightMargin = ev.PageBounds.Right - 35;
-            Point hivo = new Point(start.X, start.Y + 155);
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, (PointF)hivo);
-            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, (hivo.X + 20), (hivo.Y + lineHeight));
-            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Irszam, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 20), (hivo.Y + (lineHeight * 2)));
-            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Varos, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 95), (hivo.Y + (lineHeight * 2)));
-            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.UtcaHazszam, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 20), (hivo.Y + (lineHeight * 3)));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoAdoszam, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X), (hivo.Y + lineHeight * 7));
-            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Adoszam, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 170), (hivo.Y + lineHeight * 7));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoAdoszam + "(EU)", FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X), (hivo.Y + lineHeight * 8));
-            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.AdoszamEU, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 170), (hivo.Y + lineHeight * 8));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoSzamlavezeto, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X), (hivo.Y + lineHeight * 9));
-            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Szamlavezeto, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 170), (hivo.Y + lineHeight * 9));
+            Point kiallitoPont = new Point(start.X, start.Y + 155);
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, (PointF)kiallitoPont);
+            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, (kiallitoPont.X + 20), (kiallitoPont.Y + lineHeight));
+            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Irszam, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 20), (kiallitoPont.Y + (lineHeight * 2)));
+            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Varos, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 95), (kiallitoPont.Y + (lineHeight * 2)));
+            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.UtcaHazszam, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 20), (kiallitoPont.Y + (lineHeight * 3)));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoAdoszam, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X), (kiallitoPont.Y + lineHeight * 7));
+            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Adoszam, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 170), (kiallitoPont.Y + lineHeight * 7));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoAdoszam + "(EU)", FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X), (kiallitoPont.Y + lineHeight * 8));
+            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.AdoszamEU, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 170), (kiallitoPont.Y + lineHeight * 8));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoSzamlavezeto, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X), (kiallitoPont.Y + lineHeight * 9));
+            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Szamlavezeto, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 170), (kiallitoPont.Y + lineHeight * 9));
 
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoSzamalszam, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X), (hivo.Y + lineHeight * 10));
-            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Szamlaszam, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 170), (hivo.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoSzamalszam, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X), (kiallitoPont.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Szamlaszam, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 170), (kiallitoPont.Y + lineHeight * 10));
 
-            Point csap = new Point(start.X + 420, start.Y + 155);
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.VasarloNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, (PointF)csap);
-            ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, (csap.X + 20), (csap.Y + lineHeight));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.Irszam + ", " + _nyomtatottSzamla.Vevo.Varos, FormazasiBeallitasok.Normal8, Brushes.Black, (csap.X + 20), (csap.Y + aH2 + lineHeight));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.UtcaHazszam, FormazasiBeallitasok.Normal8, Brushes.Black, (csap.X + 20), (csap.Y + (aH2 * 2) + lineHeight));
+            Point vevoPont = new Point(start.X + 420, start.Y + 155);
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.VasarloNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, (PointF)vevoPont);
+            ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, (vevoPont.X + 20), (vevoPont.Y + lineHeight));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.Irszam + ", " + _nyomtatottSzamla.Vevo.Varos, FormazasiBeallitasok.Normal8, Brushes.Black, (vevoPont.X + 20), (vevoPont.Y + cimSorLepes + lineHeight));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.UtcaHazszam, FormazasiBeallitasok.Normal8, Brushes.Black, (vevoPont.X + 20), (vevoPont.Y + (cimSorLepes * 2) + lineHeight));
             if (!string.IsNullOrEmpty(_nyomtatottSzamla.Vevo.SzallitasiVaros) && !string.IsNullOrEmpty(_nyomtatottSzamla.Vevo.SzallitasiCegnev))
             {
-                ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.VasarloSzallitasiNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, csap.X, (csap.Y + (aH2 * 3) + lineHeight));
-                ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.SzallitasiCegnev + ", " + _nyomtatottSzamla.Vevo.SzallitasiNev, FormazasiBeallitasok.Normal8, Brushes.Black, (csap.X + 20), (csap.Y + (aH2 * 4) + lineHeight));
-                ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.SzallitasiIszam + ", " + _nyomtatottSzamla.Vevo.SzallitasiVaros, FormazasiBeallitasok.Normal8, Brushes.Black, (csap.X + 20), (csap.Y + (aH2 * 5) + lineHeight));
-                ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.SzallitasiUtca, FormazasiBeallitasok.Normal8, Brushes.Black, (csap.X + 20), (csap.Y + (aH2 * 6) + lineHeight));
+                ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.VasarloSzallitasiNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, vevoPont.X, (vevoPont.Y + (cimSorLepes * 3) + lineHeight));
+                ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.SzallitasiCegnev + ", " + _nyomtatottSzamla.Vevo.SzallitasiNev, FormazasiBeallitasok.Normal8, Brushes.Black, (vevoPont.X + 20), (vevoPont.Y + (cimSorLepes * 4) + lineHeight));
+                ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.SzallitasiIszam + ", " + _nyomtatottSzamla.Vevo.SzallitasiVaros, FormazasiBeallitasok.Normal8, Brushes.Black, (vevoPont.X + 20), (vevoPont.Y + (cimSorLepes * 5) + lineHeight));
+                ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.SzallitasiUtca, FormazasiBeallitasok.Normal8, Brushes.Black, (vevoPont.X + 20), (vevoPont.Y + (cimSorLepes * 6) + lineHeight));
             }
-            Nyomtato.LogoNyomtatasa(ev, hivo.Y - 10, 420, _nyomtatandoSzamla.Uzletadatok.Logo);
-            hivo = new Point(start.X, start.Y + 200);
-            csap = new Point(start.X + 420, start.Y + 200);
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoAdoszam, FormazasiBeallitasok.Normal8, Brushes.Black, (csap.X), (hivo.Y + lineHeight * 5 + 3));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.Adoszam, FormazasiBeallitasok.Normal8, Brushes.Black, (csap.X + 170), (hivo.Y + lineHeight * 5 + 3));
-            ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, szlaSzel1.X, Convert.ToInt32(hivo.Y + lineHeight * 8.5), szlaSzel2.X, Convert.ToInt32(hivo.Y + lineHeight * 8.5));
-            ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, szlaSzel1.X, Convert.ToInt32(hivo.Y + lineHeight * 11), szlaSzel2.X, Convert.ToInt32(hivo.Y + lineHeight * 11));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.FizetesiModP, FormazasiBeallitasok.Bold8, Brushes.Black, (hivo.X), (hivo.Y + lineHeight * 9));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.TeljesitesIdopontja, FormazasiBeallitasok.Bold8, Brushes.Black, (hivo.X + 170), (hivo.Y + lineHeight * 9));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlaKelte, FormazasiBeallitasok.Bold8, Brushes.Black, (hivo.X + 340), (hivo.Y + lineHeight * 9));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.FizetesiHatarido, FormazasiBeallitasok.Bold8, Brushes.Black, (hivo.X + 510), (hivo.Y + lineHeight * 9));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlaSorszama, FormazasiBeallitasok.Bold8, Brushes.Black, rightMargin, (float)(hivo.Y + lineHeight * 9), FormazasiBeallitasok.RightAlign);
-            Barcode.PrintBarcode(_nyomtatottSzamla.Cimsor.Sorszam, Szamlatipus.szamla, Convert.ToInt32(rightMargin) - 200, hivo.Y + lineHeight * 6, ev);
+            Nyomtato.LogoNyomtatasa(ev, kiallitoPont.Y - 10, 420, _nyomtatandoSzamla.Uzletadatok.Logo);
+            kiallitoPont = new Point(start.X, start.Y + 200);
+            vevoPont = new Point(start.X + 420, start.Y + 200);
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoAdoszam, FormazasiBeallitasok.Normal8, Brushes.Black, (vevoPont.X), (kiallitoPont.Y + lineHeight * 5 + 3));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.Adoszam, FormazasiBeallitasok.Normal8, Brushes.Black, (vevoPont.X + 170), (kiallitoPont.Y + lineHeight * 5 + 3));
+            ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, szlaSzel1.X, Convert.ToInt32(kiallitoPont.Y + lineHeight * 8.5), szlaSzel2.X, Convert.ToInt32(kiallitoPont.Y + lineHeight * 8.5));
+            ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, szlaSzel1.X, Convert.ToInt32(kiallitoPont.Y + lineHeight * 11), szlaSzel2.X, Convert.ToInt32(kiallitoPont.Y + lineHeight * 11));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.FizetesiModP, FormazasiBeallitasok.Bold8, Brushes.Black, (kiallitoPont.X), (kiallitoPont.Y + lineHeight * 9));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.TeljesitesIdopontja, FormazasiBeallitasok.Bold8, Brushes.Black, (kiallitoPont.X + 170), (kiallitoPont.Y + lineHeight * 9));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlaKelte, FormazasiBeallitasok.Bold8, Brushes.Black, (kiallitoPont.X + 340), (kiallitoPont.Y + lineHeight * 9));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.FizetesiHatarido, FormazasiBeallitasok.Bold8, Brushes.Black, (kiallitoPont.X + 510), (kiallitoPont.Y + lineHeight * 9));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlaSorszama, FormazasiBeallitasok.Bold8, Brushes.Black, rightMargin, (float)(kiallitoPont.Y + lineHeight * 9), FormazasiBeallitasok.RightAlign);
+            Barcode.PrintBarcode(_nyomtatottSzamla.Cimsor.Sorszam, Szamlatipus.szamla, Convert.ToInt32(rightMargin) - 200, kiallitoPont.Y + lineHeight * 6, ev);
             string fizMod = GetFizetesiModNyelv();
-            ev.Graphics.DrawString(fizMod, FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X), (float)(hivo.Y + lineHeight * 10));
+            ev.Graphics.DrawString(fizMod, FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X), (float)(kiallitoPont.Y + lineHeight * 10));
             // The dates are printed in the culture's short date format.
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Teljesites.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X + 170), (float)(hivo.Y + lineHeight * 10));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Kelt.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X + 340), (float)(hivo.Y + lineHeight * 10));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.FizHat.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (hivo.X + 510), (float)(hivo.Y + lineHeight * 10));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Sorszam, FormazasiBeallitasok.Normal10, Brushes.Black, rightMargin, (float)(hivo.Y + lineHeight * 10), FormazasiBeallitasok.RightAlign);
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Mennyiseg, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 360 - 25), (float)(hivo.Y + lineHeight * 11 + 3));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Afakulcs, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 480 - 10), (float)(hivo.Y + lineHeight * 11 + 3));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.NettoAr, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 600 - 20), (float)(hivo.Y + lineHeight * 11 + 3));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.NettoOsszesen, FormazasiBeallitasok.Normal8, Brushes.Black, (hivo.X + 720 - 25), (float)(hivo.Y + lineHeight * 11 + 3));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Teljesites.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X + 170), (float)(kiallitoPont.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Kelt.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X + 340), (float)(kiallitoPont.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.FizHat.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X + 510), (float)(kiallitoPont.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Sorszam, FormazasiBeallitasok.Normal10, Brushes.Black, rightMargin, (float)(kiallitoPont.Y + lineHeight * 10), FormazasiBeallitasok.RightAlign);
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Mennyiseg, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 360 - 25), (float)(kiallitoPont.Y + lineHeight * 11 + 3));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Afakulcs, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 480 - 10), (float)(kiallitoPont.Y + lineHeight * 11 + 3));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.NettoAr, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 600 - 20), (float)(kiallitoPont.Y + lineHeight * 11 + 3));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.NettoOsszesen, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 720 - 25), (float)(kiallitoPont.Y + lineHeight * 11 + 3));
           
-            ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, szlaSzel1.X, hivo.Y + lineHeight * 12 + 2, szlaSzel2.X, hivo.Y + lineHeight * 12 + 2);
-            return hivo.Y + lineHeight * 12;
+            ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, szlaSzel1.X, kiallitoPont.Y + lineHeight * 12 + 2, szlaSzel2.X, kiallitoPont.Y + lineHeight * 12 + 2);
+            return kiallitoPont.Y + lineHeight * 12;
         }
 
         private static int PageUjszeruTorzsLanguage(PrintPageEventArgs ev, int startTorzs, int leftMargin)
@@ -606,25 +606,25 @@ namespace BelsaVia.Nyomtatas
             soracska++;
             soracska++;
             string devizaft = string.Empty;
-            int forintkedvezmeny = 0;
+            int forintEltolas = 0;
             // For a foreign currency, each total also shows its forint value, and the labels move
             // 100 units left to make room.
             if (!_nyomtatottSzamla.Penznem.IsForint)
             {
                 devizaft = ", " + Convert.ToString(string.Format(_penzFormat, Alaposztalyok.Penznem.PenztAtvalt(_nyomtatottSzamla.Osszegzes.NettoErtekOsszesen, _nyomtatottSzamla.Penznem, false))) + " Ft";
-                forintkedvezmeny = 100;
+                forintEltolas = 100;
             }
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.AdoalapOsszesen, FormazasiBeallitasok.Normal10, Brushes.Black, (leftMargin + 440 - forintkedvezmeny), (startOsszesites + soracska * 19 + 1));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.AdoalapOsszesen, FormazasiBeallitasok.Normal10, Brushes.Black, (leftMargin + 440 - forintEltolas), (startOsszesites + soracska * 19 + 1));
             ev.Graphics.DrawString(Convert.ToString(string.Format(_penzFormat, _nyomtatottSzamla.Osszegzes.NettoErtekOsszesen)) + " " + _nyomtatottSzamla.Penznem.Nev + devizaft, FormazasiBeallitasok.Normal13, Brushes.Black, (leftMargin + 770), (startOsszesites + soracska * 19), FormazasiBeallitasok.RightAlign);
             soracska++;
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.AfaOsszesen, FormazasiBeallitasok.Normal10, Brushes.Black, (leftMargin + 440 - forintkedvezmeny), (startOsszesites + soracska * 19 + 1));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.AfaOsszesen, FormazasiBeallitasok.Normal10, Brushes.Black, (leftMargin + 440 - forintEltolas), (startOsszesites + soracska * 19 + 1));
             if (!_nyomtatottSzamla.Penznem.IsForint)
             {
                 devizaft = ", " + Convert.ToString(string.Format(_penzFormat, Alaposztalyok.Penznem.PenztAtvalt(_nyomtatottSzamla.Osszegzes.AfaOsszesen, _nyomtatottSzamla.Penznem, false))) + " Ft";
             }
             ev.Graphics.DrawString(Convert.ToString(string.Format(_penzFormat, _nyomtatottSzamla.Osszegzes.AfaOsszesen)) + " " + _nyomtatottSzamla.Penznem.Nev + devizaft, FormazasiBeallitasok.Normal13, Brushes.Black, (leftMargin + 770), (startOsszesites + soracska * 19), FormazasiBeallitasok.RightAlign);
             soracska++;
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Fizetendo, FormazasiBeallitasok.Bold10, Brushes.Black, (leftMargin + 440 - forintkedvezmeny), (startOsszesites + soracska * 19 + 1));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Fizetendo, FormazasiBeallitasok.Bold10, Brushes.Black, (leftMargin + 440 - forintEltolas), (startOsszesites + soracska * 19 + 1));
             if (!_nyomtatottSzamla.Penznem.IsForint)
             {
                 devizaft = ", " + Convert.ToString(string.Format(_penzFormat, Alaposztalyok.Penznem.PenztAtvalt(_nyomtatottSzamla.Osszegzes.Fizetendo, _nyomtatottSzamla.Penznem, false))) + " Ft";
