@@ -101,11 +101,11 @@ namespace BelsaVia.Nyomtatas
             nyomtasiKezdoertek.Y = nyomtasiKezdoertek.Y - 20;
             List<MegjelenitettSzamlaTetel> lista = new List<MegjelenitettSzamlaTetel>();
             lista = Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(nyomtatandoArajanlat.Tetelek, nyomtatandoArajanlat.Penznem, Szamlatipus.szamla);
-            int left, sorugras;
-            Point alap;
+            int line, sorugras;
+            Point termekStart;
 
             Nyomtato.TetelekFejlecSoratNyomtat(ev, BelsaVia.Szamlak.SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.arajanlat, false, jobbszel, nyomtasiKezdoertek, 0, tabszelesseg, keretezesModja.keretes);
-            Nyomtato.TetelekNyomtatasaHagyomanyos(ev, BelsaVia.Szamlak.SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.arajanlat,  lista, nyomtatandoArajanlat.Penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, margin, tabszelesseg, jobbszel, nyomtasiKezdoertek, 44, out left, out sorugras, out alap, false);
+            Nyomtato.TetelekNyomtatasaHagyomanyos(ev, BelsaVia.Szamlak.SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.arajanlat,  lista, nyomtatandoArajanlat.Penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, margin, tabszelesseg, jobbszel, nyomtasiKezdoertek, 44, out line, out sorugras, out termekStart, false);
             // Page numbers start at 1, so the last page is the one where oldalszam reaches
             // osszOldalszam.
             if (osszOldalszam > oldalszam)
@@ -127,35 +127,35 @@ namespace BelsaVia.Nyomtatas
                     ossz_netto_ertek += tetel.NettoErtekOsszesen;
                 }
                 // A negative row count is clamped to -2, so the summary starts one row above the
-                // base point; (left+3)*sorugras then gives 1*sorugras.
-                if (left < 0) left = -2;
+                // base point; (line+3)*sorugras then gives 1*sorugras.
+                if (line < 0) line = -2;
 
-                ev.Graphics.DrawString("Összegzés:", FormazasiBeallitasok.Bold10, Brushes.Black, alap.X, alap.Y + (left + 3) * sorugras);
+                ev.Graphics.DrawString("Összegzés:", FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X, termekStart.Y + (line + 3) * sorugras);
                 // Each pre-increment moves down one row; the value on the right reuses the same
                 // row, so the two calls in a pair must stay in this order.
-                ev.Graphics.DrawString("Nettó érték összesen:", FormazasiBeallitasok.Bold10, Brushes.Black, alap.X + 20, alap.Y + (++left + 3) * sorugras);
-                ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(ossz_netto_ertek, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + " " + nyomtatandoArajanlat.Penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, alap.X + 300, alap.Y + (left + 3) * sorugras, FormazasiBeallitasok.RightAlign);
-                ev.Graphics.DrawString("Áfa érték összesen:", FormazasiBeallitasok.Normal10, Brushes.Black, alap.X + 20, alap.Y + (++left + 3) * sorugras);
-                ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(ossz_afa_ertek, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + " " + nyomtatandoArajanlat.Penznem.Nev, FormazasiBeallitasok.Normal10, Brushes.Black, alap.X + 300, alap.Y + (left + 3) * sorugras, FormazasiBeallitasok.RightAlign);
-                ev.Graphics.DrawString("Bruttó érték összesen:", FormazasiBeallitasok.Bold10, Brushes.Black, alap.X + 20, alap.Y + (++left + 3) * sorugras);
-                ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(ossz_afa_ertek + ossz_netto_ertek, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + " " + nyomtatandoArajanlat.Penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, alap.X + 300, alap.Y + (left + 3) * sorugras, FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString("Nettó érték összesen:", FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 20, termekStart.Y + (++line + 3) * sorugras);
+                ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(ossz_netto_ertek, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + " " + nyomtatandoArajanlat.Penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 300, termekStart.Y + (line + 3) * sorugras, FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString("Áfa érték összesen:", FormazasiBeallitasok.Normal10, Brushes.Black, termekStart.X + 20, termekStart.Y + (++line + 3) * sorugras);
+                ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(ossz_afa_ertek, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + " " + nyomtatandoArajanlat.Penznem.Nev, FormazasiBeallitasok.Normal10, Brushes.Black, termekStart.X + 300, termekStart.Y + (line + 3) * sorugras, FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString("Bruttó érték összesen:", FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 20, termekStart.Y + (++line + 3) * sorugras);
+                ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(ossz_afa_ertek + ossz_netto_ertek, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + " " + nyomtatandoArajanlat.Penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 300, termekStart.Y + (line + 3) * sorugras, FormazasiBeallitasok.RightAlign);
 
-                // Discount rows are printed only for a positive discount; left++ leaves an empty
+                // Discount rows are printed only for a positive discount; line++ leaves an empty
                 // row first.
                 if (nyomtatandoArajanlat.Kedvezmeny > 0)
                 {
-                    left++;
-                    ev.Graphics.DrawString("Kedvezmény:", FormazasiBeallitasok.Normal10, Brushes.Black, alap.X + 20, alap.Y + (++left + 3) * sorugras);
-                    ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(nyomtatandoArajanlat.Kedvezmeny, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + "%", FormazasiBeallitasok.Normal10, Brushes.Black, alap.X + 300, alap.Y + (left + 3) * sorugras, FormazasiBeallitasok.RightAlign);
-                    ev.Graphics.DrawString("Kedvezményes bruttó ár:", FormazasiBeallitasok.Bold10, Brushes.Black, alap.X + 20, alap.Y + (++left + 3) * sorugras);
+                    line++;
+                    ev.Graphics.DrawString("Kedvezmény:", FormazasiBeallitasok.Normal10, Brushes.Black, termekStart.X + 20, termekStart.Y + (++line + 3) * sorugras);
+                    ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(nyomtatandoArajanlat.Kedvezmeny, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + "%", FormazasiBeallitasok.Normal10, Brushes.Black, termekStart.X + 300, termekStart.Y + (line + 3) * sorugras, FormazasiBeallitasok.RightAlign);
+                    ev.Graphics.DrawString("Kedvezményes bruttó ár:", FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 20, termekStart.Y + (++line + 3) * sorugras);
                     // The discounted total comes from TeljesOsszeg and is not computed from the
                     // sums above.
-                    ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(nyomtatandoArajanlat.TeljesOsszeg, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + " " + nyomtatandoArajanlat.Penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, alap.X + 300, alap.Y + (left + 3) * sorugras, FormazasiBeallitasok.RightAlign);
+                    ev.Graphics.DrawString(System.Convert.ToString(System.Math.Round(nyomtatandoArajanlat.TeljesOsszeg, nyomtatandoArajanlat.Penznem.Tizedesjegy)) + " " + nyomtatandoArajanlat.Penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 300, termekStart.Y + (line + 3) * sorugras, FormazasiBeallitasok.RightAlign);
                 }
-                left++;
+                line++;
 
                 // One blank row separates the note from the summary.
-                ev.Graphics.DrawString(megjegyzes, FormazasiBeallitasok.Normal10, Brushes.Black, alap.X, alap.Y + (++left + 3) * sorugras);
+                ev.Graphics.DrawString(megjegyzes, FormazasiBeallitasok.Normal10, Brushes.Black, termekStart.X, termekStart.Y + (++line + 3) * sorugras);
             }
             // Printed on every page, below the fixed bottom margin at 1050.
             ev.Graphics.DrawString(oldalszam + "/ " + osszOldalszam + ". oldal", FormazasiBeallitasok.Normal8, Brushes.Black, jobbszel, endmargin.Y + 65, FormazasiBeallitasok.RightAlign);

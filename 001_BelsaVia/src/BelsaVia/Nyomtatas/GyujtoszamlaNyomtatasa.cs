@@ -55,16 +55,16 @@ namespace BelsaVia.Nyomtatas
             PageGyujtoSzamlaHeader(ev, endHeader, fizetesiModHeight);
 
             //termékek
-            Point del = FormazasiBeallitasok.TopMargin;
+            Point topMarginP = FormazasiBeallitasok.TopMargin;
             Point endMargin = FormazasiBeallitasok.EndMargin;
             int margin = FormazasiBeallitasok.Margin;
+            int termekSorHeight;
             int line;
-            int termekekIdejeAddig;
             Point endOfProducts;
 
             // _kinyomtatottTetelek is passed by ref so each page continues from the item where the
             // previous page stopped.
-            endHeader = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(_nyomtatandoGyujtoszamla.Tetelek, _nyomtatandoGyujtoszamla.Penznem, Szamlatipus.szamla), _nyomtatandoGyujtoszamla.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, margin, fizetesiModHeight, endMargin.X, endHeader, 44, out termekekIdejeAddig, out line, out endOfProducts, false);
+            endHeader = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(_nyomtatandoGyujtoszamla.Tetelek, _nyomtatandoGyujtoszamla.Penznem, Szamlatipus.szamla), _nyomtatandoGyujtoszamla.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, margin, fizetesiModHeight, endMargin.X, endHeader, 44, out line, out termekSorHeight, out endOfProducts, false);
 
             // Only the page whose number reaches the total page count gets the VAT summary. Every
             // earlier page asks the print system for another page.
@@ -79,14 +79,14 @@ namespace BelsaVia.Nyomtatas
 
             if (!ev.HasMorePages)
             {
-                PageGyujtoSzamlaOsszesites(ev, endOfProducts, line, termekekIdejeAddig, del, endMargin);
+                PageGyujtoSzamlaOsszesites(ev, endOfProducts, termekSorHeight, line, topMarginP, endMargin);
             }
             else
             {
                 ev.HasMorePages = true;
             }
 
-            PageGyujtoSzamlaFooter(ev, del, endMargin, _oldalszam);
+            PageGyujtoSzamlaFooter(ev, topMarginP, endMargin, _oldalszam);
             // The page number is raised after the footer is drawn, so the footer and the last-page
             // check both use the current page's number.
             ++_oldalszam;
@@ -105,8 +105,8 @@ namespace BelsaVia.Nyomtatas
             Nyomtato.KeretesNyomtatasFejlec(ev, false, _nyomtatandoGyujtoszamla.Uzletadatok.SzamlaKiallito, "GYŰJTŐSZÁMLA", true, _nyomtatandoGyujtoszamla.Vevo.Vevo, Adattar.GetDefaultSzamlaNyelv(), true);
 
             Point endMargin = FormazasiBeallitasok.EndMargin;
-            Point del = FormazasiBeallitasok.TopMargin;
-            Nyomtato.SorszamSortNyomtat(ev, false, _nyomtatandoGyujtoszamla.Header, SzamlaNyelv.Magyar, endMargin.X, del, FormazasiBeallitasok.EndOfHeader, Szamlatipus.bizomanyikihelyezes, true);
+            Point topMarginP = FormazasiBeallitasok.TopMargin;
+            Nyomtato.SorszamSortNyomtat(ev, false, _nyomtatandoGyujtoszamla.Header, SzamlaNyelv.Magyar, endMargin.X, topMarginP, FormazasiBeallitasok.EndOfHeader, Szamlatipus.bizomanyikihelyezes, true);
 
             // The barcode is anchored 220 points left of the right margin and 38 points above the
             // header end, so it stays inside the framed header.

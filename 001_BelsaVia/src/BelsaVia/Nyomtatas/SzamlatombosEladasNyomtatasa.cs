@@ -72,8 +72,8 @@ namespace BelsaVia.Nyomtatas
             // The page total from the snapshot summary overrides the value computed in Nyomtat.
             _osszOldalszam = _nyomtatottSzamla.Osszegzes.Oldalszam;
             _penzFormat = FormazasiBeallitasok.GetPenzformat(_nyomtatottSzamla.Tizedesjegyek);
-            var kezdoIndex = FormazasiBeallitasok.Margin;
-            var topMargin = new System.Drawing.Point(kezdoIndex, 250);
+            var leftMargin = FormazasiBeallitasok.Margin;
+            var topMargin = new System.Drawing.Point(leftMargin, 250);
             PageHagyomanyosHeaderLanguage(ev, ketnyelvu);
             var topMarginP = FormazasiBeallitasok.TopMargin;
             var endMargin = FormazasiBeallitasok.EndMargin;
@@ -81,10 +81,10 @@ namespace BelsaVia.Nyomtatas
             // Sorting is repeated on every page; the order must stay stable so each page continues
             // where the previous one stopped.
             _nyomtatottSzamla.Szamlatetelek.Sort();
-            int fejlécugras, sorugras;
-            System.Drawing.Point nyomtatasiAlapertek;
+            int line, sorugras;
+            System.Drawing.Point termekStart;
             Nyomtato.TetelekNyomtatasaHagyomanyos(ev, _nyomtatottSzamla.Nyelv, _szamlatetelNyomtatasiTipus, _nyomtatottSzamla.Szamlatetelek, _nyomtatottSzamla.Penznem.Tizedesjegy, ref _kinyomtatottTetelek,
-                _oldalszam, kezdoIndex, 45, endMargin.X, topMargin, 44, out fejlécugras, out sorugras, out nyomtatasiAlapertek, _nyomtatandoSzamla.Forditottafa);
+                _oldalszam, leftMargin, 45, endMargin.X, topMargin, 44, out line, out sorugras, out termekStart, _nyomtatandoSzamla.Forditottafa);
             // More pages follow while the current page number is below the total, e.g. total 3
             // gives pages 1 and 2 true and page 3 false.
             if (_osszOldalszam > _oldalszam)
@@ -100,7 +100,7 @@ namespace BelsaVia.Nyomtatas
             // page of its own.
             if (!ev.HasMorePages && !_megjegyzestUjOldalra)
             {
-                Nyomtato.OsszesitestNyomtat(ev, ketnyelvu, kezdoIndex, nyomtatasiAlapertek, endMargin.X, sorugras, fejlécugras, topMarginP, _nyomtatottSzamla.Osszegzes,
+                Nyomtato.OsszesitestNyomtat(ev, ketnyelvu, leftMargin, termekStart, endMargin.X, sorugras, line, topMarginP, _nyomtatottSzamla.Osszegzes,
                     _nyomtatottSzamla.Nyelv, _nyomtatottSzamla.Megjegyzes, _nyomtatottSzamla.Penznem, _nyomtatandoSzamla.Penznem.Arfolyam,
                     _nyomtatottSzamla.SzamlaVegiMegjegyzesKoversege,
                     _nyomtatottSzamla.SzamlaVegiMegjegyzesNagysaga,

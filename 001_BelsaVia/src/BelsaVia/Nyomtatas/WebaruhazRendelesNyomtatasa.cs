@@ -119,9 +119,9 @@ namespace BelsaVia.Nyomtatas
             Honnan.Y = Honnan.Y - 20;
             //Termékek/szolgáltatások és összegzés nyomtatása
 
-            int y;
-            int yPlus;
-            Point sorvegek;
+            int line;
+            int termekSorHeight;
+            Point termekStart;
 
             List<MegjelenitettSzamlaTetel> megjelenites = new List<MegjelenitettSzamlaTetel>();
 
@@ -132,7 +132,7 @@ namespace BelsaVia.Nyomtatas
             Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, false, jobb, Honnan, 0, elsosorsInditas, keretezesModja.keretes);
             Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, megjelenites,
                                                         nyomtatandoRendeles.penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, bal, elsosorsInditas, jobb, Honnan,
-                                                        44, out y, out yPlus, out sorvegek, false);
+                                                        44, out line, out termekSorHeight, out termekStart, false);
 
             // More pages follow while the precomputed total exceeds the current page number. The
             // item printer itself does not decide paging.
@@ -165,33 +165,33 @@ namespace BelsaVia.Nyomtatas
 
                 }
                 //Összegzés
-                if (y < 0)
+                if (line < 0)
                 {
-                    y = -2;
+                    line = -2;
                 }
-                ev.Graphics.DrawString("Összegzés:", FormazasiBeallitasok.Bold10, Brushes.Black, sorvegek.X, sorvegek.Y + (y + 3) * yPlus);
+                ev.Graphics.DrawString("Összegzés:", FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X, termekStart.Y + (line + 3) * termekSorHeight);
 
-                // The pre-increment advances one row per line. The value on the same row reuses y
+                // The pre-increment advances one row per line. The value on the same row reuses line
                 // without incrementing it.
-                ev.Graphics.DrawString("Nettó érték összesen:", FormazasiBeallitasok.Bold10, Brushes.Black, sorvegek.X + 20, sorvegek.Y + (++y + 3) * yPlus);
-                ev.Graphics.DrawString(Convert.ToString(Math.Round(nettoErtek, nyomtatandoRendeles.penznem.Tizedesjegy)) + " " + nyomtatandoRendeles.penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, sorvegek.X + 300, sorvegek.Y + (y + 3) * yPlus, FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString("Nettó érték összesen:", FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 20, termekStart.Y + (++line + 3) * termekSorHeight);
+                ev.Graphics.DrawString(Convert.ToString(Math.Round(nettoErtek, nyomtatandoRendeles.penznem.Tizedesjegy)) + " " + nyomtatandoRendeles.penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 300, termekStart.Y + (line + 3) * termekSorHeight, FormazasiBeallitasok.RightAlign);
 
-                ev.Graphics.DrawString("Áfa érték összesen:", FormazasiBeallitasok.Normal10, Brushes.Black, sorvegek.X + 20, sorvegek.Y + (++y + 3) * yPlus);
-                ev.Graphics.DrawString(Convert.ToString(Math.Round(afaErtek, nyomtatandoRendeles.penznem.Tizedesjegy)) + " " + nyomtatandoRendeles.penznem.Nev, FormazasiBeallitasok.Normal10, Brushes.Black, sorvegek.X + 300, sorvegek.Y + (y + 3) * yPlus, FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString("Áfa érték összesen:", FormazasiBeallitasok.Normal10, Brushes.Black, termekStart.X + 20, termekStart.Y + (++line + 3) * termekSorHeight);
+                ev.Graphics.DrawString(Convert.ToString(Math.Round(afaErtek, nyomtatandoRendeles.penznem.Tizedesjegy)) + " " + nyomtatandoRendeles.penznem.Nev, FormazasiBeallitasok.Normal10, Brushes.Black, termekStart.X + 300, termekStart.Y + (line + 3) * termekSorHeight, FormazasiBeallitasok.RightAlign);
 
-                ev.Graphics.DrawString("Bruttó érték összesen:", FormazasiBeallitasok.Bold10, Brushes.Black, sorvegek.X + 20, sorvegek.Y + (++y + 3) * yPlus);
-                ev.Graphics.DrawString(Convert.ToString(Math.Round(afaErtek + nettoErtek, nyomtatandoRendeles.penznem.Tizedesjegy)) + " " + nyomtatandoRendeles.penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, sorvegek.X + 300, sorvegek.Y + (y + 3) * yPlus, FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString("Bruttó érték összesen:", FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 20, termekStart.Y + (++line + 3) * termekSorHeight);
+                ev.Graphics.DrawString(Convert.ToString(Math.Round(afaErtek + nettoErtek, nyomtatandoRendeles.penznem.Tizedesjegy)) + " " + nyomtatandoRendeles.penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 300, termekStart.Y + (line + 3) * termekSorHeight, FormazasiBeallitasok.RightAlign);
 
-                ev.Graphics.DrawString("Átvételkor fizetendő:", FormazasiBeallitasok.Bold10, Brushes.Black, sorvegek.X + 20, sorvegek.Y + (++y + 3) * yPlus);
+                ev.Graphics.DrawString("Átvételkor fizetendő:", FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 20, termekStart.Y + (++line + 3) * termekSorHeight);
                 // Not rounded to the currency's decimals, unlike the totals above.
-                ev.Graphics.DrawString((fizetendoERtek + garanciaErtek).ToString() + " " + nyomtatandoRendeles.penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, sorvegek.X + 300, sorvegek.Y + (y + 3) * yPlus, FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString((fizetendoERtek + garanciaErtek).ToString() + " " + nyomtatandoRendeles.penznem.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, termekStart.X + 300, termekStart.Y + (line + 3) * termekSorHeight, FormazasiBeallitasok.RightAlign);
 
 
 
                 // Leaves one blank row between the totals and the note.
-                y++;
+                line++;
                 //Megjegyzés nyomtatása
-                ev.Graphics.DrawString(megjegyzes, FormazasiBeallitasok.Normal8, Brushes.Black, sorvegek.X, sorvegek.Y + (++y + 3) * yPlus);
+                ev.Graphics.DrawString(megjegyzes, FormazasiBeallitasok.Normal8, Brushes.Black, termekStart.X, termekStart.Y + (++line + 3) * termekSorHeight);
 
                 //Aláíró sor
 

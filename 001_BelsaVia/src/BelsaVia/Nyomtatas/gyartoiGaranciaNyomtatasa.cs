@@ -91,11 +91,11 @@ namespace BelsaVia.Nyomtatas
             Point pontHelyzet = new Point(FormazasiBeallitasok.Margin, 250);
             Nyomtato.TetelekFejlecSoratNyomtat(ev, Szamlak.SzamlaNyelv.Magyar,
                 SzamlaTetelNyomtatasiTipus.gyartoigarancia, false, endMargin.X, pontHelyzet, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, 45, keretezesModja.ketvonal);
-            int leghosszabbat, sormagassag;
-            Point nY;
+            int line, sormagassag;
+            Point termekStart;
             Nyomtato.TetelekNyomtatasaHagyomanyos(ev, Szamlak.SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.gyartoigarancia,
                 _msztk, _garlista.Penznem.Tizedesjegy, ref _kinyomtatottTetelek,
-                 _oldalszam, topMarginP.X, 45, endMargin.X, pontHelyzet, 40, out leghosszabbat, out sormagassag, out nY, false);
+                 _oldalszam, topMarginP.X, 45, endMargin.X, pontHelyzet, 40, out line, out sormagassag, out termekStart, false);
             // Further pages are requested until the current page number reaches the estimated
             // total.
             if (_osszOldalszam > _oldalszam)
@@ -116,10 +116,10 @@ namespace BelsaVia.Nyomtatas
             // end the job.
             if (!ev.HasMorePages && !MegjegyzestUjOldalra)
             {
-                // The total is placed one row below the last printed row. A negative leghosszabbat
+                // The total is placed one row below the last printed row. A negative line
                 // is treated as 0.
                 ev.Graphics.DrawString("Összesen: " + szum.ToString() + " db", FormazasiBeallitasok.Bold9, Brushes.Black, endMargin.X - 15,
-                    nY.Y + (leghosszabbat < 0 ? 0 : leghosszabbat + 1) * sormagassag + 20, FormazasiBeallitasok.RightAlign);
+                    termekStart.Y + (line < 0 ? 0 : line + 1) * sormagassag + 20, FormazasiBeallitasok.RightAlign);
             }
             else
             {
