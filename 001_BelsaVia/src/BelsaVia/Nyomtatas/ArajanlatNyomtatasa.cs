@@ -52,7 +52,7 @@ namespace BelsaVia.Nyomtatas
         private static void pd_PrintPageArajanlat(object sender, PrintPageEventArgs ev)
         {
             int margin = 20;
-            int tabszelesseg = 45;
+            int fizetesiModHeight = 45;
             // The right edge of the item table is 55 units inside the page bound.
             float jobbszel = ev.PageBounds.Right - margin - 35;
             Point nyomtasiKezdoertek, topmargin, endmargin;
@@ -104,8 +104,8 @@ namespace BelsaVia.Nyomtatas
             int line, sorugras;
             Point termekStart;
 
-            Nyomtato.TetelekFejlecSoratNyomtat(ev, BelsaVia.Szamlak.SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.arajanlat, false, jobbszel, nyomtasiKezdoertek, 0, tabszelesseg, keretezesModja.keretes);
-            Nyomtato.TetelekNyomtatasaHagyomanyos(ev, BelsaVia.Szamlak.SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.arajanlat,  lista, nyomtatandoArajanlat.Penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, margin, tabszelesseg, jobbszel, nyomtasiKezdoertek, 44, out line, out sorugras, out termekStart, false);
+            Nyomtato.TetelekFejlecSoratNyomtat(ev, BelsaVia.Szamlak.SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.arajanlat, false, jobbszel, nyomtasiKezdoertek, 0, fizetesiModHeight, keretezesModja.keretes);
+            Nyomtato.TetelekNyomtatasaHagyomanyos(ev, BelsaVia.Szamlak.SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.arajanlat,  lista, nyomtatandoArajanlat.Penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, margin, fizetesiModHeight, jobbszel, nyomtasiKezdoertek, 44, out line, out sorugras, out termekStart, false);
             // Page numbers start at 1, so the last page is the one where oldalszam reaches
             // osszOldalszam.
             if (osszOldalszam > oldalszam)
