@@ -148,21 +148,21 @@ namespace BelsaVia.Nyomtatas
         /// </summary>
         private static string GetFejlec(AbsztraktSzamla szamla, bool ketnyelvu)
         {
-            var YearWords = "";
+            var fejlecMegjelenites = "";
             if (_nyomtatandoSzamla is Sztornoszamla)
-                YearWords += "(SZTORNO)";
+                fejlecMegjelenites += "(SZTORNO)";
             else if (_nyomtatandoSzamla is BelsaVia.Szamlak.SzamlatombosEladasSztorno)
-                YearWords += "(SZTORNO)";
+                fejlecMegjelenites += "(SZTORNO)";
             else if (_nyomtatandoSzamla is BelsaVia.Szamlak.SzamlatombosEladasVisszaru)
-                YearWords += "(VISZÁRU)";
+                fejlecMegjelenites += "(VISZÁRU)";
             else if (_nyomtatandoSzamla is Visszaru)
-                YearWords += "(VISSZÁRU)";
+                fejlecMegjelenites += "(VISSZÁRU)";
             else if (_nyomtatandoSzamla is HelyesbitoSzamla)
-                YearWords += "(HELYESBíTŐ)";
+                fejlecMegjelenites += "(HELYESBíTŐ)";
             else if (_nyomtatandoSzamla is ElolegSzamla)
-                YearWords += "(ELŐLEG)";
+                fejlecMegjelenites += "(ELŐLEG)";
 
-            var custom = "ELADÁS " + YearWords;
+            var custom = "ELADÁS " + fejlecMegjelenites;
             return custom;
         }
         /// <summary>
