@@ -162,8 +162,7 @@ namespace BelsaVia.Nyomtatas
             else if (_nyomtatandoSzamla is ElolegSzamla)
                 fejlecMegjelenites += "(ELŐLEG)";
 
-            var custom = "ELADÁS " + fejlecMegjelenites;
-            return custom;
+            return "ELADÁS " + fejlecMegjelenites;
         }
         /// <summary>
         /// The signature boxes return their top Y; the program text and the non-tax marker are
