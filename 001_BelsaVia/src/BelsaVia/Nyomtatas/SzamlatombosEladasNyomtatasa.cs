@@ -125,10 +125,10 @@ namespace BelsaVia.Nyomtatas
         /// </summary>
         private static void PageHagyomanyosHeaderLanguage(PrintPageEventArgs ev, bool ketnyelvu)
         {
-            var custom = GetFejlec(_nyomtatandoSzamla, ketnyelvu);
+            var fejlec = GetFejlec(_nyomtatandoSzamla, ketnyelvu);
 
             Nyomtato.KeretesNyomtatasFejlec(ev, ketnyelvu, _nyomtatottSzamla.SzamlaKiallito,
-            custom, true, _nyomtatottSzamla.Vevo, _nyomtatottSzamla.Nyelv, true);
+            fejlec, true, _nyomtatottSzamla.Vevo, _nyomtatottSzamla.Nyelv, true);
             var fmtd = new SorszamFmTdFhK(_nyomtatandoSzamla.FizetesiMod.ToString(), DateTime.MinValue, _nyomtatandoSzamla.Kelt, DateTime.MinValue, _nyomtatandoSzamla.SorszamTeljes, _nyomtatandoSzamla.Sorszam);
             Nyomtato.SorszamSortNyomtat(ev, ketnyelvu, fmtd, _nyomtatandoSzamla.Nyelv, FormazasiBeallitasok.EndMargin.X, FormazasiBeallitasok.TopMargin, FormazasiBeallitasok.EndOfHeader, _nyomtatandoSzamla.Tipus, true);
             // The barcode is placed 210 units left of the right margin and 33 units above the end
