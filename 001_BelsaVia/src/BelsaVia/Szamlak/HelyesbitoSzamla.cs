@@ -42,7 +42,7 @@ namespace BelsaVia.Szamlak
         /// </summary>
         public HelyesbitoSzamla(int szamlaAzon, Alaposztalyok.Partner vevo, List<HelyesbitettSzamlaTetelek> helyesbitettek, DateTime kelt,
             DateTime fizetesiHatarido, DateTime teljesites, Alaposztalyok.Penznem penznem, FizetesiMod fizetesiMod, Felhasznalo felhasznalo, UzletAdatok uzletAdatok, Alaposztalyok.Raktar raktar)
-            : base(felhasznalo, vevo, EditForm(helyesbitettek), 0, kelt, teljesites, fizetesiHatarido, fizetesiMod, penznem,
+            : base(felhasznalo, vevo, HelyesbitesekTetelei(helyesbitettek), 0, kelt, teljesites, fizetesiHatarido, fizetesiMod, penznem,
                   string.Empty, SzamlaNyelv.Magyar, false, uzletAdatok, raktar)
         {
             this.szamlaAzon = szamlaAzon;
@@ -77,13 +77,13 @@ namespace BelsaVia.Szamlak
         /// Two items per correction, the storno line first and the new line second. For example, 3
         /// corrections give 6 items, and the original line is left out.
         /// </summary>
-        private static List<SzamlaTetel> EditForm(IEnumerable<HelyesbitettSzamlaTetelek> helyesbitesek)
+        private static List<SzamlaTetel> HelyesbitesekTetelei(IEnumerable<HelyesbitettSzamlaTetelek> helyesbitesek)
         {
             List<SzamlaTetel> tetelek = new List<SzamlaTetel>();
-            foreach (HelyesbitettSzamlaTetelek hasonmas in helyesbitesek)
+            foreach (HelyesbitettSzamlaTetelek helyesbites in helyesbitesek)
             {
-                tetelek.Add(hasonmas.EredetiUjSzamlan);
-                tetelek.Add(hasonmas.Kulonbseg);
+                tetelek.Add(helyesbites.EredetiUjSzamlan);
+                tetelek.Add(helyesbites.Kulonbseg);
             }
             return tetelek;
         }
