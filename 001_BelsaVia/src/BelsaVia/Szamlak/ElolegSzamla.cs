@@ -48,7 +48,7 @@ namespace BelsaVia.Szamlak
         /// Builds an advance invoice from any invoice, sharing its item list rather than copying
         /// it, and keeping its id and print settings.
         /// </summary>
-        public static ElolegSzamla EditForm(Szamla szamla)
+        public static ElolegSzamla ElolegSzamlatKeszitSzamlabol(Szamla szamla)
         {
 
             ElolegSzamla eloleg = new ElolegSzamla(szamla.Felhasznalo, szamla.Vevo, szamla.Tetelek, szamla.Kelt, szamla.TeljesitesDatuma,
