@@ -392,12 +392,12 @@ namespace BelsaVia.Szamlak
             szettTetelek = new List<SzamlaTetel>();
             SzamlaTetel.AddSztListToList(szettKedvezmenyNelkuliTetelek, list);
             int tetelekItemCountInit = szettKedvezmenyNelkuliTetelek.Count;
-            int facingCounter = 0;
+            int tetelIndex = 0;
             int removedNonSettSzamlaItems = 0;
-            for (; tetelekItemCountInit > facingCounter && szettKedvezmenyNelkuliTetelek.Count > 0; facingCounter++)
+            for (; tetelekItemCountInit > tetelIndex && szettKedvezmenyNelkuliTetelek.Count > 0; tetelIndex++)
             {
                 var recursion = true;
-                var sel = szettKedvezmenyNelkuliTetelek[facingCounter - removedNonSettSzamlaItems >= 0 ? facingCounter - removedNonSettSzamlaItems : 0];
+                var sel = szettKedvezmenyNelkuliTetelek[tetelIndex - removedNonSettSzamlaItems >= 0 ? tetelIndex - removedNonSettSzamlaItems : 0];
                 while (recursion)
                 {
                     // Keeps applying sets while SzettKedvezmenyekMain reports a match, because one
@@ -817,10 +817,10 @@ namespace BelsaVia.Szamlak
             {
 
             }
-            string berakospozagy = azonosito.Substring(3);
-            if (berakospozagy.IndexOf(' ') > 0)
-                return int.Parse(berakospozagy.Substring(berakospozagy.LastIndexOf(' ')));
-            return int.Parse(berakospozagy);
+            string sorszamResz = azonosito.Substring(3);
+            if (sorszamResz.IndexOf(' ') > 0)
+                return int.Parse(sorszamResz.Substring(sorszamResz.LastIndexOf(' ')));
+            return int.Parse(sorszamResz);
         }
 
         /// <summary>
