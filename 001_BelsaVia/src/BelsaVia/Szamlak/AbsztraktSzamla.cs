@@ -810,8 +810,7 @@ namespace BelsaVia.Szamlak
         {
             try
             {
-                int ret = int.Parse(azonosito);
-                return ret;
+                return int.Parse(azonosito);
             }
             catch (Exception)
             {
