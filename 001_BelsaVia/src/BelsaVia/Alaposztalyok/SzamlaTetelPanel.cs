@@ -255,34 +255,34 @@ namespace BelsaVia.Alaposztalyok
 		/// </summary>
 		public void SetForSzamlatetelAblakosModositasa()
 		{
-			var plusXDifferences = 25;
+			var sorKoz = 25;
 			var coords = lblNettoAr.Location;
 			this.txbTNettoAr.Location = new Point(this.txbTNettoAr.Location.X + 60, this.txbTNettoAr.Location.Y);
 			var cr = this.txbTNettoAr.Location;
-			lblBruttoListaar.Location = new Point(coords.X, coords.Y + plusXDifferences);
-			txbTBruttoAr.Location = new Point(cr.X, cr.Y + plusXDifferences);
+			lblBruttoListaar.Location = new Point(coords.X, coords.Y + sorKoz);
+			txbTBruttoAr.Location = new Point(cr.X, cr.Y + sorKoz);
 			txbTBruttoAr.Size = this.txbTNettoAr.Size;
-			lblTermekdij.Location = new Point(coords.X, coords.Y + plusXDifferences * 2);
-			txbTTermekDij.Location = new Point(cr.X, cr.Y + plusXDifferences * 2);
+			lblTermekdij.Location = new Point(coords.X, coords.Y + sorKoz * 2);
+			txbTTermekDij.Location = new Point(cr.X, cr.Y + sorKoz * 2);
 			txbTTermekDij.Size = txbTNettoAr.Size;
-			lblAfaTartalomEsErtek.Location = new Point(coords.X, coords.Y + plusXDifferences * 3);
-			cbAfa.Location = new Point(cr.X, cr.Y + plusXDifferences * 3);
+			lblAfaTartalomEsErtek.Location = new Point(coords.X, coords.Y + sorKoz * 3);
+			cbAfa.Location = new Point(cr.X, cr.Y + sorKoz * 3);
 			lblSzazalek.Location =
-				new Point(cr.X + 60, coords.Y + plusXDifferences * 3);
-			txbTAfaErtek.Location = new Point(cr.X + 80, cr.Y + plusXDifferences * 3);
+				new Point(cr.X + 60, coords.Y + sorKoz * 3);
+			txbTAfaErtek.Location = new Point(cr.X + 80, cr.Y + sorKoz * 3);
 			lblTetelKedvezmeny.Location =
-				new Point(coords.X, coords.Y + plusXDifferences * 4);
-			txbTKedvezmeny.Location = new Point(cr.X, cr.Y + plusXDifferences * 4);
+				new Point(coords.X, coords.Y + sorKoz * 4);
+			txbTKedvezmeny.Location = new Point(cr.X, cr.Y + sorKoz * 4);
 			ckbTKedvezmenyTermekdijra.Location =
-				new Point(cr.X + 60, coords.Y + plusXDifferences * 4);
+				new Point(cr.X + 60, coords.Y + sorKoz * 4);
 			lblMennyisegFelirat.Location =
-				new Point(coords.X, coords.Y + plusXDifferences * 5);
-			txbTMennyiseg.Location = new Point(cr.X, cr.Y + plusXDifferences * 5);
+				new Point(coords.X, coords.Y + sorKoz * 5);
+			txbTMennyiseg.Location = new Point(cr.X, cr.Y + sorKoz * 5);
 			lblMennyiseg.Location =
-				new Point(cr.X + 60, coords.Y + plusXDifferences * 5);
+				new Point(cr.X + 60, coords.Y + sorKoz * 5);
 
 			_txbNettoRogzites.Location = new Point(cr.X + 90, cr.Y);
-			_txbBruttoRogzites.Location = new Point(cr.X + 90, cr.Y + plusXDifferences);
+			_txbBruttoRogzites.Location = new Point(cr.X + 90, cr.Y + sorKoz);
 			_azonosoTeteleketOsszevon.AutoSize = true;
 
 			_azonosoTeteleketOsszevon.Text = "Azonos tételeket összevon";
