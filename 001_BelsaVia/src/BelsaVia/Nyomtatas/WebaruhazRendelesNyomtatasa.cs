@@ -64,7 +64,7 @@ namespace BelsaVia.Nyomtatas
         {
             UzletAdatok uzlet = MainWindow.CurrentApp.User.AlapUzlet;
             int bal = 20;
-            int elsosorsInditas = 45;
+            int fizetesiModHeight = 45;
             float jobb = ev.PageBounds.Right - bal - 35;
             Point EndOfHeader = new Point(bal, 60);
             Point Honnan = new Point(bal, 250);
@@ -78,16 +78,16 @@ namespace BelsaVia.Nyomtatas
             //Logo nyomtatása
             Nyomtato.LogoNyomtatasa(ev, EndOfHeader.Y, 390, MainWindow.CurrentApp.User.AlapUzlet.Logo);
 
-            SzamlaKiallito UIA = new SzamlaKiallito(uzlet.CegNev, uzlet.CegOrszag, uzlet.CegIrszam, uzlet.CegVaros, uzlet.CegKozteruletneve, uzlet.CegKozteruletjellege,
+            SzamlaKiallito kiallito = new SzamlaKiallito(uzlet.CegNev, uzlet.CegOrszag, uzlet.CegIrszam, uzlet.CegVaros, uzlet.CegKozteruletneve, uzlet.CegKozteruletjellege,
                                                         uzlet.CegHazszam, uzlet.CegEpulet, uzlet.CegEmelet, uzlet.CegAjto, uzlet.CegAdoszam,
                                                         uzlet.CegSzamlavezeto, uzlet.CegSzamlaszam, uzlet.CegAdoszamEU);
 
-            UIA.Weblapcim = uzlet.Weblap;
-            UIA.Emailcim = uzlet.Email;
-            UIA.Telefonszam = uzlet.Telefon;
+            kiallito.Weblapcim = uzlet.Weblap;
+            kiallito.Emailcim = uzlet.Email;
+            kiallito.Telefonszam = uzlet.Telefon;
 
             //kiállító nyomtatása
-            Nyomtato.SzamlaKibocsatotNyomtat(ev, new Point(EndOfHeader.X + 10, EndOfHeader.Y + 5), "Kiállító", UIA);
+            Nyomtato.SzamlaKibocsatotNyomtat(ev, new Point(EndOfHeader.X + 10, EndOfHeader.Y + 5), "Kiállító", kiallito);
 
             //Barcode kiíratása
 
@@ -95,12 +95,12 @@ namespace BelsaVia.Nyomtatas
 
             ev.Graphics.DrawString(SzamlaNyelv.Magyar.SzamlakibocsatoAdoszam, FormazasiBeallitasok.Bold7, Brushes.Black, EndOfHeader.X + 5, EndOfHeader.Y + 125 + 2);
             ev.Graphics.DrawString(SzamlaNyelv.Magyar.SzamlakibocsatoAdoszam, FormazasiBeallitasok.Bold7, Brushes.Black, EndOfHeader.X + 5, EndOfHeader.Y + 125 + 14);
-            ev.Graphics.DrawString(UIA.Adoszam, FormazasiBeallitasok.Normal8, Brushes.Black, EndOfHeader.X + 100, EndOfHeader.Y + 125 + 2);
-            ev.Graphics.DrawString(UIA.AdoszamEU, FormazasiBeallitasok.Normal8, Brushes.Black, EndOfHeader.X + 100, EndOfHeader.Y + 125 + 14);
+            ev.Graphics.DrawString(kiallito.Adoszam, FormazasiBeallitasok.Normal8, Brushes.Black, EndOfHeader.X + 100, EndOfHeader.Y + 125 + 2);
+            ev.Graphics.DrawString(kiallito.AdoszamEU, FormazasiBeallitasok.Normal8, Brushes.Black, EndOfHeader.X + 100, EndOfHeader.Y + 125 + 14);
             ev.Graphics.DrawString(SzamlaNyelv.Magyar.SzamlakibocsatoSzamlavezeto, FormazasiBeallitasok.Bold7, Brushes.Black, EndOfHeader.X + 5, EndOfHeader.Y + 125 + 12 + 14);
-            ev.Graphics.DrawString(UIA.Szamlavezeto, FormazasiBeallitasok.Normal8, Brushes.Black, EndOfHeader.X + 100, EndOfHeader.Y + 125 + 12 + 14);
+            ev.Graphics.DrawString(kiallito.Szamlavezeto, FormazasiBeallitasok.Normal8, Brushes.Black, EndOfHeader.X + 100, EndOfHeader.Y + 125 + 12 + 14);
             ev.Graphics.DrawString(SzamlaNyelv.Magyar.SzamlakibocsatoSzamalszam, FormazasiBeallitasok.Bold7, Brushes.Black, EndOfHeader.X + 5, EndOfHeader.Y + 125 + 12 + 14 + 12);
-            ev.Graphics.DrawString(UIA.Szamlaszam, FormazasiBeallitasok.Normal8, Brushes.Black, EndOfHeader.X + 100, EndOfHeader.Y + 125 + 12 + 14 + 12);
+            ev.Graphics.DrawString(kiallito.Szamlaszam, FormazasiBeallitasok.Normal8, Brushes.Black, EndOfHeader.X + 100, EndOfHeader.Y + 125 + 12 + 14 + 12);
 
             //Vonal rajzolása
             ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, Honnan.X, Honnan.Y, Honnan.X + 780, Honnan.Y);
@@ -129,9 +129,9 @@ namespace BelsaVia.Nyomtatas
             // Builds the display rows from all items on every page; kinyomtatottTetelek, passed by
             // ref, tells the printer where to continue.
             megjelenites = Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(nyomtatandoRendeles.Tetelek, nyomtatandoRendeles.penznem, Szamlatipus.szamla);
-            Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, false, jobb, Honnan, 0, elsosorsInditas, keretezesModja.keretes);
+            Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, false, jobb, Honnan, 0, fizetesiModHeight, keretezesModja.keretes);
             Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, megjelenites,
-                                                        nyomtatandoRendeles.penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, bal, elsosorsInditas, jobb, Honnan,
+                                                        nyomtatandoRendeles.penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, bal, fizetesiModHeight, jobb, Honnan,
                                                         44, out line, out termekSorHeight, out termekStart, false);
 
             // More pages follow while the precomputed total exceeds the current page number. The
