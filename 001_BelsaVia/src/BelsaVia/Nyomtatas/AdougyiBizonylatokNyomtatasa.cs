@@ -45,7 +45,7 @@ namespace BelsaVia.Nyomtatas
             BlokkNyomtatoStatic.szovegNyomtatasa($"Dátum:    {DateTime.Now.ToShortDateString()} {DateTime.Now.ToShortTimeString()}", e, hanyadiSor++, FormazasiBeallitasok.LeftAlign);
             BlokkNyomtatoStatic.SorelvalasztoVonalatNyomtat(e, topMargin.X + (hanyadiSor++) * sorMagassag);
             hanyadiSor += 2;
-            double srvot = 0;
+            double osszesen = 0;
             // This writes the shared static, so later users of BlokkNyomtatoStatic also see a line
             // height of 9.
             BlokkNyomtatoStatic.LineHeight = sorMagassag = 9;
@@ -56,13 +56,13 @@ namespace BelsaVia.Nyomtatas
                 BlokkNyomtatoStatic.SorKetSzelereNyomtat(e, hanyadiSor++, FormazasiBeallitasok.Normal8, $"{bizonylat.SorszamTeljes} - {EnumHelper<Szamlatipus>.GetEnumDescription(bizonylat.Tipus.ToString())}", bizonylat.TeljesOsszeg.ToString() + " Ft");
                 hanyadiSor++;
                 BlokkNyomtatoStatic.SorelvalasztoVonalatNyomtat(e, hanyadiSor * sorMagassag);
-                srvot += bizonylat.teljesosszeg;
+                osszesen += bizonylat.teljesosszeg;
 
             }
             hanyadiSor++;
             // Math.Round uses banker's rounding, so a total of 1234.5 prints as 1234 and 1235.5
             // prints as 1236.
-            e.Graphics.DrawString($"{ Math.Round(srvot)} Ft", FormazasiBeallitasok.Bold14, Brushes.Black, new PointF(e.PageBounds.Width / 2, (hanyadiSor++) * sorMagassag + 5), FormazasiBeallitasok.CenterAlign);
+            e.Graphics.DrawString($"{ Math.Round(osszesen)} Ft", FormazasiBeallitasok.Bold14, Brushes.Black, new PointF(e.PageBounds.Width / 2, (hanyadiSor++) * sorMagassag + 5), FormazasiBeallitasok.CenterAlign);
             hanyadiSor++;
             hanyadiSor++;
             BlokkNyomtatoStatic.SorelvalasztoVonalatNyomtat(e, topMargin.X + (hanyadiSor++) * sorMagassag);
