@@ -520,9 +520,9 @@ namespace BelsaVia.Szamlak
                 // list but not from the display string.
                 _gyariSzamokGyorsitas = value.Replace("__SEPARATOR__", ", ");
                 _gyariSzamok = new List<string>();
-                foreach (string gyarico in value.Split(new[] { "__SEPARATOR__" }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (string gyariSzam in value.Split(new[] { "__SEPARATOR__" }, StringSplitOptions.RemoveEmptyEntries))
                 {
-                    _gyariSzamok.Add(gyarico);
+                    _gyariSzamok.Add(gyariSzam);
                 }
             }
         }
