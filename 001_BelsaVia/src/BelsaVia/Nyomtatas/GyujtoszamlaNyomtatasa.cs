@@ -150,11 +150,11 @@ namespace BelsaVia.Nyomtatas
                 double nettoErtek = FormazasiBeallitasok.CalculateNettoErtekToAfaSz(pair.Key, _afaOsszesites);
                 double bruttoErtek = FormazasiBeallitasok.CalculateBruttoErtekToAfaSz(pair.Key, _afaOsszesites);
                 double afaErtek = FormazasiBeallitasok.CalculateAfaErtekToAfaSz(pair.Key, _afaOsszesites);
-                double szamlaSzinDiff = _nyomtatandoGyujtoszamla.Kedvezmeny;
+                double kedvezmeny = _nyomtatandoGyujtoszamla.Kedvezmeny;
                 // Kedvezmeny is a percentage of the net value for each rate, stored as a negative
                 // amount. For example, a net of 10000 with Kedvezmeny 5 gives -500, so the
                 // discounted net is 9500.
-                double kedvezmenyErtek = -(nettoErtek * szamlaSzinDiff / 100);
+                double kedvezmenyErtek = -(nettoErtek * kedvezmeny / 100);
 
                 // Adding the negative discount lowers the net. A zero Kedvezmeny leaves the
                 // discounted net equal to the net.

@@ -139,19 +139,19 @@ namespace BelsaVia.Nyomtatas
         {
             string megnevezes = "RMA";
             Nyomtato.KeretesNyomtatasFejlec(ev, false, false, _garlista.Uzletadatok.SzamlaKiallito, megnevezes, true, _garlista.Vevo.Vevo, Adattar.GetDefaultSzamlaNyelv(), false, Szamlatipus.gyartoigarancia);
-            Point bezarasVal = FormazasiBeallitasok.TopMargin;
+            Point topMarginP = FormazasiBeallitasok.TopMargin;
             Point jobbalso = FormazasiBeallitasok.EndMargin;
             // The total page count comes first, so page 1 of 2 reads "2/ 1." followed by the page
             // word.
             ev.Graphics.DrawString(_osszOldalszam.ToString() + "/ "
-                + _oldalszam.ToString() + ". " + Szamlak.SzamlaNyelv.Magyar.Oldal, FormazasiBeallitasok.Normal8, Brushes.Black, FormazasiBeallitasok.EndMargin.X, bezarasVal.Y - 15, FormazasiBeallitasok.RightAlign);
+                + _oldalszam.ToString() + ". " + Szamlak.SzamlaNyelv.Magyar.Oldal, FormazasiBeallitasok.Normal8, Brushes.Black, FormazasiBeallitasok.EndMargin.X, topMarginP.Y - 15, FormazasiBeallitasok.RightAlign);
             SorszamFmTdFhK sft = _garlista.Header;
-            Nyomtato.SorszamSortNyomtat(ev, false, sft, Szamlak.SzamlaNyelv.Magyar, jobbalso.X, bezarasVal,
+            Nyomtato.SorszamSortNyomtat(ev, false, sft, Szamlak.SzamlaNyelv.Magyar, jobbalso.X, topMarginP,
                 FormazasiBeallitasok.EndOfHeader, Szamlatipus.gyartoigarancia, true);
             // The barcode is placed 190 units left of the right margin and 32 units above the end
             // of the header.
             Barcode.PrintBarcode(sft.Sorszam, Szamlatipus.gyartoigarancia, Convert.ToInt32(jobbalso.X) - 190, Convert.ToInt32(FormazasiBeallitasok.EndOfHeader.Y) - 32, ev);
-            return new KeyValuePair<Point, Point>(bezarasVal, jobbalso);
+            return new KeyValuePair<Point, Point>(topMarginP, jobbalso);
         }
 
         private static void PageBizomanyiKihelyzesFooter(PrintPageEventArgs ev, Point topMarginP, Point endMargin, int oldalszam, string raktarbaVisszahelyezes)
