@@ -162,7 +162,7 @@ namespace BelsaVia.Controls
                         // Bevétel empty.
                         if (bizonylat.Befizetes)
                         {
-                            e.Value = (object)b.Osszeg;
+                            e.Value = b.Osszeg;
                         }
                         break;
 
@@ -171,7 +171,7 @@ namespace BelsaVia.Controls
                     {
                         if (!bizonylat.Befizetes)
                         {
-                            e.Value = (object)b.Osszeg;
+                            e.Value = b.Osszeg;
                         }
                         break;
                     }

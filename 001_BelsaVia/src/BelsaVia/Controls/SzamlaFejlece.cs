@@ -70,7 +70,7 @@ namespace BelsaVia.Controls
             // days.
             int ad = string.IsNullOrEmpty(this.txbSzamlaNap.Text) ? 0 : Convert.ToInt32(MainWindow.JustNumber(this.txbSzamlaNap.Text));
             var ujdtp = this.dtpSzamlaKelt.Value;
-            ujdtp = ujdtp.AddDays((double)ad);
+            ujdtp = ujdtp.AddDays(ad);
             // Only edits to the day count recompute this; changing Kelt later leaves the due date
             // unchanged.
             this.dtpSzamlaFizetesiHatarido.Value = ujdtp;

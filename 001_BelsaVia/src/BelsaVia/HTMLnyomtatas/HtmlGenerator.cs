@@ -95,7 +95,7 @@ namespace BelsaVia.HTMLnyomtatas
             html = html.Replace("{BizonylatTipus}", EnumHelper<Szamlatipus>.GetEnumDescription(bizonylat.Tipus.ToString()).ToUpper());
             // This cast runs whether or not the template contains {AFAOsszegzes}, so the document
             // must be a Szamla.
-            html = html.Replace("{AFAOsszegzes}", HtmlGenerator.CreateHtmlSummary(((Szamla)(object)bizonylat).NyomtatottSzamla.Osszegzes.OsszegzesLista, bizonylat.Penznem));
+            html = html.Replace("{AFAOsszegzes}", HtmlGenerator.CreateHtmlSummary(((Szamla)bizonylat).NyomtatottSzamla.Osszegzes.OsszegzesLista, bizonylat.Penznem));
             // Closes a div here, so the template must open it around {Fizetendo}.
             html = html.Replace("{Fizetendo}", "Fizetendő: " + bizonylat.TeljesOsszeg + " " + WebUtility.HtmlEncode(bizonylat.Penznem.Jel) + "<br />azaz " + WebUtility.HtmlEncode(NTSConverter.MoneyToString(bizonylat.TeljesOsszeg)) + " " + WebUtility.HtmlEncode(bizonylat.Penznem.Jel) + "</div>");
 

@@ -58,7 +58,7 @@ namespace BelsaVia.Nyomtatas
 
             sorSzamolasa++;
 
-            e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoVonal, BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, (float)BlokkNyomtatoStatic.BalFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa));
+            e.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoVonal, BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
 
             // Aggregate threads the row counter through the helper, giving one "VAT content" line
             // per VAT rate, each with that rate's gross value.
@@ -69,9 +69,9 @@ namespace BelsaVia.Nyomtatas
 
             sorSzamolasa++;
 
-            e.Graphics.DrawString("Fizetendő:", BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, (float)BlokkNyomtatoStatic.BalFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa));
+            e.Graphics.DrawString("Fizetendő:", BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
             // Same row as "Fizetendő:", right-aligned to the right edge in the large font.
-            e.Graphics.DrawString(_nyomtatandoBizonylat.TeljesOsszeg.ToString() + " " + _nyomtatandoBizonylat.Penznem.Jel, BlokkNyomtatoStatic.BetuNagy, Brushes.Black, (float)BlokkNyomtatoStatic.JobbFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa), FormazasiBeallitasok.RightAlign);
+            e.Graphics.DrawString(_nyomtatandoBizonylat.TeljesOsszeg.ToString() + " " + _nyomtatandoBizonylat.Penznem.Jel, BlokkNyomtatoStatic.BetuNagy, Brushes.Black, BlokkNyomtatoStatic.JobbFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa, FormazasiBeallitasok.RightAlign);
 
             ++sorSzamolasa;
 
@@ -84,20 +84,20 @@ namespace BelsaVia.Nyomtatas
                 sorSzamolasa += 4;
                 // The x coordinate is half the printable width, and CenterAlign centres the
                 // two-line signature block on it.
-                e.Graphics.DrawString(".......................\nKiállító", BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, (float)((BlokkNyomtatoStatic.JobbFelso.X - BlokkNyomtatoStatic.BalFelso.X) / 2), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa), FormazasiBeallitasok.CenterAlign);
+                e.Graphics.DrawString(".......................\nKiállító", BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, (BlokkNyomtatoStatic.JobbFelso.X - BlokkNyomtatoStatic.BalFelso.X) / 2, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa, FormazasiBeallitasok.CenterAlign);
                 sorSzamolasa += 3;
                 // Prints the bill's total copy count first, then this copy's number.
-                e.Graphics.DrawString("Példány: " + _nyomtatandoBizonylat.NyomtatottSzamla.NyomtatandoOsszPeldany.ToString() + "/" + _peldany.ToString(), BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, (float)BlokkNyomtatoStatic.BalFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa), FormazasiBeallitasok.LeftAlign);
+                e.Graphics.DrawString("Példány: " + _nyomtatandoBizonylat.NyomtatottSzamla.NyomtatandoOsszPeldany.ToString() + "/" + _peldany.ToString(), BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa, FormazasiBeallitasok.LeftAlign);
                 sorSzamolasa++;
                 sorSzamolasa++;
                 // Whether this copy reads as original or duplicate depends on the copy number and
                 // on how many originals were printed before.
-                e.Graphics.DrawString(BlokkNyomtatoStatic.GetEredetiMasolat(_peldany, _nyomtatandoBizonylat.EddigKinyomtatvaEredeti), BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, (float)BlokkNyomtatoStatic.BalFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa), FormazasiBeallitasok.LeftAlign);
+                e.Graphics.DrawString(BlokkNyomtatoStatic.GetEredetiMasolat(_peldany, _nyomtatandoBizonylat.EddigKinyomtatvaEredeti), BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa, FormazasiBeallitasok.LeftAlign);
             }
 
             sorSzamolasa++;
 
-            e.Graphics.DrawString("Eladó: " + _nyomtatandoBizonylat.Felhasznalo.TeljesNev, BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, (float)BlokkNyomtatoStatic.JobbFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa), FormazasiBeallitasok.RightAlign);
+            e.Graphics.DrawString("Eladó: " + _nyomtatandoBizonylat.Felhasznalo.TeljesNev, BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, BlokkNyomtatoStatic.JobbFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa, FormazasiBeallitasok.RightAlign);
         }
 
         private static int TetelekNyomtatasaNemSzamla(PrintPageEventArgs ev, int sorSzamolasa, IEnumerable<MegjelenitettSzamlaTetel> msztk, int tizedesjegy)
@@ -110,13 +110,13 @@ namespace BelsaVia.Nyomtatas
                 // The item text may take more than one row. The helper returns the last row used,
                 // and the numbers go on the row after it.
                 sorSzamolasa = BlokkNyomtatoStatic.szovegNyomtatasa(mszt.Sorszam.ToString() + ". " + mszt.Cikkszam + ", " + mszt.Megnevezes, ev, ++sorSzamolasa, FormazasiBeallitasok.LeftAlign);
-                ev.Graphics.DrawString(System.Math.Round(mszt.BruttoEgysegar, tizedesjegy).ToString(), BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, (float)(BlokkNyomtatoStatic.BalFelso.X + 10), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa));
+                ev.Graphics.DrawString(System.Math.Round(mszt.BruttoEgysegar, tizedesjegy).ToString(), BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X + 10, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
                 // Quantity is right-aligned to x+100 so its digits line up, and the unit follows
                 // at x+105.
-                ev.Graphics.DrawString(mszt.Mennyiseg.ToString(), BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, (float)(BlokkNyomtatoStatic.BalFelso.X + 100), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa), FormazasiBeallitasok.RightAlign);
-                ev.Graphics.DrawString(mszt.MennyEgyseg, BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, (float)(BlokkNyomtatoStatic.BalFelso.X + 105), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa));
-                ev.Graphics.DrawString(mszt.BruttoErtek.ToString(), BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, (float)(BlokkNyomtatoStatic.BalFelso.X + 220), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa), FormazasiBeallitasok.RightAlign);
-                ev.Graphics.DrawString(mszt.Afa.ToString() + " %", BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, (float)BlokkNyomtatoStatic.JobbFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa), FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString(mszt.Mennyiseg.ToString(), BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X + 100, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa, FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString(mszt.MennyEgyseg, BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X + 105, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa);
+                ev.Graphics.DrawString(mszt.BruttoErtek.ToString(), BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X + 220, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa, FormazasiBeallitasok.RightAlign);
+                ev.Graphics.DrawString(mszt.Afa.ToString() + " %", BlokkNyomtatoStatic.BetuKicsiBold, Brushes.Black, BlokkNyomtatoStatic.JobbFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa, FormazasiBeallitasok.RightAlign);
             }
 
             return sorSzamolasa;
@@ -128,14 +128,14 @@ namespace BelsaVia.Nyomtatas
         /// </summary>
         private static int TetelFejlecSorNyomtatasaSzamla(PrintPageEventArgs ev, int sorSzamolasa)
         {
-            ev.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoVonal, BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, (float)BlokkNyomtatoStatic.BalFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa));
-            ev.Graphics.DrawString("Cikkszám, Megnevezés", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, (float)(BlokkNyomtatoStatic.BalFelso.X + 5), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa));
-            ev.Graphics.DrawString("Egységár", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, (float)(BlokkNyomtatoStatic.BalFelso.X + 15), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa));
-            ev.Graphics.DrawString("Menny.", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, (float)(BlokkNyomtatoStatic.BalFelso.X + 70), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa));
-            ev.Graphics.DrawString("Egység", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, (float)(BlokkNyomtatoStatic.BalFelso.X + 120), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa));
-            ev.Graphics.DrawString("Összes", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, (float)(BlokkNyomtatoStatic.BalFelso.X + 190), (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa));
-            ev.Graphics.DrawString("Gy.", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, (float)BlokkNyomtatoStatic.JobbFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa), FormazasiBeallitasok.RightAlign);
-            ev.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoVonal, BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, (float)BlokkNyomtatoStatic.BalFelso.X, (float)(BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa));
+            ev.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoVonal, BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
+            ev.Graphics.DrawString("Cikkszám, Megnevezés", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X + 5, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
+            ev.Graphics.DrawString("Egységár", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X + 15, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
+            ev.Graphics.DrawString("Menny.", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X + 70, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa);
+            ev.Graphics.DrawString("Egység", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X + 120, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa);
+            ev.Graphics.DrawString("Összes", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X + 190, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa);
+            ev.Graphics.DrawString("Gy.", BlokkNyomtatoStatic.BetuKicsi, Brushes.Black, BlokkNyomtatoStatic.JobbFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * sorSzamolasa, FormazasiBeallitasok.RightAlign);
+            ev.Graphics.DrawString(BlokkNyomtatoStatic.SorelvalasztoVonal, BlokkNyomtatoStatic.BetuAtlag, Brushes.Black, BlokkNyomtatoStatic.BalFelso.X, BlokkNyomtatoStatic.BalFelso.Y + BlokkNyomtatoStatic.LineHeight * ++sorSzamolasa);
 
             return sorSzamolasa;
         }

@@ -209,7 +209,7 @@ namespace BelsaVia.Nyomtatas
             // Convert.ToInt32 rounds to the nearest integer, with ties going to the even number,
             // so 1234.5 becomes 1234 in words while the figure above shows 1234.5. Totals outside
             // the Int32 range throw OverflowException before the cast to long.
-            ev.Graphics.DrawString(NTSConverter.MoneyToString((long)Convert.ToInt32(bruttoOsszesen)), BetuAtlag, Brushes.Black, BalFelso.X, BalFelso.Y + LineHeight * ++sorSzamolasa);
+            ev.Graphics.DrawString(NTSConverter.MoneyToString(Convert.ToInt32(bruttoOsszesen)), BetuAtlag, Brushes.Black, BalFelso.X, BalFelso.Y + LineHeight * ++sorSzamolasa);
             return sorSzamolasa;
         }
 
@@ -229,7 +229,7 @@ namespace BelsaVia.Nyomtatas
             sorSzamolasa++;
             // The amount in words uses the same Int32 rounding as the short summary. A total
             // beyond about 2.1 billion throws here.
-            ev.Graphics.DrawString(NTSConverter.MoneyToString((long)Convert.ToInt32(bruttoOsszesen)), BetuAtlag, Brushes.Black, BalFelso.X, BalFelso.Y + LineHeight * ++sorSzamolasa);
+            ev.Graphics.DrawString(NTSConverter.MoneyToString(Convert.ToInt32(bruttoOsszesen)), BetuAtlag, Brushes.Black, BalFelso.X, BalFelso.Y + LineHeight * ++sorSzamolasa);
             return sorSzamolasa;
         }
 

@@ -171,7 +171,7 @@ namespace BelsaVia.Nyomtatas
 	                    // No separator line is drawn above the very first item of the form.
 	                    if (tetelPlusz > 1)
 	                    {
-		                    ev.Graphics.DrawLine(new Pen(System.Drawing.Brushes.Black, 0.25f), new Point((int)termekStart.X, (int)termekStart.Y - 1 + ((line) * termekSorHeight)), new Point((int)termekStart.X - 13 + 744, (int)termekStart.Y - 1 + ((line ) * termekSorHeight)));
+		                    ev.Graphics.DrawLine(new Pen(System.Drawing.Brushes.Black, 0.25f), new Point(termekStart.X, termekStart.Y - 1 + ((line) * termekSorHeight)), new Point(termekStart.X - 13 + 744, termekStart.Y - 1 + ((line ) * termekSorHeight)));
 	                    }	
                     
 	                    ev.Graphics.DrawString(tetel.Termek.Cikkszam, FormazasiBeallitasok.Normal8, Brushes.Black, termekStart.X + 5, termekStart.Y + ((line) * termekSorHeight));

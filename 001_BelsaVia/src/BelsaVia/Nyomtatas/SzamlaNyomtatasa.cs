@@ -460,7 +460,7 @@ namespace BelsaVia.Nyomtatas
             }
             float rightMargin = ev.PageBounds.Right - 35;
             Point kiallitoPont = new Point(start.X, start.Y + 155);
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, (PointF)kiallitoPont);
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlakibocsatoNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, kiallitoPont);
             ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, (kiallitoPont.X + 20), (kiallitoPont.Y + lineHeight));
             ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Irszam, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 20), (kiallitoPont.Y + (lineHeight * 2)));
             ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Varos, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 95), (kiallitoPont.Y + (lineHeight * 2)));
@@ -476,7 +476,7 @@ namespace BelsaVia.Nyomtatas
             ev.Graphics.DrawString(_nyomtatottSzamla.SzamlaKiallito.Szamlaszam, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 170), (kiallitoPont.Y + lineHeight * 10));
 
             Point vevoPont = new Point(start.X + 420, start.Y + 155);
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.VasarloNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, (PointF)vevoPont);
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.VasarloNeveCime, FormazasiBeallitasok.Normal10, Brushes.Black, vevoPont);
             ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.Nev, FormazasiBeallitasok.Bold10, Brushes.Black, (vevoPont.X + 20), (vevoPont.Y + lineHeight));
             ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.Irszam + ", " + _nyomtatottSzamla.Vevo.Varos, FormazasiBeallitasok.Normal8, Brushes.Black, (vevoPont.X + 20), (vevoPont.Y + cimSorLepes + lineHeight));
             ev.Graphics.DrawString(_nyomtatottSzamla.Vevo.UtcaHazszam, FormazasiBeallitasok.Normal8, Brushes.Black, (vevoPont.X + 20), (vevoPont.Y + (cimSorLepes * 2) + lineHeight));

@@ -78,7 +78,7 @@ namespace BelsaVia.Nyomtatas
             }
             // The user box has a fixed absolute position at Y 990, independent of the margins.
             ev.Graphics.DrawRectangle(FormazasiBeallitasok.Pen, FormazasiBeallitasok.Margin, 990, 180, 60);
-            ev.Graphics.DrawString("Felhasználó:\n" + _nyomtatandoRendeles.Felhasznalo?.ToString(), FormazasiBeallitasok.Normal8, Brushes.Black, (float)FormazasiBeallitasok.Margin + 3, 995);
+            ev.Graphics.DrawString("Felhasználó:\n" + _nyomtatandoRendeles.Felhasznalo?.ToString(), FormazasiBeallitasok.Normal8, Brushes.Black, FormazasiBeallitasok.Margin + 3, 995);
             _oldalszam++;
         }
 
