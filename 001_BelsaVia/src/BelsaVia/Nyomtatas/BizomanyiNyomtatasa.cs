@@ -50,11 +50,11 @@ namespace BelsaVia.Nyomtatas
             Point endMargin = headerFooterConfig.Value.Value;
 
 			Point fizetesiModStart = new Point(FormazasiBeallitasok.Margin, 250);
-			Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.bizomanyikihelyezes, false, endMargin.X, fizetesiModStart, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, 45, keretezesModja.keretes);
+			Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.bizomanyikihelyezes, false, endMargin.X, fizetesiModStart, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, FormazasiBeallitasok.FizetesiModHeight, keretezesModja.keretes);
 			Point termekStart;
 			int line;
 			int sorokSzamozasa;
-			Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.bizomanyikihelyezes, _msztk, _nyomtatandoBizomanyiKihelyzes.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, topMargin.X, 45, endMargin.X, fizetesiModStart, 40, out line, out sorokSzamozasa, out termekStart, false);
+			Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.bizomanyikihelyezes, _msztk, _nyomtatandoBizomanyiKihelyzes.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, topMargin.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, fizetesiModStart, 40, out line, out sorokSzamozasa, out termekStart, false);
 			 
 	       	if (_osszOldalszam > _oldalszam)
 	        {

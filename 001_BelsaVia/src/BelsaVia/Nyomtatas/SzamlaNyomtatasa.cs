@@ -207,7 +207,7 @@ namespace BelsaVia.Nyomtatas
             var endmargin = FormazasiBeallitasok.EndMargin;
             // The framed layout frames every cell of the item header, while the frameless layout
             // frames only the first cell.
-            Nyomtato.TetelekFejlecSoratNyomtat(ev, _nyomtatottSzamla.Nyelv, _szamlatetelNyomtatasiTipus, ketnyelvu, endmargin.X, startTorzs, (FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X), 45, szamlakinezet == SzamlaKinezet.keretes ? keretezesModja.minden_cellara_elore : keretezesModja.elsocella_elore);
+            Nyomtato.TetelekFejlecSoratNyomtat(ev, _nyomtatottSzamla.Nyelv, _szamlatetelNyomtatasiTipus, ketnyelvu, endmargin.X, startTorzs, (FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X), FormazasiBeallitasok.FizetesiModHeight, szamlakinezet == SzamlaKinezet.keretes ? keretezesModja.minden_cellara_elore : keretezesModja.elsocella_elore);
             // The items are sorted in place before every page, so their order must be the same on
             // each page for the printed-item cursor to stay valid.
             _nyomtatottSzamla.Szamlatetelek.Sort();
@@ -215,7 +215,7 @@ namespace BelsaVia.Nyomtatas
             int line;
             Point topMargin ;
             Nyomtato.TetelekNyomtatasaHagyomanyos(ev, _nyomtatottSzamla.Nyelv,_szamlatetelNyomtatasiTipus, _nyomtatottSzamla.Szamlatetelek, _nyomtatottSzamla.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam,
-             leftMargin, 45, endmargin.X, startTorzs, 44, out line, out termekSorHeight, out topMargin, _nyomtatandoSzamla.Forditottafa);
+             leftMargin, FormazasiBeallitasok.FizetesiModHeight, endmargin.X, startTorzs, 44, out line, out termekSorHeight, out topMargin, _nyomtatandoSzamla.Forditottafa);
             // Each call draws one page; the page counter is compared with the total page count
             // taken from the summary, and the spooler calls this handler again while HasMorePages
             // stays true.

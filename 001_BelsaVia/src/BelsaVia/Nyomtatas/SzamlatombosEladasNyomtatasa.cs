@@ -77,14 +77,14 @@ namespace BelsaVia.Nyomtatas
             PageHagyomanyosHeaderLanguage(ev, ketnyelvu);
             var topMarginP = FormazasiBeallitasok.TopMargin;
             var endMargin = FormazasiBeallitasok.EndMargin;
-            Nyomtato.TetelekFejlecSoratNyomtat(ev, _nyomtatottSzamla.Nyelv, _szamlatetelNyomtatasiTipus, ketnyelvu, endMargin.X, topMargin, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, 45, keretezesModja.keretes);
+            Nyomtato.TetelekFejlecSoratNyomtat(ev, _nyomtatottSzamla.Nyelv, _szamlatetelNyomtatasiTipus, ketnyelvu, endMargin.X, topMargin, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, FormazasiBeallitasok.FizetesiModHeight, keretezesModja.keretes);
             // Sorting is repeated on every page; the order must stay stable so each page continues
             // where the previous one stopped.
             _nyomtatottSzamla.Szamlatetelek.Sort();
             int line, sorugras;
             System.Drawing.Point termekStart;
             Nyomtato.TetelekNyomtatasaHagyomanyos(ev, _nyomtatottSzamla.Nyelv, _szamlatetelNyomtatasiTipus, _nyomtatottSzamla.Szamlatetelek, _nyomtatottSzamla.Penznem.Tizedesjegy, ref _kinyomtatottTetelek,
-                _oldalszam, leftMargin, 45, endMargin.X, topMargin, 44, out line, out sorugras, out termekStart, _nyomtatandoSzamla.Forditottafa);
+                _oldalszam, leftMargin, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, topMargin, 44, out line, out sorugras, out termekStart, _nyomtatandoSzamla.Forditottafa);
             // More pages follow while the current page number is below the total, e.g. total 3
             // gives pages 1 and 2 true and page 3 false.
             if (_osszOldalszam > _oldalszam)

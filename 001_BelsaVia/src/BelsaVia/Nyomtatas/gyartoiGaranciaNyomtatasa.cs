@@ -90,12 +90,12 @@ namespace BelsaVia.Nyomtatas
             Point endMargin = topmargEndmarg.Value;
             Point pontHelyzet = new Point(FormazasiBeallitasok.Margin, 250);
             Nyomtato.TetelekFejlecSoratNyomtat(ev, Szamlak.SzamlaNyelv.Magyar,
-                SzamlaTetelNyomtatasiTipus.gyartoigarancia, false, endMargin.X, pontHelyzet, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, 45, keretezesModja.ketvonal);
+                SzamlaTetelNyomtatasiTipus.gyartoigarancia, false, endMargin.X, pontHelyzet, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, FormazasiBeallitasok.FizetesiModHeight, keretezesModja.ketvonal);
             int line, sormagassag;
             Point termekStart;
             Nyomtato.TetelekNyomtatasaHagyomanyos(ev, Szamlak.SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.gyartoigarancia,
                 _msztk, _garlista.Penznem.Tizedesjegy, ref _kinyomtatottTetelek,
-                 _oldalszam, topMarginP.X, 45, endMargin.X, pontHelyzet, 40, out line, out sormagassag, out termekStart, false);
+                 _oldalszam, topMarginP.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, pontHelyzet, 40, out line, out sormagassag, out termekStart, false);
             // Further pages are requested until the current page number reaches the estimated
             // total.
             if (_osszOldalszam > _oldalszam)
