@@ -38,8 +38,8 @@ namespace BelsaVia.Controls
 
             // tetelek is enumerated a second time here. A lazy sequence must yield the same
             // objects again, or the lookup in CellValueNeeded throws KeyNotFoundException.
-            BindingList<SzamlaTetel> eeeee = new BindingList<SzamlaTetel>(new List<SzamlaTetel>(tetelek));
-            ElokeszitSzamlaKesziteshez(eeeee);
+            BindingList<SzamlaTetel> tetelLista = new BindingList<SzamlaTetel>(new List<SzamlaTetel>(tetelek));
+            ElokeszitSzamlaKesziteshez(tetelLista);
             var visibleColmns = new List<string> { "TERMEKmegnevezes", "BruttoErtek",
                                                "BruttoErtekOsszesen", "Mennyiseg"};
 
