@@ -14,21 +14,21 @@ namespace BelsaVia.Alaposztalyok
         private double _pVegN;
         private Termek _targy;
 
-        public Eladas(Termek targy, double siker, double pveg, double apN, Penznem penznem)
+        public Eladas(Termek termek, double mennyiseg, double netto, double brutto, Penznem penznem)
         {
-            Termek = targy;
+            Termek = termek;
 
             // The constructor reuses add, so the first row is summed the same way as later
             // ones.
-            add(siker, pveg, apN, penznem);
+            add(mennyiseg, netto, brutto, penznem);
         }
 
-        internal void add(double siker, double pveg, double apN, Penznem penznem)
+        internal void add(double mennyiseg, double netto, double brutto, Penznem penznem)
         {
-            // pveg goes into APN and apN into SikerN, so the names cross over.
-            APN += Penznem.PenztAtvalt(pveg, penznem, false);
-            SikerN += Penznem.PenztAtvalt(apN, penznem, false);
-            Siker += siker;
+            // netto goes into APN and brutto into SikerN.
+            APN += Penznem.PenztAtvalt(netto, penznem, false);
+            SikerN += Penznem.PenztAtvalt(brutto, penznem, false);
+            Siker += mennyiseg;
         }
 
         /// <summary>
