@@ -30,8 +30,8 @@ namespace BelsaVia.Interfaces
                 szuro.KeltIg = ig;
                 szuro.KeltetFigyeljen = true;
                 szuro.Tipusok = new List<Szamlatipus> { Szamlatipus.szamla, Szamlatipus.visszaru };
-                List<AbsztraktSzamla> szamlat = szuro.getSzamlak(true);
-                foreach (Szamla szamla in szamlat)
+                List<AbsztraktSzamla> szamlak = szuro.getSzamlak(true);
+                foreach (Szamla szamla in szamlak)
                 {
                     // Invoices that have since been cancelled are skipped.
                     if (string.IsNullOrEmpty(szamla.SztornoSorszam))
@@ -216,12 +216,12 @@ namespace BelsaVia.Interfaces
         /// Appends an element with a text value. CreateTextNode escapes the value, so any text is
         /// valid here.
         /// </summary>
-        private static void AddChildeNode(XmlDocument xmldoc, XmlElement Felhasznalo, string ElementName, string TextValue)
+        private static void AddChildeNode(XmlDocument xmldoc, XmlElement szulo, string ElementName, string TextValue)
         {
             XmlElement El = xmldoc.CreateElement("", ElementName, "");
             XmlText ElValue = xmldoc.CreateTextNode(TextValue);
             El.AppendChild(ElValue);
-            Felhasznalo.AppendChild(El);
+            szulo.AppendChild(El);
         }
 
        
