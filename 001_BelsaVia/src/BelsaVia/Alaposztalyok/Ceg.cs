@@ -38,8 +38,7 @@ namespace BelsaVia.Alaposztalyok
         public string szekhely_utcahazszam { get { return szekhely.Substring(szekhely.IndexOf(',') + 2).Trim(); } }
         public override string ToString()
         {
-            string res = "Rövidített név: " + roviditett_nev + "\nSzékhely: " + szekhely + "\nTelephelyek száma: " + telephelyek.ToString() + "\nAlapítás éve: " + alapitas_eve.ToString() + "\nAdószám: " + adoszam + "\nFőtevékenység: " + fotevekenyseg + "\nCégjegyzésre jogosultak: " + cegjegyzesre_jogosultak + "\n\nÜzletkötési javaslat: " + uzletkotesi_javaslat;
-            return res;
+            return "Rövidített név: " + roviditett_nev + "\nSzékhely: " + szekhely + "\nTelephelyek száma: " + telephelyek.ToString() + "\nAlapítás éve: " + alapitas_eve.ToString() + "\nAdószám: " + adoszam + "\nFőtevékenység: " + fotevekenyseg + "\nCégjegyzésre jogosultak: " + cegjegyzesre_jogosultak + "\n\nÜzletkötési javaslat: " + uzletkotesi_javaslat;
         }
 
         /// <summary>

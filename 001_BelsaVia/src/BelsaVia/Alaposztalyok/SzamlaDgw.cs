@@ -527,14 +527,12 @@ namespace BelsaVia.Alaposztalyok
 
         public List<AbsztraktSzamla> getSzamlak(bool noLimit)
         {
-            List<AbsztraktSzamla> toReturn = Adattar.GetSzamlak_OLD(this, noLimit);
-            return toReturn;
+            return Adattar.GetSzamlak_OLD(this, noLimit);
         }
 
         public List<AbsztraktSzamla> getSzamlakTargyho(bool noLimit)
         {
-            List<AbsztraktSzamla> toReturn = Adattar.GetSzamlak_OLD(this, noLimit);
-            return toReturn;
+            return Adattar.GetSzamlak_OLD(this, noLimit);
         }
 
         public List<Termek> Termekek { get; set; }

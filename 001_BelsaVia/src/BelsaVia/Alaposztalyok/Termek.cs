@@ -1092,8 +1092,7 @@ namespace BelsaVia.Alaposztalyok
         public double getFelhasznaloArBrutto(int kat=0)
         {
             double also = Math.Min(valobanAkcios ? Akciosar : 9999999, kat > 0 && kategoriasAr(kat) > 0 ? kategoriasAr(kat) : 9999999);
-            double res = Math.Min(Listaar.Kerekitett,also);
-            return res;
+            return Math.Min(Listaar.Kerekitett,also);
         }
 
         /// <summary>

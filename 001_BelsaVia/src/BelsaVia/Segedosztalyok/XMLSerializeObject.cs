@@ -60,8 +60,7 @@ namespace BelsaVia.Segedosztalyok
                 };
                 using (var reader = XmlReader.Create(stream, readerSettings))
                 {
-                    T result = (T)xs.Deserialize(reader);
-                    return result;
+                    return (T)xs.Deserialize(reader);
                 }
             }
             else

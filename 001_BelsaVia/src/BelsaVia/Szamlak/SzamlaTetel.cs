@@ -590,8 +590,7 @@ namespace BelsaVia.Szamlak
             Garancia gbeall = Adattar.GaranciaBeallitasok;
             // Percentage mode: base 10000 at a 10 rate gives 1000. Otherwise the banded price
             // comes from the stored warranty settings.
-            double ret = szazalekos ? felarAlapja * gbeall.GetSzazalekosGaranciasAr(evekSzama) / 100 : gbeall.GetArsavosGarancia(felarAlapja, evekSzama);
-            return ret;
+            return szazalekos ? felarAlapja * gbeall.GetSzazalekosGaranciasAr(evekSzama) / 100 : gbeall.GetArsavosGarancia(felarAlapja, evekSzama);
         }
 
         internal void SetPenznem(Penznem penznem)

@@ -31,8 +31,7 @@ namespace BelsaVia.Szamlak.SzamlaTetelAr
 
         public override object Clone()
         {
-            var result = new SzamlaTetelArOsszesenMennyisegiKerekitesselBrutto(TizedesJegyekSzama, Afakulcs, Mennyiseg, KerekitetlenAlapar, KerekitesOtosrolFelfele);
-            return result;
+            return new SzamlaTetelArOsszesenMennyisegiKerekitesselBrutto(TizedesJegyekSzama, Afakulcs, Mennyiseg, KerekitetlenAlapar, KerekitesOtosrolFelfele);
         }
     }    
 }

@@ -30,8 +30,7 @@ namespace BelsaVia.Szamlak.SzamlaTetelAr
 
         public override object Clone()
         {
-            var result = new SzamlaTetelArOsszesenMennyisegiKerekitesselNetto(TizedesJegyekSzama, Afakulcs, Mennyiseg, KerekitetlenAlapar, KerekitesOtosrolFelfele);
-            return result;
+            return new SzamlaTetelArOsszesenMennyisegiKerekitesselNetto(TizedesJegyekSzama, Afakulcs, Mennyiseg, KerekitetlenAlapar, KerekitesOtosrolFelfele);
         }
     }    
 }
