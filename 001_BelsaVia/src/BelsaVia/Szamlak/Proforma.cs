@@ -26,11 +26,11 @@ namespace BelsaVia.Szamlak
         {
             get
             {
-                string a = SorszamTeljes;
+                string sorszamTeljes = SorszamTeljes;
                 // Replaces a marker in the full serial with the current year, so the result
                 // depends on when it is read, not on Kelt.
-                a = a.Replace(ElveRo.ImageToken.ChangeDatabase(132472), DateTime.Now.Year.ToString());
-                return new BelsaVia.Nyomtatas.SorszamFmTdFhK(FizetesiMod.ToString(), DateTime.MinValue, Kelt, FizetesiHatarido, a, Sorszam);
+                sorszamTeljes = sorszamTeljes.Replace(ElveRo.ImageToken.ChangeDatabase(132472), DateTime.Now.Year.ToString());
+                return new BelsaVia.Nyomtatas.SorszamFmTdFhK(FizetesiMod.ToString(), DateTime.MinValue, Kelt, FizetesiHatarido, sorszamTeljes, Sorszam);
             }
         }
 
