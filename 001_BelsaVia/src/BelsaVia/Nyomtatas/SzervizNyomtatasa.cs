@@ -138,8 +138,8 @@ namespace BelsaVia.Nyomtatas
             // boxes print empty for handwriting.
             if (szerviz.Lerendezve)
             {
-                string x2 = FormazasiBeallitasok.SzovegetDarabol(szerviz.Szervizfeljegyzesek, 50);
-                ev.Graphics.DrawString(x2, FormazasiBeallitasok.Normal8, Brushes.Black, keretX + 140, 553);
+                string feljegyzesek = FormazasiBeallitasok.SzovegetDarabol(szerviz.Szervizfeljegyzesek, 50);
+                ev.Graphics.DrawString(feljegyzesek, FormazasiBeallitasok.Normal8, Brushes.Black, keretX + 140, 553);
 
                 // szoveg
                 ev.Graphics.DrawString(szerviz.GaranciasHibaVolt ? "Igen" : "Nem", FormazasiBeallitasok.Normal8, Brushes.Black, keretX + (1 * boxsize) / 2, 707, FormazasiBeallitasok.CenterAlign);
