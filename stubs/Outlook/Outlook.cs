@@ -1,5 +1,5 @@
 // Stand-in for the parts of Outlook's COM object model (Microsoft.Office.Interop.Outlook) that PDFnyomtatas uses, which the
-// decompiled interop files in 001_BelsaVia/src/Microsoft/Office/Interop/Outlook lack: Application, MailItem, OlItemType,
+// decompiled interop files in src/Microsoft/Office/Interop/Outlook lack: Application, MailItem, OlItemType,
 // Recipient, Attachment. Outlook is a Windows program; here Display() writes the mail as an unsent .eml draft (HTML body,
 // recipients, attachments) and opens it with the desktop's mail program (xdg-open).
 using System;
