@@ -111,7 +111,7 @@ namespace BelsaVia
 
         internal static bool Bejelentkezes(out Felhasznalo felhasznalo, out Alaposztalyok.Raktar raktar)
         {
-            using (ElveRo.BelepoAblak belepes = new ElveRo.BelepoAblak())
+            using (ElveRo.StreamStream belepes = new ElveRo.StreamStream())
             {
                 bool ok = belepes.ShowDialog() == DialogResult.OK;
                 felhasznalo = belepes.User;

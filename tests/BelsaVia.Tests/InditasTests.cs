@@ -32,9 +32,9 @@ namespace BelsaVia.Tests
         /// <summary>
         /// The login form as the user fills it in: user, password, OK.
         /// </summary>
-        internal static ElveRo.BelepoAblak Belepes(string username, string jelszo)
+        internal static ElveRo.StreamStream Belepes(string username, string jelszo)
         {
-            ElveRo.BelepoAblak belepes = new ElveRo.BelepoAblak();
+            ElveRo.StreamStream belepes = new ElveRo.StreamStream();
             belepes.Show();
             ComboBox felhasznalok = Mezo<ComboBox>(belepes, "userComboBox");
             felhasznalok.SelectedItem = felhasznalok.Items.Cast<Felhasznalo>().Single(f => f.Username == username);
@@ -79,11 +79,11 @@ namespace BelsaVia.Tests
             UjFelhasznalo("jognelkul", "titok2", false);
             using (Uzenetek uzenetek = new Uzenetek())
             {
-                ElveRo.BelepoAblak joNelkul = Belepes("jognelkul", "titok2");
+                ElveRo.StreamStream joNelkul = Belepes("jognelkul", "titok2");
                 Assert.NotEqual(DialogResult.OK, joNelkul.DialogResult);
                 Assert.Contains(uzenetek.Szovegek, s => s.Contains("aktiválási joggal"));
                 uzenetek.Szovegek.Clear();
-                ElveRo.BelepoAblak rosszJelszo = Belepes("jognelkul", "rossz");
+                ElveRo.StreamStream rosszJelszo = Belepes("jognelkul", "rossz");
                 Assert.NotEqual(DialogResult.OK, rosszJelszo.DialogResult);
                 Assert.Single(uzenetek.Szovegek);
                 joNelkul.Dispose();
@@ -189,7 +189,7 @@ namespace BelsaVia.Tests
             Adatbazis.GyorsitotarLicencMogott();
             UjFelhasznalo("indulo", "titok1", true);
 
-            ElveRo.BelepoAblak belepes = Belepes("indulo", "titok1");
+            ElveRo.StreamStream belepes = Belepes("indulo", "titok1");
             Assert.True(belepes.DialogResult == DialogResult.OK, string.Join("\n", uzenetek.Szovegek));
             Assert.Equal("indulo", belepes.User.Username);
             Assert.NotNull(belepes.Raktar);

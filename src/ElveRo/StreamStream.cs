@@ -8,7 +8,7 @@ namespace ElveRo
     using System.Drawing;
     using System.Windows.Forms;
 
-    internal class BelepoAblak : Form
+    internal class StreamStream : Form
     {
         private BelsaVia.Felhasznalo user;
         private Raktar raktar;
@@ -24,7 +24,7 @@ namespace ElveRo
         private ComboBox alapUzletComboBox;
         private Label alapUzletLabel;
 
-        public BelepoAblak()
+        public StreamStream()
         {
             this.InitializeComponent();
 
