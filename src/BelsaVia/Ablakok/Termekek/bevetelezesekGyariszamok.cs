@@ -49,7 +49,7 @@ namespace BelsaVia.Ablakok.Termekek
 
         internal List<string> Gyariszamok
         {
-            // Stays an empty list until OK is pressed, so a cancelled dialog yields no names.
+            // Stays an empty list until OK is pressed, so a cancelled dialog yields no serial numbers.
             get { return gyariszamok; }
         }
 
@@ -66,7 +66,7 @@ namespace BelsaVia.Ablakok.Termekek
 
         private void SorszamokFrissitese()
         {
-            // Stops at Count - 2 so the trailing new-row line gets no number. For 3 names plus the
+            // Stops at Count - 2 so the trailing new-row line gets no number. For 3 serial numbers plus the
             // new row, rows 0 to 2 are labelled 1 to 3.
             for (int i = 0; i <= dgwGyariszamok.Rows.Count - 2; i++)
             {
@@ -79,7 +79,7 @@ namespace BelsaVia.Ablakok.Termekek
         private void OkButtonClick(object sender, EventArgs e)
         {
             gyariszamok = new List<string>();
-            // The new-row line and blank rows have a null value and are skipped. Duplicate names
+            // The new-row line and blank rows have a null value and are skipped. Duplicate serial numbers
             // are kept.
             foreach (DataGridViewRow r in dgwGyariszamok.Rows)
             {
@@ -165,7 +165,7 @@ namespace BelsaVia.Ablakok.Termekek
             // dgwGyariszamok
             // 
             this.dgwGyariszamok.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            // Only the first column joins the grid, so every row holds one name in Cells[0].
+            // Only the first column joins the grid, so every row holds one serial number in Cells[0].
             this.dgwGyariszamok.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colGyariszam});
             this.dgwGyariszamok.Dock = System.Windows.Forms.DockStyle.Fill;
