@@ -208,7 +208,7 @@ namespace BelsaVia.Nyomtatas
             ev.Graphics.DrawString(bruttoOsszesen.ToString() + " " + penznem.Nev, BetuAtlag, Brushes.Black, JobbFelso.X, BalFelso.Y + LineHeight * sorSzamolasa, FormazasiBeallitasok.RightAlign);
             // Convert.ToInt32 rounds to the nearest integer, with ties going to the even number,
             // so 1234.5 becomes 1234 in words while the figure above shows 1234.5. Totals outside
-            // the Int32 range throw OverflowException before the cast to long.
+            // the Int32 range throw OverflowException before the conversion to long.
             ev.Graphics.DrawString(NTSConverter.MoneyToString(Convert.ToInt32(bruttoOsszesen)), BetuAtlag, Brushes.Black, BalFelso.X, BalFelso.Y + LineHeight * ++sorSzamolasa);
             return sorSzamolasa;
         }
