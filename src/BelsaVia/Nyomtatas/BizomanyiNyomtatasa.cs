@@ -53,8 +53,8 @@ namespace BelsaVia.Nyomtatas
 			Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.bizomanyikihelyezes, false, endMargin.X, fizetesiModStart, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, FormazasiBeallitasok.FizetesiModHeight, keretezesModja.keretes);
 			Point termekStart;
 			int line;
-			int sorokSzamozasa;
-			Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.bizomanyikihelyezes, _msztk, _nyomtatandoBizomanyiKihelyzes.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, topMargin.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, fizetesiModStart, 40, out line, out sorokSzamozasa, out termekStart, false);
+			int termekSorHeight;
+			Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.bizomanyikihelyezes, _msztk, _nyomtatandoBizomanyiKihelyzes.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, topMargin.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, fizetesiModStart, 40, out line, out termekSorHeight, out termekStart, false);
 			 
 	       	if (_osszOldalszam > _oldalszam)
 	        {
@@ -69,9 +69,9 @@ namespace BelsaVia.Nyomtatas
 			// can end the print.
 			if(!ev.HasMorePages && !MegjegyzestUjOldalra)
 			{
-			            // The Y position multiplies line by sorokSzamozasa, and a negative line is
+			            // The Y position multiplies line by termekSorHeight, and a negative line is
 			            // treated as zero.
-			            ev.Graphics.DrawString("Bruttó végösszeg: " + _nyomtatandoBizomanyiKihelyzes.TeljesOsszeg.ToString() + " " + _nyomtatandoBizomanyiKihelyzes.Penznem.Nev, FormazasiBeallitasok.Bold9, Brushes.Black, endMargin.X - 15, (float)(termekStart.Y + (line < 0 ? 0 : line + 1) * sorokSzamozasa + 20), FormazasiBeallitasok.RightAlign);
+			            ev.Graphics.DrawString("Bruttó végösszeg: " + _nyomtatandoBizomanyiKihelyzes.TeljesOsszeg.ToString() + " " + _nyomtatandoBizomanyiKihelyzes.Penznem.Nev, FormazasiBeallitasok.Bold9, Brushes.Black, endMargin.X - 15, (float)(termekStart.Y + (line < 0 ? 0 : line + 1) * termekSorHeight + 20), FormazasiBeallitasok.RightAlign);
 			}
 			else
 			{

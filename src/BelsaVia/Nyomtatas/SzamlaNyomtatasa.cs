@@ -213,9 +213,9 @@ namespace BelsaVia.Nyomtatas
             _nyomtatottSzamla.Szamlatetelek.Sort();
             int termekSorHeight;
             int line;
-            Point topMargin ;
+            Point termekStart ;
             Nyomtato.TetelekNyomtatasaHagyomanyos(ev, _nyomtatottSzamla.Nyelv,_szamlatetelNyomtatasiTipus, _nyomtatottSzamla.Szamlatetelek, _nyomtatottSzamla.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam,
-             leftMargin, FormazasiBeallitasok.FizetesiModHeight, endmargin.X, startTorzs, 44, out line, out termekSorHeight, out topMargin, _nyomtatandoSzamla.Forditottafa);
+             leftMargin, FormazasiBeallitasok.FizetesiModHeight, endmargin.X, startTorzs, 44, out line, out termekSorHeight, out termekStart, _nyomtatandoSzamla.Forditottafa);
             // Each call draws one page; the page counter is compared with the total page count
             // taken from the summary, and the spooler calls this handler again while HasMorePages
             // stays true.
@@ -233,7 +233,7 @@ namespace BelsaVia.Nyomtatas
             // own.
             if (!ev.HasMorePages && !_megjegyzestUjOldalra)
             {
-                Nyomtato.OsszesitestNyomtat(ev, ketnyelvu, leftMargin, topMargin, endmargin.X, 
+                Nyomtato.OsszesitestNyomtat(ev, ketnyelvu, leftMargin, termekStart, endmargin.X, 
                     termekSorHeight, line,
                     topMarginP, _nyomtatottSzamla.Osszegzes, _nyomtatottSzamla.Nyelv,
                     _nyomtatottSzamla.Megjegyzes, _nyomtatottSzamla.Penznem, _nyomtatandoSzamla.Penznem.Arfolyam,
