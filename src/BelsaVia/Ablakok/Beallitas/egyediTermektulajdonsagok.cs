@@ -68,7 +68,7 @@ namespace BelsaVia.Ablakok.Beallitas
             dicArkategoriaTextbox.Add(9, txbArkategoriaElnevezes9);
             dicArkategoriaTextbox.Add(10, txbArkategoriaElnevezes10);
 
-            for (int i = 1; i <= 10; i++)
+            for (int i = 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
             {
                 // The search includes child controls because the combos sit inside groupBox2. The
                 // [0] index throws if no control has this name, so the designer names must stay
@@ -148,7 +148,7 @@ namespace BelsaVia.Ablakok.Beallitas
             try
             {
                 List<Arkategoria> arkategoriak = new List<Arkategoria>();
-                for (int i = 1; i <= 10; i++)
+                for (int i = 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
                 {
                     var combo = (ComboBox)Controls.Find("cbxArkategoriaPenznem" + i, true)[0];
                     var text = (TextBox)Controls.Find("txbArkategoriaElnevezes" + i, true)[0];

@@ -157,9 +157,9 @@ namespace BelsaVia.Ablakok.Beallitas
                 }
             }
             // At 10 there is no tier above to remove.
-            if(noneAdded && numberOfCols < 10)
+            if(noneAdded && numberOfCols < KedvezmenyKategoria.KATEGORIAK_SZAMA)
             {
-                for (int i = numberOfCols + 1; i <= 10; i++)
+                for (int i = numberOfCols + 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
                 {
                     TermekOszlopok last = rbBrutto.Checked ? arkategoriakBrutto[i] : arkategoriakNetto[i];
                     if (dgwOszlopok.Columns.Contains(last.ToString()))

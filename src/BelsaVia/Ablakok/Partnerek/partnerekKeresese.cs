@@ -35,7 +35,7 @@ internal partial class partnerekKeresese : Form
         // Checks items 0 to 10, so the price category list needs at least 11 items or
         // SetItemChecked throws. Starting with all categories checked means the filter excludes
         // none at first.
-        for (int ii = 0; ii <= 10; ii++)
+        for (int ii = 0; ii <= KedvezmenyKategoria.KATEGORIAK_SZAMA; ii++)
         {
             this.partnerekKeresese1.ckbArkategoria.SetItemChecked(ii, true);
         }
@@ -179,7 +179,7 @@ internal partial class partnerekKeresese : Form
         }
         // Fills the combo so index 0 means no change and indices 1 to 11 are categories 0 to 10.
         this.cbArkategoria.Items.Add("Nincs kiválasztva");
-        for (int ii = 0; ii <= 10; ii++)
+        for (int ii = 0; ii <= KedvezmenyKategoria.KATEGORIAK_SZAMA; ii++)
         {
             this.cbArkategoria.Items.Add(ii.ToString() + ". árkategória");
         }
