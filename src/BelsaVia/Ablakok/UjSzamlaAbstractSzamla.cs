@@ -193,7 +193,6 @@ namespace BelsaVia.Ablakok
         {
             try
             {
-                PartnerSzuro ps = new PartnerSzuro();
                 Partner = Adattar.getPartnerek(new PartnerSzuro(), false)[0];
 
                 partnertKivalaszt(Partner);

@@ -116,8 +116,7 @@ namespace BelsaVia.Ablakok.Beallitas
         /// </summary>
         private bool saveTextualData()
         {
-            List<EgyeniTermekTulajdonsag> etulajok = new List<EgyeniTermekTulajdonsag>();
-            etulajok = getDataFromInput();
+            List<EgyeniTermekTulajdonsag> etulajok = getDataFromInput();
             try
             {
                 Adattar.egyeniTermektulajdonsagokRegisztral(etulajok);

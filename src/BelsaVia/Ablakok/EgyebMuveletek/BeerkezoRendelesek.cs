@@ -285,9 +285,6 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             {
                 return null;
             }
-            int index = dgw.SelectedCells[0].RowIndex;
-            DataGridViewRow row = dgw.Rows[index];
-            string azonosito = Convert.ToString(row.Cells["azonosito"].Value);
             return Adattar.getRendelesMindennel(int.Parse(dgw.SelectedRows[0].Cells["azonosito"].Value.ToString()));
         }
 
@@ -641,7 +638,6 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             DataGridViewColumn col = _dgvRendelesek.Columns[e.ColumnIndex];
             if (col.Name == "statusz2")
             {
-                string sorstatusz = _dgvRendelesek.Rows[e.RowIndex].Cells[3].ToString();
                 e.Value = EnumHelper<rendelesStatusz>.GetEnumDescription(_dgvRendelesek.Rows[e.RowIndex].Cells["statusz"].Value.ToString());
             }
         }

@@ -289,10 +289,6 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                             double diff;
                             if (double.TryParse(dr["r" + raktar.Azonosito.ToString() + "_kulonbseg"].ToString(), out diff))
                             {
-                                TermekSzuro szuro = new TermekSzuro();
-                                szuro.Rejtett = true;
-                                szuro.Azonosito = Int32.Parse(dr["azon"].ToString());
-
                                 // Only the id is set on this product, and it is used as the
                                 // dictionary key.
                                 Termek termek = new Termek { Azonosito = Int32.Parse(dr["azon"].ToString()) };

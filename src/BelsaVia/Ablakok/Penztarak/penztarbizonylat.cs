@@ -229,7 +229,7 @@ namespace BelsaVia.Ablakok.Penztarak
         {
             try
             {
-                Penztarbizonylat penztarbizonylat = Lezar();
+                Lezar();
                 MainWindow.Sikerult("A bizonylatot felvettük!");
                 Close();
             }

@@ -52,7 +52,7 @@ namespace BelsaVia.Ablakok.Raktarozas
                     legnagyobbAzon = azon;
                 }
             }
-            TreeNode newNode = treeView1.SelectedNode.Nodes.Add((legnagyobbAzon+1).ToString());
+            treeView1.SelectedNode.Nodes.Add((legnagyobbAzon+1).ToString());
             treeView1.SelectedNode.Expand();
         }
 

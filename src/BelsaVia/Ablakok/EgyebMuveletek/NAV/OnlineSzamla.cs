@@ -64,7 +64,6 @@ namespace BelsaVia.Ablakok.EgyebMuveletek.NAV
 
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            int selected = dgv.SelectedRows.Count;
         }
 
         private static string SqlText(string s)
