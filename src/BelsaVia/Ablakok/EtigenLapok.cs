@@ -654,8 +654,7 @@ namespace BelsaVia.Ablakok
             X.ShowDialog();
             if (X.DialogResult == DialogResult.OK)
             {
-                var kvs = X.kivalasztottBeszerzesek;
-                foreach (var kv in kvs)
+                foreach (var kv in X.kivalasztottBeszerzesek)
                 {
                     lista.Add(kv);
                 }

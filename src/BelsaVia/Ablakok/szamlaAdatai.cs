@@ -1196,8 +1196,7 @@ namespace BelsaVia.Ablakok
                 // The window closes before the return editor opens. The document was captured
                 // above, so it remains available after Close.
                 Close();
-                AbsztraktSzamla szamla = currentsSzamla;
-                MainWindow.CurrentApp.MDIShow(typeof(ujSzamla.UjSzamlaVisszaruKesziteseTermekek), new object[] { szamla });
+                MainWindow.CurrentApp.MDIShow(typeof(ujSzamla.UjSzamlaVisszaruKesziteseTermekek), new object[] { currentsSzamla });
             }
             catch
             {

@@ -230,8 +230,7 @@ namespace BelsaVia.Ablakok
                 {
                     // Reservations are released here only in drop-only mode; otherwise the caller
                     // reads eldobandok and felhasznalandok.
-                    var temp = getKeszletFoglalasBySzamlatetel(eldobandok);
-                    Adattar.foglalastFelold(eldobandok, temp);
+                    Adattar.foglalastFelold(eldobandok, getKeszletFoglalasBySzamlatetel(eldobandok));
                 }
 
                 // Stopped before OK so a late tick cannot show the expiry message and close again.

@@ -29,8 +29,7 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek
                 {
                     // Each row is matched on its own key column and value, and the results are
                     // summed into the count shown as modified.
-                    var x=DBCore.ExecuteUpdate(_tbxTabla.Text, item.ertekek, new Ertekek(item.primaryKey, item.pkValue));
-                    modositva += x;
+                    modositva += DBCore.ExecuteUpdate(_tbxTabla.Text, item.ertekek, new Ertekek(item.primaryKey, item.pkValue));
 
                 }
                 Varakoztatas.end();

@@ -406,11 +406,10 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
                         String ellenorzott = MainWindow.JustDoublePositive(Convert.ToString(ujErtek));
                         if (ellenorzott != String.Empty)
                         {
-                            Double uj = ujErtek;
                             SzamlaTetel st = (SzamlaTetel)dgwTetelek.Rows[e.RowIndex].DataBoundItem;
                             // Rounded to the currency's decimals; for example, 12.3456 at two
                             // decimals becomes 12.35.
-                            _bruttoErtek[st.Tetel] = Math.Round(uj, szt.Penznem.Tizedesjegy);
+                            _bruttoErtek[st.Tetel] = Math.Round(ujErtek, szt.Penznem.Tizedesjegy);
                         }
                         else
                         {

@@ -38,8 +38,7 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             string azonosito = "";
             if (e.KeyCode == Keys.Multiply)
             {
-                var mennyisegEgy = txbAzonosito.Text;
-                double.TryParse(mennyisegEgy, out mennyiseg);
+                double.TryParse(txbAzonosito.Text, out mennyiseg);
                 txbAzonosito.Text = "";
                 _txbMennyiseg.Text = mennyiseg.ToString();
                 e.SuppressKeyPress = true;

@@ -460,10 +460,9 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                     // the import. Rows already added stay in the list.
                     try
                     {
-                        var mibolmennyiseg = Convert.ToDouble(temp[1]);
                         // The quantity goes through the text box because egyDarabotAtmozgat reads
                         // it from there. The box keeps the last imported value afterwards.
-                        txbMennyiseg.Text = mibolmennyiseg.ToString();
+                        txbMennyiseg.Text = Convert.ToDouble(temp[1]).ToString();
                         Termek termek = Adattar.GetTermekByCikkszam(temp[0]);
                         egyDarabotAtmozgat(termek);
                     }

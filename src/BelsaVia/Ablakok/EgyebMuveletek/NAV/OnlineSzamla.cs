@@ -233,12 +233,10 @@ namespace BelsaVia.Ablakok.EgyebMuveletek.NAV
                             return NAV.getInvoiceStatus(invoiceRow.NAVTransactionID);
                         });
 
-                        QueryTransactionStatusResponse resptemp = resp;
-
                         // Ha sikeres, akkor feldolgozzuk a választ, és frissítjük az invoice rekordot
-                        if (resptemp.result.funcCode == FuncCodeType.OK)
+                        if (resp.result.funcCode == FuncCodeType.OK)
                         {
-                            string tmpRet = ProcessResponse(resptemp);
+                            string tmpRet = ProcessResponse(resp);
 
                             // The response is written to every invoice sharing this transaction
                             // id. A whole batch therefore gets the status of the first processing
