@@ -206,7 +206,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
         {
             // This runs for every edited virtual cell. Only the editable-price, invoice and return
             // columns are stored; other columns fall through the switch.
-            var ermek = (BizomanyiTermek) dgwTetelek.Rows[e.RowIndex].DataBoundItem;
+            var tetel = (BizomanyiTermek) dgwTetelek.Rows[e.RowIndex].DataBoundItem;
             try
             {
                 switch (dgwTetelek.Columns[e.ColumnIndex].Name)
@@ -215,13 +215,13 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
                         // The column's double ValueType makes the grid parse the typed text first.
                         // Anything that isn't a boxed double makes the cast throw. The message is
                         // shown, and the row is still repainted and the total recomputed.
-                        ermek.NyilvantartottAr = (double)e.Value;
+                        tetel.NyilvantartottAr = (double)e.Value;
                         break;
                     case kSzamlaz:
-                        ermek.KiszamlazasraKerul = (double)e.Value;
+                        tetel.KiszamlazasraKerul = (double)e.Value;
                         break;
                     case kRaktarbaRak:
-                        ermek.RaktarbaVisszarak = (double)e.Value;
+                        tetel.RaktarbaVisszarak = (double)e.Value;
                         break;
                 }
             }
@@ -253,7 +253,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
 
         private void DGWTetelekCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            var ermek = (BizomanyiTermek)dgwTetelek.Rows[e.RowIndex].DataBoundItem;
+            var tetel = (BizomanyiTermek)dgwTetelek.Rows[e.RowIndex].DataBoundItem;
 
             string colName = dgwTetelek.Columns[e.ColumnIndex].Name;
             switch (colName)
@@ -267,29 +267,29 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
                     e.Value = ((BizomanyiTermek)dgwTetelek.Rows[e.RowIndex].DataBoundItem).Keszletek[_raktar];
                     break;
                 case kBizbanMarad:
-                    e.Value = ermek.BizomanyibanMarad;
+                    e.Value = tetel.BizomanyibanMarad;
                     break;
                 case kSzamlaz:
-                    e.Value = ermek.KiszamlazasraKerul;
+                    e.Value = tetel.KiszamlazasraKerul;
                     break;
                 case kRaktarbaRak:
-                    e.Value = ermek.RaktarbaVisszarak;
+                    e.Value = tetel.RaktarbaVisszarak;
                     break;
                 case "megnevezes":
                     e.Value = ((Termek)dgwTetelek.Rows[e.RowIndex].DataBoundItem).Megnevezes;
                     break;
                 case "BruttoSzerkesztheto":
-                    e.Value = ermek.NyilvantartottAr;
+                    e.Value = tetel.NyilvantartottAr;
                     break;
                 case "BruttoErtek":
                     // This reads the editable price cell, which is itself served by this handler
                     // from NyilvantartottAr. Price 1 200 and 3 to invoice give 3 600.
-                    e.Value = (double) dgwTetelek.Rows[e.RowIndex].Cells["BruttoSzerkesztheto"].Value * ermek.KiszamlazasraKerul;
+                    e.Value = (double) dgwTetelek.Rows[e.RowIndex].Cells["BruttoSzerkesztheto"].Value * tetel.KiszamlazasraKerul;
                     break;
                 case "BruttoErtekOsszesenSzamolt":
                     // Stock value at the partner's price category, with category 0 when there is
                     // no partner. Price 500 with 4 in stock gives 2 000.
-                    e.Value = ermek.getFelhasznaloArBrutto(_partner == null ? 0 : _partner.Arkategoria) * ermek.Keszletek[_raktar];
+                    e.Value = tetel.getFelhasznaloArBrutto(_partner == null ? 0 : _partner.Arkategoria) * tetel.Keszletek[_raktar];
                     break;
             }
         }
@@ -366,7 +366,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
         /// </summary>
         private void btnErvenyesit_Click(object sender, EventArgs e)
         {
-            var keszlet = new RaktarkoziMozgatas(MainWindow.CurrentApp.User, _raktar, (Raktar) cbRaktarak.SelectedItem, DateTime.Now);
+            var mozgatas = new RaktarkoziMozgatas(MainWindow.CurrentApp.User, _raktar, (Raktar) cbRaktarak.SelectedItem, DateTime.Now);
 
             var SzamlaTetelek = new List<SzamlaTetel>();
             try
@@ -380,21 +380,21 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
                     // are left out of each.
                     if (tetel.RaktarbaVisszarak > 0)
                     {
-                        keszlet.addTetel(new RaktarkoziMozgatasTetel(tetel, tetel.RaktarbaVisszarak, ""));
+                        mozgatas.addTetel(new RaktarkoziMozgatasTetel(tetel, tetel.RaktarbaVisszarak, ""));
                     }
                     if (tetel.KiszamlazasraKerul <= 0) continue;
 
                     SzamlaTetelek.Add(new SzamlaTetel(tetel, tetel.KiszamlazasraKerul));
                 }
-                if (keszlet.Tetelszam > 0)
+                if (mozgatas.Tetelszam > 0)
                 {
-                    int newBlokkszam = Adattar.mozgatRaktarakKozott(keszlet, true, true);
+                    int newBlokkszam = Adattar.mozgatRaktarakKozott(mozgatas, true, true);
                     // The booked number is stored before printing so the slips carry it.
-                    keszlet.Azon = newBlokkszam;
+                    mozgatas.Azon = newBlokkszam;
                     // Prints as many copies as the counter shows; 0 prints none.
                     for (var i = 0; i < _peldany.Value; i++)
                     {
-                        Nyomtatas.MozgatasRaktarakKozottNyomtatasa.atmozgatastNyomtat(keszlet,cbxBlokknyomtato.Checked ? NyomtatasTipus.BlokkNyomtatas : NyomtatasTipus.LezerNyomtatas);
+                        Nyomtatas.MozgatasRaktarakKozottNyomtatasa.atmozgatastNyomtat(mozgatas,cbxBlokknyomtato.Checked ? NyomtatasTipus.BlokkNyomtatas : NyomtatasTipus.LezerNyomtatas);
                     }
                 }
             }
