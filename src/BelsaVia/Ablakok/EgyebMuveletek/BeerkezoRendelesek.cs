@@ -699,8 +699,8 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                     dgw = dgvTorolt;
                     break;
             }
-                WebaruhazRendeles rendelesegy = GetRendeles();
-                Adattar.ModifyRendelesStatusz(rendelesegy.Azon, ((KeyValuePair<Enum, string>)cbxStatusz.SelectedItem).Key.ToString());
+                WebaruhazRendeles rendeles = GetRendeles();
+                Adattar.ModifyRendelesStatusz(rendeles.Azon, ((KeyValuePair<Enum, string>)cbxStatusz.SelectedItem).Key.ToString());
                 // Writing the new value into the hidden cell lets szinezes recolour the row
                 // without reloading the grid.
                 dgw.SelectedRows[0].Cells["statusz"].Value = ((KeyValuePair<Enum, string>)cbxStatusz.SelectedItem).Key.ToString() ;
@@ -710,14 +710,14 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             // && binds tighter than ||. Mail is skipped when the partner has no address, or when
             // an SMTP server is set and the user declines. With no SMTP server there is no prompt,
             // and emailAStatuszrol returns at once.
-            if(rendelesegy.Partner.Email == "" || Adattar.UzletAdatok.smtpszerver != "" && !MainWindow.Biztosan("Szeretne e-mailt küldeni a módosításról?"))
+            if(rendeles.Partner.Email == "" || Adattar.UzletAdatok.smtpszerver != "" && !MainWindow.Biztosan("Szeretne e-mailt küldeni a módosításról?"))
             {
                 return;
             }
             // The local object still holds the old status, and the email subject and body are
             // built from it.
-            rendelesegy.statusz = (rendelesStatusz)cbxStatusz.SelectedValue;
-            emailAStatuszrol(rendelesegy);
+            rendeles.statusz = (rendelesStatusz)cbxStatusz.SelectedValue;
+            emailAStatuszrol(rendeles);
         }
 
         private void _dgvRendelesek_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

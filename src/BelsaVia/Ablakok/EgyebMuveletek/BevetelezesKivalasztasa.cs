@@ -20,8 +20,8 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
 
 			// Covers the last seven days up to the end of today, because the upper bound is
 			// tomorrow's midnight.
-			List<Beszerzes> tegnaptol = Adattar.GetBeszerzesek(DateTime.Today.AddDays(-7), DateTime.Today.AddDays(1), false);
-			_dgvBeszerzesek.DataSource = tegnaptol;
+			List<Beszerzes> beszerzesek = Adattar.GetBeszerzesek(DateTime.Today.AddDays(-7), DateTime.Today.AddDays(1), false);
+			_dgvBeszerzesek.DataSource = beszerzesek;
 			// Columns are generated from the bound Beszerzes properties, so hiding must follow the
 			// DataSource assignment; only product, date and quantity stay visible.
 			foreach(DataGridViewColumn dgvOszlop in _dgvBeszerzesek.Columns)

@@ -628,14 +628,14 @@ namespace BelsaVia.Ablakok.Partnerek
 
         private void button1_Click(object sender, EventArgs e)
         {
-            Ceg cimkinyere;
+            Ceg adatok;
             try { 
-                cimkinyere = Ceg.GetCegContent(this.txbPartnerNeve.Text);
+                adatok = Ceg.GetCegContent(this.txbPartnerNeve.Text);
                 // An unrecognised company is routed into the same error message as a failed
                 // lookup.
-                if(cimkinyere.ismeretlen) { throw new Exception(); }
+                if(adatok.ismeretlen) { throw new Exception(); }
                 // The user confirms before the name, address and tax number boxes are overwritten.
-                if (!MainWindow.Biztosan("Kitölti a mezőket az alábbi cégadatokkal?"+Environment.NewLine+cimkinyere.ToString()))
+                if (!MainWindow.Biztosan("Kitölti a mezőket az alábbi cégadatokkal?"+Environment.NewLine+adatok.ToString()))
                 {
                     return;
                 }
@@ -648,11 +648,11 @@ namespace BelsaVia.Ablakok.Partnerek
             }
             // Assigning these boxes fires the lookup handlers. They fill only empty targets, so
             // the registry values stay in place.
-            this.txbPartnerNeve.Text = cimkinyere.roviditett_nev;
-            this.txbIrszam.Text = cimkinyere.szekhely_irsz;
-            this.txbVaros.Text = cimkinyere.szekhely_varos;
-            this.txbUtcaHazszam.Text = cimkinyere.szekhely_utcahazszam;
-            this.txbAdoszam.Text = cimkinyere.adoszam;
+            this.txbPartnerNeve.Text = adatok.roviditett_nev;
+            this.txbIrszam.Text = adatok.szekhely_irsz;
+            this.txbVaros.Text = adatok.szekhely_varos;
+            this.txbUtcaHazszam.Text = adatok.szekhely_utcahazszam;
+            this.txbAdoszam.Text = adatok.adoszam;
 
         }
 

@@ -133,22 +133,22 @@ namespace BelsaVia.Ablakok.Penztarak
 
             // A line counts as used if any of its four fields has text. Keys 1 to 4 must match
             // those added in TetelekGUISet.
-            var torloEgy = new Dictionary<int, bool>();
+            var hasznalt = new Dictionary<int, bool>();
             for (int i = 1; i < 5; i++)
             {
                 if (_hivatkozasok[i].Text != string.Empty)
-                    torloEgy.Add(i, true);
+                    hasznalt.Add(i, true);
                 else
-                    torloEgy.Add(i, false);
+                    hasznalt.Add(i, false);
 
                 if (_jogcimek[i].Text != string.Empty || _szovegek[i].Text != string.Empty || _osszegek[i].Text != string.Empty)
-                    torloEgy[i] = true;
+                    hasznalt[i] = true;
             }
 
             // Every used line must have an amount. A line with text but no amount rejects the
             // whole receipt.
             for (int i = 1; i < 5; i++)
-                if (torloEgy[i] && _osszegek[i].Text == string.Empty)
+                if (hasznalt[i] && _osszegek[i].Text == string.Empty)
                     throw new ArtException("Töltse ki a tételekhez tartozó összes adatot!");
         }
 

@@ -172,18 +172,18 @@ namespace BelsaVia.Ablakok.Penztarak
                             nyitoPenzkeszlet -= p.TeljesOsszeg;
                     }
                 }
-                // Maps the three-state checkbox to an owner filter: Checked → 1, Unchecked → 0,
+                // Maps the three-state checkbox to the own-use filter: Checked → 1, Unchecked → 0,
                 // Indeterminate → -1. The designer starts the box Indeterminate, so -1 is the
                 // initial value.
-                var owner = -1;
+                var sajatfelhasznalas = -1;
                 switch (ckbSajatFelhasznalas.CheckState)
                 {
                     case CheckState.Checked:
-                        owner = 1;
+                        sajatfelhasznalas = 1;
                         break;
 
                     case CheckState.Unchecked:
-                        owner = 0;
+                        sajatfelhasznalas = 0;
                         break;
 
                     default: break;
@@ -191,7 +191,7 @@ namespace BelsaVia.Ablakok.Penztarak
 
                 // The filters use each combo box's Text, so typed text counts as well as list
                 // items. The voucher type is passed as its display string.
-                _bizonylatok = Adattar.getPenztarBizonylatok(dtpTol.Value, dtpIg.Value, (Penztar)cbPenztar.SelectedItem, cbBefizeto.Text, cbHivatkozas.Text, cbJogcim.Text, cbSzoveg.Text, cbBizonylatTipusa.SelectedItem.ToString(), owner);
+                _bizonylatok = Adattar.getPenztarBizonylatok(dtpTol.Value, dtpIg.Value, (Penztar)cbPenztar.SelectedItem, cbBefizeto.Text, cbHivatkozas.Text, cbJogcim.Text, cbSzoveg.Text, cbBizonylatTipusa.SelectedItem.ToString(), sajatfelhasznalas);
                 var kiadas = 0.0;
                 var kiadasDb = 0;
                 var bevétel = 0.0;

@@ -227,10 +227,10 @@ namespace BelsaVia.Ablakok.Adatbázis_műveletek.Kiegyenlitesek
         {
             var forras = _befolytosszegek.DataSource as List<Befizetes>;
             if (forras == null) return;
-            List<Befizetes> befizetestem = forras.Where(befizetes => befizetes.getSzamla() != null).ToList();
+            List<Befizetes> befizetesek = forras.Where(befizetes => befizetes.getSzamla() != null).ToList();
 
             HTMLnyomtatas.BefizetesNyomtato befizetesNyomtato = new HTMLnyomtatas.BefizetesNyomtato();
-            var html = befizetesNyomtato.htmlGeneralasa(fajlnev, befizetestem);
+            var html = befizetesNyomtato.htmlGeneralasa(fajlnev, befizetesek);
             // Each print overwrites the same file in the Documents folder and opens it with the
             // program associated with .html.
             var filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Befizetesek.html");
