@@ -40,9 +40,9 @@ namespace BelsaVia.Ablakok
         internal int Seconds;
         internal List<SzamlaTetel> FelhasznalandoFoglalasok = new List<SzamlaTetel>();
         internal DateTime TeljHat;
-        private readonly Dictionary<CheckBox, string> _ckbes;
+        private readonly Dictionary<CheckBox, string> _checkBoxes;
         private readonly List<Penznem> _lstPenznemek;
-        private readonly Dictionary<TextBox, string> _texes;
+        private readonly Dictionary<TextBox, string> _textBoxes;
         private readonly Timer _timerForTesting;
         private List<AbsztraktSzamla> _partnerSzamlai;
 
@@ -106,19 +106,19 @@ namespace BelsaVia.Ablakok
                     cbPartnerCsoportok.Items.Add(cs.Nev);
                 }
                 cbPartnerCsoportok.SelectedIndex = 0;
-                _texes = new Dictionary<TextBox, string>
+                _textBoxes = new Dictionary<TextBox, string>
                              {
                                  {txbPartnerNev, "partnerNev"},
                                  {txbPartnerVaros, "varos"},
                                  {txbPartnerIrszam, "irszam"},
                                  {txbPartnerUtcaHazszam, "utcaHazszam"}
                              };
-                _ckbes = new Dictionary<CheckBox, string>
+                _checkBoxes = new Dictionary<CheckBox, string>
                              {
                                  {ckbBizKih, "bizomanyi"},
                              };
 
-                PartnerSzuroFront = new PartnerSzuroFront(this, new System.Drawing.Point(9, 72), new System.Drawing.Size(846, 209), _texes, _ckbes, cbPartnerCsoportok, lblTulcsordulas, null, false, false);
+                PartnerSzuroFront = new PartnerSzuroFront(this, new System.Drawing.Point(9, 72), new System.Drawing.Size(846, 209), _textBoxes, _checkBoxes, cbPartnerCsoportok, lblTulcsordulas, null, false, false);
 
                 gpPartnerekSzurese.Controls.Add(PartnerSzuroFront.DGW);
                 btnKijeloltekHasznalata.Visible = false;

@@ -26,11 +26,11 @@ namespace BelsaVia.Ablakok.BeallitasokA
             _dgwJogosultsagok.Columns.Add(tulajdonsag);
 
             // One row per key of a freshly created category, every row starting unticked.
-            foreach (JogosultsagAltalanos tulajdonsag1 in _kat.GetJogosultsagok().Keys)
+            foreach (JogosultsagAltalanos jogosultsag in _kat.GetJogosultsagok().Keys)
             {
-                string jogDescription = MainWindow.GetDescription(tulajdonsag1);
-                _dgwJogosultsagok.Rows.Add(tulajdonsag1,jogDescription,false);
-                _jogosultsagok.Add(tulajdonsag1,false);
+                string jogDescription = MainWindow.GetDescription(jogosultsag);
+                _dgwJogosultsagok.Rows.Add(jogosultsag,jogDescription,false);
+                _jogosultsagok.Add(jogosultsag,false);
             }
             // Attached only after the rows are filled, so filling them never reaches the handler.
             _dgwJogosultsagok.CellValueChanged += DGWJogosultsagokCellValueChanged;

@@ -24,7 +24,7 @@ namespace BelsaVia.Ablakok.BeallitasokA
             {
                 // Rows are 24 px apart, with the combobox 2 px above its label. For example, i = 2
                 // gives a label at y = 88 and a combobox at y = 86.
-                Label _test = new Label() { Text = KonyveloiExport.GetKonyveloiExportOszlopNev(_beallitasok[i].Tulajdonsag), Location = new Point(15, 40 + i * 24) };
+                Label _lbl = new Label() { Text = KonyveloiExport.GetKonyveloiExportOszlopNev(_beallitasok[i].Tulajdonsag), Location = new Point(15, 40 + i * 24) };
                 ComboBox _cb = new ComboBox();
                 _cb.Name = _beallitasok[i].Tulajdonsag.ToString();
                 _cb.Location = new Point(140, 38 + i * 24);
@@ -39,7 +39,7 @@ namespace BelsaVia.Ablakok.BeallitasokA
                 _cb.DataBindings.Add("SelectedIndex", _beallitasok[i], "Pozicio");
                 _cb.SelectedIndexChanged += CbSelectedIndexChanged;
                 _comboboxok.Add(_beallitasok[i].Tulajdonsag, _cb);
-                Controls.Add(_test);
+                Controls.Add(_lbl);
                 Controls.Add(_cb);
             }
         }

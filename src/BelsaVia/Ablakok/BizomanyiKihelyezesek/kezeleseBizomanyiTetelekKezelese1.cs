@@ -390,16 +390,16 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
             try
             {
                 SzamlaTetel szt = (SzamlaTetel)dgwTetelek.Rows[e.RowIndex].DataBoundItem;
-                String vizsgaltUres = dgwTetelek.Columns[e.ColumnIndex].Name;
+                String colName = dgwTetelek.Columns[e.ColumnIndex].Name;
                 // The price column holds strings, so non-numeric text throws here and is reported
                 // by the outer catch.
                 Double ujErtek = Convert.ToDouble(e.Value);
                 // Called for every column. Names other than the three quantity columns are ignored
                 // there, so a price edit falls through to the branch below.
-                mennyisegiValtoztatatasokatKezel(szt.Tetel, vizsgaltUres, ujErtek);
+                mennyisegiValtoztatatasokatKezel(szt.Tetel, colName, ujErtek);
 
 
-                if (vizsgaltUres == "BruttoSzerkesztheto")
+                if (colName == "BruttoSzerkesztheto")
                 {
                     try
                     {

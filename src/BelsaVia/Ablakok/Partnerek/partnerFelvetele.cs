@@ -239,9 +239,9 @@ namespace BelsaVia.Ablakok.Partnerek
                 Adattar.addKapcsolattarto(KapcsolattartotElkeszit(partner));
                 return true;
             }
-            catch (ArtException eSzamlaUj)
+            catch (ArtException ex)
             {
-                MainWindow.HibaUzenet("A partner felvétele nem sikerült:\n" + eSzamlaUj.Message);
+                MainWindow.HibaUzenet("A partner felvétele nem sikerült:\n" + ex.Message);
                 return false;
             }
         }
@@ -486,8 +486,8 @@ namespace BelsaVia.Ablakok.Partnerek
 
             // Every key other than Enter, arrows and modifiers included, runs a new search on the
             // current text.
-            List<Partner> partnerekek = Adattar.getPartnerekbySzotoredek(((TextBox)sender).Text, "", "");
-            _dgvHasonloPartnerek.DataSource = partnerekek;
+            List<Partner> partnerek = Adattar.getPartnerekbySzotoredek(((TextBox)sender).Text, "", "");
+            _dgvHasonloPartnerek.DataSource = partnerek;
             dgvInit();
         }
 

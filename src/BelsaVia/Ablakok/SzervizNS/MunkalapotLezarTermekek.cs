@@ -39,15 +39,15 @@ namespace BelsaVia.Ablakok.SzervizNS
             //Példányszám
             var peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
             // Discount text that is not an integer is reported and the form stays open.
-            int teljescimletre;
-            if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out teljescimletre))
+            int kedvezmeny;
+            if (!int.TryParse(txbSzKedvezmenyTeljesSzamlara.Text, out kedvezmeny))
             {
                 MainWindow.HibaUzenet("Érvénytelen kedvezmény érték!");
                 return;
             }
 
             // The invoice note starts with the worksheet summary, followed by any extra note.
-            var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, teljescimletre, partner, kelt, TeljHat, fizHat,
+            var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny, partner, kelt, TeljHat, fizHat,
                 fizetesModja, penznem, MegjegyzestElkeszit(munkalap) + extraMegjegyzes, nyelv, //Számla megjegyzése
                 ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok,
                 _uzletAdatok, hl, false, false, null); //Tipus

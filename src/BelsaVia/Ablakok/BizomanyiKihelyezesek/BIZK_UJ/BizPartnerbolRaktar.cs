@@ -108,21 +108,21 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek.BIZK_UJ
             try
             {
                
-                Alaposztalyok.Raktar ujra = new Alaposztalyok.Raktar(0, "");
+                Alaposztalyok.Raktar raktar = new Alaposztalyok.Raktar(0, "");
                 // A nonzero id means the typed name matched an existing warehouse, and that
                 // warehouse is reused.
                 if (raktarazon == 0)
                 {
-                    ujra = Adattar.getRaktarByName(_raktarNev.Text, false);
+                    raktar = Adattar.getRaktarByName(_raktarNev.Text, false);
 
-                    if (ujra == null)
+                    if (raktar == null)
                     {
                         try
                         {
                             // Keeping the new id means a retry after a later failure reuses this
                             // warehouse instead of creating a second one.
                             raktarazon = Adattar.addRaktar(_raktarNev.Text, "", "", "", false, true, partner.Azonosito);
-                            ujra = Adattar.GetRaktarByAzon(raktarazon);
+                            raktar = Adattar.GetRaktarByAzon(raktarazon);
                         }
                         catch (Exception)
                         {
@@ -133,7 +133,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek.BIZK_UJ
                 }
                 else
                 {
-                    ujra = Adattar.GetRaktarByAzon(raktarazon);
+                    raktar = Adattar.GetRaktarByAzon(raktarazon);
                 }
 
               
@@ -148,7 +148,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek.BIZK_UJ
                     tetelek.AddRange(szamla.Tetelek);
                     Adattar.BizomanyiKihelyezestTorol(szamla);
 
-                    Alaposztalyok.RaktarkoziMozgatas mozgatas = new Alaposztalyok.RaktarkoziMozgatas(MainWindow.CurrentApp.User, szamla.Raktar, ujra, DateTime.Now);
+                    Alaposztalyok.RaktarkoziMozgatas mozgatas = new Alaposztalyok.RaktarkoziMozgatas(MainWindow.CurrentApp.User, szamla.Raktar, raktar, DateTime.Now);
                     foreach (Szamlak.SzamlaTetel tetel in szamla.Tetelek)
                     {
                         mozgatas.addTetel(new Alaposztalyok.RaktarkoziMozgatasTetel(tetel.Tetel, tetel.Mennyiseg, szamla.SorszamTeljes + " bizonylatból átalakítva"));
@@ -179,12 +179,12 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek.BIZK_UJ
         private void _raktarNev_TextChanged(object sender, EventArgs e)
         {
             // Runs on every keystroke, so each change queries the store once.
-            Alaposztalyok.Raktar ujra = Adattar.getRaktarByName(_raktarNev.Text, false);
+            Alaposztalyok.Raktar raktar = Adattar.getRaktarByName(_raktarNev.Text, false);
 
-            if (ujra != null)
+            if (raktar != null)
             {
                 _raktar_letezik.Visible = true;
-                this.raktarazon = ujra.Azonosito;
+                this.raktarazon = raktar.Azonosito;
             }
             else
             {
