@@ -26,9 +26,9 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             _cbRaktarak.SelectedItem = MainWindow.CurrentApp.Raktar;
 
             _dgwTermekek.DataSource = _termekek;
-            foreach (DataGridViewColumn columns in _dgwTermekek.Columns)
+            foreach (DataGridViewColumn column in _dgwTermekek.Columns)
             {
-                columns.Visible = false;
+                column.Visible = false;
             }
             _dgwTermekek.Columns["Cikkszam"].Visible = true;
             _dgwTermekek.Columns["Cikkszam"].HeaderText = @"Cikkszám";

@@ -99,12 +99,12 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
                 // Items are added to the rows already listed, and quantities of the same product
                 // are summed.
                 szamlaazon = bizonylatKivalaszto.Kivalasztott.Azonosito;
-                foreach (var tetelek in bizonylatKivalaszto.Kivalasztott.Tetelek)
+                foreach (var tetel in bizonylatKivalaszto.Kivalasztott.Tetelek)
                 {
                     // Lines with zero or negative quantity are left out.
-                    if (tetelek.Mennyiseg > 0)
+                    if (tetel.Mennyiseg > 0)
                     {
-                        AddTermekToDgw(tetelek.Tetel, tetelek.Mennyiseg);
+                        AddTermekToDgw(tetel.Tetel, tetel.Mennyiseg);
                     }
                 }
             }

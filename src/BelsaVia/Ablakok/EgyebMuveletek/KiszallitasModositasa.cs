@@ -57,9 +57,9 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             _btnMent.Click += BtnMentClick;
 
             // Each stored product is added once, so every quantity appears unchanged.
-            foreach (var tetelek in kiszallitas.Tetelek)
+            foreach (var tetel in kiszallitas.Tetelek)
             {
-                AddTermekToDgw(tetelek.Key, tetelek.Value);
+                AddTermekToDgw(tetel.Key, tetel.Value);
             }
             _dgwTermekek.Columns["SzettbenSzerepel"].Visible = false;
         }

@@ -45,12 +45,12 @@ namespace BelsaVia.Ablakok.EgyebMuveletek
             try
             {
                 // Everything in the grid is exported, not just the selected rows.
-                List<AbsztraktSzamla> tetelek = DGWSzamlak.getSzamlak();
+                List<AbsztraktSzamla> szamlak = DGWSzamlak.getSzamlak();
                 var idoszak = new NAVAdatszolgaltatasIdoszaka();
                 if (idoszak.ShowDialog() == DialogResult.OK)
                 {
                     // Year, quarter and sequence number are passed on as the text the user typed.
-                    ImportExport.NAVImpExport(tetelek, idoszak._txbEv.Text, idoszak._txbNegyedev.Text,
+                    ImportExport.NAVImpExport(szamlak, idoszak._txbEv.Text, idoszak._txbNegyedev.Text,
                         idoszak._txbSorszam.Text);
                 }
             }

@@ -209,9 +209,9 @@ internal partial class partnerekKeresese : Form
 
     private void btnTorol_Click(object sender, System.EventArgs e)
     {
-        Partner partnerek = this.PartnerSzuroFront.DGW.getSelectedPartner();
+        Partner partner = this.PartnerSzuroFront.DGW.getSelectedPartner();
 
-        if (partnerek == null)
+        if (partner == null)
         {
             return;
         }
@@ -221,14 +221,14 @@ internal partial class partnerekKeresese : Form
         }
         // Runs after the confirmation. A partner that already has documents or belongs to a group
         // is refused here.
-        if (!BelsaVia.Alaposztalyok.Partner.torolheto(partnerek.Azonosito))
+        if (!BelsaVia.Alaposztalyok.Partner.torolheto(partner.Azonosito))
         {
             MainWindow.HibaUzenet("Ez a partner nem törölhető, mert már készítettünk hozzá bizonylatot, vagy valamilyen csoporthoz van rendelve!");
             return;
         }
         try
         {
-            Adattar.deletePartner(partnerek.Azonosito);
+            Adattar.deletePartner(partner.Azonosito);
             // The list is reloaded only when the delete succeeded.
             PartnerSzuroFront.updateDgw(false);
         }

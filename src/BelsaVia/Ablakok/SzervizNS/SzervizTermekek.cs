@@ -55,8 +55,8 @@ namespace BelsaVia.Ablakok.SzervizNS
 		/// </summary>
 		void DGWTetelekCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 		{
-			string headerText = dgwTetelek.Columns[e.ColumnIndex].Name;
-			if (headerText == "gyariszamok")
+			string colName = dgwTetelek.Columns[e.ColumnIndex].Name;
+			if (colName == "gyariszamok")
 			{
 				string gyariSzam = Convert.ToString(e.FormattedValue);
 				SzamlaTetel tetel = (SzamlaTetel)dgwTetelek.Rows[e.RowIndex].DataBoundItem;
@@ -70,8 +70,8 @@ namespace BelsaVia.Ablakok.SzervizNS
 		}
 		void DGWTetelekCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
 		{
-			string headerText = dgwTetelek.Columns[e.ColumnIndex].Name;
-			if (headerText == "gyariszamok")
+			string colName = dgwTetelek.Columns[e.ColumnIndex].Name;
+			if (colName == "gyariszamok")
 			{
 				e.Value = ((SzamlaTetel)dgwTetelek.Rows[e.RowIndex].DataBoundItem).GyariSzamok;
 			}
