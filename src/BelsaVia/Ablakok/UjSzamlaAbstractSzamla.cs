@@ -276,7 +276,7 @@ namespace BelsaVia.Ablakok
                 // Besides returning the row's partner, this overwrites the Partner field. Callers
                 // such as BtnTerkepClick therefore replace the chosen partner with whatever row is
                 // selected in the grid.
-                Partner = Partner = (Partner)(PartnerSzuroFront.DGW.Rows[selectedPId].DataBoundItem);
+                Partner = (Partner)(PartnerSzuroFront.DGW.Rows[selectedPId].DataBoundItem);
                 return Partner;
             }
             return null;
