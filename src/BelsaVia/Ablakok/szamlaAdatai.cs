@@ -142,9 +142,9 @@ namespace BelsaVia.Ablakok
             // A placeholder warehouse with id 0 is added last and selected. Both lists therefore
             // open on the prompt instead of the first real warehouse, which replaces the index-0
             // selection made above.
-            var it = new Raktar(0, "Válasszon raktárat!");
-            cbxHonnan.Items.Add(it);
-            cbxHova.Items.Add(it);
+            var valassz = new Raktar(0, "Válasszon raktárat!");
+            cbxHonnan.Items.Add(valassz);
+            cbxHova.Items.Add(valassz);
             cbxHonnan.SelectedIndex = cbxHonnan.Items.Count - 1;
             cbxHova.SelectedIndex = cbxHova.Items.Count - 1;
 
