@@ -68,7 +68,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 switch (dgwTetelek.Columns[e.ColumnIndex].Name)
                 {
                     case "pluszoszlop":
-                        var mennyiseg = Convert.ToDouble(Convert.ToDouble(e.Value));
+                        var mennyiseg = Convert.ToDouble(e.Value);
                         var eredetiMennyiseg =
                             Convert.ToDouble(dgwTetelek.Rows[e.RowIndex].Cells["mennyiseg"].Value);
                         // The limit uses the size of the original quantity. With 10 or -10
