@@ -175,20 +175,18 @@ namespace BelsaVia.Ablakok.Keresesek
             return szt;
         }
         /// <summary>
-        /// nyszt is the same object as orig, so the customer fields of orig.Vevo are overwritten in
-        /// place from the printed copy.
+        /// The customer fields of orig.Vevo are overwritten in place from orig's printed copy.
         /// </summary>
         public static Sztornoszamla StronotKeszit(Szamla orig, bool afatFrissitTermekaAdatbol, Raktar raktar)
         {
             DateTime now = DateTime.Now;
             Sztornoszamla szt;
-            Szamla nyszt= orig;
             //másolt vevőadatok visszatöltése, ezeket a sztornózandó számlával tovább nyomtatjuk, és nem a sztornószámlával:
-            orig.Vevo.Partnernev = nyszt.NyomtatottSzamla.Vevo.Nev;
-            orig.Vevo.Irszam = nyszt.NyomtatottSzamla.Vevo.Irszam;
-            orig.Vevo.Varos = nyszt.NyomtatottSzamla.Vevo.Varos;
-            orig.Vevo.Utca = nyszt.NyomtatottSzamla.Vevo.UtcaHazszam;
-            orig.Vevo.Adoszam = nyszt.NyomtatottSzamla.Vevo.Adoszam;
+            orig.Vevo.Partnernev = orig.NyomtatottSzamla.Vevo.Nev;
+            orig.Vevo.Irszam = orig.NyomtatottSzamla.Vevo.Irszam;
+            orig.Vevo.Varos = orig.NyomtatottSzamla.Vevo.Varos;
+            orig.Vevo.Utca = orig.NyomtatottSzamla.Vevo.UtcaHazszam;
+            orig.Vevo.Adoszam = orig.NyomtatottSzamla.Vevo.Adoszam;
 
             // Corrective invoices keep the original's warehouse, while returns and plain invoices
             // use the warehouse passed in. Returns get a positive reversal type.

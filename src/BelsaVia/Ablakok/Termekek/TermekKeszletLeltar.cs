@@ -116,8 +116,7 @@ namespace BelsaVia.Ablakok.Termekek
 				// that is not a number gives 0.
 				if (e.KeyCode == Keys.Multiply)
 				{
-					string kereseOssz = txbAzonosito.Text;					
-					double.TryParse(kereseOssz, out leltaridoben);
+					double.TryParse(txbAzonosito.Text, out leltaridoben);
 					txbAzonosito.Text = "";					
 					_fellelt.Text = leltaridoben.ToString();
 					e.SuppressKeyPress = true;

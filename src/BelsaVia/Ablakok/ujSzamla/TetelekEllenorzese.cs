@@ -196,11 +196,10 @@ namespace BelsaVia.Ablakok.ujSzamla
                 // then '*' sets the quantity to 5.
                 if (e.KeyCode == Keys.Multiply)
                 {
-                    string checkValue = txbAzonosito.Text;
                     double res = 1;
                     // On a parse failure TryParse sets res to 0, replacing the initial 1, so
                     // non-numeric text gives quantity 0.
-                    double.TryParse(checkValue, out res);
+                    double.TryParse(txbAzonosito.Text, out res);
                     txbAzonosito.Text = "";
                     _txbMennyiseg.Text = res.ToString();
                     e.SuppressKeyPress = true;

@@ -80,8 +80,7 @@ namespace BelsaVia.Ablakok.ujSzamla
         {
             int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
             // Items are cloned so later grid edits do not reach the saved proforma.
-            Proforma pf = new Proforma(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)), kedvezmeny, kelt, fizHat, fizetesModja, extraMegjegyzes, nyelv, penznem, _uzletAdatok, hl);
-            return pf;
+            return new Proforma(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)), kedvezmeny, kelt, fizHat, fizetesModja, extraMegjegyzes, nyelv, penznem, _uzletAdatok, hl);
         }
 
         protected override void BtnNyomtatasiElonezetClick(object sender, EventArgs e)

@@ -537,11 +537,10 @@ namespace BelsaVia.Ablakok.ujSzamla
                 masPenznemNev = masPenznem.Nev;
             }
 
-            Szamla szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny, partner, kelt, TeljHat, fizHat, fizetesModja, penznem,
+            return szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny, partner, kelt, TeljHat, fizHat, fizetesModja, penznem,
                                                       extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true,
                                                       RbSzamlatetelSzamlaNyomtatas.Checked ? SzamlaTetelNyomtatasiTipus.Brutto : SzamlaTetelNyomtatasiTipus.Netto,
                                                       this._egyeniSzamlaTulajdonsagok, _uzletAdatok, hl, _ckbUzletbenMarad != null && _ckbUzletbenMarad.Checked, false, masPenznemNev);
-            return szamla;
         }
 
         protected NyomtatasTipus GetNyomtatasTipus()

@@ -152,11 +152,10 @@ namespace BelsaVia.Ablakok.ujSzamla
             megjegyzesbol1 += _uzletAdatok.BlokkMegjegyzes;
             // The item list is copied but the items are not cloned, unlike in the reservation and
             // proforma windows.
-            SzamlatombosEladas szamla = new SzamlatombosEladas(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(lstSzamlaTetelek), kedvezmeny, kelt, TeljHat, fizHat, fizetesModja, penznem, megjegyzesbol1, nyelv, _uzletAdatok, hl)
+            szamla1 = new SzamlatombosEladas(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(lstSzamlaTetelek), kedvezmeny, kelt, TeljHat, fizHat, fizetesModja, penznem, megjegyzesbol1, nyelv, _uzletAdatok, hl)
             {
                 Tulajdonsagok = Adattar.GetSzamlaTulajdonsagok()
             };
-            szamla1 = szamla;
 
             // Discount rules run after the document is built from the items and the discount.
             szamla1.KedvezmenySzabalyokatAlkalmaz();

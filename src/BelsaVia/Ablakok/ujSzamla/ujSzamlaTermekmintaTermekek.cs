@@ -93,7 +93,7 @@ namespace BelsaVia.Ablakok.ujSzamla
 
         private Szamla szamlatElkeszit(int kedvezmeny, Szamla szamla1)
         {
-            Termekminta eladas = new Termekminta(MainWindow.CurrentApp.User,
+            szamla1 = new Termekminta(MainWindow.CurrentApp.User,
                 partner,
                 new System.Collections.Generic.List<SzamlaTetel>(lstSzamlaTetelek),
                 kedvezmeny,
@@ -103,7 +103,6 @@ namespace BelsaVia.Ablakok.ujSzamla
                 nyelv,
                 _uzletAdatok,
                 hl);
-            szamla1 = eladas;
 
             szamla1.Azonosito = 0;
             // Cash payment marks the sample as settled.

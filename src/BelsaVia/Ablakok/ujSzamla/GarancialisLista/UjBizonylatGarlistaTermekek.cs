@@ -135,12 +135,10 @@ namespace BelsaVia.Ablakok.ujSzamla.GarancialisLista
             }
 
             // ToList copies the list, but the items are the same objects that were just changed.
-            Alaposztalyok.GyartoiGaranciaUj garSzamla = new Alaposztalyok.GyartoiGaranciaUj(
+            return new Alaposztalyok.GyartoiGaranciaUj(
                 this.lstSzamlaTetelek.ToList<Szamlak.SzamlaTetel>(),
                 this.kelt, MainWindow.CurrentApp.User, this.partner, this.extraMegjegyzes,
                 this._uzletAdatok, this.hl);
-
-            return garSzamla;
         }
 
         protected override void Dispose(bool disposing)
