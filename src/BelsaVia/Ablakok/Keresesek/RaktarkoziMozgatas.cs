@@ -109,7 +109,6 @@ namespace BelsaVia.Ablakok.Keresesek
             Varakoztatas.start();
             try
             {
-                var dolgozoazonositok = new List<int>();
                 TermekSzuroFront.setSzuro(_tsz, termekekKereseseGp1.txbes, termekekKereseseGp1.ckbes, termekekKereseseGp1.cbTermekcsoport);
                 // An empty filter is replaced with a fresh one before it is passed on.
                 if (_tsz.isEmpty())
@@ -172,8 +171,6 @@ namespace BelsaVia.Ablakok.Keresesek
             int row_id = MainWindow.GetSelectedRowId(dataGridView1);
             if (row_id >= 0)
             {
-
-                var mozgatasok = new List<Raktarkozi>();
 
                 var selected = (Raktarkozi)dataGridView1.Rows[row_id].DataBoundItem;
                 var selectedId = selected.Azon;

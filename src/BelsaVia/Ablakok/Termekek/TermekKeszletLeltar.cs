@@ -38,7 +38,6 @@ namespace BelsaVia.Ablakok.Termekek
 			keszlet.Text = t.Keszletek[MainWindow.CurrentApp.Raktar].ToString() + " " + t.MennyisegiEgyseg.Nev + " leltár szerinti készlet";
 			_megnevezes.Text = t.Cikkszam + " - " + t.Megnevezes;
 			_ME.Text = t.MennyisegiEgyseg.Nev;
-			double erkezo = 0;
 			double leltaridoben = 0;
             // Assigns inside the condition: stock in the selected warehouse plus the adjustments
             // recorded so far, e.g. stock 3 and recorded 2 give 5. The label is shown only when

@@ -70,7 +70,6 @@ namespace BelsaVia.Ablakok.Termekek
         {
             TextBox txbTermekdijSzazalek = (TextBox)this.GetControlByName(tulajdonsagMezok.txbTermekdijSzazalek);
             TextBox txbBruttoListaar = (TextBox)this.GetControlByName(tulajdonsagMezok.txbBruttoListaar);
-            TextBox txbTermekdijSzazalek2 = (TextBox)this.GetControlByName(tulajdonsagMezok.txbTermekdijSzazalek);
             TextBox txbBruttoTermekDij = (TextBox)this.GetControlByName(tulajdonsagMezok.txbBruttoTermekdij);
 
             if (txbTermekdijSzazalek.Text != string.Empty)

@@ -157,8 +157,6 @@ namespace BelsaVia.Ablakok.Termekek
                     termekSzuroFront.DGW.Rows[currentRow].Cells["kivalasztott"].Value = true;
                 }
             }
-
-            var ids = getCheckedIds();
         }
 
         private TermekCsoport getTermekCsoportFromList(string nev)
