@@ -349,7 +349,7 @@ namespace BelsaVia.Ablakok.Termekek
                             if (cbKategoriakSzabaly.SelectedIndex >= 0)
                             {
                                 actKedvKat = Adattar.GetKedvezmenyKategoriaByAzon(cbKategoriakSzabaly.Text);
-                                for (int i = 1; i < 11; i++)
+                                for (int i = 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
                                 {
                                     txbKedvKatok[i].Text = Convert.ToString(actKedvKat[i]);
                                 }
@@ -726,7 +726,7 @@ namespace BelsaVia.Ablakok.Termekek
             try
             {
                 actKedvKat = Adattar.GetKedvezmenyKategoriaByAzon(cbKategoriakSzabaly.Text);
-                for (int i = 1; i < 11; i++)
+                for (int i = 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
                 {
                     txbKedvKatok[i].Text = Convert.ToString(actKedvKat[i]);
                 }
@@ -761,7 +761,7 @@ namespace BelsaVia.Ablakok.Termekek
                     throw new Exception("Az alap kedvezménykategóriát módosítani nem lehet!");
                 }
                 actKedvKat.Azonosito = kk.Azonosito;
-                for (int i = 1; i < 11; i++)
+                for (int i = 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
                 {
                     // Categories are indexed 1 to 10, matching the text-box map. A non-numeric box
                     // throws before ModifyKedvezmenyKategoria runs, so nothing is saved.
