@@ -88,14 +88,14 @@ namespace BelsaVia.Ablakok.Termekek
                 BelsaVia.Alaposztalyok.RaktarkoziMozgatas mozg = Adattar.GetMozgatasRaktarakKozott(mozgatasAzon);
                 // The source-store and duplicate checks compare the new transfer with those
                 // already loaded. The first scan meets an empty list and skips them.
-                foreach (BelsaVia.Alaposztalyok.RaktarkoziMozgatas mmm in mozgatasok)
+                foreach (BelsaVia.Alaposztalyok.RaktarkoziMozgatas betoltott in mozgatasok)
                 {
-                    if (mmm.Honnan.Azonosito != mozg.Honnan.Azonosito)
+                    if (betoltott.Honnan.Azonosito != mozg.Honnan.Azonosito)
                     {
                         MainWindow.HibaUzenet("Csak azonos raktárból lehet beolvasni mozgatásokat!");
                         return;
                     }
-                    else if (mmm.Azon == mozg.Azon)
+                    else if (betoltott.Azon == mozg.Azon)
                     {
                         MainWindow.HibaUzenet("Ezt a mozgatást már beolvasta egyszer!");
                         return;

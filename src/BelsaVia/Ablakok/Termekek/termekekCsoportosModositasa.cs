@@ -136,9 +136,9 @@ namespace BelsaVia.Ablakok.Termekek
                 // The operation list is filled by enumerating the dictionary. This relies on that
                 // order matching the order the entries were added: index 0 must be "Nincs" and
                 // index 1 "Százalékos csökkentés", which SzazalekosModositas checks by index.
-                foreach (var VARIABLE in termektulajdonsagokModositasanakNevei)
+                foreach (var kvp in termektulajdonsagokModositasanakNevei)
                 {
-                    tcsmp.cbMuvelet.Items.Add(VARIABLE.Value);
+                    tcsmp.cbMuvelet.Items.Add(kvp.Value);
                 }
 
                 // Starts both lists on "Nincs", so no operation is chosen until the user picks

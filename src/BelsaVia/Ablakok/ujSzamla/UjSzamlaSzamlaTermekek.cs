@@ -331,7 +331,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 // The list is cleared after deletion so that a later call, such as saving and then
                 // closing, does not try to delete the same drafts again.
                 if (_eldobandoSzamlamentesek == null) return;
-                foreach (SzamlaMentes eleg in _eldobandoSzamlamentesek) Adattar.DeleteSzamlaMentes(eleg);
+                foreach (SzamlaMentes szamlaMentes in _eldobandoSzamlamentesek) Adattar.DeleteSzamlaMentes(szamlaMentes);
                 _eldobandoSzamlamentesek.Clear();
             }
             catch (Exception)

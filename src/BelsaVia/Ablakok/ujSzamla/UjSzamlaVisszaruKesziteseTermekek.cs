@@ -64,13 +64,13 @@ namespace BelsaVia.Ablakok.ujSzamla
             // through SzamlaLezarasa. The warning flags this case.
             if (KezelendoSzamla.FizetesiMod != FizetesiMod.Keszpenz)
             {
-                Label muraltvaltozas = new Label();
-                muraltvaltozas.Text = "A visszáruzandó számla fizetési módja nem készpénz volt!";
-                muraltvaltozas.ForeColor = Color.Red;
-                muraltvaltozas.Font = new Font(muraltvaltozas.Font.Name, 10, FontStyle.Bold);
-                muraltvaltozas.Width = 500;
-                muraltvaltozas.Location = new Point(236, 42);
-                _panelBottom.Controls.Add(muraltvaltozas);
+                Label figyelmeztetes = new Label();
+                figyelmeztetes.Text = "A visszáruzandó számla fizetési módja nem készpénz volt!";
+                figyelmeztetes.ForeColor = Color.Red;
+                figyelmeztetes.Font = new Font(figyelmeztetes.Font.Name, 10, FontStyle.Bold);
+                figyelmeztetes.Width = 500;
+                figyelmeztetes.Location = new Point(236, 42);
+                _panelBottom.Controls.Add(figyelmeztetes);
             }
 
             // Lowering Maximum below the current Value pulls Value down to it. The default count
