@@ -177,11 +177,11 @@ namespace BelsaVia.Ablakok.Keresesek
 
                 // Every loaded transfer with the selected Azon is printed, so two matching entries
                 // print twice.
-                foreach(Raktarkozi map in _mozgatasok)
+                foreach(Raktarkozi mozgatas in _mozgatasok)
                 {
-                    if (map.Azon == selectedId)
+                    if (mozgatas.Azon == selectedId)
                     {
-                        MozgatasRaktarakKozottNyomtatasa.atmozgatastNyomtat(map, cbxBlokknyomtato.Checked ? NyomtatasTipus.BlokkNyomtatas : NyomtatasTipus.TeljesOldal);
+                        MozgatasRaktarakKozottNyomtatasa.atmozgatastNyomtat(mozgatas, cbxBlokknyomtato.Checked ? NyomtatasTipus.BlokkNyomtatas : NyomtatasTipus.TeljesOldal);
                     }
                 }
             }

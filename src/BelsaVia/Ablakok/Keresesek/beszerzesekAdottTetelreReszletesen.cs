@@ -140,12 +140,12 @@ namespace BelsaVia.Ablakok.Keresesek
 				// If one update throws, the rest are skipped and the earlier ones remain.
 				foreach (Beszerzes belso in beszerzes)
 				{
-					Ertekek hely = new Ertekek();
-					hely.Add("tenylegesbeszar", belso.TenylegesBeszAr);
-					hely.Add("valutasar", belso.TenylegesBeszAr);
-					Ertekek hely1 = new Ertekek();
-					hely1.Add("azon", belso.Azonosito);
-					DBCore.ExecuteUpdate("beszerzesek", hely, hely1);
+					Ertekek frissit = new Ertekek();
+					frissit.Add("tenylegesbeszar", belso.TenylegesBeszAr);
+					frissit.Add("valutasar", belso.TenylegesBeszAr);
+					Ertekek hol = new Ertekek();
+					hol.Add("azon", belso.Azonosito);
+					DBCore.ExecuteUpdate("beszerzesek", frissit, hol);
 
 				}
 			}

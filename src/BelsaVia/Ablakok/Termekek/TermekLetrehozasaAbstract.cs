@@ -135,33 +135,33 @@ namespace BelsaVia.Ablakok.Termekek
                     // Enum member names double as control names. The first three letters pick the
                     // control type, and the rest forms the label name. Renaming a member renames
                     // its control.
-                    string mez7 = mezo.ToString();
+                    string mezoNev = mezo.ToString();
 
                     Control mezoControl = null;
                     Boolean labellel = true;
 
                     // The "Egyeni" field becomes getTermektulajdonsagokSzama() text boxes,
                     // txbEgyeni1, txbEgyeni2 and so on, each with its own label and row.
-                    if (mez7.Contains("Egyeni"))
+                    if (mezoNev.Contains("Egyeni"))
                     {
                         for (int j = 1; j <= Termek.getTermektulajdonsagokSzama() ; j++)
                         {
                             mezoControl = new TextBox();
-                            egyControl_Hozzaadasa(oszlop, ref pozicio, mezo, mez7 + j, mezoControl, labellel);
+                            egyControl_Hozzaadasa(oszlop, ref pozicio, mezo, mezoNev + j, mezoControl, labellel);
                         }
                     }
                     else
                     {
-                        if (mez7.Contains("txb"))
+                        if (mezoNev.Contains("txb"))
                         {
                             mezoControl = new TextBox();
                         }
-                        else if (mez7.Contains("cbx"))
+                        else if (mezoNev.Contains("cbx"))
                         {
                             mezoControl = new ComboBox();
                             ((ComboBox)mezoControl).DropDownStyle = ComboBoxStyle.DropDownList;
                         }
-                        else if (mez7.Contains("ckb"))
+                        else if (mezoNev.Contains("ckb"))
                         {
                             mezoControl = new CheckBox();
                             // A check box carries its own caption, so it gets no separate label
@@ -169,13 +169,13 @@ namespace BelsaVia.Ablakok.Termekek
                             mezoControl.Text = labelName[mezo];
                             labellel = false;
                         }
-                        else if ((mez7.Contains("dtp")))
+                        else if ((mezoNev.Contains("dtp")))
                         {
                             mezoControl = new DateTimePicker();
                         }
                         // Every member returned by oszlopokatLeker must start with txb, cbx, ckb
                         // or dtp. Otherwise mezoControl stays null and placing it fails.
-                        egyControl_Hozzaadasa(oszlop, ref pozicio, mezo, mez7, mezoControl, labellel);
+                        egyControl_Hozzaadasa(oszlop, ref pozicio, mezo, mezoNev, mezoControl, labellel);
 
                         if (mezo == tulajdonsagMezok.txbCikkszam)
                         {

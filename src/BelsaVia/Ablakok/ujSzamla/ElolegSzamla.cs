@@ -69,7 +69,7 @@ namespace BelsaVia.Ablakok.ujSzamla
 
                 Termek termek = Termek.Eloleg;
                 // Quantity is 1, so the item's gross price equals the entered advance amount.
-                var tabla = new SzamlaTetel(termek, 1, penznem)
+                var tetel = new SzamlaTetel(termek, 1, penznem)
                 {
                     TetelMegjegyzes = eloleg.GetMegjegyzes(),
                     Afa = eloleg.GetAfakulcs(),
@@ -78,12 +78,12 @@ namespace BelsaVia.Ablakok.ujSzamla
 
                 // Called after the initializer so that Afa is already set when the gross price is
                 // applied.
-                tabla.SetBruttoAr(eloleg.GetEloleg());
+                tetel.SetBruttoAr(eloleg.GetEloleg());
 
-                var osszegzo = new List<SzamlaTetel> { tabla };
+                var tetelek = new List<SzamlaTetel> { tetel };
                 var szamla = new BelsaVia.Szamlak.ElolegSzamla(MainWindow.CurrentApp.User,
                                                               Partner, 
-                                                              osszegzo,
+                                                              tetelek,
                                                               DateTime.Now,
                                                               DateTime.Now,
                                                               (FizetesiMod)cbxSzamlaFizetesiMod.SelectedItem,
@@ -98,7 +98,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 szamla.FizetesiHatarido = dtpSzamlaFizetesiHatarido.Value;
                 var absztraktSzamla = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, null,eloleg.GetPeldanyszam(), 
                                                                                          EldobandoFoglalasok, FelhasznalandoFoglalasok, null,
-                                                                                         Adattar.LezarTipusok.szamla, null, null, osszegzo, null,
+                                                                                         Adattar.LezarTipusok.szamla, null, null, tetelek, null,
                                                                                          false, false, false, false,
                                                                                          eloleg.GetNyomtatasiTipus(), null, eloleg.GetPdfNyomtatas(),
                                                                                          null, null, false);

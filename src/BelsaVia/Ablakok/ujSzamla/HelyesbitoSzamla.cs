@@ -33,16 +33,16 @@ namespace BelsaVia.Ablakok.ujSzamla
         {
             try
             {
-                var segitHelyesbItt = CreateTetelek(szamlatetelModositoDgw2.UjBruttoEladasiArak);
+                var helyesbitettek = CreateTetelek(szamlatetelModositoDgw2.UjBruttoEladasiArak);
 
-                if (segitHelyesbItt.Count <= 0)
+                if (helyesbitettek.Count <= 0)
                 {
                     // An empty list means no price changed. Throwing here lands in the outer catch
                     // before anything is saved.
                     throw new Exception("Nem változtatott a számlatételeken, tegye meg és utána zárja le a bizonylatot!");
                 }
 
-                var helyesbitoSzamla = new Szamlak.HelyesbitoSzamla(_eredeti, segitHelyesbItt);
+                var helyesbitoSzamla = new Szamlak.HelyesbitoSzamla(_eredeti, helyesbitettek);
                 helyesbitoSzamla.ExtraMegjegyzes = "Helyesbítő számla a következőhöz: "
                                                    + _eredeti.SorszamTeljes + "\n\n" + helyesbitoSzamla.ExtraMegjegyzes;
                 // The invoice is saved before printing, so a failed print leaves it stored. The
