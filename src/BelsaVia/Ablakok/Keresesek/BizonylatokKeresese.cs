@@ -509,9 +509,9 @@ namespace BelsaVia.Ablakok.Keresesek
             string osszeg = string.Format(FormazasiBeallitasok.GetPenzformat(Penznem.Forint.Tizedesjegy), bruttoOsszeg);
             // The sequence is counted after summing, so it must be one that can be enumerated
             // twice.
-            int img = szamlak.ToList().Count();
+            int darab = szamlak.ToList().Count();
             lbVegosszeg.Text = "Szűrőfeltételeknek megfelelő bizonylat bruttó végösszegeinek összege: " + osszeg + " Ft                   " +
-                               img +
+                               darab +
                                " db bizonylat";
             // Subscribers receive the documents that were summed, after the label has been
             // updated.

@@ -40,7 +40,7 @@ namespace BelsaVia.Ablakok.Keresesek
                 // Each serial number becomes its own line with quantity 1. Any quantity without a
                 // serial number is kept together in one remainder line. Example: 5 units with 2
                 // serials give two 1-unit lines plus one 3-unit line with no serials.
-                List<SzamlaTetel> kuka = new List<SzamlaTetel>();
+                List<SzamlaTetel> tetelek = new List<SzamlaTetel>();
                 foreach (SzamlaTetel szt in szla.Tetelek)
                 {
                     double db = 0;
@@ -49,7 +49,7 @@ namespace BelsaVia.Ablakok.Keresesek
                         SzamlaTetel uj = (SzamlaTetel)szt.Clone();
                         uj.Mennyiseg = 1;
                         uj.GyariSzamokList = new List<string>() { gysz };
-                        kuka.Add(uj);
+                        tetelek.Add(uj);
                         db += uj.Mennyiseg;
                     }
 
@@ -59,10 +59,10 @@ namespace BelsaVia.Ablakok.Keresesek
                         SzamlaTetel uj = (SzamlaTetel)szt.Clone();
                         uj.Mennyiseg = szt.Mennyiseg - db;
                         uj.GyariSzamokList = new List<string>() {};
-                        kuka.Add(uj);
+                        tetelek.Add(uj);
                     }
                 }
-                szla.Tetelek = kuka;
+                szla.Tetelek = tetelek;
 
                 var t = new SzervizTermekek(szla);
                 if (t.ShowDialog() == DialogResult.OK)

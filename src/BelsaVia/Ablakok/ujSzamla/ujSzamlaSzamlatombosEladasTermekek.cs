@@ -273,13 +273,13 @@ namespace BelsaVia.Ablakok.ujSzamla
             {
                 try
                 {
-                    string nemEuroadatok = null;
+                    string masPenznemNev = null;
 
                     // The second currency is looked up only when the shop data names one.
                     if (_uzletAdatok.MasPenznemaSzamlan != null)
                     {
-                        Penznem pnm = Adattar.GetPenznemByAzon(_uzletAdatok.MasPenznemaSzamlan.Value);
-                        nemEuroadatok = pnm.Nev;
+                        Penznem masPenznem = Adattar.GetPenznemByAzon(_uzletAdatok.MasPenznemaSzamlan.Value);
+                        masPenznemNev = masPenznem.Nev;
                     }
 
                     int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
