@@ -35,8 +35,8 @@ namespace BelsaVia.Ablakok.ujSzamla
             // match it returns -1 and no shop is selected.
             cbxUzletKivalasztasa.SelectedIndex = cbxUzletKivalasztasa.FindString(uzletadatok.ToString());
 
-            var _raktarak = Adattar.GetRaktarak(true, false);
-            _cbxRaktar.DataSource = new BindingSource(_raktarak, null);
+            var raktarak = Adattar.GetRaktarak(true, false);
+            _cbxRaktar.DataSource = new BindingSource(raktarak, null);
             // No DisplayMember is set, so items display by ToString, which is what
             // raktar.ToString() is matched against.
             _cbxRaktar.SelectedIndex = _cbxRaktar.FindString(raktar.ToString());

@@ -66,17 +66,17 @@ namespace BelsaVia.Ablakok.ujSzamla
         /// Lists every delivery mode except Letrehozott by its description, and preselects the last
         /// one.
         /// </summary>
-        internal void AddSzallitasimodok(ComboBox _cmbSzallitasimod)
+        internal void AddSzallitasimodok(ComboBox cbx)
         {
 
             foreach (SzallitasiMod value in Enum.GetValues(typeof(SzallitasiMod)))
             {
                 if (value != SzallitasiMod.Osszes)
                 {
-                    _cmbSzallitasimod.Items.Add(EnumHelper<SzallitasiMod>.GetEnumDescription(value.ToString()));
+                    cbx.Items.Add(EnumHelper<SzallitasiMod>.GetEnumDescription(value.ToString()));
                 }
             }
-            _cmbSzallitasimod.SelectedIndex = _cmbSzallitasimod.Items.Count-1;
+            cbx.SelectedIndex = cbx.Items.Count-1;
         }
 
 
