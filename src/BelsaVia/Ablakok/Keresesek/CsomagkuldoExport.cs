@@ -335,8 +335,8 @@ namespace BelsaVia.Ablakok.Keresesek
 					if (DGWSzamlak.SelectedRows.Count < 1)
 						return;
 					int row = DGWSzamlak.SelectedRows[0].Index;
-					string szin = value.Substring(5, 5);
-					switch (szin)
+					string muvelet = value.Substring(5, 5);
+					switch (muvelet)
 					{
 						case "TOMEG":
 							((AbsztraktSzamla)DGWSzamlak.Rows[row].DataBoundItem).Tulajdonsagok[1].Ertek = value.Substring(10);

@@ -41,9 +41,9 @@ namespace BelsaVia.Ablakok.ujSzamla
                 _szamlak = szamlak;
                 // The sum is signed, so a negative total such as a return makes the receipt a
                 // payout (PenztarbizonylatKiadasi) rather than an intake.
-                var tetelek = szamlak.Sum(s => s.TeljesOsszeg);
+                var teljesOsszeg = szamlak.Sum(s => s.TeljesOsszeg);
 
-                lblOsszeg.Text = tetelek.ToString();
+                lblOsszeg.Text = teljesOsszeg.ToString();
 
                 // Only the first invoice's currency is used to find the cash desk for the current
                 // user.
@@ -61,7 +61,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 var befizet = true;
                 var penztarbizElotag = _szamlak.First().Uzletadatok.SzamlaSorszamElotag;
 
-                if (tetelek < 0)
+                if (teljesOsszeg < 0)
                 {
                     befizet = false;
                 }
@@ -89,12 +89,12 @@ namespace BelsaVia.Ablakok.ujSzamla
                     // The first invoice must be a Szamla, otherwise the cast throws and the catch
                     // shows the error.
                     _bizonylat = new Penztarbizonylat(befizet, _hasznalandoPenztar,
-                    Adattar.UzletAdatok.CegNev, _szamlak.First().Vevo.Partnernev, _szamlak.First().Vevo.Adoszam, ((Szamla)_szamlak.First()).KiegyenlitesDatuma, Math.Abs(tetelek), tetelekPenztarbe);
+                    Adattar.UzletAdatok.CegNev, _szamlak.First().Vevo.Partnernev, _szamlak.First().Vevo.Adoszam, ((Szamla)_szamlak.First()).KiegyenlitesDatuma, Math.Abs(teljesOsszeg), tetelekPenztarbe);
                 }
                 else
                 {
                     _bizonylat = new PenztarbizonylatKiadasi(_hasznalandoPenztar,
-                    Adattar.UzletAdatok.CegNev, _szamlak.First().Vevo.Partnernev, _szamlak.First().Vevo.Adoszam, ((Szamla)_szamlak.First()).KiegyenlitesDatuma, Math.Abs(tetelek), tetelekPenztarbe);
+                    Adattar.UzletAdatok.CegNev, _szamlak.First().Vevo.Partnernev, _szamlak.First().Vevo.Adoszam, ((Szamla)_szamlak.First()).KiegyenlitesDatuma, Math.Abs(teljesOsszeg), tetelekPenztarbe);
                 }
 
                 lblPenznem.Text = _szamlak.First().Penznem.Jel;
