@@ -16,10 +16,10 @@ namespace BelsaVia.Ablakok.Keresesek
         public FoglalasTorlese()
             : base("Foglalás törlése",false)
         {
-            List<Szamlatipus> foglalasok = new List<Szamlatipus>();
-            foglalasok.Add(Szamlatipus.foglalas);
+            List<Szamlatipus> tipusok = new List<Szamlatipus>();
+            tipusok.Add(Szamlatipus.foglalas);
             // Preselects the reservation document type, so the grid lists reservations.
-            SetCkblSzamlatipusChecked(foglalasok, true);
+            SetCkblSzamlatipusChecked(tipusok, true);
 
             ckbTetelesen.Visible = false;
 

@@ -66,9 +66,9 @@ namespace BelsaVia.Ablakok.Termekek
                         return;
                     }
 
-                    SzamlaTetel torzs = (SzamlaTetel)this.dgw.Rows[e.RowIndex].DataBoundItem;
-                    _megtalaltDarab[torzs.Tetel] = szamlalt;
-                    Adattar.setMegtalaltMennyisegRaktarkoziMozgatasnak(torzs, szamlalt, mozgatasok[0].Hova);
+                    SzamlaTetel szt = (SzamlaTetel)this.dgw.Rows[e.RowIndex].DataBoundItem;
+                    _megtalaltDarab[szt.Tetel] = szamlalt;
+                    Adattar.setMegtalaltMennyisegRaktarkoziMozgatasnak(szt, szamlalt, mozgatasok[0].Hova);
                                         
                     changeRowColor(this.dgw.Rows[e.RowIndex], szamlalt);
                     this.dgw.Update();

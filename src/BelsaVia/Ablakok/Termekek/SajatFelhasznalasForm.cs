@@ -30,10 +30,10 @@ namespace BelsaVia.Ablakok.Termekek
 
                 // The record is saved first. Its Azon and Sorszam are then copied back so the
                 // printout carries them.
-                TermekKeszletCsokkentes newCloseSelejtezes = Adattar.SaveTermekKeszletCsokkentes(saj);
+                TermekKeszletCsokkentes keszletcsokkentes = Adattar.SaveTermekKeszletCsokkentes(saj);
 
-                saj.Azon = newCloseSelejtezes.Azon;
-                saj.Sorszam = newCloseSelejtezes.Sorszam;
+                saj.Azon = keszletcsokkentes.Azon;
+                saj.Sorszam = keszletcsokkentes.Sorszam;
 
                 // Zero copies skips printing.
                 if (nudPeldanyszam.Value > 0)

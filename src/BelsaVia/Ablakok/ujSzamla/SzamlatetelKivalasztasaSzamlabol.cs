@@ -81,9 +81,9 @@ namespace BelsaVia.Ablakok.ujSzamla
             dgwTetelek.DataSource = szamlaTetelekGarancia;
             // Hides the columns generated from SzamlaTetel so that only the named columns below
             // are shown.
-            foreach (DataGridViewColumn kepernyo in dgwTetelek.Columns)
+            foreach (DataGridViewColumn oszlop in dgwTetelek.Columns)
             {
-                kepernyo.Visible = false;
+                oszlop.Visible = false;
             }
             dgwTetelek.Columns.Add("Cikkszam1", "Cikkszám");
             dgwTetelek.Columns.Add("Megnevezes1", "Megnevezés");
