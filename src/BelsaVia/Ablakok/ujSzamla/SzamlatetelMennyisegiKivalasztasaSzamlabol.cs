@@ -41,11 +41,11 @@ namespace BelsaVia.Ablakok.ujSzamla
                 dgwTetelek.Columns["BruttoErtek1"].DefaultCellStyle.Font = new Font("arial", 12,
                     System.Drawing.FontStyle.Bold);
             }
-            foreach (var tetelek in kezelendoSzamla.Tetelek)
+            foreach (var tetel in kezelendoSzamla.Tetelek)
             {
                 // Advance-payment items get a quantity entry only when eloleggel is true.
-                if (tetelek.Tetel.Azonosito != Termek.Eloleg.Azonosito || eloleggel)
-                    Mennyisegek.Add(tetelek, 0.0);
+                if (tetel.Tetel.Azonosito != Termek.Eloleg.Azonosito || eloleggel)
+                    Mennyisegek.Add(tetel, 0.0);
             }
         }
 
