@@ -221,7 +221,7 @@ public class UpdaterService
             object dbversion = await executor.ExecuteMethod("BelsaVia.DBCore", "Scalar", new object[]{"SELECT version FROM database_info" }, new Type[] { typeof(string) }, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
             object bezarva = await executor.ExecuteMethod("BelsaVia.DBCore", "AdatbazisBezar", null, Type.EmptyTypes);
 
-            currentVersionInfo.DatabaseVersion = (short) (short.Parse(dbversion.ToString())); 
+            currentVersionInfo.DatabaseVersion = short.Parse(dbversion.ToString()); 
 
         }
         catch (Exception ex)
@@ -250,7 +250,7 @@ public class UpdaterService
 
         try
         {
-            currentVersionInfo.DatabaseVersion = (short)  1  ;
+            currentVersionInfo.DatabaseVersion = 1  ;
 
         }
         catch (Exception ex)

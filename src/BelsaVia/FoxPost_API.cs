@@ -56,7 +56,7 @@ namespace BelsaVia
                 await f_client.ExportLabelToPDF(labelPdf, pdfCimke);
                 // The COD amount is taken back from the int that was sent, so it holds whole units
                 // only.
-                retval.Add(new FoxPostCsomag() { Cimzett = new Cimadat() { Nev = parcel.RecipientName }, UtanvetOsszeg = (decimal)parcel.Cod, Vonalkod = vonalkod, pdfCimke = pdfCimke });
+                retval.Add(new FoxPostCsomag() { Cimzett = new Cimadat() { Nev = parcel.RecipientName }, UtanvetOsszeg = parcel.Cod, Vonalkod = vonalkod, pdfCimke = pdfCimke });
             }
             catch (Exception ex)
             {

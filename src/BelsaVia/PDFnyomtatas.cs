@@ -47,7 +47,7 @@ namespace BelsaVia
                             _szamla.Uzletadatok.CegNev;
                     oMsg.Attachments.Add(System.Windows.Forms.Application.StartupPath + "\\PDF\\" + _szamla.SorszamTeljes + ".pdf");
 
-                    ((Outlook._MailItem)oMsg).Display();
+                    oMsg.Display();
                 }
                 catch (Exception ex)
                 {

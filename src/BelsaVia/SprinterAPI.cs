@@ -98,7 +98,7 @@ namespace BelsaVia
                 {
                     // Weight is in whole units from property 2 divided by 1000; an unparsable
                     // value falls back to 1.
-                    parcelItem.PackageWeight = (decimal)((int)Math.Round((decimal.Parse(szamla.Tulajdonsagok[2].Ertek) / 1000), 0));
+                    parcelItem.PackageWeight = (int)Math.Round((decimal.Parse(szamla.Tulajdonsagok[2].Ertek) / 1000), 0);
                 }
                 catch
                 {
