@@ -147,10 +147,9 @@ namespace BelsaVia
         private static TermekKeszletCsokkentesTetel FillTermekKeszletCsokkentesTetel(NpgsqlDataReader dr2, string prefix = "t") {
             // A missing note becomes an empty string, and a missing average purchase price becomes
             // 0.
-            TermekKeszletCsokkentesTetel ctt = new TermekKeszletCsokkentesTetel(FillTermekData(dr2, false, prefix), (double)dr2["mennyiseg"], Convert.IsDBNull(dr2["megjegyzes"]) ? "" : (string)dr2["megjegyzes"]) {
+            return new TermekKeszletCsokkentesTetel(FillTermekData(dr2, false, prefix), (double)dr2["mennyiseg"], Convert.IsDBNull(dr2["megjegyzes"]) ? "" : (string)dr2["megjegyzes"]) {
                 BeszerzesiAtlagAr = (DBCore.ReadNull(dr2["beszerzesiatlagar"]) == null) ? 0 : (double)dr2["beszerzesiatlagar"]
             };
-            return ctt;
         }
         #endregion
 

@@ -590,10 +590,9 @@ namespace BelsaVia
             string gyarikod = (string)DBCore.ReadNullHelyettUresStr(dr["gyarikod"]);
             string vonalkod = (string)DBCore.ReadNullHelyettUresStr(dr["vonalkod"]);
 
-            MegjelenitettSzamlaTetel retval = new MegjelenitettSzamlaTetel(sorszam, cikkszam, malnev, vtszszj, many, mertegys, nnetoegysar,
+            return new MegjelenitettSzamlaTetel(sorszam, cikkszam, malnev, vtszszj, many, mertegys, nnetoegysar,
                 nettoreglista, ksazalek, nettoertek, afakulcs, afaszazalek, nettoafa, bruttoertek, megj, bruttoegyarlist, szamlatetelazon,
                 termekdijeredeti, bruttoereglistar, gyarikod, vonalkod);
-            return retval;
 
         }
 

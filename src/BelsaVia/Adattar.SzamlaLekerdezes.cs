@@ -454,9 +454,7 @@ namespace BelsaVia
             // A correction needs the id of the invoice it corrects. A NULL elozoszamlaazon makes
             // this cast throw.
             int szamlaAzon = (int)dr["elozoszamlaazon"];
-            HelyesbitoSzamla hsz = HelyesbitoSzamla.HelyesbitoSzamlatKeszitSzamlabol(szamla1 as Szamla, szamlaAzon);
-
-            return hsz;
+            return HelyesbitoSzamla.HelyesbitoSzamlatKeszitSzamlabol(szamla1 as Szamla, szamlaAzon);
         }
 
         private static AbsztraktSzamla DoCreateSzamlaMentes(NpgsqlDataReader dr)

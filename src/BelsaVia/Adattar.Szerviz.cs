@@ -335,7 +335,7 @@ SELECT MAX(termekazon) as termekazon, SUM(mennyiseg*tenylegesbeszar) as s1, SUM(
             }
             catch { }
 
-            Szerviz sz = new Szerviz((int)DBCore.ReadNull(dr["azon"]),
+            return new Szerviz((int)DBCore.ReadNull(dr["azon"]),
                 p,
                 (DateTime)DBCore.ReadNull(dr["atvetelideje"]),
                 (DateTime)DBCore.ReadNull(dr["varhatoatadasideje"]),
@@ -353,7 +353,6 @@ SELECT MAX(termekazon) as termekazon, SUM(mennyiseg*tenylegesbeszar) as s1, SUM(
                 (bool)DBCore.ReadNull(dr["nemjavithato"]),
                 (double)DBCore.ReadNull(dr["javitasidij"]))
                 { Szamlaazon = szamlaazon , SzamlaTetelazon = szamlatetelazon};
-            return sz;
         }
 
         private static string buildQueryStrForGetSzerviz(Partner kivalasztottPartner, DateTime tol, DateTime ig, string szamlaSorszama, bool lerendezve, bool nincslerendezve, int munkalapszam)

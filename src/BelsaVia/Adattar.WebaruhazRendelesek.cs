@@ -103,15 +103,13 @@ namespace BelsaVia
 
         private static Termekhely FillTermekhelyData(NpgsqlDataReader dr)
         {
-            Termekhely termekHely = new Termekhely()
+            return new Termekhely()
             {
                 Azon = Convert.ToInt32(dr["azon"]),
                 RaktarAzon = Convert.ToInt32(dr["raktarazon"]),
                 HelyUtvonal = dr["helyutvonal"].ToString(),
                 TermekAzon = Convert.ToInt32(dr["termekazon"])
             };
-
-            return termekHely;
         }
 
         public static List<Termekhely> TermekhelyekListaja(int? raktarAzon = null)

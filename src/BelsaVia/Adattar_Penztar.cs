@@ -403,15 +403,13 @@ namespace BelsaVia
             int azon = (int)dr2["pbtazon"];
             double osszeg = (double)dr2["osszeg"];
 
-            Alaposztalyok.PenztarbizonylatTetel pbt = new Alaposztalyok.PenztarbizonylatTetel(
+            return new Alaposztalyok.PenztarbizonylatTetel(
                 azon,
                 (string)DBCore.ReadNullHelyettUresStr(dr2["jogcim"]),
                 (string)DBCore.ReadNullHelyettUresStr(dr2["hivatkozas"]),
                 (string)DBCore.ReadNullHelyettUresStr(dr2["szoveg"]),
                 osszeg
                 );
-
-            return pbt;
         }
 
         internal static BindingList<string> getBefizetok()

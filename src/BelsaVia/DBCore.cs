@@ -131,9 +131,7 @@ namespace BelsaVia
             var U = dbset.U.Replace(";", ";");
             string P2 = dbset.P2.Replace(";", ";");
             String D = dbset.D.Replace(";", ";") + dbset.E;
-            var connectionString = string.Format("Server={0};Port={1};User Id={2};Password={3};Database={4};Timeout=10", S, P1, U, P2, D);
-
-            return connectionString;
+            return string.Format("Server={0};Port={1};User Id={2};Password={3};Database={4};Timeout=10", S, P1, U, P2, D);
         }
 
         public static NpgsqlConnection Connect(string dbName)

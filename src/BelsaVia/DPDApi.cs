@@ -81,9 +81,7 @@ namespace BelsaVia
 
                     JObject pickupJson = JObject.Parse(responseBody);
 
-                    var retval = pickupJson.Cast<Object>().Select(x => x.ToString()).ToList();
-
-                    return retval;
+                    return pickupJson.Cast<Object>().Select(x => x.ToString()).ToList();
                 }
                 else
                     throw new HttpRequestException(string.Format("HTTP request failed with status code: {0}", resp.StatusCode));

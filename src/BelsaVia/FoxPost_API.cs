@@ -70,7 +70,7 @@ namespace BelsaVia
             // Same COD rule as the CSV export: a Szamla paid by Utanvet with a total above zero.
             bool isCOD = szamla is Szamla && ((Szamla)szamla).FizetesiMod == FizetesiMod.Utanvet && szamla.TeljesOsszeg > 0;
 
-            FoxpostParcel parcel = new FoxpostParcel
+            return new FoxpostParcel
             {
                 RecipientName = szamla.Vevo.Partnernev,
                 RecipientPhone = szamla.Vevo.Mobil != "" ? telszamFormazasa(szamla.Vevo.Mobil) : telszamFormazasa(szamla.Vevo.Telefon),
@@ -81,7 +81,6 @@ namespace BelsaVia
                 OrderId = szamla.Rendelesazonosito,
                 Destination = szamla.Tulajdonsagok[16].Ertek
             };
-            return parcel;
         }
 
         /// <summary>
@@ -266,9 +265,7 @@ namespace BelsaVia
                 var responseBody = await response.Content.ReadAsStringAsync();
 
                 // Adatok deszerializálása
-                var locations = JsonConvert.DeserializeObject<List<Location>>(responseBody);
-
-                return locations;
+                return JsonConvert.DeserializeObject<List<Location>>(responseBody);
             }
             catch (HttpRequestException e)
             {

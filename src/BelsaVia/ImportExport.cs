@@ -2582,13 +2582,12 @@ namespace BelsaVia
                 beszerz.Gyariszamok = ls;
             }
 
-            var torzs = new BeszerzesTorzs(beszerz.Felhasznalo, beszerz.Datum,
+            return new BeszerzesTorzs(beszerz.Felhasznalo, beszerz.Datum,
                                                beszerz.Raktar, penznem, beszerz)
                             {
                                 BizonylatSzam = beszerz.BizonylatSzam,
                                 Beszallito = beszerz.Beszallito
                             };
-            return torzs;
         }
 
         private static Termek CreateTermekFromArray(String[] adatok, Termek t)
