@@ -400,8 +400,7 @@ namespace BelsaVia {
 		}
 
 		private static void UnzipSavedDb(string tempDir, string fileFromRestore) {
-			string zipPath = fileFromRestore;
-			using (ZipFile zip = ZipFile.Read(zipPath)) {
+			using (ZipFile zip = ZipFile.Read(fileFromRestore)) {
 				foreach (ZipEntry e in zip) {
 					// Entries whose resolved path would fall outside the temp folder, for example
 					// "..\x", are skipped, so extraction only writes inside tempDir.

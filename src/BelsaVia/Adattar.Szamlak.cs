@@ -402,8 +402,7 @@ namespace BelsaVia
         private static void AzonositokatLeker(AbsztraktSzamla szamla)
         {            
             // Every call takes a new id, so a rolled-back insert leaves a gap in the sequence.
-            int Acurrentszamlaazon = DBCore.Scalar("SELECT nextval('szamla_azonosito_seq') ");
-            szamla.Azonosito = Acurrentszamlaazon;
+            szamla.Azonosito = DBCore.Scalar("SELECT nextval('szamla_azonosito_seq') ");
             foreach (SzamlaTetel Aszamlatetel in szamla.Tetelek)
             {
                 Aszamlatetel.Azonosito = DBCore.Scalar("SELECT nextval('szamlatetelazon_seq')");
@@ -526,8 +525,7 @@ namespace BelsaVia
                         if (Math.Round(szt.AfaErtekGaranciaNelkul, szamla.Penznem.Tizedesjegy) == Math.Round(-sz.AfaErtek, szamla.Penznem.Tizedesjegy) ||
                            Math.Round(szt.AfaErtekGaranciaNelkul, szamla.Penznem.Tizedesjegy) == -Math.Round(-sz.AfaErtek, szamla.Penznem.Tizedesjegy))
                         {
-                                  int x = sz.Azonosito;
-                            return x.ToString();
+                            return sz.Azonosito.ToString();
                         }
                     }
                 }
