@@ -230,7 +230,7 @@ namespace BelsaVia
             }
 
             //Shipmentrequest
-            ShipmentCreateRequest shipment = new ShipmentCreateRequest
+            return new ShipmentCreateRequest
             {
                 Developer = "Belsavia",
                 WebshopId = szamla.Uzletadatok.uzletnev, 
@@ -279,10 +279,6 @@ namespace BelsaVia
                 Item = items,
                 PackageRetention = 5,
             };
-
-            string jsonshipping = JsonConvert.SerializeObject(shipment, Newtonsoft.Json.Formatting.Indented);
-
-            return shipment;
         }
         internal async Task<List<string>> JegyzekZaras(ICollection<string> trackingNumbers)
         {
