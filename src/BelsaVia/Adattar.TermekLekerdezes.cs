@@ -144,7 +144,6 @@ namespace BelsaVia
         }
 
         /// <summary>
-        /// The DateTime and TimeSpan locals only measure phases and are not returned or used.
         /// Non-manufactured products come first, followed by manufactured ones.
         /// </summary>
         public static List<Termek> GetTermekek(TermekSzuro szuro, bool limit = true)
@@ -152,19 +151,12 @@ namespace BelsaVia
             if (szuro == null)
                 szuro = new TermekSzuro();
 
-            DateTime start = DateTime.Now;
             var termekek = GetTermekekGyartottNelkul(szuro, limit);
 
-            DateTime gyeStart = DateTime.Now;
             termekek.AddRange(GetGyartottTermekek(szuro, limit));
 
-            DateTime starttag = DateTime.Now;
             FillCsoportok(termekek);
-            var tagsagTime = (DateTime.Now - starttag);
 
-            // This span covers loading the manufactured products, despite its name.
-            var csoportTime = starttag - gyeStart;
-            var gyeTime = gyeStart - start;
             return termekek;
         }
 
