@@ -144,7 +144,7 @@ namespace BelsaVia
                         houndSheet.Cells[houndRow, s++].Value = (item.Vevo.Email).Truncate(64) ?? "";
                         houndSheet.Cells[houndRow, s++].Value = "";
                         houndSheet.Cells[houndRow, s++].Value = "1 munkanapos";
-                        houndSheet.Cells[houndRow, s++].Value = (item.Tulajdonsagok[1].Ertek.ToString()) ?? "";
+                        houndSheet.Cells[houndRow, s++].Value = (item.Tulajdonsagok[SzamlaTulajdonsag.Darabszam].Ertek.ToString()) ?? "";
                         houndSheet.Cells[houndRow, s++].Value = "";
                         houndSheet.Cells[houndRow, s++].Value = "";
                         houndSheet.Cells[houndRow, s++].Value = "";
