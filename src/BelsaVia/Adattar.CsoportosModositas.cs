@@ -507,12 +507,12 @@ using BelsaVia;
 
                 // Only a price category from 0 to 10 is applied; any other value leaves the
                 // category unchanged.
-                if (arkategoria >= 0 && arkategoria <= 10)
+                if (arkategoria >= 0 && arkategoria <= BelsaVia.Alaposztalyok.KedvezmenyKategoria.KATEGORIAK_SZAMA)
                 {
                     SetText.Append(", arkategoria = " + arkategoria);
                 }
 
-                if ((muveletek != null && muveletek.Count != 0) || (arkategoria >= 0 && arkategoria <= 10))
+                if ((muveletek != null && muveletek.Count != 0) || (arkategoria >= 0 && arkategoria <= BelsaVia.Alaposztalyok.KedvezmenyKategoria.KATEGORIAK_SZAMA))
                 {
                     // Substring(1) drops the leading comma that every appended SET fragment starts
                     // with.

@@ -1862,7 +1862,7 @@ namespace BelsaVia
         {
             // Array length is the sample row plus the 12 custom-property columns, plus 10 when
             // price categories are included.
-            Int32 hossz = ujKeszletMintaSor1.Length + UjKeszletEgyeniTulokSor.Length + (arkategoriakkal ? 10 : 0);
+            Int32 hossz = ujKeszletMintaSor1.Length + UjKeszletEgyeniTulokSor.Length + (arkategoriakkal ? KedvezmenyKategoria.KATEGORIAK_SZAMA : 0);
             ujsor1 = new String[hossz];
             ujsor2 = new String[hossz];
             ujfejlec = new String[hossz];
