@@ -150,7 +150,7 @@ namespace BelsaVia
             GetPenznemek(); GetSzamlaTulajdonsagok(); GetMennyisegiEgysegek(); GetAfaKulcsok();
             try
             {
-                var szamlaaWirlKiegeszites = string.Empty;
+                var whereStr = string.Empty;
                 var tipusKigyStr = TipusKigyujteseCsakSzamlakWhereSzamara(false);
 
                 var termekKigyStr = TermekAzonositokKigyujteseSzamlakWhereSzamara(termekek);
@@ -158,15 +158,15 @@ namespace BelsaVia
                 // Substring(4) drops the leading " AND" of the type clause so the string can open
                 // the WHERE text. The product clause appended next is expected to begin with its
                 // own " AND".
-                szamlaaWirlKiegeszites += tipusKigyStr.Substring(4);
-                szamlaaWirlKiegeszites += termekKigyStr;
+                whereStr += tipusKigyStr.Substring(4);
+                whereStr += termekKigyStr;
 
 
                 // The upper bound is exclusive, so one day is added to include the whole ig day:
                 // for ig = day D the clause becomes kelt < D+1. DateTime.MaxValue is passed
                 // through unchanged because AddDays on it would throw ArgumentOutOfRangeException.
-                szamlaaWirlKiegeszites += " AND kelt < \'" + (ig == DateTime.MaxValue ? ig.ToShortDateString() : ig.AddDays(1).ToShortDateString()) + "\'";
-                szamlaaWirlKiegeszites += " AND kelt >= " + "\'" + tol.ToShortDateString() + "\'";
+                whereStr += " AND kelt < \'" + (ig == DateTime.MaxValue ? ig.ToShortDateString() : ig.AddDays(1).ToShortDateString()) + "\'";
+                whereStr += " AND kelt >= " + "\'" + tol.ToShortDateString() + "\'";
 
                 using (NpgsqlDataReader rdr = DBCore.ExecuteSelect(
                         @"*, partnerek.azon as pazon, szt.azon as sztazon, szt.megnevezes as sztmegnevezes, wkeszletekall.raktarazon as kr, wkeszletekall.osszesen as ko, termekek.azon as tazon, termekek.megnevezes as tmegnevezes, termekek.cikkszam as tcikkszam, termekek.vtszszj as tvtszszj, termekek.gyarikod as tgyarikod "
@@ -174,7 +174,7 @@ namespace BelsaVia
 
                         , "szamlatetelek as szt left join szamlak on szt.szamlaazon = szamlak.azon left join partnerek on szamlak.vevoazon=partnerek.azon left join termekek on szt.termekazon = termekek.azon left join nyomtatottszamlatetelek on nyomtatottszamlatetelek.szamlatetelazon = szt.azon left join kedvezmenykategoriak on  kedvezmenykategoriak.azon = termekek.kedvezmenykategoriaazon left join wkeszletekall on termekek.azon = wkeszletekall.termekazon "
 
-                        , szamlaaWirlKiegeszites, true, false))
+                        , whereStr, true, false))
                 {
                     while (rdr.Read())
                     {
