@@ -142,14 +142,14 @@ namespace BelsaVia
 
                 string responseBody = await resp.Content.ReadAsStringAsync();
 
-                JObject pickupJson = JObject.Parse(responseBody);
+                JObject json = JObject.Parse(responseBody);
 
-                if ((string)pickupJson["status"] != "ok")
+                if ((string)json["status"] != "ok")
                 {
-                    throw new Exception((string)pickupJson["errmsg"]);
+                    throw new Exception((string)json["errmsg"]);
                 }
 
-                var plNumbers = pickupJson["pl_number"].Cast<Object>().Select(x => x.ToString()).ToList();
+                var plNumbers = json["pl_number"].Cast<Object>().Select(x => x.ToString()).ToList();
 
                 foreach (var number in plNumbers)
                 {
@@ -209,8 +209,8 @@ namespace BelsaVia
 
                 byte[] response = wc.UploadValues(url, data);
                 
-                string retval = System.Text.Encoding.UTF8.GetString(response);
-                var json = JObject.Parse(retval);
+                string responseBody = System.Text.Encoding.UTF8.GetString(response);
+                var json = JObject.Parse(responseBody);
 
                 if ((string)json["errlog"] != "")
                 {
@@ -235,8 +235,8 @@ namespace BelsaVia
 
                 byte[] response = wc.UploadValues(url, data);
 
-                string retval = System.Text.Encoding.UTF8.GetString(response);
-                var json = JObject.Parse(retval);
+                string responseBody = System.Text.Encoding.UTF8.GetString(response);
+                var json = JObject.Parse(responseBody);
 
                 if (json["errmsg"] != null)
                 {
@@ -262,8 +262,8 @@ namespace BelsaVia
 
                 byte[] response = wc.UploadValues(url, data);
 
-                string retval = System.Text.Encoding.UTF8.GetString(response);
-                var json = JObject.Parse(retval);
+                string responseBody = System.Text.Encoding.UTF8.GetString(response);
+                var json = JObject.Parse(responseBody);
 
                 if ((string)json["status"] != "ok")
                 {
@@ -303,8 +303,8 @@ namespace BelsaVia
 
                 byte[] response = wc.UploadValues(url, data);
 
-                string retval = System.Text.Encoding.UTF8.GetString(response);
-                var json = JObject.Parse(retval);
+                string responseBody = System.Text.Encoding.UTF8.GetString(response);
+                var json = JObject.Parse(responseBody);
 
                 if ((string)json["status"] != "ok")
                 {
@@ -332,13 +332,13 @@ namespace BelsaVia
             };
             try
             {
-                var upalodelad = await UploadParcelAsync(parcel);
-                foreach (var item in upalodelad)
+                var parcels = await UploadParcelAsync(parcel);
+                foreach (var item in parcels)
                 {
                     csomagszamok.Add(item);
                 }
 
-                await GetParcelsPDF(upalodelad);
+                await GetParcelsPDF(parcels);
             }
             catch (Exception ex)
             {
