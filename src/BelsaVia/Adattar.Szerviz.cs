@@ -29,10 +29,10 @@ namespace BelsaVia
         /// </summary>
         internal static SzamlaMentes SzamlamenteseketEgyesit(List<SzamlaMentes> szamlamentesek, BindingList<SzamlaTetel> szamlatetelek, DateTime teljhat, DateTime fizhat, FizetesiMod fizmod, Penznem penznem, SzamlaNyelv nyelv, Raktar raktar, bool forditottafa)
         {
-            NpgsqlTransaction you_know = null;
+            NpgsqlTransaction tranzakcio = null;
             try
             {
-                you_know = ConnectionHandler.getConnection().BeginTransaction();
+                tranzakcio = ConnectionHandler.getConnection().BeginTransaction();
                 foreach (SzamlaMentes szm in szamlamentesek)
                 {
                     // The drafts are deleted before the new one is built, inside this transaction
@@ -44,15 +44,15 @@ namespace BelsaVia
                 // the list do not change it.
                 var szla = UjSzamlaAbstractTermekek.szamlaFelepiteseAdatokbol(szamlatetelek, 0, szamlamentesek[0].Vevo, DateTime.Now, teljhat, fizhat, fizmod, penznem, string.Empty, nyelv, forditottafa, true, SzamlaTetelNyomtatasiTipus.szamla, SzamlaTulajdonsag.GetEmptySzamlaTulajdonsagok(), UzletAdatok, raktar, false, false, null);
 
-                SzamlaMentes ken = (SzamlaMentes)UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szla, null, 0, null, null, null, LezarTipusok.szamlaMentes);
-                you_know.Commit();
-                return ken;
+                SzamlaMentes mentettSzamla = (SzamlaMentes)UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szla, null, 0, null, null, null, LezarTipusok.szamlaMentes);
+                tranzakcio.Commit();
+                return mentettSzamla;
             }
-            catch (Exception meh)
+            catch (Exception ex)
             {
                 // The original exception is replaced by a message-only one, so the cause does not
                 // reach the caller.
-                if (you_know != null) you_know.Rollback();
+                if (tranzakcio != null) tranzakcio.Rollback();
                 throw new Exception("A mentett számlák egyesítése nem sikerült!");
             }
         }
