@@ -868,20 +868,20 @@ namespace BelsaVia
                 EgySorszamsorCellatKirajzol(ev, nyelv.FizetesiModIdegenNyelven(header.FizetesiMod), (ketnyelvu ? SzamlaNyelv.Magyar.FizetesiModP + "/\n" : string.Empty) + nyelv.FizetesiModP, FormazasiBeallitasok.FizetesiModHeight, ref endOfHeader, egyCellaSzelessege, ref eddigKirC, FormazasiBeallitasok.Bold8, keretekkel);
             if (header.Teljesites != DateTime.MinValue)
             {
-                string tmpteslsstr = string.Empty;
+                string cellaCime = string.Empty;
                 if (tipus == Szamlatipus.bizomanyikihelyezes)
                 {
-                    tmpteslsstr = "Kihelyezés dátuma";
+                    cellaCime = "Kihelyezés dátuma";
                 }
                 else if (tipus == Szamlatipus.szallitolevel)
                 {
-                    tmpteslsstr = "Szállítás dátuma";
+                    cellaCime = "Szállítás dátuma";
                 }
                 else
                 {
-                    tmpteslsstr = (ketnyelvu ? SzamlaNyelv.Magyar.TeljesitesIdopontja + "/\n" : string.Empty) + nyelv.TeljesitesIdopontja;
+                    cellaCime = (ketnyelvu ? SzamlaNyelv.Magyar.TeljesitesIdopontja + "/\n" : string.Empty) + nyelv.TeljesitesIdopontja;
                 }
-                EgySorszamsorCellatKirajzol(ev, header.Teljesites.ToShortDateString(), tmpteslsstr, FormazasiBeallitasok.FizetesiModHeight, ref endOfHeader, egyCellaSzelessege, ref eddigKirC, FormazasiBeallitasok.Normal8, keretekkel);
+                EgySorszamsorCellatKirajzol(ev, header.Teljesites.ToShortDateString(), cellaCime, FormazasiBeallitasok.FizetesiModHeight, ref endOfHeader, egyCellaSzelessege, ref eddigKirC, FormazasiBeallitasok.Normal8, keretekkel);
             }
             if (header.Kelt != DateTime.MinValue)
                 EgySorszamsorCellatKirajzol(ev, header.Kelt.ToShortDateString(), (ketnyelvu ? SzamlaNyelv.Magyar.SzamlaKelte + "/\n" : string.Empty) + nyelv.SzamlaKelte, FormazasiBeallitasok.FizetesiModHeight, ref endOfHeader, egyCellaSzelessege, ref eddigKirC, FormazasiBeallitasok.Normal8, keretekkel);
