@@ -378,17 +378,17 @@ namespace BelsaVia
 
         private static void DebugBizonylatBeszerzes(List<AbsztraktSzamla> bizomanyik, Dictionary<SzamlaTetel, List<RaktarKeszletSor>> bizomanyiRaktarkeszletek, List<BeszerzesTorzs> beszerzesBizomanyi)
         {
-            double sumBIputt = 0;
+            double sumBIbizonylat = 0;
             Console.WriteLine("\\nBizonylaton:");
             foreach (AbsztraktSzamla s in bizomanyik)
             {
                 foreach (SzamlaTetel st in s.Tetelek)
                 {
                     Console.WriteLine(s.Azonosito + ": " + s.Raktar?.ToString() + " mennyiség: " + st.Mennyiseg);
-                    sumBIputt += st.Mennyiseg;
+                    sumBIbizonylat += st.Mennyiseg;
                 }
             }
-            Console.WriteLine("Összes bizonylaton: " + sumBIputt);
+            Console.WriteLine("Összes bizonylaton: " + sumBIbizonylat);
 
             double sumBIraktar = 0;
             Console.WriteLine("\\nRaktárkészletsor:");
