@@ -569,9 +569,9 @@ namespace BelsaVia
         {
             int sorszam = (int)dr["sorszam"];
             string cikkszam = (string)DBCore.ReadNullHelyettUresStr(dr["cikkszam"]);
-            string malnev = (string)DBCore.ReadNullHelyettUresStr(dr["megnevezes"]);
+            string megnevezes = (string)DBCore.ReadNullHelyettUresStr(dr["megnevezes"]);
             string vtszszj = (string)DBCore.ReadNullHelyettUresStr(dr["vtszszj"]);
-            double many = (double)dr["mennyiseg"];
+            double mennyiseg = (double)dr["mennyiseg"];
             string mertegys = (string)DBCore.ReadNullHelyettUresStr(dr["mennyegyseg"]);
             double nnetoegysar = (double)dr["nettoegysegar"];
 
@@ -590,7 +590,7 @@ namespace BelsaVia
             string gyarikod = (string)DBCore.ReadNullHelyettUresStr(dr["gyarikod"]);
             string vonalkod = (string)DBCore.ReadNullHelyettUresStr(dr["vonalkod"]);
 
-            return new MegjelenitettSzamlaTetel(sorszam, cikkszam, malnev, vtszszj, many, mertegys, nnetoegysar,
+            return new MegjelenitettSzamlaTetel(sorszam, cikkszam, megnevezes, vtszszj, mennyiseg, mertegys, nnetoegysar,
                 nettoreglista, ksazalek, nettoertek, afakulcs, afaszazalek, nettoafa, bruttoertek, megj, bruttoegyarlist, szamlatetelazon,
                 termekdijeredeti, bruttoereglistar, gyarikod, vonalkod);
 
