@@ -205,7 +205,7 @@ namespace BelsaVia
         private static string BuildWhereStrForGetPartnerek(PartnerSzuro szuro)
         {
             string arkategoriaWhere = string.Empty;
-            string nyitottArkategorak = string.Empty;
+            string egyebWhere = string.Empty;
             string tovabbi = string.Empty;
             string partnercsoportWhere = string.Empty;
 
@@ -226,54 +226,54 @@ namespace BelsaVia
             // which is why SqlSzovegEscape doubles them alongside single quotes.
             if (!string.IsNullOrEmpty(szuro.PartnernevIs))tovabbi += " AND partnerek.nev = E'" + SqlSzovegEscape(szuro.PartnernevIs) + "' ";
             if (szuro.Bizomanyi)
-                nyitottArkategorak += " AND ( bizomanyi = 'Y' ) ";
+                egyebWhere += " AND ( bizomanyi = 'Y' ) ";
 
             if (szuro.CimlistabanSzerepel)
-                nyitottArkategorak += " AND ( cimlistaban = 'Y' ) ";
+                egyebWhere += " AND ( cimlistaban = 'Y' ) ";
 
             if (szuro.Gyarto)
-                nyitottArkategorak += " AND ( gyarto = 'Y' ) ";
+                egyebWhere += " AND ( gyarto = 'Y' ) ";
 
             if (szuro.AtutalassalFizethet)
-                nyitottArkategorak += " AND ( atutalassal = 'Y' ) ";
+                egyebWhere += " AND ( atutalassal = 'Y' ) ";
 
             if (szuro.Akciosarakrajogosult)
-                nyitottArkategorak += " AND ( akciosarakrajogosult = 'Y' ) ";
+                egyebWhere += " AND ( akciosarakrajogosult = 'Y' ) ";
 
             // One search text matches anywhere in telephone, fax or mobile.
             if (!string.IsNullOrEmpty(szuro.Telefon))
             {
-                nyitottArkategorak += " AND ( telefon LIKE E'%" + SqlSzovegEscape(szuro.Telefon) + "%' ";
-                nyitottArkategorak += " OR fax LIKE E'%" + SqlSzovegEscape(szuro.Telefon) + "%' ";
-                nyitottArkategorak += " OR mobil LIKE E'%" + SqlSzovegEscape(szuro.Telefon) + "%') ";
+                egyebWhere += " AND ( telefon LIKE E'%" + SqlSzovegEscape(szuro.Telefon) + "%' ";
+                egyebWhere += " OR fax LIKE E'%" + SqlSzovegEscape(szuro.Telefon) + "%' ";
+                egyebWhere += " OR mobil LIKE E'%" + SqlSzovegEscape(szuro.Telefon) + "%') ";
             }
 
             if (szuro.EgyeniKedvezmennyelRendelkezik)
-                nyitottArkategorak += " AND (( SELECT count(*) FROM partnertermekkedvezmeny WHERE partnerazon = partnerek.azon) > 0 )";
+                egyebWhere += " AND (( SELECT count(*) FROM partnertermekkedvezmeny WHERE partnerazon = partnerek.azon) > 0 )";
 
             if (!string.IsNullOrEmpty(szuro.Kapcsolattarto))
-                nyitottArkategorak += " AND (( SELECT count(*) FROM partnerekhezkapcsolattartok WHERE partnerazon = partnerek.azon AND lower(nev) LIKE lower(E'%" + SqlSzovegEscape(szuro.Kapcsolattarto) + "%')) > 0 )";
+                egyebWhere += " AND (( SELECT count(*) FROM partnerekhezkapcsolattartok WHERE partnerazon = partnerek.azon AND lower(nev) LIKE lower(E'%" + SqlSzovegEscape(szuro.Kapcsolattarto) + "%')) > 0 )";
 
             // The remaining fields go through the shared builder; PartnernevLike is lowered first,
             // so the builder is expected to compare case-insensitively.
-            Ertekek wtppe = new Ertekek();
-            wtppe.Add("email", szuro.Email);
-            wtppe.Add("partnerazonosito", szuro.Partnerazonosito);
-            wtppe.Add("iranyitoszam", szuro.Irszam);
-            wtppe.Add("megjegyzes", szuro.Megjegyzes);
-            wtppe.Add("adoszam", szuro.Adoszam);
-            wtppe.Add("viszontelado", szuro.Viszontelado);
+            Ertekek ertekek = new Ertekek();
+            ertekek.Add("email", szuro.Email);
+            ertekek.Add("partnerazonosito", szuro.Partnerazonosito);
+            ertekek.Add("iranyitoszam", szuro.Irszam);
+            ertekek.Add("megjegyzes", szuro.Megjegyzes);
+            ertekek.Add("adoszam", szuro.Adoszam);
+            ertekek.Add("viszontelado", szuro.Viszontelado);
             if(szuro.PartnernevLike != null)
-                wtppe.Add("partnerek.nev", szuro.PartnernevLike.ToLower());
-            wtppe.Add("utca", szuro.Utca);
-            wtppe.Add("varos", szuro.Varos);
+                ertekek.Add("partnerek.nev", szuro.PartnernevLike.ToLower());
+            ertekek.Add("utca", szuro.Utca);
+            ertekek.Add("varos", szuro.Varos);
 
-            tovabbi += DBCore.BuildWhereString(wtppe, false);
+            tovabbi += DBCore.BuildWhereString(ertekek, false);
 
             partnercsoportWhere = BuildWhereStringPartnerCsoportok(szuro);
             // Every fragment starts with " AND "; the leading one is stripped so the result can be
             // used directly as a WHERE body.
-            string where = tovabbi + arkategoriaWhere + nyitottArkategorak + partnercsoportWhere;
+            string where = tovabbi + arkategoriaWhere + egyebWhere + partnercsoportWhere;
             // If no filter was set the result is an empty string.
             if (where.StartsWith(" AND "))
                 return where.Substring(4);
