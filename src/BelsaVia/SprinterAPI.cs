@@ -41,7 +41,7 @@ namespace BelsaVia
             _parcelContainer = new List<Parcel>();
             _parcelResult = new List<ParcelResult>();
 
-            var bzs = szamla.Uzletadatok.SPRINTERvonalkodprefix.ToUpper();
+            var vonalkodPrefix = szamla.Uzletadatok.SPRINTERvonalkodprefix.ToUpper();
 
             // Timestamp to the second. With the sequence digit below, it keeps barcodes apart
             // within one second, e.g. prefix + 240115093005 + 3.
@@ -78,7 +78,7 @@ namespace BelsaVia
             {
                 parcelItem.ServiceType = ParcelServiceType.Normal;
                 parcelItem.ParcelCreationStatus = ParcelCreationStatus.Create;
-                parcelItem.BarCode = string.Format("{0}{1}{2}", bzs, sprId, _sorszam++);
+                parcelItem.BarCode = string.Format("{0}{1}{2}", vonalkodPrefix, sprId, _sorszam++);
                 parcelItem.AutorizationCode = szamla.Rendelesazonosito.ToString() + ";" + szamla.SorszamTeljes;
                 parcelItem.PriceAtDelivery = (decimal)(utanvet ? szamla.TeljesOsszeg : 0);
                 parcelItem.PriceAtDeliveryCurrency = "HUF";
@@ -113,7 +113,7 @@ namespace BelsaVia
                 parcelItem.ServiceType = ParcelServiceType.HomeDeliver;
                 parcelItem.DeliveryType = ParcelDeliveryType.OnlyDelivery;
                 parcelItem.ParcelCreationStatus = ParcelCreationStatus.Create;
-                parcelItem.BarCode = string.Format("{0}{1}{2}", bzs, sprId, _sorszam++);
+                parcelItem.BarCode = string.Format("{0}{1}{2}", vonalkodPrefix, sprId, _sorszam++);
                 parcelItem.AutorizationCode = szamla.Rendelesazonosito.ToString() + ";" + szamla.SorszamTeljes;
                 parcelItem.PriceAtDelivery = (decimal)(utanvet ? szamla.TeljesOsszeg : 0);
                 parcelItem.PriceAtDeliveryCurrency = "HUF";
@@ -159,7 +159,7 @@ namespace BelsaVia
                     parcelItem.ParcelCreationStatus = ParcelCreationStatus.Create;
                     // The V in the exchange barcode keeps it distinct from the outbound parcel,
                     // which shares the same timestamp.
-                    parcelItem.BarCode = string.Format("{0}V{1}{2}", bzs, sprId, _sorszam++);
+                    parcelItem.BarCode = string.Format("{0}V{1}{2}", vonalkodPrefix, sprId, _sorszam++);
                     parcelItem.AutorizationCode = szamla.Rendelesazonosito.ToString() + ";" + szamla.SorszamTeljes;
                     // The exchange parcel never collects cash, even on a cash on delivery invoice.
                     parcelItem.PriceAtDelivery = 0;
