@@ -299,7 +299,7 @@ namespace BelsaVia
 
         private partial class Cache
         {
-            readonly Dictionary<CachedTables, bool> _clean2;
+            readonly Dictionary<CachedTables, bool> _clean;
             readonly Dictionary<CachedTables, DateTime> _lastUpdated;
             readonly TimeSpan _ervenyessegiIdo = new TimeSpan(24, 0, 0);
 
@@ -332,13 +332,13 @@ namespace BelsaVia
 
             public Cache()
             {
-                _clean2 = new Dictionary<CachedTables, bool>();
+                _clean = new Dictionary<CachedTables, bool>();
                 _lastUpdated = new Dictionary<CachedTables, DateTime>();
                 foreach (CachedTables table in Enum.GetValues(typeof(CachedTables)))
                 {
                     // Every CachedTables value starts dirty with a MinValue timestamp, so the
                     // first getter call always loads. Adding an enum member needs no change here.
-                    _clean2.Add(table, false);
+                    _clean.Add(table, false);
                     _lastUpdated.Add(table, DateTime.MinValue);
                 }
             }
@@ -349,14 +349,14 @@ namespace BelsaVia
                 // A table counts as cached only while its flag is set and the last refresh is
                 // under 24 hours old. After a day every getter reloads from the database, even
                 // when nothing invalidated it.
-                return _clean2[table] ? (DateTime.Now.Subtract(_lastUpdated[table]) < _ervenyessegiIdo) : false;
+                return _clean[table] ? (DateTime.Now.Subtract(_lastUpdated[table]) < _ervenyessegiIdo) : false;
 
             }
             internal void setClean(CachedTables table, bool clean)
             {
                 // Also stamps the time when clean is false. A later setClean(true) restarts the
                 // 24-hour window.
-                _clean2[table] = clean;
+                _clean[table] = clean;
                 _lastUpdated[table] = DateTime.Now;
             }
 
@@ -364,7 +364,7 @@ namespace BelsaVia
             {
                 // Only the flag is cleared; the timestamp stays. The next getter reloads because
                 // of the flag, not the age.
-                _clean2[tip] = false;
+                _clean[tip] = false;
             }
 
             public UzletAdatok GetUzletAdatok()
