@@ -406,9 +406,9 @@ namespace BelsaVia
                 // reading it inside the open reader below fails (a command already in progress).
                 GetRaktarak(false); GetJogosultsagKategoriak(); GetFelhasznalok(); GetPenznemek();
                 GetAfaKulcsok(); GetMennyisegiEgysegek(); getEgyeniTermektulajdonsagok();
-                string otrd = @"*, beszerzesek.azon as btetelazon, penznemek.azon as pazon, beszerzestorzs.azon as btorzsazon, felhasznalok.azon as fazon," + GetKedvezmenykategoriaSelect("kedvezmenykategoriak", "t") + ", " + GetTermekSelect("termekek", "t");
+                string mit = @"*, beszerzesek.azon as btetelazon, penznemek.azon as pazon, beszerzestorzs.azon as btorzsazon, felhasznalok.azon as fazon," + GetKedvezmenykategoriaSelect("kedvezmenykategoriak", "t") + ", " + GetTermekSelect("termekek", "t");
                 using (NpgsqlDataReader dr = DBCore.ExecuteSelect(
-                         otrd,
+                         mit,
                         "beszerzesek left join beszerzestorzs on beszerzestorzs.azon = beszerzesek.beszerzestorzsazon left join felhasznalok on beszerzestorzs.felhasznaloazon = felhasznalok.azon left join termekek on termekek.azon = beszerzesek.termekazon left join kedvezmenykategoriak on kedvezmenykategoriak.azon = termekek.kedvezmenykategoriaazon left join penznemek on beszerzestorzs.penznemazon = penznemek.azon ", where, true, false, "beszerzesek.azon desc"))
                 {
                     while (dr.Read())
