@@ -228,16 +228,16 @@ namespace BelsaVia
                     row["sum_bizomanyikihelyezes1"] = dr["sum_bizomanyikihelyezes1"];
                     row["sum_keszletcsokkentesek1"] = dr["sum_keszletcsokkentesek1"];
                     row["sum_atlagosbeszerzesiar"] = dr["sum_atlagosbeszerzesiar"];
-                    double op = 0;
+                    double osszkeszlet = 0;
                     foreach (Raktar r in raktarak)
                     {
                         row["r" + r.Azonosito] = dr["r" + r.Azonosito];
-                        op = op + Convert.ToDouble(dr["r" + r.Azonosito]);
+                        osszkeszlet = osszkeszlet + Convert.ToDouble(dr["r" + r.Azonosito]);
                     }
                     dt.Rows.Add(row);
                     // Setting a value after Rows.Add still updates the same row, since the table
                     // holds the row object itself.
-                    row["osszesen"] = op;
+                    row["osszesen"] = osszkeszlet;
                 }
             }
             return dt;
