@@ -246,13 +246,13 @@ namespace BelsaVia
         /// </summary>
         private static void TeteltElorevisz(ref List<SzamlaTetel> list, int i, int szolgaltatasok)
         {
-            SzamlaTetel mostanilista = list[i];
+            SzamlaTetel tetel = list[i];
             int idx;
             for (idx = i; idx > szolgaltatasok; idx--)
             {
                 list[idx] = list[idx - 1];
             }
-            list[idx] = mostanilista;
+            list[idx] = tetel;
         }
 
         private static SzamlaReturnVals FinalizeSzamlaInsertion(AbsztraktSzamla szamla, Ertekek vals)
