@@ -2325,8 +2325,8 @@ namespace BelsaVia
                                     Adattar.GetPenznemByName(result[sorrend[LetezoKeszletAdatok.penznem]]);
                             }
 
-                            String szoveg6 = result[sorrend[LetezoKeszletAdatok.valutasar]];
-                            Double valutasar = String.IsNullOrEmpty(szoveg6) ? 0 : Double.Parse(szoveg6);
+                            String valutasarSzoveg = result[sorrend[LetezoKeszletAdatok.valutasar]];
+                            Double valutasar = String.IsNullOrEmpty(valutasarSzoveg) ? 0 : Double.Parse(valutasarSzoveg);
                             // Both the currency price and the actual purchase price are converted
                             // with the row's currency before they are stored, which is why the
                             // header is created in forint.
