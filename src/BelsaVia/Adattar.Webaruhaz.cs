@@ -601,11 +601,11 @@ namespace BelsaVia
 
         private static void TesztRendelesTetel(int rendelesazon)
         {
-            List<Termek> kijon = GetTermekek(null, true);
+            List<Termek> termekek = GetTermekek(null, true);
             Ertekek ertek = new Ertekek();
             ertek.Add("rendelesazon", rendelesazon);
             // This needs at least 11 products, otherwise the indexer throws.
-            ertek.Add("termekazon", kijon[10].Azonosito);
+            ertek.Add("termekazon", termekek[10].Azonosito);
             ertek.Add("mennyiseg", 1);
             ertek.Add("ar", 1000);
             DBCore.ExecuteInsert(

@@ -307,14 +307,14 @@ namespace BelsaVia
 
         public static Dictionary<int,string> getStatisztikak()
         {
-            Dictionary<int, string> kivet = new Dictionary<int, string>();
+            Dictionary<int, string> statisztikak = new Dictionary<int, string>();
             try
             {
                 using (NpgsqlDataReader reader = DBCore.ExecuteSelect("statisztikak_egyedi"))
                 {
                     while (reader.Read())
                     {
-                        kivet.Add((int)reader["azon"], reader["nev"].ToString());
+                        statisztikak.Add((int)reader["azon"], reader["nev"].ToString());
                     }
                 }
             }
@@ -322,7 +322,7 @@ namespace BelsaVia
             {
                 throw new Exception("A statisztikák lekérdezése nem sikerült: " + Environment.NewLine + e.Message);
             }
-            return kivet;
+            return statisztikak;
         }
 
         internal static string getStatisztikaSQL(int azon)
