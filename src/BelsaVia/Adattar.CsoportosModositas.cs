@@ -760,9 +760,9 @@ using BelsaVia;
             // The holder invoice takes its customer and currency from the first reservation, so
             // foglalasok must not be empty here. It only gives CreateKeszletFoglalasFromMaradek a
             // customer and warehouse to build on.
-            BelsaVia.Szamlak.Szamla halmaz = new BelsaVia.Szamlak.Szamla(MainWindow.CurrentApp.User, foglalasok[0].Vevo, new List<BelsaVia.Szamlak.SzamlaTetel>(), 0, DateTime.Now, DateTime.Now, DateTime.Now, FizetesiMod.Keszpenz, foglalasok[0].Penznem, string.Empty, null, false, UzletAdatok, MainWindow.CurrentApp.Raktar);
+            BelsaVia.Szamlak.Szamla minta = new BelsaVia.Szamlak.Szamla(MainWindow.CurrentApp.User, foglalasok[0].Vevo, new List<BelsaVia.Szamlak.SzamlaTetel>(), 0, DateTime.Now, DateTime.Now, DateTime.Now, FizetesiMod.Keszpenz, foglalasok[0].Penznem, string.Empty, null, false, UzletAdatok, MainWindow.CurrentApp.Raktar);
 
-            BelsaVia.Szamlak.KeszletFoglalas keszletFoglalasVisszaKmaradek = CreateKeszletFoglalasFromMaradek(halmaz, visszatartando);
+            BelsaVia.Szamlak.KeszletFoglalas keszletFoglalasVisszaKmaradek = CreateKeszletFoglalasFromMaradek(minta, visszatartando);
             int wmid = -1;
             if (keszletFoglalasVisszaKmaradek != null)
             {
