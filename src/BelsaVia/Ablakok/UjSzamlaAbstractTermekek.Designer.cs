@@ -28,7 +28,7 @@ namespace BelsaVia.Ablakok
         protected System.Windows.Forms.Label lbSzazalekTeljesSzamlara;
         protected System.Windows.Forms.Label lbPeldanyszam;
         protected System.Windows.Forms.NumericUpDown nudPeldanyszam;
-        protected System.Windows.Forms.Label hm;
+        protected System.Windows.Forms.Label lblTetelekSzama;
         protected System.Windows.Forms.GroupBox _gpNyomtatasiAdatok;
         protected System.Windows.Forms.CheckBox ckbForditottAfa;
         protected System.Windows.Forms.CheckBox cbxSzNyomtatasArakkal;
@@ -99,7 +99,7 @@ namespace BelsaVia.Ablakok
             this.lbSzazalekTeljesSzamlara = new System.Windows.Forms.Label();
             this.lbPeldanyszam = new System.Windows.Forms.Label();
             this.nudPeldanyszam = new System.Windows.Forms.NumericUpDown();
-            this.hm = new System.Windows.Forms.Label();
+            this.lblTetelekSzama = new System.Windows.Forms.Label();
             this._gpNyomtatasiAdatok = new System.Windows.Forms.GroupBox();
             this.ckbForditottAfa = new System.Windows.Forms.CheckBox();
             this.cbxSzNyomtatasArakkal = new System.Windows.Forms.CheckBox();
@@ -193,7 +193,7 @@ namespace BelsaVia.Ablakok
             this.pnBottom.Controls.Add(this.txbSzNettoOsszeg);
             this.pnBottom.Controls.Add(this.lbSzNetto);
             this.pnBottom.Controls.Add(this._gpNyomtatasiAdatok);
-            this.pnBottom.Controls.Add(this.hm);
+            this.pnBottom.Controls.Add(this.lblTetelekSzama);
             this.pnBottom.Controls.Add(this.nudPeldanyszam);
             this.pnBottom.Controls.Add(this.lbPeldanyszam);
             this.pnBottom.Controls.Add(this.lbSzazalekTeljesSzamlara);
@@ -338,14 +338,14 @@ namespace BelsaVia.Ablakok
             this.nudPeldanyszam.Value = new decimal(new int[] {1, 0, 0, 0});
             this.nudPeldanyszam.Maximum = new decimal(new int[] {20, 0, 0, 0});
             // 
-            // hm
+            // lblTetelekSzama
             // 
-            this.hm.Location = new System.Drawing.Point(140, 103);
-            this.hm.Name = "hm";
-            this.hm.Size = new System.Drawing.Size(110, 13);
-            this.hm.TabIndex = 18;
-            this.hm.Text = "0 tétel";
-            this.hm.AutoSize = true;
+            this.lblTetelekSzama.Location = new System.Drawing.Point(140, 103);
+            this.lblTetelekSzama.Name = "lblTetelekSzama";
+            this.lblTetelekSzama.Size = new System.Drawing.Size(110, 13);
+            this.lblTetelekSzama.TabIndex = 18;
+            this.lblTetelekSzama.Text = "0 tétel";
+            this.lblTetelekSzama.AutoSize = true;
             // 
             // _gpNyomtatasiAdatok
             // 

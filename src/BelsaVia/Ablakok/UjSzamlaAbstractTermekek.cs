@@ -32,7 +32,7 @@ namespace BelsaVia.Ablakok
         /// <summary>
         /// A raktár, amelyből a bizonylat tételei kikerülnek.
         /// </summary>
-        protected Raktar hl;
+        protected Raktar _raktar;
         protected string extraMegjegyzes = "";
         protected List<SzamlaTetel> felhasznalandoFoglalasok = new List<SzamlaTetel>();
         protected List<SzamlaTetel> eldobandoFoglalasok = new List<SzamlaTetel>();
@@ -65,7 +65,7 @@ namespace BelsaVia.Ablakok
             elozoSzamlaSorszama = elozoSzamlaSorszamaI;
             nyelv = nyelvI;
             _uzletAdatok = uzletAdatokI ?? Adattar.UzletAdatok;
-            hl = raktarI ?? MainWindow.CurrentApp.Raktar;
+            _raktar = raktarI ?? MainWindow.CurrentApp.Raktar;
 
             // A fejléc lépés OK-val adta tovább a bizonylatírást; ennek az ablaknak a bezárása
             // (lezárás vagy mégse) fejezi be.
@@ -123,10 +123,10 @@ namespace BelsaVia.Ablakok
         {
             if (szamlaTetel == null)
                 return;
-            if (!keszletetNemEllenoriz && !(szamlaTetel.Tetel is Szolgaltatas) && szamlaTetel.Mennyiseg > 0 && hl != null)
+            if (!keszletetNemEllenoriz && !(szamlaTetel.Tetel is Szolgaltatas) && szamlaTetel.Mennyiseg > 0 && _raktar != null)
             {
                 double marListan = lstSzamlaTetelek.Where(t => t.Tetel.Equals(szamlaTetel.Tetel)).Sum(t => t.Mennyiseg);
-                if (szamlaTetel.Tetel.GetKeszlet(hl) < marListan + szamlaTetel.Mennyiseg)
+                if (szamlaTetel.Tetel.GetKeszlet(_raktar) < marListan + szamlaTetel.Mennyiseg)
                 {
                     if (!MainWindow.Biztosan("A termékből (" + szamlaTetel.Tetel.Megnevezes + ") nincs ennyi készleten! Biztosan hozzáadja?"))
                         return;
@@ -433,7 +433,7 @@ namespace BelsaVia.Ablakok
             txbSzNettoOsszeg.Text = Math.Round(netto * szorzo, tizedes).ToString();
             txbSzAfaOsszeg.Text = Math.Round(afa * szorzo, tizedes).ToString();
             txbSzBruttoOsszeg.Text = Math.Round(brutto * szorzo, tizedes).ToString();
-            hm.Text = lstSzamlaTetelek.Count + " tétel";
+            lblTetelekSzama.Text = lstSzamlaTetelek.Count + " tétel";
         }
 
         private void TermekSzuroFrontOnSingleItemFound()
@@ -489,7 +489,7 @@ namespace BelsaVia.Ablakok
             SzamlaTetel tetel = GetSelectedSzamlaTetel();
             if (tetel == null)
                 return;
-            ujSzamlaSzamlaTermekekMennyisegModositasa modositas = new ujSzamlaSzamlaTermekekMennyisegModositasa(penznem, tetel, true, hl != null ? tetel.Tetel.GetKeszlet(hl) : 0);
+            ujSzamlaSzamlaTermekekMennyisegModositasa modositas = new ujSzamlaSzamlaTermekekMennyisegModositasa(penznem, tetel, true, _raktar != null ? tetel.Tetel.GetKeszlet(_raktar) : 0);
             modositas.ShowDialog();
             dgwSzamla.Refresh();
             OsszegekFrissitese();
@@ -547,7 +547,7 @@ namespace BelsaVia.Ablakok
         /// </summary>
         private void BtnFizModChangeAlapClick(object sender, EventArgs e)
         {
-            ujSzamlaAbstractTermekekFizModChange valtas = new ujSzamlaAbstractTermekekFizModChange(partner, _uzletAdatok, fizHat, kelt, TeljHat, fizetesModja, penznem, SzamlaType, hl);
+            ujSzamlaAbstractTermekekFizModChange valtas = new ujSzamlaAbstractTermekekFizModChange(partner, _uzletAdatok, fizHat, kelt, TeljHat, fizetesModja, penznem, SzamlaType, _raktar);
             if (valtas.ShowDialog() != DialogResult.OK)
                 return;
             partner = valtas.Partner;

@@ -40,7 +40,7 @@ namespace BelsaVia.Ablakok
                 SzamlaTetelNyomtatasiTipus nyomtatasiTipus = RbSzamlatetelSzamlaNyomtatas.Checked ? SzamlaTetelNyomtatasiTipus.Brutto : SzamlaTetelNyomtatasiTipus.Netto;
 
                 Szamla szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmenyTeljesSzamlara, partner, kelt, TeljHat, fizHat, fizetesModja, penznem,
-                    extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, nyomtatasiTipus, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl, false, false, null);
+                    extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, nyomtatasiTipus, _egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar, false, false, null);
                 szamla.ExtraMegjegyzes = "Rendelés azonosító: " + proforma.SorszamTeljes + Environment.NewLine + szamla.ExtraMegjegyzes;
 
                 AbsztraktSzamla lezartSzamla = BtnLezarSzamlaElkeszitese(szamla, proforma, peldanyszam, ckbRaktarjegyNyomtatasa.Checked, _rbPDFNyomtatas.Checked);

@@ -36,7 +36,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
                     // The item list is copied, so later edits of lstSzamlaTetelek do not change
                     // the record.
                     BizomanyiKihelyezes bom = new BizomanyiKihelyezes(MainWindow.CurrentApp.User, partner, new List<SzamlaTetel>(lstSzamlaTetelek),
-                        kedvezmeny, kelt, TeljHat, extraMegjegyzes,_uzletAdatok, hl);
+                        kedvezmeny, kelt, TeljHat, extraMegjegyzes,_uzletAdatok, _raktar);
                     // The stored copy count comes from the shop settings for this document type.
                     // The count actually printed comes from nudPeldanyszam.
                     bom.Peldanyszam = Adattar.UzletAdatok.Peldanyszamok[Szamlatipus.bizomanyikihelyezes].Osszpeldanyszam;
@@ -109,7 +109,7 @@ namespace BelsaVia.Ablakok.BizomanyiKihelyezesek
                 int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
                 // Cloned items keep the preview from touching the edited list.
                 BizomanyiKihelyezes bom = new BizomanyiKihelyezes(MainWindow.CurrentApp.User, partner, new List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)),
-                        kedvezmeny, kelt, TeljHat, extraMegjegyzes,_uzletAdatok,hl);
+                        kedvezmeny, kelt, TeljHat, extraMegjegyzes,_uzletAdatok,_raktar);
                 Nyomtato.ShowPrintPreviewSzamla(bom);
             }
             catch (Exception ex)

@@ -49,7 +49,7 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
             // notes gets the same list of serials.
             Szamla gyujtoszamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, szazalek, partner, kelt, TeljHat, fizHat, fizetesModja, penznem, gyujtoszamlaLezarSzamlaTermekek.ExtraMegjegyzestEloallit(extraMegjegyzes, 
                 Szallitolevelek.Select(sz => (AbsztraktSzamla)sz)), nyelv, ckbForditottAfa.Checked, true,
-                SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl);
+                SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar);
             // The notes are passed on as Gyujtoszamla so that the shared closing routine can mark
             // them as closed by the new invoice.
             AbsztraktSzamla sz2 = BtnLezarSzamlaElkeszitese(gyujtoszamla, peldanyszam, Szallitolevelek.Select(sz => (Gyujtoszamla)sz).ToList(), ckbRaktarjegyNyomtatasa.Checked, _rbPDFNyomtatas.Checked);
@@ -182,7 +182,7 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
             // The items are cloned so that the note does not share item objects with the form's
             // list.
             Szallitolevel temp = new Szallitolevel(MainWindow.CurrentApp.User, partner, 
-                new List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)), kelt, TeljHat, szazalek, extraMegjegyzes, _uzletAdatok, hl);
+                new List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)), kelt, TeljHat, szazalek, extraMegjegyzes, _uzletAdatok, _raktar);
             temp.BlokkNyomtatas = ckbBlokknyomtatas.Checked;
             // The note stores the field's maximum, not the copy count chosen for this print.
             temp.Peldanyszam = Convert.ToInt32(nudPeldanyszam.Maximum);
@@ -507,7 +507,7 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
                 // The preview parses the discount as a double, while closing below requires an
                 // integer.
                 Szamla temp = szamlaFelepiteseAdatokbol(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek), Convert.ToDouble(txbSzKedvezmenyTeljesSzamlara.Text), partner, kelt, TeljHat, fizHat, fizetesModja, penznem, extraMegjegyzes, nyelv,
-                    ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl);
+                    ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar);
                 Nyomtato.ShowPrintPreviewSzamla(temp);
             }
             catch (Exception Ex)
@@ -529,7 +529,7 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
 
             Szamla gyujtoszamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, szazalek, partner, kelt, TeljHat, fizHat, fizetesModja, penznem, ExtraMegjegyzestEloallit(extraMegjegyzes,
                 gyszamlak.Select(gysz => (AbsztraktSzamla)gysz)), nyelv, ckbForditottAfa.Checked, true,
-                SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl);
+                SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar);
             // The shared routine receives the source documents so they can be linked to the new
             // invoice.
             AbsztraktSzamla sz2 = BtnLezarSzamlaElkeszitese(gyujtoszamla, peldanyszam, gyszamlak, ckbRaktarjegyNyomtatasa.Checked, _rbPDFNyomtatas.Checked);

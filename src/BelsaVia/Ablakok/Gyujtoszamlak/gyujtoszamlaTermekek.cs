@@ -132,7 +132,7 @@ namespace BelsaVia.Ablakok.Gyujtoszamlak
                 kelt,
                 extraMegjegyzes,
                 _uzletAdatok,
-                hl
+                _raktar
             );
             uj.BlokkNyomtatas = ckbBlokknyomtatas.Checked;
             uj.Peldanyszam = Convert.ToInt32(nudPeldanyszam.Maximum);

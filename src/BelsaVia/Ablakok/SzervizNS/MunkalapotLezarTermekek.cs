@@ -50,7 +50,7 @@ namespace BelsaVia.Ablakok.SzervizNS
             var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny, partner, kelt, TeljHat, fizHat,
                 fizetesModja, penznem, MegjegyzestElkeszit(munkalap) + extraMegjegyzes, nyelv, //Számla megjegyzése
                 ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok,
-                _uzletAdatok, hl, false, false, null); //Tipus
+                _uzletAdatok, _raktar, false, false, null); //Tipus
             
             AbsztraktSzamla abszSzamla = BtnLezarSzamlaElkeszitese(szamla, munkalap, peldanyszam, ckbRaktarjegyNyomtatasa.Checked, _rbPDFNyomtatas.Checked);
             SzamlahozPenztarKezelese(abszSzamla);

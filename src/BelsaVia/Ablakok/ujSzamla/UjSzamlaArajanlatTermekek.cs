@@ -101,7 +101,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                     extraMegjegyzes,
                     fizHat,
                     _uzletAdatok,
-                    hl);
+                    _raktar);
             // The currency is set after construction, because the constructor takes no currency.
             arajanlat.Penznem = penznem;
             return arajanlat;

@@ -80,7 +80,7 @@ namespace BelsaVia.Ablakok.ujSzamla
         {
             int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
             // Items are cloned so later grid edits do not reach the saved proforma.
-            return new Proforma(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)), kedvezmeny, kelt, fizHat, fizetesModja, extraMegjegyzes, nyelv, penznem, _uzletAdatok, hl);
+            return new Proforma(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)), kedvezmeny, kelt, fizHat, fizetesModja, extraMegjegyzes, nyelv, penznem, _uzletAdatok, _raktar);
         }
 
         protected override void BtnNyomtatasiElonezetClick(object sender, EventArgs e)

@@ -362,7 +362,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                                                                   RbSzamlatetelSzamlaNyomtatas.Checked
                                                                       ? SzamlaTetelNyomtatasiTipus.Brutto
                                                                       : SzamlaTetelNyomtatasiTipus.Netto, this._egyeniSzamlaTulajdonsagok, _uzletAdatok,
-                                                                  hl, _ckbUzletbenMarad.Checked, false, null);
+                                                                  _raktar, _ckbUzletbenMarad.Checked, false, null);
                         _mentettSzamla = (SzamlaMentes) BtnLezarSzamlaElkeszitese(szamla, null, peldanyszam, eldobandoFoglalasok, felhasznalandoFoglalasok, _timer1,
                                                                                   Adattar.LezarTipusok.szamlaMentes, null, null, null, null, false, false, false, false,
                                                                                   NyomtatasTipus.A4es, null, _rbPDFNyomtatas.Checked);
@@ -374,7 +374,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                     {
                         SzamlaMentes friss = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny, partner, kelt, TeljHat, fizHat,
                                                                        fizetesModja, penznem, extraMegjegyzes, nyelv, ckbForditottAfa.Checked, false,
-                                                                       SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl,
+                                                                       SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar,
                                                                        _ckbUzletbenMarad.Checked, false, null).SzamlabolSzamlaMentestKeszit();
                         // Copying the number and identifier makes the modify call update the
                         // existing saved invoice instead of creating a second one.
@@ -540,7 +540,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             return szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny, partner, kelt, TeljHat, fizHat, fizetesModja, penznem,
                                                       extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true,
                                                       RbSzamlatetelSzamlaNyomtatas.Checked ? SzamlaTetelNyomtatasiTipus.Brutto : SzamlaTetelNyomtatasiTipus.Netto,
-                                                      this._egyeniSzamlaTulajdonsagok, _uzletAdatok, hl, _ckbUzletbenMarad != null && _ckbUzletbenMarad.Checked, false, masPenznemNev);
+                                                      this._egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar, _ckbUzletbenMarad != null && _ckbUzletbenMarad.Checked, false, masPenznemNev);
         }
 
         protected NyomtatasTipus GetNyomtatasTipus()
@@ -579,7 +579,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                                                           partner, kelt, TeljHat, fizHat, fizetesModja, penznem, extraMegjegyzes, nyelv,
                                                           ckbForditottAfa.Checked, true,
                                                           RbSzamlatetelSzamlaNyomtatas.Checked ? SzamlaTetelNyomtatasiTipus.Brutto : SzamlaTetelNyomtatasiTipus.Netto,
-                                                          this._egyeniSzamlaTulajdonsagok, _uzletAdatok, hl, false, false, masPenznemNev);
+                                                          this._egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar, false, false, masPenznemNev);
                 // The print type is set directly on the preview invoice, because the build call
                 // does not take it.
                 szamla.NyomtatasTipus = GetNyomtatasTipus();

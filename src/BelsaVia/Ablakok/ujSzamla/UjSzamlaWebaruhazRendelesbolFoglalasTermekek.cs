@@ -51,7 +51,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             var szazalek = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
             KeszletFoglalas foglalas = new KeszletFoglalas(MainWindow.CurrentApp.User, partner,
                 new List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)),
-                szazalek, this.kelt, this.extraMegjegyzes, this._uzletAdatok, this.hl);
+                szazalek, this.kelt, this.extraMegjegyzes, this._uzletAdatok, this._raktar);
             // The copy count is taken from the spinner's Maximum.
             foglalas.Peldanyszam = Convert.ToInt32(nudPeldanyszam.Maximum);
             return foglalas;

@@ -37,7 +37,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 btnSzLezar.Enabled = false;
                 int peldanyszam = Convert.ToInt32(nudPeldanyszam.Value);
                 var szamla = UjSzamlaAbstractTermekek.szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmenyTeljeszamlara, partner,
-                   kelt, TeljHat, fizHat, fizetesModja, penznem, extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.arajanlat, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl, false, false ,null);
+                   kelt, TeljHat, fizHat, fizetesModja, penznem, extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.arajanlat, _egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar, false, false ,null);
                              
                 var lezartSzamla = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(szamla, arajanlat, peldanyszam,
                     ckbRaktarjegyNyomtatasa.Checked,

@@ -79,7 +79,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 extraMegjegyzes,
                 fizHat, 
                 _uzletAdatok,
-                hl)
+                _raktar)
                 ;
         }
     }

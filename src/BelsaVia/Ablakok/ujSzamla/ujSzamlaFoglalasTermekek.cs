@@ -125,7 +125,7 @@ namespace BelsaVia.Ablakok.ujSzamla
         private KeszletFoglalas createFoglalas()
         {
             int kedvezmeny = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
-            KeszletFoglalas foglalas = new KeszletFoglalas(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)), kedvezmeny, kelt, extraMegjegyzes, _uzletAdatok, hl);
+            KeszletFoglalas foglalas = new KeszletFoglalas(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(SzamlaTetel.CloneSzamlaTetelList(lstSzamlaTetelek)), kedvezmeny, kelt, extraMegjegyzes, _uzletAdatok, _raktar);
             // Stores the numeric up-down's maximum, not the chosen copy count.
             foglalas.Peldanyszam = Convert.ToInt32(nudPeldanyszam.Maximum);
             return foglalas;

@@ -152,7 +152,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             megjegyzesbol1 += _uzletAdatok.BlokkMegjegyzes;
             // The item list is copied but the items are not cloned, unlike in the reservation and
             // proforma windows.
-            szamla1 = new SzamlatombosEladas(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(lstSzamlaTetelek), kedvezmeny, kelt, TeljHat, fizHat, fizetesModja, penznem, megjegyzesbol1, nyelv, _uzletAdatok, hl)
+            szamla1 = new SzamlatombosEladas(MainWindow.CurrentApp.User, partner, new System.Collections.Generic.List<SzamlaTetel>(lstSzamlaTetelek), kedvezmeny, kelt, TeljHat, fizHat, fizetesModja, penznem, megjegyzesbol1, nyelv, _uzletAdatok, _raktar)
             {
                 Tulajdonsagok = Adattar.GetSzamlaTulajdonsagok()
             };
@@ -288,7 +288,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                                                                                              kelt, TeljHat, fizHat, fizetesModja, penznem,
                                                                                              extraMegjegyzes, nyelv, ckbForditottAfa.Checked,
                                                                                              true, SzamlaTetelNyomtatasiTipus.szamla,
-                                                                                             _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl,
+                                                                                             _egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar,
                                                                                              false, false, null);
 
                     szf.NyomtatasTipus = GetNyomtatasTipus();

@@ -102,7 +102,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 extraMegjegyzes,
                 nyelv,
                 _uzletAdatok,
-                hl);
+                _raktar);
 
             szamla1.Azonosito = 0;
             // Cash payment marks the sample as settled.

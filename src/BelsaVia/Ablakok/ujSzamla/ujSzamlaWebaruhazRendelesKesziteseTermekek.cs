@@ -145,7 +145,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 rendeles.Info = txbSzKedvezmenyTeljesSzamlara.Text+"% kedvezménnyel!"+Environment.NewLine+ rendeles.Info;
             }
 
-            rendeles.Raktar = hl;
+            rendeles.Raktar = _raktar;
             return rendeles;
         }
 
@@ -187,7 +187,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             this.pnBottom.Controls.SetChildIndex(this._btnTulajdonsagok, 0);
             this.pnBottom.Controls.SetChildIndex(this._gpNyomtatasiAdatok, 0);
             this.pnBottom.Controls.SetChildIndex(this.btnAfatartalomNullazasa, 0);
-            this.pnBottom.Controls.SetChildIndex(this.hm, 0);
+            this.pnBottom.Controls.SetChildIndex(this.lblTetelekSzama, 0);
             this.pnBottom.Controls.SetChildIndex(this._cmbSzallitasimod, 0);
             // 
             // elolegRogzitese

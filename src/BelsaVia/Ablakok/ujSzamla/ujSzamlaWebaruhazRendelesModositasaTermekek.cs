@@ -119,7 +119,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                     rendeles.Tulajdonsagok[0].Ertek=_cmbSzallitasimod.Text;
                     rendeles.SzallitasiMod=_cmbSzallitasimod.Text;
                     rendeles.FizetesiMod = (FizetesiMod)_cbxFizetesiMod.SelectedItem;
-                    rendeles.Raktar = hl;
+                    rendeles.Raktar = _raktar;
                     rendeles.partnerAzon = partner.Azonosito;
                     Adattar.ModifyRendeles(rendeles);
                     DialogResult = DialogResult.OK;
@@ -187,7 +187,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             this.pnBottom.Controls.SetChildIndex(this._btnTulajdonsagok, 0);
             this.pnBottom.Controls.SetChildIndex(this._gpNyomtatasiAdatok, 0);
             this.pnBottom.Controls.SetChildIndex(this.btnAfatartalomNullazasa, 0);
-            this.pnBottom.Controls.SetChildIndex(this.hm, 0);
+            this.pnBottom.Controls.SetChildIndex(this.lblTetelekSzama, 0);
             this.pnBottom.Controls.SetChildIndex(this._cbxfizetve, 0);
             this.pnBottom.Controls.SetChildIndex(this._cmbSzallitasimod, 0);
             this.pnBottom.Controls.SetChildIndex(this._cbxFizetesiMod, 0);

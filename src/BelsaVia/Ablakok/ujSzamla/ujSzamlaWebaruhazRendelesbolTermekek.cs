@@ -101,7 +101,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                     btnSzLezar.Enabled = false;
                     var peldany = Convert.ToInt32(nudPeldanyszam.Value);
                     int kedvezenny2 = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
-                    var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezenny2, partner, kelt, TeljHat, fizHat, fizetesModja, penznem, "Rendelésazonosító: " + _rendeles.Azon.ToString() + Environment.NewLine + extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl);
+                    var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezenny2, partner, kelt, TeljHat, fizHat, fizetesModja, penznem, "Rendelésazonosító: " + _rendeles.Azon.ToString() + Environment.NewLine + extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar);
                     var abszszlaszamla = BtnLezarSzamlaElkeszitese(szamla, peldany, _rendeles, GetNyomtatasTipus(), ckbRaktarjegyNyomtatasa.Checked, _rbPDFNyomtatas.Checked, _elolegSzamlak);
                     Elkeszultszamla = abszszlaszamla;
 
@@ -291,7 +291,7 @@ namespace BelsaVia.Ablakok.ujSzamla
                 }
 
                 var kedvezmeny2 = Convert.ToInt32(txbSzKedvezmenyTeljesSzamlara.Text);
-                var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny2, partner, kelt, TeljHat, fizHat, fizetesModja, penznem, "Rendelésazonosító: " + _rendeles.Azon.ToString() + Environment.NewLine + extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, hl);
+                var szamla = szamlaFelepiteseAdatokbol(lstSzamlaTetelek, kedvezmeny2, partner, kelt, TeljHat, fizHat, fizetesModja, penznem, "Rendelésazonosító: " + _rendeles.Azon.ToString() + Environment.NewLine + extraMegjegyzes, nyelv, ckbForditottAfa.Checked, true, SzamlaTetelNyomtatasiTipus.szamla, _egyeniSzamlaTulajdonsagok, _uzletAdatok, _raktar);
                 Nyomtato.ShowPrintPreviewSzamla(szamla);
             }
             catch (Exception exception2)

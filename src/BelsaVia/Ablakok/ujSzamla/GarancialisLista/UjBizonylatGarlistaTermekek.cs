@@ -138,7 +138,7 @@ namespace BelsaVia.Ablakok.ujSzamla.GarancialisLista
             return new Alaposztalyok.GyartoiGaranciaUj(
                 this.lstSzamlaTetelek.ToList<Szamlak.SzamlaTetel>(),
                 this.kelt, MainWindow.CurrentApp.User, this.partner, this.extraMegjegyzes,
-                this._uzletAdatok, this.hl);
+                this._uzletAdatok, this._raktar);
         }
 
         protected override void Dispose(bool disposing)
