@@ -66,20 +66,20 @@ namespace BelsaVia.Nyomtatas {
 
         private static void torzs(PrintPageEventArgs ev) {
 
-            int tableHeight;
+            int termekSorHeight;
 
             Point topMargin = FormazasiBeallitasok.TopMargin;
             Point endMargin = FormazasiBeallitasok.EndMargin;
 
             Point startOfTabla = new Point(topMargin.X, 250);
 
-            Point startOfFooter = new Point(topMargin.X + 10, startOfTabla.Y + FormazasiBeallitasok.FizetesiModHeight + 35);
+            Point termekStart = new Point(topMargin.X + 10, startOfTabla.Y + FormazasiBeallitasok.FizetesiModHeight + 35);
 
             List<MegjelenitettSzamlaTetel> tetelek = Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(nyomtatandoProforma.Tetelek, nyomtatandoProforma.Penznem, Szamlatipus.szamla);
             // The item printer moves kinyomtatottTetelek forward by reference, which lets the next
-            // page go on where this one stopped. It also returns the table position, row count and
-            // footer position used below.
-            startOfTabla = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.proforma, tetelek, nyomtatandoProforma.Penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, topMargin.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, startOfTabla, 40, out line, out tableHeight, out startOfFooter, false);
+            // page go on where this one stopped. It also returns the table position, the last row,
+            // the row height and the items' start used below.
+            startOfTabla = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.proforma, tetelek, nyomtatandoProforma.Penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, topMargin.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, startOfTabla, 40, out line, out termekSorHeight, out termekStart, false);
 
             // The header row is drawn after the items, at the table start position returned by the
             // item printer.
@@ -97,7 +97,7 @@ namespace BelsaVia.Nyomtatas {
                 
                 Osszegzes tmp = Nyomtato.OsszegzestSzamol(nyomtatandoProforma.TeljesOsszeg, nyomtatandoProforma.Kedvezmeny, osszOldalszam, nyomtatandoProforma.Tetelek, nyomtatandoProforma.Penznem);
 
-                Nyomtato.OsszesitestNyomtat(ev, false, topMargin.X, startOfFooter, endMargin.X, tableHeight, line, topMargin,
+                Nyomtato.OsszesitestNyomtat(ev, false, topMargin.X, termekStart, endMargin.X, termekSorHeight, line, topMargin,
                     tmp, SzamlaNyelv.Magyar, FormazasiBeallitasok.SzovegetDarabol(nyomtatandoProforma.ExtraMegjegyzes + Adattar.UzletAdatok.SzamlaMegjegyzes, 106), nyomtatandoProforma.Penznem, nyomtatandoProforma.Penznem.Arfolyam, false, 8, false, false);
             } else {
                 megjegyzestUjOldalra = false;

@@ -71,14 +71,14 @@ namespace BelsaVia.Nyomtatas {
 
         private static void torzs(PrintPageEventArgs ev) {
 
-            int tableHeight;
+            int termekSorHeight;
 
             Point topMargin = FormazasiBeallitasok.TopMargin;
             Point endMargin = FormazasiBeallitasok.EndMargin;
 
             Point startOfTabla = new Point(topMargin.X, 250);
 
-            Point startOfFooter = new Point(topMargin.X + 10, startOfTabla.Y + FormazasiBeallitasok.FizetesiModHeight + 35);
+            Point termekStart = new Point(topMargin.X + 10, startOfTabla.Y + FormazasiBeallitasok.FizetesiModHeight + 35);
 
             // On a receipt the header row is drawn before the items, at the fixed table start.
             Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.raktarjegy, false, endMargin.X, startOfTabla, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, FormazasiBeallitasok.FizetesiModHeight, keretezesModja.keretes);
@@ -86,7 +86,7 @@ namespace BelsaVia.Nyomtatas {
             List<MegjelenitettSzamlaTetel> tetelek = Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(nyomtatandoSzamla.Tetelek, nyomtatandoSzamla.Penznem, Szamlatipus.szamla);
 
             // Amounts always use forint decimals, whatever the invoice currency.
-            startOfTabla = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.raktarjegy, tetelek, Penznem.Forint.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, topMargin.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, startOfTabla, 40, out line, out tableHeight, out startOfFooter, false);
+            startOfTabla = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.raktarjegy, tetelek, Penznem.Forint.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, topMargin.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, startOfTabla, 40, out line, out termekSorHeight, out termekStart, false);
 
             if (osszOldalszam > oldalszam) {
                 ev.HasMorePages = true;

@@ -57,14 +57,14 @@ namespace BelsaVia.Nyomtatas
 
         private static void Torzs(PrintPageEventArgs ev)
         {
-			int sorokSzamozasa;
+			int termekSorHeight;
             Point topMargin = FormazasiBeallitasok.TopMargin;
             Point endMargin = FormazasiBeallitasok.EndMargin;
             Point fizetesiModStart = new Point(topMargin.X, 250);
             Point termekStart = new Point(topMargin.X + 10, fizetesiModStart.Y + FormazasiBeallitasok.FizetesiModHeight + 35);
 			Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.termekrendelese, false, endMargin.X, fizetesiModStart, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, FormazasiBeallitasok.FizetesiModHeight, keretezesModja.keretes);
             List<MegjelenitettSzamlaTetel> msztk = Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(_nyomtatandoRendeles.Tetelek, _nyomtatandoRendeles.Penznem, Szamlatipus.szamla);
-            fizetesiModStart = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.termekrendelese, msztk, BelsaVia.Alaposztalyok.Penznem.Forint.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, topMargin.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, fizetesiModStart, 40, out _line, out sorokSzamozasa, out termekStart, false);
+            fizetesiModStart = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.termekrendelese, msztk, BelsaVia.Alaposztalyok.Penznem.Forint.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, topMargin.X, FormazasiBeallitasok.FizetesiModHeight, endMargin.X, fizetesiModStart, 40, out _line, out termekSorHeight, out termekStart, false);
 
             // The total page count decides whether more pages follow; the items printed so far do
             // not.
