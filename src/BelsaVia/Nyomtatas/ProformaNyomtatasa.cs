@@ -106,9 +106,9 @@ namespace BelsaVia.Nyomtatas {
 
             // The signature footer sits at a fixed position near the bottom of every page,
             // independent of the table height.
-            Point startOfFooter2 = new Point(FormazasiBeallitasok.Margin, 1050);
+            Point startOfFooter = new Point(FormazasiBeallitasok.Margin, 1050);
 
-            footer(ev, topMargin, startOfFooter2, FormazasiBeallitasok.RightMargin, oldalszam);
+            footer(ev, topMargin, startOfFooter, FormazasiBeallitasok.RightMargin, oldalszam);
             oldalszam++;
         }
 
