@@ -55,9 +55,9 @@ namespace BelsaVia.Nyomtatas
             Nyomtato.TetelekFejlecSoratNyomtat(e, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, false, FormazasiBeallitasok.EndMargin.X, pivot, FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, FormazasiBeallitasok.FizetesiModHeight, keretezesModja.keretes);
             int line;
             int termekSorHeight;
-            Point utolsoTetelUtani;
+            Point termekStart;
             pivot = Nyomtato.TetelekNyomtatasaHagyomanyos(e, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(_nyomtatandoFoglalas.Tetelek, _nyomtatandoFoglalas.Penznem, Szamlatipus.szamla),
-                _nyomtatandoFoglalas.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, FormazasiBeallitasok.Margin, FormazasiBeallitasok.FizetesiModHeight, FormazasiBeallitasok.EndMargin.X, pivot, 40, out line, out termekSorHeight, out utolsoTetelUtani, false);
+                _nyomtatandoFoglalas.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, FormazasiBeallitasok.Margin, FormazasiBeallitasok.FizetesiModHeight, FormazasiBeallitasok.EndMargin.X, pivot, 40, out line, out termekSorHeight, out termekStart, false);
 
             // The page count computed in advance decides paging, not whether items remain, so the
             // two must agree or items are cut off or blank pages appear.
@@ -68,7 +68,7 @@ namespace BelsaVia.Nyomtatas
 
             // The remark goes only on the last page, below the last item line.
             if (!e.HasMorePages)
-                e.Graphics.DrawString(_megjegyzes, FormazasiBeallitasok.Normal8, Brushes.Black, FormazasiBeallitasok.TopMargin.X + 10, utolsoTetelUtani.Y + (line + 2) * termekSorHeight);
+                e.Graphics.DrawString(_megjegyzes, FormazasiBeallitasok.Normal8, Brushes.Black, FormazasiBeallitasok.TopMargin.X + 10, termekStart.Y + (line + 2) * termekSorHeight);
 
             SzamlaNyomtatasa.AtveteliFeljegyzesek(e, SzamlaNyelv.Magyar, _nyomtatandoFoglalas.Felhasznalo, _nyomtatandoFoglalas.Raktar, false, ref FormazasiBeallitasok.TopMargin, ref FormazasiBeallitasok.EndMargin, true);
             Nyomtato.BelsaviaSzamlazoProgramSzovegetNyomtat(e, FormazasiBeallitasok.EndMargin.X, FormazasiBeallitasok.EndMargin.Y + 10, FormazasiBeallitasok.RightAlign);

@@ -60,11 +60,11 @@ namespace BelsaVia.Nyomtatas
             int margin = FormazasiBeallitasok.Margin;
             int termekSorHeight;
             int line;
-            Point endOfProducts;
+            Point termekStart;
 
             // _kinyomtatottTetelek is passed by ref so each page continues from the item where the
             // previous page stopped.
-            endHeader = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(_nyomtatandoGyujtoszamla.Tetelek, _nyomtatandoGyujtoszamla.Penznem, Szamlatipus.szamla), _nyomtatandoGyujtoszamla.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, margin, fizetesiModHeight, endMargin.X, endHeader, 44, out line, out termekSorHeight, out endOfProducts, false);
+            endHeader = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szamla, Nyomtato.SzamlatetelekbolMegjelenietettSzamlateteltKeszit(_nyomtatandoGyujtoszamla.Tetelek, _nyomtatandoGyujtoszamla.Penznem, Szamlatipus.szamla), _nyomtatandoGyujtoszamla.Penznem.Tizedesjegy, ref _kinyomtatottTetelek, _oldalszam, margin, fizetesiModHeight, endMargin.X, endHeader, 44, out line, out termekSorHeight, out termekStart, false);
 
             // Only the page whose number reaches the total page count gets the VAT summary. Every
             // earlier page asks the print system for another page.
@@ -79,7 +79,7 @@ namespace BelsaVia.Nyomtatas
 
             if (!ev.HasMorePages)
             {
-                PageGyujtoSzamlaOsszesites(ev, endOfProducts, termekSorHeight, line, topMarginP, endMargin);
+                PageGyujtoSzamlaOsszesites(ev, termekStart, termekSorHeight, line, topMarginP, endMargin);
             }
             else
             {

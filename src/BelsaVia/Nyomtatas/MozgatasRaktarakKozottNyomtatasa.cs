@@ -118,7 +118,7 @@ namespace BelsaVia.Nyomtatas
             // Tétel fejléc
             System.Drawing.Point tetelFejPont = new System.Drawing.Point(kezdetiBurkoloPont.X, 150);
 
-            System.Drawing.Point szlapontPoint = new System.Drawing.Point(kezdetiBurkoloPont.X + 10, tetelFejPont.Y + FormazasiBeallitasok.FizetesiModHeight + 35);
+            System.Drawing.Point termekStart = new System.Drawing.Point(kezdetiBurkoloPont.X + 10, tetelFejPont.Y + FormazasiBeallitasok.FizetesiModHeight + 35);
             System.Drawing.Printing.PrintPageEventArgs e = esemeny;
 
             SzamlaNyelv nyelv = SzamlaNyelv.Magyar;
@@ -131,7 +131,7 @@ namespace BelsaVia.Nyomtatas
             int termekSorHeight;
             // kinyomtatottSorok goes in as the count of rows already printed and comes back advanced, so the
             // next page continues from the first row not yet printed.
-            Nyomtato.TetelekNyomtatasaHagyomanyos(e, nyelv, tetelNyomtatasiTipus, sorok, Penznem.Forint.Tizedesjegy, ref kinyomtatottSorok, aktualisOldal, kezdetiBurkoloPont.X, FormazasiBeallitasok.FizetesiModHeight, maxBurkoloPont.X, tetelFejPont, 60, out line, out termekSorHeight, out szlapontPoint, false);
+            Nyomtato.TetelekNyomtatasaHagyomanyos(e, nyelv, tetelNyomtatasiTipus, sorok, Penznem.Forint.Tizedesjegy, ref kinyomtatottSorok, aktualisOldal, kezdetiBurkoloPont.X, FormazasiBeallitasok.FizetesiModHeight, maxBurkoloPont.X, tetelFejPont, 60, out line, out termekSorHeight, out termekStart, false);
 
             // More pages are requested while the current page number is below the precomputed
             // total. With 3 pages, pages 1 and 2 set true and page 3 sets false.
