@@ -388,12 +388,11 @@ namespace BelsaVia.Nyomtatas
 
                 endOfHeader = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szallitolevel, msztk,
                 nyomtatandoSzallitolevel.Penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, os_TopMargin.X, fizetesiModHeight, os_EndMarigin.X,
-                endOfHeader, 40, out int ut, out termekSorHeight, out contentStart, false);
+                endOfHeader, 40, out line, out termekSorHeight, out contentStart, false);
 
                 // In the priced layout, pagination depends only on the precomputed total page
                 // count, not on how many items were actually drawn.
                 ev.HasMorePages = osszOldalszam > oldalszam;
-                line = ut;
             }
             else
             {
