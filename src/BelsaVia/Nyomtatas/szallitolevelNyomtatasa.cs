@@ -375,19 +375,19 @@ namespace BelsaVia.Nyomtatas
 
             pageSzallitolevelHeader(ev, Adattar.UzletAdatok);
 
-            Point os_TopMargin = FormazasiBeallitasok.TopMargin;
-            Point os_EndMarigin = FormazasiBeallitasok.EndMargin;
+            Point topMargin = FormazasiBeallitasok.TopMargin;
+            Point endMargin = FormazasiBeallitasok.EndMargin;
 
-            Point endOfHeader = new Point(os_TopMargin.X, 250);
-            Point contentStart = new Point(os_TopMargin.X + 10, endOfHeader.Y + fizetesiModHeight + 35);
+            Point endOfHeader = new Point(topMargin.X, 250);
+            Point contentStart = new Point(topMargin.X + 10, endOfHeader.Y + fizetesiModHeight + 35);
 
             if (nyomtatasArakkalSzallitolevel)
             {
-                Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szallitolevel, false, os_EndMarigin.X, endOfHeader,
+                Nyomtato.TetelekFejlecSoratNyomtat(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szallitolevel, false, endMargin.X, endOfHeader,
                 FormazasiBeallitasok.EndMargin.X - FormazasiBeallitasok.TopMargin.X, fizetesiModHeight, keretezesModja.keretes);
 
                 endOfHeader = Nyomtato.TetelekNyomtatasaHagyomanyos(ev, SzamlaNyelv.Magyar, SzamlaTetelNyomtatasiTipus.szallitolevel, msztk,
-                nyomtatandoSzallitolevel.Penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, os_TopMargin.X, fizetesiModHeight, os_EndMarigin.X,
+                nyomtatandoSzallitolevel.Penznem.Tizedesjegy, ref kinyomtatottTetelek, oldalszam, topMargin.X, fizetesiModHeight, endMargin.X,
                 endOfHeader, 40, out line, out termekSorHeight, out contentStart, false);
 
                 // In the priced layout, pagination depends only on the precomputed total page
@@ -396,7 +396,7 @@ namespace BelsaVia.Nyomtatas
             }
             else
             {
-                nyomtatasAraknelkul(ev, fizetesiModHeight, os_TopMargin, ref endOfHeader, ref line, ref termekSorHeight);
+                nyomtatasAraknelkul(ev, fizetesiModHeight, topMargin, ref endOfHeader, ref line, ref termekSorHeight);
             }
 
             //lemaradt megjegyzés kiíratása új oldalon
@@ -417,7 +417,7 @@ namespace BelsaVia.Nyomtatas
                 // extra remark.
                 line += 2;
                 ev.Graphics.DrawString(nyomtatandoSzallitolevel.ExtraMegjegyzes,
-                FormazasiBeallitasok.Normal8, Brushes.Black, os_TopMargin.X + 10, contentStart.Y + (line + 2) * termekSorHeight);
+                FormazasiBeallitasok.Normal8, Brushes.Black, topMargin.X + 10, contentStart.Y + (line + 2) * termekSorHeight);
             }
             else
             {
@@ -429,7 +429,7 @@ namespace BelsaVia.Nyomtatas
             }
 
             // The signature footer is drawn on every page, not only the last.
-            pageSzallitolevelFooter(ev, os_TopMargin, os_EndMarigin);
+            pageSzallitolevelFooter(ev, topMargin, endMargin);
 
             // Incremented only after drawing, because both layouts use the current value to pick
             // the rows that belong to this page.
@@ -566,16 +566,16 @@ namespace BelsaVia.Nyomtatas
             // note was issued.
             szamlaSorszam = szamlaSorszam.Replace("#", DateTime.Now.Year.ToString());
 
-            SorszamFmTdFhK osHeader = nyomtatandoSzallitolevel.Header;
+            SorszamFmTdFhK header = nyomtatandoSzallitolevel.Header;
             Nyomtato.KeretesNyomtatasFejlec(ev, false, cegAdatok.SzamlaKiallito, "SZÁLLÍTÓLEVÉL", true,
                  nyomtatandoSzallitolevel.Vevo.Vevo, Adattar.GetDefaultSzamlaNyelv(), true);
 
-            Nyomtato.SorszamSortNyomtat(ev, false, osHeader, SzamlaNyelv.Magyar, FormazasiBeallitasok.EndMargin.X, FormazasiBeallitasok.TopMargin,
+            Nyomtato.SorszamSortNyomtat(ev, false, header, SzamlaNyelv.Magyar, FormazasiBeallitasok.EndMargin.X, FormazasiBeallitasok.TopMargin,
                 FormazasiBeallitasok.EndOfHeader, Szamlatipus.szallitolevel, true);
 
             // The barcode encodes the header serial number. It sits 190 units left of the right
             // margin and 25 above the header end.
-            Barcode.PrintBarcode(osHeader.Sorszam, Szamlatipus.szallitolevel, Convert.ToInt32(FormazasiBeallitasok.EndMargin.X) - 190,
+            Barcode.PrintBarcode(header.Sorszam, Szamlatipus.szallitolevel, Convert.ToInt32(FormazasiBeallitasok.EndMargin.X) - 190,
                 Convert.ToInt32(FormazasiBeallitasok.EndOfHeader.Y) - 25, ev);
         }
 
