@@ -559,13 +559,6 @@ namespace BelsaVia.Nyomtatas
 
         private static void pageSzallitolevelHeader(PrintPageEventArgs ev, UzletAdatok cegAdatok)
         {
-            Point osTitleView = new Point(310, 18);
-            // The document number is "SL " plus the shop prefix plus the serial number.
-            string szamlaSorszam = "SL " + cegAdatok.SzamlaSorszamElotag + nyomtatandoSzallitolevel.Sorszam.ToString();
-            // Every '#' in the prefix becomes the current year when printing, not the year the
-            // note was issued.
-            szamlaSorszam = szamlaSorszam.Replace("#", DateTime.Now.Year.ToString());
-
             SorszamFmTdFhK header = nyomtatandoSzallitolevel.Header;
             Nyomtato.KeretesNyomtatasFejlec(ev, false, cegAdatok.SzamlaKiallito, "SZÁLLÍTÓLEVÉL", true,
                  nyomtatandoSzallitolevel.Vevo.Vevo, Adattar.GetDefaultSzamlaNyelv(), true);
