@@ -71,7 +71,7 @@ namespace BelsaVia.Nyomtatas
 			{
 			            // The Y position multiplies line by termekSorHeight, and a negative line is
 			            // treated as zero.
-			            ev.Graphics.DrawString("Bruttó végösszeg: " + _nyomtatandoBizomanyiKihelyzes.TeljesOsszeg.ToString() + " " + _nyomtatandoBizomanyiKihelyzes.Penznem.Nev, FormazasiBeallitasok.Bold9, Brushes.Black, endMargin.X - 15, (float)(termekStart.Y + (line < 0 ? 0 : line + 1) * termekSorHeight + 20), FormazasiBeallitasok.RightAlign);
+			            ev.Graphics.DrawString("Bruttó végösszeg: " + _nyomtatandoBizomanyiKihelyzes.TeljesOsszeg.ToString() + " " + _nyomtatandoBizomanyiKihelyzes.Penznem.Nev, FormazasiBeallitasok.Bold9, Brushes.Black, endMargin.X - 15, (termekStart.Y + (line < 0 ? 0 : line + 1) * termekSorHeight + 20), FormazasiBeallitasok.RightAlign);
 			}
 			else
 			{

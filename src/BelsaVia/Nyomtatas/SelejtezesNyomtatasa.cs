@@ -188,7 +188,7 @@ namespace BelsaVia.Nyomtatas
 	                    ev.Graphics.DrawString(megjegyzes.Trim(new char[] { ' ', ',' }), FormazasiBeallitasok.Normal8, Brushes.Black, termekStart.X + 20, termekStart.Y + ((line) * termekSorHeight + termekSorHeight));
 	                    // More pages are requested while not every item has been printed. If no
 	                    // item fits on a page, this value is never updated on that page.
-	                    ev.HasMorePages = (int)(_kinyomtatottTetelek) < _nyomtatandoSelejtezes.Tetelek.Count;
+	                    ev.HasMorePages = _kinyomtatottTetelek < _nyomtatandoSelejtezes.Tetelek.Count;
 						}
 	                }
 

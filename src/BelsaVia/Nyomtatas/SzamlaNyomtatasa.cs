@@ -498,19 +498,19 @@ namespace BelsaVia.Nyomtatas
             ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.TeljesitesIdopontja, FormazasiBeallitasok.Bold8, Brushes.Black, (kiallitoPont.X + 170), (kiallitoPont.Y + lineHeight * 9));
             ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlaKelte, FormazasiBeallitasok.Bold8, Brushes.Black, (kiallitoPont.X + 340), (kiallitoPont.Y + lineHeight * 9));
             ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.FizetesiHatarido, FormazasiBeallitasok.Bold8, Brushes.Black, (kiallitoPont.X + 510), (kiallitoPont.Y + lineHeight * 9));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlaSorszama, FormazasiBeallitasok.Bold8, Brushes.Black, rightMargin, (float)(kiallitoPont.Y + lineHeight * 9), FormazasiBeallitasok.RightAlign);
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.SzamlaSorszama, FormazasiBeallitasok.Bold8, Brushes.Black, rightMargin, (kiallitoPont.Y + lineHeight * 9), FormazasiBeallitasok.RightAlign);
             Barcode.PrintBarcode(_nyomtatottSzamla.Cimsor.Sorszam, Szamlatipus.szamla, Convert.ToInt32(rightMargin) - 200, kiallitoPont.Y + lineHeight * 6, ev);
             string fizMod = GetFizetesiModNyelv();
-            ev.Graphics.DrawString(fizMod, FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X), (float)(kiallitoPont.Y + lineHeight * 10));
+            ev.Graphics.DrawString(fizMod, FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X), (kiallitoPont.Y + lineHeight * 10));
             // The dates are printed in the culture's short date format.
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Teljesites.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X + 170), (float)(kiallitoPont.Y + lineHeight * 10));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Kelt.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X + 340), (float)(kiallitoPont.Y + lineHeight * 10));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.FizHat.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X + 510), (float)(kiallitoPont.Y + lineHeight * 10));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Sorszam, FormazasiBeallitasok.Normal10, Brushes.Black, rightMargin, (float)(kiallitoPont.Y + lineHeight * 10), FormazasiBeallitasok.RightAlign);
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Mennyiseg, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 360 - 25), (float)(kiallitoPont.Y + lineHeight * 11 + 3));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Afakulcs, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 480 - 10), (float)(kiallitoPont.Y + lineHeight * 11 + 3));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.NettoAr, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 600 - 20), (float)(kiallitoPont.Y + lineHeight * 11 + 3));
-            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.NettoOsszesen, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 720 - 25), (float)(kiallitoPont.Y + lineHeight * 11 + 3));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Teljesites.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X + 170), (kiallitoPont.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Kelt.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X + 340), (kiallitoPont.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.FizHat.ToShortDateString(), FormazasiBeallitasok.Normal10, Brushes.Black, (kiallitoPont.X + 510), (kiallitoPont.Y + lineHeight * 10));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Cimsor.Sorszam, FormazasiBeallitasok.Normal10, Brushes.Black, rightMargin, (kiallitoPont.Y + lineHeight * 10), FormazasiBeallitasok.RightAlign);
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Mennyiseg, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 360 - 25), (kiallitoPont.Y + lineHeight * 11 + 3));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.Afakulcs, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 480 - 10), (kiallitoPont.Y + lineHeight * 11 + 3));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.NettoAr, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 600 - 20), (kiallitoPont.Y + lineHeight * 11 + 3));
+            ev.Graphics.DrawString(_nyomtatottSzamla.Nyelv.NettoOsszesen, FormazasiBeallitasok.Normal8, Brushes.Black, (kiallitoPont.X + 720 - 25), (kiallitoPont.Y + lineHeight * 11 + 3));
           
             ev.Graphics.DrawLine(FormazasiBeallitasok.Pen, szlaSzel1.X, kiallitoPont.Y + lineHeight * 12 + 2, szlaSzel2.X, kiallitoPont.Y + lineHeight * 12 + 2);
             return kiallitoPont.Y + lineHeight * 12;

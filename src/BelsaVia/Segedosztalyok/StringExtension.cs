@@ -117,7 +117,7 @@ namespace BelsaVia.Segedosztalyok
         public static string SHA3_512(this string input)
         {
             // The 64-byte digest becomes 128 uppercase hex characters.
-            var hash = ((HashAlgorithm)SHA3.Net.Sha3.Sha3512()).ComputeHash(Encoding.UTF8.GetBytes(input));
+            var hash = SHA3.Net.Sha3.Sha3512().ComputeHash(Encoding.UTF8.GetBytes(input));
             return ByteArrayToString(hash);
         }
 

@@ -412,7 +412,7 @@ namespace BelsaVia.Szamlak
         {
             talaltAlkalmazhatoSzettet = false;
             int eltavolitottTetelek = 0;
-            List<BelsaVia.Alaposztalyok.TermekSzett> szettek = Adattar.GetTermekSzettek((string)null);
+            List<BelsaVia.Alaposztalyok.TermekSzett> szettek = Adattar.GetTermekSzettek(null);
             szettek.Sort();
             BelsaVia.Alaposztalyok.TermekSzett alkalmazando = null;
             double sporoltOsszeg = 0d;
