@@ -33,7 +33,7 @@ namespace BelsaVia.Alaposztalyok
         public static void fillList(IList lista)
         {
             lista.Add("0. kategória (listaár)");
-            for (int i = 1; i <= 10; i++)
+            for (int i = 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
                 lista.Add(i + ". kategória (" + Elnevezes(i) + ")");
         }
     }

@@ -235,7 +235,7 @@ namespace BelsaVia.Alaposztalyok
             // Every address field must be non-empty and the price category within 0..10.
             return this.partnernev != null && this.partnernev.Length > 0 && this.varos != null && this.varos.Length > 0
                 && this.irszam != null && this.irszam.Length > 0 && this.utca != null && this.utca.Length > 0
-                && this.arkategoria >= 0 && this.arkategoria <= 10;
+                && this.arkategoria >= 0 && this.arkategoria <= KedvezmenyKategoria.KATEGORIAK_SZAMA;
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace BelsaVia.Alaposztalyok
         {
             return this.partnernev != null && this.partnernev.Length > 0 && this.varos != null
                    && this.irszam != null && this.utca != null
-                   && this.arkategoria >= 0 && this.arkategoria <= 10;
+                   && this.arkategoria >= 0 && this.arkategoria <= KedvezmenyKategoria.KATEGORIAK_SZAMA;
         }
 
         internal void KapcsolattartoHozzaadasa(Kapcsolattarto k)
@@ -455,7 +455,7 @@ namespace BelsaVia.Alaposztalyok
             set
             {
                 // Valid range is 0 (list price) to 10 inclusive; anything else throws.
-                if (value <= 10 && value >= 0)
+                if (value <= KedvezmenyKategoria.KATEGORIAK_SZAMA && value >= 0)
                 {
                     arkategoria = value;
                 }

@@ -339,7 +339,7 @@ namespace BelsaVia.Alaposztalyok
             // Assumes the list holds at least 11 items and that szuro.Arkategoria has at least 11
             // slots; indexes 0 to 10 are copied.
             if (arKategoriak != null)
-                for (int i = 0; i <= 10; i++)
+                for (int i = 0; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
                     szuro.Arkategoria[i] = arKategoriak.GetItemChecked(i);
         }
 

@@ -1169,14 +1169,14 @@ namespace BelsaVia.Alaposztalyok
             {
                 n++;
             }
-            string[] res = new string[n + 10 + Termek.getTermektulajdonsagokSzama()];
+            string[] res = new string[n + KedvezmenyKategoria.KATEGORIAK_SZAMA + Termek.getTermektulajdonsagokSzama()];
             int ind = 0;
             foreach (PropertyInfo p in pr)
             {
                 if (PrintPropertyToExport(p.Name))
                     res[ind++] = p.Name.ToLower();
             }
-            for (int i = 1; i <= 10; i++)
+            for (int i = 1; i <= KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
             {
                 res[ind++] = "KAT" + i.ToString();
             }
@@ -1227,7 +1227,7 @@ namespace BelsaVia.Alaposztalyok
             {
                 n++;
             }
-            string[] resa = new string[n + 10 + Termek.getTermektulajdonsagokSzama()];
+            string[] resa = new string[n + KedvezmenyKategoria.KATEGORIAK_SZAMA + Termek.getTermektulajdonsagokSzama()];
             int ind = 0;
             foreach (PropertyInfo p in pr)
             {
@@ -1240,7 +1240,7 @@ namespace BelsaVia.Alaposztalyok
                         resa[ind++] = value.ToString();
                 }
             }
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < KedvezmenyKategoria.KATEGORIAK_SZAMA; i++)
             {
                 resa[ind++] = kategoriasAr(i + 1).ToString();
             }
