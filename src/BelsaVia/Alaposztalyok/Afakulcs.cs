@@ -13,8 +13,7 @@ namespace BelsaVia.Alaposztalyok
 
         public object Clone()
         {
-            Afakulcs afakulcsCopy = new Afakulcs(Azonosito, Nev, Mertek, Sorszam);
-            return afakulcsCopy;
+            return new Afakulcs(Azonosito, Nev, Mertek, Sorszam);
         }
 
         public Afakulcs(int id, string neve, double merteke, int sorszam)

@@ -69,9 +69,7 @@ namespace BelsaVia.Controls
             // A negative index means no row is selected, so null is returned.
             if(rowIndex>= 0)
             {
-                var r=dicsBizTetelToBiz[(Alaposztalyok.PenztarbizonylatTetel)this.Rows[rowIndex].DataBoundItem];
-
-                return r;
+                return dicsBizTetelToBiz[(Alaposztalyok.PenztarbizonylatTetel)this.Rows[rowIndex].DataBoundItem];
             }
             else
             {
