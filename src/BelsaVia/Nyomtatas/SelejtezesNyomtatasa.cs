@@ -126,7 +126,7 @@ namespace BelsaVia.Nyomtatas
             }
 			ev.Graphics.DrawString("Mennyiség", FormazasiBeallitasok.Bold6, Brushes.Black, termekStart.X + 710, topmargin.Y + 45 + 10, FormazasiBeallitasok.CenterAlign);
 			ev.Graphics.DrawString("Megjegyzés", FormazasiBeallitasok.Bold6, Brushes.Black, termekStart.X + 20, topmargin.Y + 45 + 27);
-	        bool barsorokSzamozasa = true;
+	        bool kell = true;
 			foreach (TermekKeszletCsokkentesTetel tetel in _nyomtatandoSelejtezes.Tetelek)
             {
                 tetelPlusz++;
@@ -137,9 +137,9 @@ namespace BelsaVia.Nyomtatas
 	                // On the first new item of a later page, the line counter jumps to that page's
 	                // base, which is 44 lines per page. This base does not match the 43 used by
 	                // CountOldalszamok.
-	                if ((tetelPlusz == _kinyomtatottTetelek + 1 && _oldalszam > 1) && barsorokSzamozasa)
+	                if ((tetelPlusz == _kinyomtatottTetelek + 1 && _oldalszam > 1) && kell)
                     {
-                        barsorokSzamozasa = false;
+                        kell = false;
 		                sorokSzamozasa = (_oldalszam - 1) * 44;
 	                }
 	                sorokSzamozasa += 1;
