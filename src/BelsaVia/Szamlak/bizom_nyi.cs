@@ -61,7 +61,7 @@ namespace BelsaVia.Szamlak
         /// <summary>
         /// Has no body, so printing this document type produces no output.
         /// </summary>
-        public override void Nyomtat(System.Drawing.Printing.PrintDocument pd, int peldanySzam, bool arakal)
+        public override void Nyomtat(System.Drawing.Printing.PrintDocument pd, int peldanySzam, bool arakkal)
         {
 
         }
