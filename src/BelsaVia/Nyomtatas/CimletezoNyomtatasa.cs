@@ -45,12 +45,12 @@ namespace BelsaVia.Nyomtatas
         /// Keys of penzOsszeg are denomination values, values are piece counts; a denomination
         /// absent from the dictionary prints as 0.
         /// </summary>
-        public static void printCimletezes(Dictionary<int, int> penzOsszeg, bool blokkmetet)
+        public static void printCimletezes(Dictionary<int, int> penzOsszeg, bool blokknyomtato)
         {
             penzOsszegek = penzOsszeg;
             PrintDocument pd = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
             // The receipt printer or the invoice printer is chosen from user settings.
-            if (blokkmetet)
+            if (blokknyomtato)
             {
                 pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.BlokkNyomtato;
             }
