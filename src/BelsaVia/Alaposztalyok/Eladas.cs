@@ -9,10 +9,10 @@ namespace BelsaVia.Alaposztalyok
     /// </summary>
     class Eladas
     {
-        private double _siker;
-        private double _n;
-        private double _pVegN;
-        private Termek _targy;
+        private double _mennyiseg;
+        private double _brutto;
+        private double _netto;
+        private Termek _termek;
 
         public Eladas(Termek termek, double mennyiseg, double netto, double brutto, Penznem penznem)
         {
@@ -37,13 +37,13 @@ namespace BelsaVia.Alaposztalyok
         /// </summary>
         public double KezdetiArres
         {
-            get { return Math.Round((_n / _siker), 2); }
+            get { return Math.Round((_brutto / _mennyiseg), 2); }
         }
 
         public double Siker
         {
-            get { return _siker; }
-            internal set{_siker = value;}
+            get { return _mennyiseg; }
+            internal set{_mennyiseg = value;}
         }
 
         /// <summary>
@@ -51,25 +51,25 @@ namespace BelsaVia.Alaposztalyok
         /// </summary>
         public double VegEladar
         {
-            get { return Math.Round(_pVegN / _siker, 2); }
+            get { return Math.Round(_netto / _mennyiseg, 2); }
         }
 
         public double APN
         {
-            get { return _pVegN; }
-            internal set { _pVegN = value; }
+            get { return _netto; }
+            internal set { _netto = value; }
         }
 
         public double SikerN
         {
-            get { return _n; }
-            internal set { _n = value; }
+            get { return _brutto; }
+            internal set { _brutto = value; }
         }
 
         public Termek Termek
         {
-            get { return _targy; }
-            internal set { _targy = value; }
+            get { return _termek; }
+            internal set { _termek = value; }
         }       
     }
 }
