@@ -399,11 +399,9 @@ namespace BelsaVia.Nyomtatas
             }
             
             ev.Graphics.DrawString((ketnyelvu ? SzamlaNyelv.Magyar.Kiallito + "/\n" : "") + nyelv.Kiallito, FormazasiBeallitasok.Bold7, Brushes.Black, topMarginP.X + 3, startY + 5);
-            string assig = "";
-            
             // The warehouse name is cut to at most 24 characters so it stays inside the middle
             // box.
-            ev.Graphics.DrawString(felhasznalo.TeljesNev+", "+raktar.Nev.Substring(0, Math.Min(24, raktar.Nev.Length)) + Environment.NewLine + assig, FormazasiBeallitasok.Bold7, Brushes.Black, topMarginP.X + 273, startY + 5);
+            ev.Graphics.DrawString(felhasznalo.TeljesNev+", "+raktar.Nev.Substring(0, Math.Min(24, raktar.Nev.Length)) + Environment.NewLine, FormazasiBeallitasok.Bold7, Brushes.Black, topMarginP.X + 273, startY + 5);
             ev.Graphics.DrawString((ketnyelvu ? SzamlaNyelv.Magyar.Atvevo + "/\n" : "") + nyelv.Atvevo, FormazasiBeallitasok.Bold7, Brushes.Black, topMarginP.X + oneBoxWidth * 2 + 3, startY + 5);
        
             return startY;
