@@ -266,17 +266,17 @@ namespace BelsaVia.Szamlak
             // The discount is taken from the unrounded base price, not the current price, so a
             // ratio is always measured against the same base.
             double kedvezmenyOsszeg = szt.Ar.SzamlaTetelAr.KerekitetlenAlapar * egyArraJutoKedvezmeny;
-            var bruttoJHel = szt.BruttoErtekGaranciaNelkul;
+            var bruttoKedvezmenyElott = szt.BruttoErtekGaranciaNelkul;
             szt.SetNettoAr(szt.Ar.SzamlaTetelAr.KerekitetlenAlapar - kedvezmenyOsszeg);
-            return bruttoJHel;
+            return bruttoKedvezmenyElott;
         }
 
         private static double SetKedvezmenyBruttoAlapjan(SzamlaTetel szt, double egyArraJutoKedvezmeny)
         {
             double kedvezmenyOsszeg = szt.Ar.SzamlaTetelAr.KerekitetlenAlapar * egyArraJutoKedvezmeny;
-            var bruttoJHel = szt.BruttoErtekGaranciaNelkul;
+            var bruttoKedvezmenyElott = szt.BruttoErtekGaranciaNelkul;
             szt.SetBruttoAr(szt.Ar.SzamlaTetelAr.KerekitetlenAlapar - kedvezmenyOsszeg);
-            return bruttoJHel;
+            return bruttoKedvezmenyElott;
         }
 
         private void darabszamEsCsoportKedvezmenyesTeteleketKigyujt(List<SzamlaTetel> szettKedvezmenyNelkuliTetelek, out List<SzamlaTetel> darabszamVagyCsoportKedvezmenyesTetelek, out List<SzamlaTetel> semmilyenKedvezmenytNemKaptak)
