@@ -157,7 +157,6 @@ namespace BelsaVia.Nyomtatas
             String extraMegjegyzesekLettek;
             Point start = new Point(leftMargin + 10, endOfHeader.Y + fizetesiModHeight + 35);
             int line = 0;
-            int egyeniMegLength = 50;
             int tempEgyeniMegLength = 0;
 
             foreach (SzamlaTetel szt in nyomtatandoSzamla.Tetelek)

@@ -91,7 +91,6 @@ namespace BelsaVia.Nyomtatas
             int startPageTop = 90;
             int lineHeight = 12;
             int startPageLeft = 20;
-            int line = 0;
             int startMegj = 20;
             int szamlaSzam = 0;
             foreach (Gyujtoszamla szamla in szamlak)
