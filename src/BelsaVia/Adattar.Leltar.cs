@@ -318,7 +318,7 @@ namespace BelsaVia
                     row["sum_foglalas1"] = dr["sum_foglalas1"];
                     row["sum_bizomanyikihelyezes1"] = dr["sum_bizomanyikihelyezes1"];
                     row["sum_keszletcsokkentesek1"] = dr["sum_keszletcsokkentesek1"];
-                    double op = 0;
+                    double osszkeszlet = 0;
                     foreach (Raktar r in raktarak)
                     {
                         row["r" + r.Azonosito] = dr["r" + r.Azonosito];
@@ -326,10 +326,10 @@ namespace BelsaVia
                         row["r" + r.Azonosito + "_kulonbseg"] = dr["r" + r.Azonosito + "_kulonbseg"];
                         // Only the counted stock goes into osszesen; the new stock and the
                         // difference columns are shown but not summed.
-                        op = op + Convert.ToDouble(dr["r" + r.Azonosito]);
+                        osszkeszlet = osszkeszlet + Convert.ToDouble(dr["r" + r.Azonosito]);
                     }
                     dt.Rows.Add(row);
-                    row["osszesen"] = op;
+                    row["osszesen"] = osszkeszlet;
                 }
             }
             return dt;
