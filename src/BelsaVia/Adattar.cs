@@ -327,16 +327,16 @@ namespace BelsaVia
 
         internal static string getStatisztikaSQL(int azon)
         {
-            string kivet = "";
+            string tartalom = "";
             using (NpgsqlDataReader reader = DBCore.Query(string.Format("SELECT * FROM statisztikak_egyedi WHERE azon='{0}'",azon)))
             {
                 if (reader.Read())
                 {
-                    kivet = reader["tartalom"].ToString();
+                    tartalom = reader["tartalom"].ToString();
                     
                 }
             }
-            return kivet;
+            return tartalom;
         }
 
         internal static NpgsqlDataReader runStatisztika(string tartalom, DateTime kezdo, DateTime zaro, string q)
