@@ -102,9 +102,10 @@ namespace ElveRo
 
         /// <summary>
         /// Merges an item into the list. An existing line with the same article number, gross
-        /// value, VAT value and net price has its quantity increased; otherwise the item is
-        /// appended. Example: 2 + 3 of the same article at the same price gives one line of 5. A
-        /// matched item's quantity is changed in place on the target line.
+        /// value, VAT value and net price has its quantity increased; otherwise a copy of the item
+        /// is appended, so the selected notes keep their own lines. Example: 2 + 3 of the same
+        /// article at the same price gives one line of 5. A matched item's quantity is changed in
+        /// place on the target line.
         /// </summary>
         private void EditForm(SzamlaTetel tetel, List<SzamlaTetel> tetelek)
         {
@@ -116,7 +117,7 @@ namespace ElveRo
                     return;
                 }
             }
-            tetelek.Add(tetel);
+            tetelek.Add((SzamlaTetel)tetel.Clone());
         }
     }
 }

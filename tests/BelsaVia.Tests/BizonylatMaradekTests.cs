@@ -110,8 +110,11 @@ namespace BelsaVia.Tests
                 ablak.btnKeres.PerformClick();
                 Assert.True(ablak.DGWSzamlak.Rows.Count == 2, string.Join("\n", u.Szovegek));
                 Ablak.Mezo<CheckBox>(ablak, "ckbOsszesetKijelol").Checked = true;
+                List<Szallitolevel> jegyzekek = ablak.DGWSzamlak.Rows.Cast<DataGridViewRow>().Select(r => (Szallitolevel)r.DataBoundItem).ToList();
                 DateTime kezdet = DateTime.UtcNow.AddSeconds(-2);
                 Ablak.Mezo<Button>(ablak, "btnFakultativ").PerformClick();
+                // the merged notes keep their own quantities (2 and 3)
+                Assert.Equal(new[] { 2.0, 3.0 }, jegyzekek.Select(j => j.Tetelek[0].Mennyiseg).OrderBy(m => m));
 
                 string szoveg = NyomtatasPdfTests.NyomtatottPdf(kezdet, jel);
                 Assert.True(szoveg != null, string.Join("\n", u.Szovegek));

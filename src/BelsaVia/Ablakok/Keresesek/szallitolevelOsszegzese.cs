@@ -107,7 +107,7 @@ namespace BelsaVia.Ablakok.Keresesek
         /// Merges an item into an existing line only when the article number, gross value, VAT
         /// value and net price all match. For example, 2 and 3 pieces at the same price become one
         /// line of 5, while the same article at another price stays a separate line. Items are
-        /// added by reference, not copied.
+        /// added as copies, so merging leaves the selected notes' own lines unchanged.
         /// </summary>
         void hozzaad(SzamlaTetel szamlaTetel, List<SzamlaTetel> lista)
         {
@@ -122,7 +122,7 @@ namespace BelsaVia.Ablakok.Keresesek
                     return;
                 }
             }
-            lista.Add(szamlaTetel);
+            lista.Add((SzamlaTetel)szamlaTetel.Clone());
         }
     }
 }
