@@ -243,11 +243,11 @@ namespace ElveRo
             };
             double euroertek = 0.0d;
 
-            // Both sides of this comparison are the same field, so the else branch always runs and
-            // the deduction is always the plain negated total.
-            if (ard != ard)
+            // Advances in another currency are converted to forint at their own rate, then to
+            // this invoice's currency.
+            if (advances.Any(j => !j.Penznem.Equals(ard)))
             {
-                euroertek = Penznem.PenztAtvalt(-num, ard, true);
+                euroertek = Penznem.PenztAtvalt(-advances.Sum(j => Penznem.PenztAtvalt(j.TeljesOsszeg, j.Penznem, false)), ard, true);
             }
             else
             {

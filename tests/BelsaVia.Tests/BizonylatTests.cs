@@ -302,6 +302,14 @@ namespace BelsaVia.Tests
                 Assert.IsType<Szamlak.ElolegSzamla>(mentettEloleg);
                 Assert.Equal(500, mentettEloleg.TeljesOsszeg, 2);
 
+                // the same advance on a final invoice in euro (rate 400): 500 Ft is deducted as 1.25 EUR
+                string euroNev = Ablak.Egyedi("Euró");
+                Adattar.AddPenznem(new Penznem("EUR", euroNev, 400) { Tizedesjegy = 2 });
+                using (UjSzamlaSzamlaTermekek euros = new UjSzamlaSzamlaTermekek(minta.Vevo, DateTime.Today, DateTime.Today, DateTime.Today,
+                    FizetesiMod.Keszpenz, Adattar.GetPenznemek().Single(p => p.Nev == euroNev), Szamlatipus.szamla, "", new List<SzamlaTetel>(), new List<SzamlaTetel>(),
+                    new List<SzamlaMentes>(), new List<SzamlaMentes>(), 0, minta.Nyelv, new List<AbsztraktSzamla> { mentettEloleg }, minta.Uzletadatok, minta.Raktar))
+                    Assert.Equal(-1.25, Ablak.Mezo<System.ComponentModel.BindingList<SzamlaTetel>>(euros, "lstSzamlaTetelek").Single().BruttoErtek, 2);
+
                 // the customer's reservation of the product, taken over by the final invoice's header step with the chosen advance
                 Adattar.AddSzamla(new KeszletFoglalas(MainWindow.CurrentApp.User, minta.Vevo, minta.Tetelek, 0, DateTime.Today, "", minta.Uzletadatok,
                     MainWindow.CurrentApp.Raktar));

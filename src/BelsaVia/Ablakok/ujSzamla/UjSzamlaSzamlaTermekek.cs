@@ -208,9 +208,11 @@ namespace BelsaVia.Ablakok.ujSzamla
                 SzamlaTetel szamlaTetel = new SzamlaTetel(Termek.Eloleg, 1, penznem)
                     {Afa = elolegSzamlak[0].Tetelek[0].Afa};
                 double elolegSzumma2 = 0;
-                if ((object) penznem != (object) penznem)
+                // Advances in another currency are converted to forint at their own rate, then to
+                // this invoice's currency.
+                if (elolegSzamlak.Any(absztraktSzamla => !absztraktSzamla.Penznem.Equals(penznem)))
                 {
-                    elolegSzumma2 = Penznem.PenztAtvalt(-elolegSzumma, penznem, true);
+                    elolegSzumma2 = Penznem.PenztAtvalt(-elolegSzamlak.Sum(absztraktSzamla => Penznem.PenztAtvalt(absztraktSzamla.TeljesOsszeg, absztraktSzamla.Penznem, false)), penznem, true);
                 }
                 else
                 {
