@@ -374,6 +374,33 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// Transfer from a consignment warehouse back to a normal one (BizomanyiRaktarKezelese, A4):
+        /// the consignment warehouse's partner is printed.
+        /// </summary>
+        [Fact]
+        public void ABizomanyosRaktarbolMozgatasAPartnerevelNyomtatodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string jel = Egyedi();
+                Szamla minta = SzamlaTests.UjSzamla(jel, 500, 1);
+                Termek termek = minta.Tetelek[0].Tetel;
+                Raktar honnan = Adattar.GetRaktarByAzon(Adattar.addRaktar("Bizo " + jel, "", "", "", false, true, minta.Vevo.Azonosito));
+                Bevetelez(termek, honnan, 10);
+                RaktarkoziMozgatas uj = new RaktarkoziMozgatas(foablak.User, honnan, Adattar.GetRaktarak(false).First(), DateTime.Now);
+                uj.addTetel(new RaktarkoziMozgatasTetel(termek, 4, ""));
+                RaktarkoziMozgatas mentett = Adattar.GetMozgatasRaktarakKozott(Adattar.mozgatRaktarakKozott(uj, true, true));
+                DateTime kezdet = DateTime.UtcNow.AddSeconds(-2);
+                MozgatasRaktarakKozottNyomtatasa.atmozgatastNyomtat(mentett, NyomtatasTipus.TeljesOldal);
+
+                // (the item columns are hidden formats: the partner block is the text to read)
+                Assert.Contains("Vev " + jel, Nyomtatott(kezdet, jel), StringComparison.Ordinal);
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
         /// The stock-take correction (LeltariKorrekcio1, Nyomtatás): the counted product with its old
         /// and new quantity, per warehouse, the difference and its value.
         /// </summary>

@@ -165,10 +165,10 @@ namespace BelsaVia.Nyomtatas
 
 		    if (aktMozgatas.Honnan.Bizomanyis || aktMozgatas.Hova.Bizomanyis)
             {
-		        // Partner data always comes from the target warehouse's consignment partner,
-		        // including transfers where the source is the consignment side. The tax number is
+		        // Partner data comes from the consignment side's partner: the target's, or the
+		        // source's when only the source is a consignment one. The tax number is
 		        // blanked on this object before the partner block is printed.
-		        Vevo vevo = aktMozgatas.Hova.BizomanyiPartner.Vevo;
+		        Vevo vevo = (aktMozgatas.Hova.Bizomanyis ? aktMozgatas.Hova : aktMozgatas.Honnan).BizomanyiPartner.Vevo;
                 vevo.Adoszam = "";
                 Nyomtato.SzamlaVevotNyomtat(e, false, vevo, SzamlaNyelv.Magyar, Szamlatipus.szamla);
             }
@@ -214,7 +214,7 @@ namespace BelsaVia.Nyomtatas
 
                 if (aktMozgatas.Hova.Bizomanyis || aktMozgatas.Honnan.Bizomanyis)
                 {
-                    netto = item.Key.kategoriasAr(aktMozgatas.Hova.BizomanyiPartner.Arkategoria);
+                    netto = item.Key.kategoriasAr((aktMozgatas.Hova.Bizomanyis ? aktMozgatas.Hova : aktMozgatas.Honnan).BizomanyiPartner.Arkategoria);
                     // The category price is treated as gross and VAT is removed. For example, 1270
                     // at 27% gives 1270 / 1.27 = 1000.00. The division is by 100, so this is exact
                     // only if Mertek is a floating type.
