@@ -141,10 +141,10 @@ namespace ElveRo
                     Adattar.ewo(elem);
                     MainWindow.eyb(ImageToken.ChangeDatabase(398798));
                 }
-                // A correcting entry is booked only when the entered amount differs from the
-                // record's current amount. Example: stored 0, entered 1500 gives a document and a
-                // single line of 1500.
-                if (elem.Osszeg != osszeg)
+                // The opening amount is booked only for a new record or one whose stored amount is
+                // zero (the records the form asks it for), when it differs from the stored amount.
+                // Example: stored 0, entered 1500 gives a document and a single line of 1500.
+                if ((ujElem || elem.Osszeg == 0d) && elem.Osszeg != osszeg)
                 {
                     List<ProjectEditor> tetelek = new List<ProjectEditor>();
                     tetelek.Add(new ProjectEditor(ImageToken.ChangeDatabase(70402), ImageToken.ChangeDatabase(70402), ImageToken.ChangeDatabase(70402), osszeg));
