@@ -112,6 +112,32 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// The warranty (RMA) list prints all its items, also when they carry printed-form remarks
+        /// (series, number range, count a pad): its pages are counted from its own item rows.
+        /// </summary>
+        [Fact]
+        public void AGarancialisListaMindenTeteleNyomtatodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                string jel = Egyedi();
+                Szamla minta = SzamlaTests.UjSzamla(jel, 400, 1);
+                List<SzamlaTetel> tetelek = Enumerable.Range(0, 8).Select(i => new SzamlaTetel(minta.Tetelek[0].Tetel, 1, Penznem.Forint)).ToList();
+                foreach (SzamlaTetel t in tetelek)
+                    for (int i = 2; i < 6; i++)
+                        t.SzamlatetelMegjegyzes.Megjegyzesek[i] = "A" + i;
+                GyartoiGaranciaUj garlista = new GyartoiGaranciaUj(tetelek, DateTime.Today, foablak.User, minta.Vevo, "", minta.Uzletadatok, minta.Raktar);
+                DateTime kezdet = DateTime.UtcNow.AddSeconds(-2);
+                Nyomtato.SzamlatNyomtat(Adattar.GetBizonylatByAzon(Adattar.AddSzamla(garlista).Azon), 1, true, false, false, false);
+
+                // the row numbers of the items (their other columns are hidden formats): the eighth is printed
+                Assert.Matches(@" 8\. ", Nyomtatott(kezdet, jel));
+                Assert.Empty(u.Szovegek);
+            }
+        }
+
+        /// <summary>
         /// The receipt (blokk): an invoice closed for the receipt printer prints its item and number there.
         /// </summary>
         [Fact]

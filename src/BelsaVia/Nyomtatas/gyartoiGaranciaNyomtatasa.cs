@@ -44,7 +44,6 @@ namespace BelsaVia.Nyomtatas
             // The page count is estimated from 40 rows per page plus 3 extra rows.
             ElokeszitBizomanyiKihelyezes(40, 3);
             _msztk = SzamlatetelekbolMegjelenietettSzamlateteltKeszitRMAhoz(_garlista.Tetelek, _garlista.Penznem);
-            _msztk = _garlista.NyomtatottSzamla.Szamlatetelek;
             pd.PrintPage += new PrintPageEventHandler(PdPrintPageGyartoiGarancia);
         }
 
