@@ -41,14 +41,20 @@ namespace BelsaVia.Ablakok
         }
         public void PrintPage(Object sender, PrintPageEventArgs e)
         {
-            // The label is drawn into a fixed 100 × 50 bitmap, whatever page size was set.
+            // The label is drawn into a 100 × 50 bitmap, the editor's size, and stretched over the
+            // page of the size set.
             Bitmap bitmap = new Bitmap(100, 50);
             cimke.DrawToBitmap(bitmap, new Rectangle(0, 0, 100, 50));
             // Mono DrawToBitmap-je a gyermekvezérlőket (a címke szövegeit) kihagyja: alulról felfelé, a helyükre rajzoljuk őket
             if (Type.GetType("Mono.Runtime") != null)
                 for (int i = cimke.Controls.Count - 1; i >= 0; i--)
                     cimke.Controls[i].DrawToBitmap(bitmap, cimke.Controls[i].Bounds);
-            e.Graphics.DrawImage(bitmap, 0, 0, 100, 50);
+            e.Graphics.DrawImage(bitmap, 0, 0, e.PageBounds.Width, e.PageBounds.Height);
+            // One label for each piece of each product in the list; the counter starts again after
+            // the last one, so the same document can be printed again (from the preview).
+            e.HasMorePages = ++utolsocimke < lista.Sum(t => t.Value);
+            if (!e.HasMorePages)
+                utolsocimke = 0;
         }
     }
 }
