@@ -120,7 +120,7 @@ namespace BelsaVia
          }
       }
 
-      internal static int addRaktar(string nev, string megjegyzes, string email, string emailmegjegyzes, bool virtualis, bool bizomanyis, int bizomanyipartnerazon)
+      internal static int addRaktar(string nev, string megjegyzes, string email, string emailmegjegyzes, bool virtualis, bool bizomanyis, int bizomanyipartnerazon, bool rejtett = false)
       {
          NpgsqlTransaction tran = null;
          try
@@ -135,6 +135,7 @@ namespace BelsaVia
             vals.Add("virtualis", virtualis);
             vals.Add("bizomanyis", bizomanyis);
             vals.Add("bizomanyipartnerazon", bizomanyipartnerazon);
+            vals.Add("rejtett", rejtett);
 
 
             DBCore.ExecuteInsert("raktarak", vals);

@@ -37,6 +37,22 @@ namespace BelsaVia.Tests
         }
 
         [Fact]
+        public void AzUjRejtettRaktarRejtettenMarad()
+        {
+            Adatbazis.GyorsitotarLicencMogott();
+            // the new warehouse dialog with "Rejtett raktár" ticked, saved with "Felvesz"
+            string nev = Ablak.Egyedi("Rejtett raktár");
+            using (Form ablak = new BelsaVia.Ablakok.Beallitas.Torzs.raktarakFelvetele())
+            {
+                Ablak.Mezo<TextBox>(ablak, "txbNev").Text = nev;
+                Ablak.Mezo<CheckBox>(ablak, "_cbxRejtett").Checked = true;
+                Ablak.Katt(ablak, "button1_Click");
+            }
+            Assert.True(Adattar.GetRaktarak(new RaktarSzuro { Rejtettet = true }).Single(r => r.Nev == nev).Rejtett);
+            Assert.DoesNotContain(Adattar.GetRaktarak(false), r => r.Nev == nev);
+        }
+
+        [Fact]
         public void AJogosultsagKategoriaModositasaAFelhasznalonalErvenyesul()
         {
             Adatbazis.GyorsitotarLicencMogott();

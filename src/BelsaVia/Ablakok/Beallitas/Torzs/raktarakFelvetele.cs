@@ -7,7 +7,7 @@ namespace BelsaVia.Ablakok.Beallitas.Torzs
 {
     /// <summary>
     /// Dialog that records a new warehouse through Adattar.addRaktar from the typed texts and the
-    /// virtual and consignment flags.
+    /// virtual, consignment and hidden flags.
     /// </summary>
     class raktarakFelvetele : Form
     {
@@ -67,7 +67,8 @@ namespace BelsaVia.Ablakok.Beallitas.Torzs
                                  this.txbEmailMegjegyzes.Text,
                                   _cbxVirtualis.Checked,
                                   _cbxBizomanyis.Checked,
-                                  p ==null ? 0 : p.Azonosito);
+                                  p ==null ? 0 : p.Azonosito,
+                                  _cbxRejtett.Checked);
             }
             catch (ArtException err)
             {
