@@ -124,6 +124,38 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// The receipt-book sale of two products that make up an active fixed-price set: both stay
+        /// on the sale (the set's discount is spread over them).
+        /// </summary>
+        [Fact]
+        public void ASzamlatombosEladasonASzettTagjaiMegmaradnak()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = BizonylatMaradekTests.Foablak())
+            {
+                Szamla minta = SzamlaTests.UjSzamla("szettes1", 1000, 1);
+                SzamlaTetel masik = SzamlaTests.UjSzamla("szettes2", 500, 1).Tetelek[0];
+                Adattar.AddSzett(new TermekSzett(Egyedi("Szett"), new Dictionary<Termek, double> { { minta.Tetelek[0].Tetel, 1 }, { masik.Tetel, 1 } },
+                    true, 1200, 0) { Aktiv = true });
+                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+                foablak.Show();
+                Hiv(foablak, "SzamlatombosEladasToolStripMenuItemClick", foablak, EventArgs.Empty);
+                ujSzamlaSzamlatombosEladasSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasSzamla>().Single();
+                Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
+                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+                ujSzamlaSzamlatombosEladasTermekek tetelek = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasTermekek>().Single();
+                Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
+                Hiv(tetelek, "hozzaad", masik, false, false, true);
+                Lezar(tetelek);
+
+                AbsztraktSzamla eladas = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.Equal(new[] { minta.Tetelek[0].Tetel.Azonosito, masik.Tetel.Azonosito }, eladas.Tetelek.Select(t => t.Tetel.Azonosito).OrderBy(a => a));
+                Assert.Equal(1200, eladas.TeljesOsszeg, 0);
+            }
+        }
+
+        /// <summary>
         /// An invoice from a cash-register sale: the sale is reversed and its items go onto a new invoice.
         /// </summary>
         [Fact]

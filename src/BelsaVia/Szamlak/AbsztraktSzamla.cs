@@ -123,15 +123,14 @@ namespace BelsaVia.Szamlak
             // temp was only the input to the split. The set and non-set lists already hold what
             // they need from it.
             temp.Clear();
-            // This adds the member items of each matched set back into _tetelek and spreads the
-            // set's value over them. _tetelek is cleared at line 119, so the rebuilt list is made
-            // only from the three lists added at lines 121 to 123.
+            _tetelek.Clear();
+            // This adds the member items of each matched set to the emptied _tetelek and spreads
+            // the set's value over them; the three lists below are added after them.
             SzettKedvezmenyesTetelekreKedvezmenyAlkalmazasaEsaTeljesListahozEzekeHozzaadasa(szettTetelek);
 
             List<SzamlaTetel> darabszamVagyCsoportKedvezmenyesTetelek;
             List<SzamlaTetel> semmilyenKedvezmenytNemKaptak;
             darabszamEsCsoportKedvezmenyesTeteleketKigyujt(szettKedvezmenyNelkuliTetelek, out darabszamVagyCsoportKedvezmenyesTetelek, out semmilyenKedvezmenytNemKaptak);
-            _tetelek.Clear();
 
             SzamlaTetel.AddSztListToList(_tetelek, semmilyenKedvezmenytNemKaptak);
             SzamlaTetel.AddSztListToList(_tetelek, darabszamVagyCsoportKedvezmenyesTetelek);
