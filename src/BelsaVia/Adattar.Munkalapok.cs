@@ -320,12 +320,13 @@ namespace BelsaVia
 
                 foreach (PartnerEgyediTermekKedvezmeny item in kedvezmenyek)
                 {
-                    // The reader is closed by the using block before the update or insert runs. An
-                    // Npgsql connection allows only one open reader at a time.
+                    // The reader is closed before the update runs, and by the using block before the
+                    // insert runs. An Npgsql connection allows only one open reader at a time.
                     using (NpgsqlDataReader npgsqlDataReader = DBCore.ExecuteSelect("*", "partnertermekkedvezmeny", "termekazon=" + item.Termek.Azonosito + " and partnerazon=" + item.Partner.Azonosito, noLimit: false, orderby: false))
                     {
                         if (npgsqlDataReader.Read())
                         {
+                            npgsqlDataReader.Close();
                             Ertekek whereVals2 = new Ertekek
                             {
                                 { "termekazon",item.Termek.Azonosito },

@@ -311,6 +311,30 @@ namespace BelsaVia.Tests
                 Assert.Empty(u.Szovegek);
             }
         }
+
+        /// <summary>
+        /// PartnerKedvezmenytLetrehoz with the same product in the list twice: the save succeeds
+        /// and the later value is stored.
+        /// </summary>
+        [Fact]
+        public void AKetszerFelvettTermekPartnerKedvezmenyeMentodik()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                Termek termek = UjTermek(Egyedi("Ketszeres"));
+                Partner partner = new Partner(Egyedi("Torzsvevo"), "Budapest", "1111", "Fő utca 1.", 0) { Orszag = "Magyarország" };
+                Adattar.partnertFelvesz(partner);
+                var ablak = foablak.MDIShow(typeof(Ablakok.Termekek.PartnerKedvezmenytLetrehoz));
+                Hiv(ablak, "PartnerKivalasztasa", partner);
+                var lista = Mezo<System.ComponentModel.BindingList<PartnerEgyediTermekKedvezmeny>>(ablak, "_kedvezmenyek");
+                lista.Add(new PartnerEgyediTermekKedvezmeny { Partner = partner, Termek = termek, Szazalek = true, Ar = 15 });
+                lista.Add(new PartnerEgyediTermekKedvezmeny { Partner = partner, Termek = termek, Szazalek = true, Ar = 20 });
+                Katt(ablak, "BtnMentesClick");
+                Assert.Contains(u.Szovegek, s => s.Contains("A kedvezményeket elmentettük!"));
+                Assert.Equal(20, Adattar.GetPartnerTermekKedvezmeny(partner).Single().Ar);
+            }
+        }
             /// <summary>
         /// termekekCsoportosModositasa (percentage change): the list price of every selected
         /// product goes up by the given percent, the others stay.
