@@ -98,12 +98,12 @@ namespace BelsaVia
 
         public static DataTable GetTermekEladasiStatisztikaja(DateTime tol, DateTime ig, int termekcsoport, int partnercsoport)
         {
-            return GetTermekEladasiStatisztikaja(tol, ig, termekcsoport, partnercsoport);
+            return GetTermekEladasiStatisztikaja(tol, ig, termekcsoport, partnercsoport, -1);
         }
 
         public static DataTable GetTermekEladasiStatisztikaja(DateTime tol, DateTime ig, int termekcsoport, int partnercsoport, int partnerkat)
         {
-            return GetTermekEladasiStatisztikaja(tol, ig, termekcsoport, partnercsoport, partnerkat);
+            return GetTermekEladasiStatisztikaja(tol, ig, termekcsoport, partnercsoport, partnerkat, 0, 0, false, new TermekSzuro { Cikkszam = "", GyariKod = "", Szabadszavas = "", Szolgaltatas = false }, null);
         }
 
         public static DataTable GetTermekEladasiStatisztikaja(DateTime tol, DateTime ig, int termekcsoport, int partnercsoport, int partnerkat, int partnerazon, int raktarazon, bool gyujtoszamlakkal, TermekSzuro termekszuro, Zaras zaras)
