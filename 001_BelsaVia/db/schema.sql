@@ -1313,7 +1313,7 @@ CREATE TABLE munkalaptulajdonsagok (
 );
 
 CREATE TABLE munkalapok (
-    azon              integer PRIMARY KEY DEFAULT nextval('penznem_azon_seq'),
+    azon              serial PRIMARY KEY,
     sorszam           integer NOT NULL DEFAULT 0,
     partnerazon       integer,
     feljegyzesdatuma  timestamp,

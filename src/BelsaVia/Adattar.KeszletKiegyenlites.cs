@@ -664,7 +664,7 @@ namespace BelsaVia
             try
             {
                 tran = ConnectionHandler.getConnection().BeginTransaction();
-                int azon = DBCore.Scalar("SELECT nextval('penznem_azon_seq')");
+                int azon = DBCore.Scalar("SELECT nextval('munkalapok_azon_seq')");
                 munkalap.Sorszam = getSorszamLockkal("munkalap");
                 munkalap.Azonosito = azon;
                 Ertekek e = new Ertekek();
