@@ -124,8 +124,8 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
-        /// The receipt-book sale of two products that make up an active fixed-price set: both stay
-        /// on the sale (the set's discount is spread over them).
+        /// The receipt-book sale of two products that make up an active fixed-price set, with another
+        /// set defined: both stay on the sale (the set's discount is spread over them).
         /// </summary>
         [Fact]
         public void ASzamlatombosEladasonASzettTagjaiMegmaradnak()
@@ -137,6 +137,8 @@ namespace BelsaVia.Tests
                 SzamlaTetel masik = SzamlaTests.UjSzamla("szettes2", 500, 1).Tetelek[0];
                 Adattar.AddSzett(new TermekSzett(Egyedi("Szett"), new Dictionary<Termek, double> { { minta.Tetelek[0].Tetel, 1 }, { masik.Tetel, 1 } },
                     true, 1200, 0) { Aktiv = true });
+                // a second active set, not formed here (the sets are sorted before they are tried)
+                Adattar.AddSzett(new TermekSzett(Egyedi("Szett"), new Dictionary<Termek, double> { { masik.Tetel, 2 } }, false, 10, 0) { Aktiv = true });
                 foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
                 foablak.Show();
                 Hiv(foablak, "SzamlatombosEladasToolStripMenuItemClick", foablak, EventArgs.Empty);

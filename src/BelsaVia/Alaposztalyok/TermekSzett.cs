@@ -8,7 +8,7 @@ namespace BelsaVia.Alaposztalyok
     /// Termékszett: a tagtermékek a szettbeli mennyiségükkel; fix áras szettnél a szett ára Fixar,
     /// egyébként a tagok árából KedvezmenySzazalek % kedvezmény jár.
     /// </summary>
-    public class TermekSzett
+    public class TermekSzett : IComparable<TermekSzett>
     {
         /// <summary>
         /// ertek: a kiválasztott mód értéke (a hívók így adják): fix áras szettnél a szett ára,
@@ -43,6 +43,14 @@ namespace BelsaVia.Alaposztalyok
         public override string ToString()
         {
             return Nev;
+        }
+
+        /// <summary>
+        /// Azonosító szerinti sorrend (a számla kedvezményszabályai a szetteket rendezve próbálják).
+        /// </summary>
+        public int CompareTo(TermekSzett other)
+        {
+            return other == null ? 1 : Azon.CompareTo(other.Azon);
         }
     }
 }
