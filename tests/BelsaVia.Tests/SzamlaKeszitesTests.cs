@@ -95,15 +95,7 @@ namespace BelsaVia.Tests
             using (MainWindow foablak = BizonylatMaradekTests.Foablak())
             {
                 Szamla minta = SzamlaTests.UjSzamla("szamlatombos", 250, 2);
-                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
-                foablak.Show();
-                Hiv(foablak, "SzamlatombosEladasToolStripMenuItemClick", foablak, EventArgs.Empty);
-                ujSzamlaSzamlatombosEladasSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasSzamla>().Single();
-                Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
-                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
-                Ablak.Mezo<TextBox>(fejlec, "txbSzamlaSorszama").Text = "B-77";
-                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
-                ujSzamlaSzamlatombosEladasTermekek tetelek = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasTermekek>().Single();
+                ujSzamlaSzamlatombosEladasTermekek tetelek = SzamlatombosEladasTetelei(foablak, minta.Vevo, "B-77");
                 Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
                 Ablak.Mezo<TextBox>(tetelek, "txbSzKedvezmenyTeljesSzamlara").Text = "5,5";
                 long elotte = Convert.ToInt64(DBCore.Scalar("SELECT count(*) FROM szamlak"));
@@ -124,6 +116,23 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// The receipt-book sale opened from the main window's menu item: the header (partner, cash,
+        /// receipt number) filled and passed on; its items step.
+        /// </summary>
+        static ujSzamlaSzamlatombosEladasTermekek SzamlatombosEladasTetelei(MainWindow foablak, Partner vevo, string sorszam)
+        {
+            foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
+            foablak.Show();
+            Hiv(foablak, "SzamlatombosEladasToolStripMenuItemClick", foablak, EventArgs.Empty);
+            ujSzamlaSzamlatombosEladasSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasSzamla>().Single();
+            Hiv(fejlec, "partnertKivalaszt", vevo);
+            Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
+            Ablak.Mezo<TextBox>(fejlec, "txbSzamlaSorszama").Text = sorszam;
+            fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
+            return foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasTermekek>().Single();
+        }
+
+        /// <summary>
         /// The receipt-book sale of two products that make up an active fixed-price set, with another
         /// set defined: both stay on the sale (the set's discount is spread over them).
         /// </summary>
@@ -139,14 +148,7 @@ namespace BelsaVia.Tests
                     true, 1200, 0) { Aktiv = true });
                 // a second active set, not formed here (the sets are sorted before they are tried)
                 Adattar.AddSzett(new TermekSzett(Egyedi("Szett"), new Dictionary<Termek, double> { { masik.Tetel, 2 } }, false, 10, 0) { Aktiv = true });
-                foablak.FelhasznaloiBeallitasok.SzamlaNyomtato = "PDF";
-                foablak.Show();
-                Hiv(foablak, "SzamlatombosEladasToolStripMenuItemClick", foablak, EventArgs.Empty);
-                ujSzamlaSzamlatombosEladasSzamla fejlec = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasSzamla>().Single();
-                Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
-                Ablak.Mezo<ComboBox>(fejlec, "cbxSzamlaFizetesiMod").SelectedItem = FizetesiMod.Keszpenz;
-                fejlec.btnTovabb_Click(fejlec, EventArgs.Empty);
-                ujSzamlaSzamlatombosEladasTermekek tetelek = foablak.MdiChildren.OfType<ujSzamlaSzamlatombosEladasTermekek>().Single();
+                ujSzamlaSzamlatombosEladasTermekek tetelek = SzamlatombosEladasTetelei(foablak, minta.Vevo, "");
                 Hiv(tetelek, "hozzaad", minta.Tetelek[0], false, false, true);
                 Hiv(tetelek, "hozzaad", masik, false, false, true);
                 Lezar(tetelek);

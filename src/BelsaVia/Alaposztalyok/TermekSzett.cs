@@ -50,7 +50,7 @@ namespace BelsaVia.Alaposztalyok
         /// </summary>
         public int CompareTo(TermekSzett other)
         {
-            return other == null ? 1 : Azon.CompareTo(other.Azon);
+            return Azon.CompareTo(other.Azon);
         }
     }
 }
