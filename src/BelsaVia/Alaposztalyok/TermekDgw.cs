@@ -260,7 +260,7 @@ namespace BelsaVia.Alaposztalyok
         /// <param name="reszletes">Befolyásolja a listaárat, készletet,...</param>
         public void InitFront(IList<Termek> termekek, Control szulo, System.Drawing.Point hely, System.Drawing.Size meret, bool jelolonegyzet, bool sorNevek, bool reszletes, bool rendezes)
         {
-            InitFront(termekek, szulo, hely, meret, jelolonegyzet, sorNevek, reszletes, true, true);
+            InitFront(termekek, szulo, hely, meret, jelolonegyzet, sorNevek, reszletes, rendezes, true);
         }
 
         /// <summary>Értékeket elhelyezi a megadott szülő objektumban (szulo).</summary>
@@ -351,7 +351,7 @@ namespace BelsaVia.Alaposztalyok
 
             try
             {
-                OszlopBeallitasokAlkalmazasa(jelolonegyzet, sorNevek, beallitasok);
+                if (beallitasok) OszlopBeallitasokAlkalmazasa(jelolonegyzet, sorNevek, reszletes);
             }
             catch (Exception ex)
             {
