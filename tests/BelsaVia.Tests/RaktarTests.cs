@@ -85,6 +85,44 @@ namespace BelsaVia.Tests
         }
 
         /// <summary>
+        /// RaktarkoziMozgatasEllenorzese: a typed code counts the line whose code it is, not an
+        /// earlier line whose code contains it; an empty code counts no line.
+        /// </summary>
+        [Fact]
+        public void AMozgatasEllenorzeseAPontosKodotSzamolja()
+        {
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = SzamlaTests.Foablak())
+            {
+                string kod = Egyedi("KOD");
+                Termek hosszabb = UjTermek(Egyedi("Hosszabb kodu"), "X" + kod);
+                Termek termek = UjTermek(Egyedi("Pontos kodu"), kod);
+                Raktar honnan = Adattar.GetRaktarak(false).First();
+                Bevetelez(hosszabb, honnan, 5);
+                Bevetelez(termek, honnan, 5);
+                RaktarkoziMozgatas uj = new RaktarkoziMozgatas(foablak.User, honnan, MasikRaktar(), DateTime.Now);
+                uj.addTetel(new RaktarkoziMozgatasTetel(hosszabb, 2, "") { Ellenorizendo = true });
+                uj.addTetel(new RaktarkoziMozgatasTetel(termek, 3, "") { Ellenorizendo = true });
+                int azon = Adattar.mozgatRaktarakKozott(uj, true, true);
+
+                using (Ablakok.Termekek.RaktarkoziMozgatasEllenorzese ablak = new Ablakok.Termekek.RaktarkoziMozgatasEllenorzese())
+                {
+                    ablak.loadMOZGATAS(azon);
+                    ablak.Show();
+                    foreach (string beirt in new[] { "", kod })
+                    {
+                        Mezo<System.Windows.Forms.TextBox>(ablak, "txbAzonosito").Text = beirt;
+                        Mezo<System.Windows.Forms.TextBox>(ablak, "_txbMennyiseg").Text = "1";
+                        Hiv(ablak, "txbAzonosito_KeyDown", null, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Return));
+                    }
+                    Dictionary<Termek, double> megtalalt = Mezo<Dictionary<Termek, double>>(ablak, "_megtalaltDarab");
+                    Assert.Equal(0, megtalalt.Single(t => t.Key.Azonosito == hosszabb.Azonosito).Value);
+                    Assert.Equal(1, megtalalt.Single(t => t.Key.Azonosito == termek.Azonosito).Value);
+                }
+            }
+        }
+
+        /// <summary>
         /// SelejtezesForm, "Fájlból beolvasás": a line asking more than the warehouse holds is
         /// refused on the first addition of the product too, so the list stays empty.
         /// </summary>

@@ -212,12 +212,13 @@ namespace BelsaVia.Ablakok.ujSzamla
 
                     foreach (DataGridViewRow item in dgw.Rows)
                     {
-                        // This is a case-insensitive substring match on article number, barcode or
-                        // factory code, and the first row in grid order wins. Typing "12" can
-                        // match "A123".
-                        if (item.Cells["cikkszam"].Value.ToString().ToUpper().Contains(txbAzonosito.Text.ToUpper()) ||
-                            item.Cells["vonalkod"].Value.ToString().ToUpper().Contains(txbAzonosito.Text.ToUpper()) ||
-                            item.Cells["gyarikod"].Value.ToString().ToUpper().Contains(txbAzonosito.Text.ToUpper()))
+                        // The whole code must equal the article number, barcode or factory code
+                        // (case-insensitive), so "12" does not match "A123"; an empty box matches
+                        // no row, not one with an empty barcode.
+                        if (txbAzonosito.Text != "" &&
+                            (item.Cells["cikkszam"].Value.ToString().ToUpper() == txbAzonosito.Text.ToUpper() ||
+                            item.Cells["vonalkod"].Value.ToString().ToUpper() == txbAzonosito.Text.ToUpper() ||
+                            item.Cells["gyarikod"].Value.ToString().ToUpper() == txbAzonosito.Text.ToUpper()))
                         {
                             szamlatetel = (SzamlaTetel)item.DataBoundItem;
                             r = item;
@@ -326,8 +327,7 @@ namespace BelsaVia.Ablakok.ujSzamla
         private void dgw_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Re-enters the row's article number with an empty quantity so the dialog asks for the
-            // count. Because the lookup matches substrings, an earlier row whose code contains
-            // this one is counted instead.
+            // count.
             if (e.RowIndex < 0) return;
             txbAzonosito.Text = dgw.Rows[e.RowIndex].Cells["cikkszam"].Value.ToString();
             _txbMennyiseg.Text = "";
