@@ -257,6 +257,28 @@ namespace BelsaVia.Tests
                 Assert.Equal(eredeti.Azonosito, ((Visszaru)visszaru).AmibolVisszaruzott.Azonosito);
                 Assert.Equal(-600, visszaru.TeljesOsszeg, 2);
                 Assert.Equal(1, Adattar.GetBizonylatByAzon(eredeti.Azonosito).Tetelek[0].VisszaruzottMennyiseg);
+
+                // one more back with a copy to print while no default printer is set: the
+                // return is saved once and its button goes off, so a second click saves no other
+                ablak = new UjSzamlaVisszaruKesziteseTermekek((Szamla)Adattar.GetBizonylatByAzon(eredeti.Azonosito));
+                ablak.Show();
+                Ablak.Mezo<NumericUpDown>(ablak, "_nudPeldanyszam").Value = 1;
+                Ablak.Mezo<DataGridView>(ablak, "dgwTetelek").Rows[0].Cells["pluszoszlop"].Value = 1.0;
+                System.Reflection.FieldInfo alapNyomtato = typeof(System.Drawing.Printing.PrinterSettings).Assembly
+                    .GetType("System.Drawing.Printing.PrintingServicesUnix").GetField("default_printer", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                object nyomtato = alapNyomtato.GetValue(null);
+                alapNyomtato.SetValue(null, string.Empty);
+                try
+                {
+                    Ablak.Mezo<Button>(ablak, "_buttonKivalaszt").PerformClick();
+                    Ablak.Mezo<Button>(ablak, "_buttonKivalaszt").PerformClick();
+                }
+                finally
+                {
+                    alapNyomtato.SetValue(null, nyomtato);
+                }
+                Assert.Contains(u.Szovegek, s => s.Contains("A számla nyomtatója nem elérhető"));
+                Assert.Equal(2, Adattar.GetBizonylatByAzon(eredeti.Azonosito).Tetelek[0].VisszaruzottMennyiseg);
             }
         }
 

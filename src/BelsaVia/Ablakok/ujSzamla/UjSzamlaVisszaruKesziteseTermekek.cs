@@ -174,6 +174,9 @@ namespace BelsaVia.Ablakok.ujSzamla
                         {
                             MainWindow.HibaUzenet("A számla nyomtatója nem elérhető, nézze meg a beállításokat és a nyomtatót, vagy később nyomtassa ki a számlát!");
                             nyomtat = false;
+                            // The return is already saved: the button is disabled, as after a
+                            // failed print, so it is not saved twice.
+                            _buttonKivalaszt.Enabled = false;
                         }
                     }
                     if (nyomtat)
