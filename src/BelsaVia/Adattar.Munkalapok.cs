@@ -585,9 +585,7 @@ namespace BelsaVia
                 }
                 if (!string.IsNullOrEmpty(termekWhere))
                 {
-                    // The leading space is supplied by the date condition, which ends with a
-                    // space.
-                    where = where + "AND (" + termekWhere + ")";
+                    where = where + " AND (" + termekWhere + ")";
                 }
                 // The rows are ordered by order id, newest first. The dictionary groups the lines
                 // under the order they belong to, and the list keeps the order of first
