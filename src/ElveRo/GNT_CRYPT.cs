@@ -218,10 +218,10 @@ namespace ElveRo
                     // Copy count is set to the configured total. The spinner value is only used
                     // for the printed copies.
                     invoice.Peldanyszam = Adattar.ChangeDatabase.Peldanyszamok[Szamlatipus.szamla].Osszpeldanyszam;
-                    // The saved id and serial number are written back onto the source document.
+                    // The saved id and serial number are written onto the new invoice.
                     ContextType saved = Adattar.ChangeDatabase((ConditionStream)e, invoice);
-                    e.Azonosito = saved.ChangeDatabase;
-                    e.Sorszam = saved.EditForm;
+                    invoice.Azonosito = saved.ChangeDatabase;
+                    invoice.Sorszam = saved.EditForm;
                     // Only cash payments are printed immediately here.
                     if (invoice.FizetesiMod == FizetesiMod.Keszpenz)
                     {
