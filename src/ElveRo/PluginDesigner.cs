@@ -23,13 +23,13 @@ private void btnAdatbazis_Click(object sender, EventArgs e)
 this.Close();
 }
 /// <summary>
-/// Stays true unless the format button is pressed, so closing the window any other way counts as
+/// Stays false unless the format button is pressed, so closing the window any other way counts as
 /// the database choice.
 /// </summary>
-internal bool formatszerint = true;
+internal bool formatszerint = false;
 private void btnForma_Click(object sender, EventArgs e)
 {
-formatszerint = false;
+formatszerint = true;
 this.Close();
 }
 protected override void Dispose(bool disposing)
