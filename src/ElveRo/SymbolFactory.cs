@@ -212,7 +212,7 @@ namespace ElveRo
         }
         private void eSelectAll_Click(object sender, EventArgs e)
         {
-            MainWindow.ChangeDatabase("TermekStat", dgBrw);
+            dgBrw.SelectAll();
         }
         private void btnKivalasztasaPartner_Click(object sender, EventArgs e)
         {
@@ -286,7 +286,7 @@ namespace ElveRo
         }
         private void eExport_Click(object sender, EventArgs e)
         {
-            dgBrw.SelectAll();
+            MainWindow.ChangeDatabase("TermekStat", dgBrw);
         }
         protected override void Dispose(bool disposing)
         {
