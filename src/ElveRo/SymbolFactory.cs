@@ -253,10 +253,10 @@ namespace ElveRo
                         // Cells are read through ToString and double.Parse. A null cell or a value
                         // that does not parse raises an exception, which the catch reports as a
                         // message, and no chart is shown.
-                        cellak.Add(new KeyValuePair<object, double>(dgvr.Cells["Termék"].Value.ToString(), double.Parse(dgvr.Cells["Mennyiség"].Value.ToString())));
+                        cellak.Add(new KeyValuePair<object, double>(dgvr.Cells["Termék"].Value.ToString(), double.Parse(dgvr.Cells["Tétel nettó ár"].Value.ToString())));
                     }
                 }
-                PartitionService.EditForm(cellak, "Termék statisztika - Mennyiség");
+                PartitionService.EditForm(cellak, "Termék statisztika - Nettó eladási érték");
             }
             catch (Exception err)
             {
@@ -273,10 +273,10 @@ namespace ElveRo
                 {
                     if (dgvr.Selected)
                     {
-                        cellak.Add(new KeyValuePair<object, double>(dgvr.Cells["Termék"].Value.ToString(), double.Parse(dgvr.Cells["Tétel nettó ár"].Value.ToString())));
+                        cellak.Add(new KeyValuePair<object, double>(dgvr.Cells["Termék"].Value.ToString(), double.Parse(dgvr.Cells["Mennyiség"].Value.ToString())));
                     }
                 }
-                PartitionService.EditForm(cellak, "Termék statisztika - Nettó eladási érték");
+                PartitionService.EditForm(cellak, "Termék statisztika - Mennyiség");
             }
             catch (Exception err)
             {
