@@ -317,10 +317,9 @@ namespace ElveRo
                 }
                 target.Tetelek.Add(copy);
             }
-            // This cast requires the target to be a FunctionCollection.
-            if (((FunctionCollection)target).FizetesiMod == FizetesiMod.Keszpenz)
+            if (target.FizetesiMod == FizetesiMod.Keszpenz)
             {
-                ((FunctionCollection)target).KiegyenlitesDatuma = DateTime.Now;
+                target.KiegyenlitesDatuma = DateTime.Now;
             }
             target.Forditottafa = source.Forditottafa;
             target.Kiegyenlitett = true;
