@@ -208,7 +208,7 @@ namespace BelsaVia.Ablakok.Keresesek
         }
 
         /// <summary>
-        /// retval must be a Sztornoszamla or the cast below throws. Each item is built by the
+        /// retval may be any Szamla, a sample reversal too. Each item is built by the
         /// original's own factory with negated prices and warranty surcharge, keeping the warranty
         /// years and line number. VAT is re-read from the product by article number only when
         /// asked.
