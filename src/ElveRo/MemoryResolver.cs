@@ -50,7 +50,7 @@ namespace ElveRo
 
         /// <summary>
         /// Exports the selected rows. Nothing is selected: a message and no export. A row that is
-        /// not a Szamla only raises a message and is still exported. Any failure, including an
+        /// not a Szamla raises a message and is left out. Any failure, including an
         /// empty file name, is shown as a message and skips the success notice; cancelling the
         /// panel returns without either message.
         /// </summary>
@@ -71,6 +71,7 @@ namespace ElveRo
 					if(!(szamla is Szamla))
 					{
 						MainWindow.eya(szamla.TipusNev()+ImageToken.ChangeDatabase(407550)+szamla.SorszamTeljes+ImageToken.ChangeDatabase(407611));
+						continue;
 					}
 					szamlak.Add(szamla);
 				}
