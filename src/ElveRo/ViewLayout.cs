@@ -96,9 +96,9 @@ namespace ElveRo
                     // Removing and adding the item again makes the grid show the new name, and
                     // moves the row to the end of the list.
                     bool process = partnercsoportok.Remove(eredeti);
-                    // The new name is set only on the object in memory; no store call is made
-                    // here.
+                    // The new name is stored with the group's members unchanged.
                     eredeti.Nev = modmondForm.textBox1.Text;
+                    Adattar.modifyPartnerCsoport(eredeti);
                     partnercsoportok.Add(eredeti);
                 }
             }
