@@ -111,13 +111,12 @@ namespace ElveRo
                     return;
                 }
 
-                // Convert.ToInt32 throws on non-numeric text, which the surrounding flow does not
-                // catch here.
-                int yes = System.Convert.ToInt32(asl.Text);
                 int child_no = System.Convert.ToInt32(ass.Value);
 
                 try
                 {
+                    // Read inside the try, so a discount that is not a whole number is reported.
+                    int yes = System.Convert.ToInt32(asl.Text);
 
 
 
