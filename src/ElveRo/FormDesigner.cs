@@ -259,7 +259,6 @@ namespace ElveRo
                 beallitasok.PDFNyomtato = pdfNyomtatoComboBox.SelectedItem.ToString();
                 beallitasok.cimkeNyomtato = cimkeNyomtatoComboBox.SelectedItem.ToString();
                 beallitasok.csomagNyomtato = csomagNyomtatoComboBox.SelectedItem.ToString();
-                beallitasok.AutomatikusInditaskoriValutaarfolyamFrissites = garanciajegyAutomatikusCheckBox.Checked;
                 beallitasok.BevetelezesAutomatikusNyomtatasa = bevetelezesAutomatikusCheckBox.Checked;
                 beallitasok.GaranciajegyAutomatikusanNyomtatja = garanciajegyAutomatikusCheckBox.Checked;
                 beallitasok.GarancialevelNyomtato = garancialevelNyomtatoComboBox.SelectedItem == null ? string.Empty : garancialevelNyomtatoComboBox.SelectedItem.ToString();
