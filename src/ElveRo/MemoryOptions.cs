@@ -70,7 +70,7 @@ namespace ElveRo
             {
                 // The returned id is not used here. The caller reloads the list after the dialog
                 // closes.
-                int newq = Adattar.SelectIcon(nev, megjegyzes, email, emailmegjegyzes, vir, def, partner != null ? partner.Azonosito : 0);
+                int newq = Adattar.SelectIcon(nev, megjegyzes, email, emailmegjegyzes, vir, def, partner != null ? partner.Azonosito : 0, hiddenCheckBox.Checked);
             }
             catch (ArtException ex)
             {
