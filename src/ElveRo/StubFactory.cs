@@ -261,8 +261,8 @@ namespace ElveRo
             settings.D = databaseTextBox.Text;
 
             // Stays empty when the "no packing yet" entry is selected; otherwise holds the chosen
-            // date in the current culture's short date format, not the layout read in the
-            // constructor.
+            // date in the short date format the start sets (yyyy.MM.dd.), which the E setter stores
+            // as "_yyyyMMdd", the layout read in the constructor.
             string lastPacking = String.Empty;
 
             if (lastPackingComboBox.SelectedItem.ToString().Contains("MĂŠg nem volt csomagolĂĄs") == false)
