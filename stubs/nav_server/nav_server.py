@@ -8,7 +8,8 @@
 #   manageInvoice          checks the signature over the invoice hashes and the token, takes the invoices,
 #                          gives a transaction id;
 #   queryTransactionStatus reports the processing result of each invoice of a transaction (DONE, or
-#                          ABORTED with the business validation messages);
+#                          ABORTED with the business validation messages), with the invoice data as
+#                          sent when returnOriginalRequest asks for it;
 #   queryTaxpayer          answers from the taxpayers it holds (adatok.json beside this file).
 # The technical users it lets in are in adatok.json too. The client names the host outright over https, so
 # this program is reached as the process's HTTP proxy (CONNECT): the tunnel, or a client opening with TLS
@@ -118,7 +119,7 @@ def aes128_ecb_pkcs7(adat, kulcs):
 
 _zar = threading.Lock()
 _tokenek = {}        # token -> (login, expiry)
-_tranzakciok = {}    # transaction id -> {"adoszam", "eredmenyek": [(index, status, [messages])]}
+_tranzakciok = {}    # transaction id -> {"adoszam", "eredmenyek": [(index, status, [messages], base64 data)]}
 _kuldott = {}        # (taxpayer, invoice number) -> transaction id of the accepted invoice
 _keresek = set()     # request ids already seen, per login
 
@@ -279,14 +280,14 @@ def szamla_kezeles(gyoker, adatok):
         try:
             xml_bajtok = base64.b64decode(adat, validate=True)
         except ValueError:
-            eredmenyek.append((index, "ABORTED", [("ERROR", "SCHEMA_VIOLATION", "Hibás base64 számla adat")]))
+            eredmenyek.append((index, "ABORTED", [("ERROR", "SCHEMA_VIOLATION", "Hibás base64 számla adat")], adat))
             continue
         szam, uzenetek = szamla_ellenorzes(xml_bajtok, felh)
         hibas = any(u[0] == "ERROR" for u in uzenetek)
         if not hibas:
             with _zar:
                 _kuldott[(felh["adoszam"], szam)] = tid
-        eredmenyek.append((index, "ABORTED" if hibas else "DONE", uzenetek))
+        eredmenyek.append((index, "ABORTED" if hibas else "DONE", uzenetek, adat))
     with _zar:
         _tranzakciok[tid] = {"adoszam": felh["adoszam"], "eredmenyek": eredmenyek}
     v = valasz("ManageInvoiceResponse")
@@ -304,7 +305,8 @@ def tranzakcio_allapot(gyoker, adatok):
     if tr is None or tr["adoszam"] != felh["adoszam"]:
         return v
     lista = ET.SubElement(v, "{%s}processingResults" % API)
-    for index, allapot, uzenetek in tr["eredmenyek"]:
+    eredeti = _t(gyoker, API, "returnOriginalRequest") in ("true", "1")
+    for index, allapot, uzenetek, adat in tr["eredmenyek"]:
         e = ET.SubElement(lista, "{%s}processingResult" % API)
         ET.SubElement(e, "{%s}index" % API).text = str(index)
         ET.SubElement(e, "{%s}invoiceStatus" % API).text = allapot
@@ -316,6 +318,8 @@ def tranzakcio_allapot(gyoker, adatok):
             ET.SubElement(u, "{%s}validationErrorCode" % API).text = hibakod
             ET.SubElement(u, "{%s}message" % API).text = uzenet
         ET.SubElement(e, "{%s}compressedContentIndicator" % API).text = "false"
+        if eredeti:
+            ET.SubElement(e, "{%s}originalRequest" % API).text = adat
     return v
 
 

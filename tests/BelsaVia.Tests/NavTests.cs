@@ -209,6 +209,47 @@ namespace BelsaVia.Tests
             }
         }
 
+        /// <summary>
+        /// Two invoices sent in one batch (one-by-one sending unticked), the first already reported
+        /// at saving, so the service refuses it as a repeat: the status check gives each invoice its
+        /// own processing result.
+        /// </summary>
+        [Fact]
+        public void AKotegbenBekuldottSzamlakMindegyikeASajatFeldolgozasiEredmenyetKapja()
+        {
+            using (NavSzerver nav = new NavSzerver())
+            using (Uzenetek u = new Uzenetek())
+            using (MainWindow foablak = Foablak())
+            {
+                AbsztraktSzamla elso = MentettSzamla("navkoteg1", 600, 1);
+                // saved while the signing key was mistyped: not reported yet
+                string kulcs = Adattar.UzletekAdatai.Values.First().NAVOSZXMLSignkey;
+                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+                    uzlet.NAVOSZXMLSignkey = "rossz-kulcs";
+                AbsztraktSzamla masodik = MentettSzamla("navkoteg2", 700, 1);
+                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+                    uzlet.NAVOSZXMLSignkey = kulcs;
+
+                var ablak = OnlineSzamlaAblak();
+                DataGridView dgv = Ablak.Mezo<DataGridView>(ablak, "dgv");
+                Func<string, DataGridViewRow> sor = sorszam => dgv.Rows.Cast<DataGridViewRow>().Single(r => ((OnlineSzamlaDgvRow)r.DataBoundItem).Sorszam == sorszam);
+                Func<string, OnlineSzamlaDgvRow> adat = sorszam => (OnlineSzamlaDgvRow)sor(sorszam).DataBoundItem;
+                Ablak.Mezo<CheckBox>(ablak, "_cbxEgyenkent").Checked = false;
+                Kijelol(dgv, elso.SorszamTeljes);
+                sor(masodik.SorszamTeljes).Selected = true;
+                Ablak.Mezo<Button>(ablak, "sendToNAV").PerformClick();
+                Assert.True(adat(elso.SorszamTeljes).NAVTransactionID == adat(masodik.SorszamTeljes).NAVTransactionID, string.Join("\n", u.Szovegek));
+
+                Kijelol(dgv, elso.SorszamTeljes);
+                sor(masodik.SorszamTeljes).Selected = true;
+                Ablak.Mezo<Button>(ablak, "_btnEllenorzes").PerformClick();
+                Var(() => adat(elso.SorszamTeljes).NAVResponse != "" && adat(masodik.SorszamTeljes).NAVResponse != "");
+                Assert.StartsWith("ABORTED ", adat(elso.SorszamTeljes).NAVResponse);
+                Assert.Equal("DONE", adat(masodik.SorszamTeljes).NAVResponse);
+                ablak.Close();
+            }
+        }
+
         [Fact]
         public void APartnerAblakAzAdoszamotANavnalKeresiMegEsKitoltiACimet()
         {

@@ -200,12 +200,13 @@ namespace BelsaVia.NAV
         public QueryTransactionStatusResponse getInvoiceStatus(String transactionID)
         {
             // The header is kept in a variable so the signature covers the same requestId and
-            // timestamp that go out.
+            // timestamp that go out. The invoices' data comes back with their results, so each
+            // result can be told by its invoice number.
             BasicHeaderType header = getHeader();
             QueryTransactionStatusRequest request = new QueryTransactionStatusRequest
             {
                 header = header,
-                returnOriginalRequest = false,
+                returnOriginalRequest = true,
                 software = getSoftware(),
                 transactionId = transactionID,
                 user = getUserHeader(header)

@@ -231,6 +231,12 @@ namespace Belsavia.NAVInvoiceExport30
 
         [XmlElement("businessValidationMessages")]
         public BusinessValidationResultType[] businessValidationMessages;
+
+        /// <summary>
+        /// A beküldött számla adatai BASE64-ben, ha a lekérdezés returnOriginalRequest-tel kérte.
+        /// </summary>
+        [XmlElement(DataType = "base64Binary")]
+        public byte[] originalRequest;
     }
 
     [Serializable]

@@ -236,12 +236,11 @@ namespace BelsaVia.Ablakok.EgyebMuveletek.NAV
                         // Ha sikeres, akkor feldolgozzuk a választ, és frissítjük az invoice rekordot
                         if (resp.result.funcCode == FuncCodeType.OK)
                         {
-                            string tmpRet = ProcessResponse(resp);
+                            string tmpRet = ProcessResponse(resp, invoiceRow.Sorszam);
 
-                            // The response is written to every invoice sharing this transaction
-                            // id. A whole batch therefore gets the status of the first processing
-                            // result.
-                            DBCore.ExecuteUpdate("szamlak", "navresponse='" + SqlText(tmpRet) + "' ", "navtransactionid = '" + SqlText(invoiceRow.NAVTransactionID) + "'");
+                            // Only this invoice gets the response: the other invoices of the same
+                            // batch get their own processing results when their rows come.
+                            DBCore.ExecuteUpdate("szamlak", "navresponse='" + SqlText(tmpRet) + "' ", "azon = " + invoiceRow.Szamlaazon);
                             // The response is shown in a dialog only when a single row is
                             // selected.
                             if (dgv.SelectedRows.Count < 2)
@@ -269,20 +268,23 @@ namespace BelsaVia.Ablakok.EgyebMuveletek.NAV
 
 
         /// <summary>
-        /// This reads only the first processing result and, if present, its first validation
-        /// message, e.g. "ABORTED some message". If there is no result it shows an error and
+        /// This reads the processing result of the invoice numbered sorszam, found by the invoice
+        /// data the service returns with each result, and, if present, its first validation
+        /// message, e.g. "ABORTED some message". If there is no such result it shows an error and
         /// returns "", which is then stored as the response.
         /// </summary>
-        private string ProcessResponse(QueryTransactionStatusResponse resp)
+        private string ProcessResponse(QueryTransactionStatusResponse resp, string sorszam)
         {
             string res = "";
             try
             {
-                res = resp.processingResults.processingResult[0].invoiceStatus.ToString();
+                ProcessingResultType eredmeny = resp.processingResults.processingResult.First(p =>
+                    XMLSerializeObject.DeSerializeObject<InvoiceData>(new System.IO.MemoryStream(p.originalRequest)).invoiceNumber == sorszam);
+                res = eredmeny.invoiceStatus.ToString();
 
                 try
                 {
-                    res += " " + resp.processingResults.processingResult[0].businessValidationMessages[0].message;
+                    res += " " + eredmeny.businessValidationMessages[0].message;
                 }
                 catch { }
 
