@@ -160,7 +160,11 @@ namespace BelsaVia.Tests
             using (Uzenetek u = new Uzenetek())
             using (MainWindow foablak = Foablak())
             {
-                AbsztraktSzamla kesz = MentettSzamla("navxml", 1270, 2);
+                // to a buyer with a foreign tax number, its VAT type left unknown
+                Szamla minta = SzamlaTests.UjSzamla("navxml", 1270, 2);
+                minta.Vevo.Adoszam = "ATU12345678";
+                AbsztraktSzamla kesz = UjSzamlaAbstractTermekek.BtnLezarSzamlaElkeszitese(minta, null, 0, null, null, null, false,
+                    Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
                 var ablak = OnlineSzamlaAblak();
                 Kijelol(Ablak.Mezo<DataGridView>(ablak, "dgv"), kesz.SorszamTeljes);
                 u.Fajlnev = Path.Combine(Path.GetTempPath(), "navxml_" + Guid.NewGuid().ToString("N"));
@@ -178,6 +182,7 @@ namespace BelsaVia.Tests
                 System.Xml.XmlNode szamla = xml.SelectSingleNode("/d:InvoiceData/d:invoiceMain/d:invoice", ns);
                 Assert.Equal("12345678", szamla.SelectSingleNode("d:invoiceHead/d:supplierInfo/d:supplierTaxNumber/b:taxpayerId", ns).InnerText);
                 Assert.Equal("CASH", szamla.SelectSingleNode("d:invoiceHead/d:invoiceDetail/d:paymentMethod", ns).InnerText);
+                Assert.Equal("OTHER", szamla.SelectSingleNode("d:invoiceHead/d:customerInfo/d:customerVatStatus", ns).InnerText);
                 Assert.Equal("2540", szamla.SelectSingleNode("d:invoiceSummary/d:summaryGrossData/d:invoiceGrossAmount", ns).InnerText);
                 Directory.Delete(u.Fajlnev, true);
                 ablak.Close();

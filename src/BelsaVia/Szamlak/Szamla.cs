@@ -402,9 +402,11 @@ namespace BelsaVia.Szamlak
                     xInvoice.invoiceHead.customerInfo.customerVatStatus = CustomerVatStatusType.OTHER;
                     break;
             }
-            // The status chosen by the switch above is replaced here. From this point only the
-            // 11-digit tax number check below can change it to DOMESTIC.
-            xInvoice.invoiceHead.customerInfo.customerVatStatus = CustomerVatStatusType.PRIVATE_PERSON;
+            // A buyer without a tax number is reported as a private person; otherwise the status
+            // chosen by the switch above stands. Only the 11-digit tax number check below can
+            // change it to DOMESTIC.
+            if (string.IsNullOrWhiteSpace(this.NyomtatottSzamla.Vevo.Adoszam))
+                xInvoice.invoiceHead.customerInfo.customerVatStatus = CustomerVatStatusType.PRIVATE_PERSON;
             {
                 // Every non-digit is stripped first, so both "12345678-1-23" and "12345678123"
                 // become 11 digits and split the same way into 8, 1 and 2 digits. Any other length
