@@ -18,9 +18,9 @@ namespace ElveRo
         Button buttonMindet;
         private SzallitasiMod szallitasiMod;
 
-        public WebaruhazAjanlat(Partner partner, FizetesiMod fizMod, UzletAdatok capacity, Raktar raktar,
+        public WebaruhazAjanlat(Partner partner, DateTime varhatoBeerkezes, FizetesiMod fizMod, UzletAdatok capacity, Raktar raktar,
             SzallitasiMod szallitasiMod, Penznem penznem)
-            : base(partner, DateTime.Now, DateTime.MinValue, DateTime.Now, fizMod, penznem, Szamlatipus.arajanlat, string.Empty, null, capacity, raktar)
+            : base(partner, DateTime.Now, varhatoBeerkezes, DateTime.Now, fizMod, penznem, Szamlatipus.arajanlat, string.Empty, null, capacity, raktar)
         {
             ElrejtAjanlattKeszites();
             ast.Visible = true;

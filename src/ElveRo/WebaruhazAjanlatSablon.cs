@@ -59,12 +59,13 @@ namespace ElveRo
 
         internal override void ChangeDatabase(object sender, EventArgs e)
         {
-            // The argument order must match the WebaruhazAjanlat constructor: partner, payment
-            // method, shop data, warehouse, shipping method, currency.
+            // The argument order must match the WebaruhazAjanlat constructor: partner, expected
+            // arrival date, payment method, shop data, warehouse, shipping method, currency.
             this.Close();
             Form f = MainWindow.ChangeDatabase.MDIShow
                        (typeof(WebaruhazAjanlat), new object[] {
                        aof,
+                       fulfillmentDate,
                        aoa,
                        Adattar.ChangeDatabase[((KeyValuePair<int, string>)aqh.SelectedItem).Key],
                        aqi.SelectedItem,

@@ -243,7 +243,7 @@ namespace BelsaVia.Tests
         /// <summary>
         /// A new web-shop order (BeerkezoRendelesek → "Új rendelés") with a 10% discount: the order
         /// the preview builds leaves the editor's lines as they are, so the stored order is
-        /// discounted once.
+        /// discounted once. The expected arrival date chosen in the first window reaches the order.
         /// </summary>
         [Fact]
         public void AzUjWebesRendelesKedvezmenyeAzElonezetUtanIsEgyszerSzamit()
@@ -254,12 +254,15 @@ namespace BelsaVia.Tests
                 Szamla minta = SzamlaTests.UjSzamla("uj rendeles", 1000, 1);
                 ujSzamlaWebaruhazRendelesKeszitese fejlec = new ujSzamlaWebaruhazRendelesKeszitese();
                 Hiv(fejlec, "partnertKivalaszt", minta.Vevo);
+                DateTime varhato = DateTime.Today.AddDays(12);
+                Mezo<DateTimePicker>(fejlec, "dtpSzamlaTeljesites").Value = varhato;
                 Form tetelek = Tovabb<ujSzamlaWebaruhazRendelesKesziteseTermekek>(foablak, fejlec);
                 SzamlaTetel sor = minta.Tetelek[0];
                 Mezo<System.ComponentModel.BindingList<SzamlaTetel>>(tetelek, "lstSzamlaTetelek").Add(sor);
                 Mezo<TextBox>(tetelek, "txbSzKedvezmenyTeljesSzamlara").Text = "10";
                 // BtnNyomtatasiElonezetClick shows the order this builds
-                Hiv(tetelek, "CreateRendeles");
+                WebaruhazRendeles elonezet = (WebaruhazRendeles)Hiv(tetelek, "CreateRendeles");
+                Assert.Equal(varhato, elonezet.VarhatoBeerkezes);
                 Lezar(tetelek);
 
                 int azon = DBCore.Scalar("SELECT max(azon) FROM webaruhaz.rendelesek WHERE partnerazon = " + minta.Vevo.Azonosito);

@@ -75,6 +75,7 @@ namespace BelsaVia.Ablakok.ujSzamla
             // The arguments follow the parameter order of the products form constructor.
             MainWindow.CurrentApp.MDIShow(typeof(ujSzamlaWebaruhazRendelesKesziteseTermekek), 
                 this.Partner,
+                this.TeljHat,
                 this.FizetesModja,
                 Adattar.UzletekAdatai[((KeyValuePair<int, string>)this.cbxUzletKivalasztasa.SelectedItem).Key],
                 (Raktar)this._cbxRaktar.SelectedItem,

@@ -22,10 +22,11 @@ namespace BelsaVia.Ablakok.ujSzamla
         private SzallitasiMod szallitasimod;
         /// <summary>
         /// The base receives the quote type (arajanlat), so copy counts and print options follow
-        /// the quote rules. The payment due date is DateTime.MinValue.
+        /// the quote rules. The expected arrival date chosen in the first step stands as the
+        /// fulfilment date (TeljHat), and the order takes it from there.
         /// </summary>
-        public ujSzamlaWebaruhazRendelesKesziteseTermekek(Partner partner, FizetesiMod fizmod, UzletAdatok uzletAdatok, Raktar raktar, SzallitasiMod szm, Penznem pn)
-            : base(partner, DateTime.Now, DateTime.MinValue, DateTime.Now, fizmod, pn, Szamlatipus.arajanlat, string.Empty, null, uzletAdatok, raktar)
+        public ujSzamlaWebaruhazRendelesKesziteseTermekek(Partner partner, DateTime varhatoBeerkezes, FizetesiMod fizmod, UzletAdatok uzletAdatok, Raktar raktar, SzallitasiMod szm, Penznem pn)
+            : base(partner, DateTime.Now, varhatoBeerkezes, DateTime.Now, fizmod, pn, Szamlatipus.arajanlat, string.Empty, null, uzletAdatok, raktar)
         {
             InitializeComponent();
 
