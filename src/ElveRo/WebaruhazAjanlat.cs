@@ -106,7 +106,9 @@ namespace ElveRo
             rendeles.SzallitasiMod = EnumHelper<SzallitasiMod>.GetEnumDescription(szallitasiMod.ToString());
             rendeles.penznem = ard;
             rendeles.Raktar = MainWindow.ChangeDatabase.Raktar;
-            rendeles.Tetelek = ara.ToList();
+            // Copies of the lines, so the discount below leaves the editor's lines as they are and a
+            // preview before closing does not discount them again.
+            rendeles.Tetelek = SzamlaTetel.CloneSzamlaTetelList(ara).ToList();
             rendeles.Info = aqv;
             // Any text in asl other than the default is parsed as a whole-number percentage, and a
             // non-number throws. Example: 15 gives a multiplier of (100-15)/100 = 0.85, so a gross
