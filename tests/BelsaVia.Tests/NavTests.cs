@@ -95,6 +95,20 @@ namespace BelsaVia.Tests
                 Adattar.LezarTipusok.szamla, NyomtatasTipus.A4es, false, null, false);
         }
 
+        /// <summary>
+        /// A saved invoice that saving could not report: the signing key was mistyped meanwhile.
+        /// </summary>
+        private static AbsztraktSzamla NemJelentettSzamla(string nev, double ar, double mennyiseg)
+        {
+            string kulcs = Adattar.UzletekAdatai.Values.First().NAVOSZXMLSignkey;
+            foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+                uzlet.NAVOSZXMLSignkey = "rossz-kulcs";
+            AbsztraktSzamla kesz = MentettSzamla(nev, ar, mennyiseg);
+            foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
+                uzlet.NAVOSZXMLSignkey = kulcs;
+            return kesz;
+        }
+
         private static OnlineSzamlaDgvRow Kijelol(DataGridView dgv, string sorszam)
         {
             dgv.ClearSelection();
@@ -129,13 +143,8 @@ namespace BelsaVia.Tests
             using (MainWindow foablak = Foablak())
             {
                 // saved while the signing key was mistyped: the report at saving is refused
-                string kulcs = Adattar.UzletekAdatai.Values.First().NAVOSZXMLSignkey;
-                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
-                    uzlet.NAVOSZXMLSignkey = "rossz-kulcs";
-                AbsztraktSzamla kesz = MentettSzamla("nav", 1000, 3);
+                AbsztraktSzamla kesz = NemJelentettSzamla("nav", 1000, 3);
                 Assert.Contains(u.Szovegek, s => s.Contains("Helytelen kérés aláírás"));
-                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
-                    uzlet.NAVOSZXMLSignkey = kulcs;
 
                 var ablak = OnlineSzamlaAblak();
                 DataGridView dgv = Ablak.Mezo<DataGridView>(ablak, "dgv");
@@ -227,13 +236,7 @@ namespace BelsaVia.Tests
             using (MainWindow foablak = Foablak())
             {
                 AbsztraktSzamla elso = MentettSzamla("navkoteg1", 600, 1);
-                // saved while the signing key was mistyped: not reported yet
-                string kulcs = Adattar.UzletekAdatai.Values.First().NAVOSZXMLSignkey;
-                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
-                    uzlet.NAVOSZXMLSignkey = "rossz-kulcs";
-                AbsztraktSzamla masodik = MentettSzamla("navkoteg2", 700, 1);
-                foreach (UzletAdatok uzlet in Adattar.UzletekAdatai.Values)
-                    uzlet.NAVOSZXMLSignkey = kulcs;
+                AbsztraktSzamla masodik = NemJelentettSzamla("navkoteg2", 700, 1);
 
                 var ablak = OnlineSzamlaAblak();
                 DataGridView dgv = Ablak.Mezo<DataGridView>(ablak, "dgv");
