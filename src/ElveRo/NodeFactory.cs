@@ -98,13 +98,13 @@ namespace ElveRo
             if (!prevText.Teljesitett)
             {
 
-                tetelekGrid.DataSource = prevText.Vegosszeg;
+                tetelekGrid.DataSource = prevText.Reszletfizetesek;
 
 
                 // Setting these widths needs the bound source to produce columns with exactly
                 // these names, otherwise the indexer returns null.
-                tetelekGrid.Columns["Sorszám"].Width = 50;
-                tetelekGrid.Columns["Megnevezés"].Width = 150;
+                tetelekGrid.Columns["Azon"].Width = 50;
+                tetelekGrid.Columns["Felhasznalo"].Width = 150;
 
             }
 
@@ -170,11 +170,11 @@ namespace ElveRo
                 {
 
 
-                    tetelekGrid.DataSource = ujszamla.Vegosszeg;
+                    tetelekGrid.DataSource = ujszamla.Reszletfizetesek;
 
 
-                    tetelekGrid.Columns["Sorszám"].Width = 50;
-                    tetelekGrid.Columns["Megnevezés"].Width = 150;
+                    tetelekGrid.Columns["Azon"].Width = 50;
+                    tetelekGrid.Columns["Felhasznalo"].Width = 150;
 
                 }
 
