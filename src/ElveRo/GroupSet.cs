@@ -557,7 +557,7 @@ namespace ElveRo
 			this.cellValuesGroupBox.Text = "Cella érték adat";
 			this.customerAddressCheckBox.AutoSize = true;
 			this.customerAddressCheckBox.Location = new Point(6, 114);
-			this.customerAddressCheckBox.Name = "ca";
+			this.customerAddressCheckBox.Name = "ckbVonalkod";
 			this.customerAddressCheckBox.Size = new Size(71, 17);
 			this.customerAddressCheckBox.TabIndex = 26;
 			this.customerAddressCheckBox.Text = "Vevő címe";
@@ -571,14 +571,14 @@ namespace ElveRo
 			this.partnerNameCheckBox.UseVisualStyleBackColor = true;
 			this.documentHeaderCheckBox.AutoSize = true;
 			this.documentHeaderCheckBox.Location = new Point(6, 54);
-			this.documentHeaderCheckBox.Name = "cb";
+			this.documentHeaderCheckBox.Name = "ckbVtszszj";
 			this.documentHeaderCheckBox.Size = new Size(78, 17);
 			this.documentHeaderCheckBox.TabIndex = 24;
 			this.documentHeaderCheckBox.Text = "Bizonylatfej";
 			this.documentHeaderCheckBox.UseVisualStyleBackColor = true;
 			this.insuranceCheckBox.AutoSize = true;
 			this.insuranceCheckBox.Location = new Point(6, 74);
-			this.insuranceCheckBox.Name = "cc";
+			this.insuranceCheckBox.Name = "ckbCikkszam";
 			this.insuranceCheckBox.Size = new Size(71, 17);
 			this.insuranceCheckBox.TabIndex = 23;
 			this.insuranceCheckBox.Text = "Biztosítás";
@@ -606,7 +606,7 @@ namespace ElveRo
 			this.partnerAddressCheckBox.UseVisualStyleBackColor = true;
 			this.manufacturerInsuranceCheckBox.AutoSize = true;
 			this.manufacturerInsuranceCheckBox.Location = new Point(6, 94);
-			this.manufacturerInsuranceCheckBox.Name = "cd";
+			this.manufacturerInsuranceCheckBox.Name = "ckbMegnevezes";
 			this.manufacturerInsuranceCheckBox.Size = new Size(87, 17);
 			this.manufacturerInsuranceCheckBox.TabIndex = 22;
 			this.manufacturerInsuranceCheckBox.Text = "Gyártó biztosítás";
