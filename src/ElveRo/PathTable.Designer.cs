@@ -129,7 +129,7 @@ namespace ElveRo
         /// </summary>
         private void InicializalDataGrid()
         {
-            this.dgwPenztarBizonylat.Columns.Add("egyenlegMaszk", "Egyenleg");
+            this.dgwPenztarBizonylat.Columns.Add("Befizeto", "Befizető");
             this.dgwPenztarBizonylat.VirtualMode = true;
             this.dgwPenztarBizonylat.CellValueNeeded += this.DgwCellValueNeeded;
         }
@@ -147,8 +147,8 @@ namespace ElveRo
             var elem = this.GetPenztarbizonylat(row);
             var name = this.dgwPenztarBizonylat.Columns[e.ColumnIndex].Name;
 
-            // Külön módosítás volt szükséges, mivel nem tetszés szerint, a megfelelő helyen jelent meg az egyenleg!
-            if (name == "egyenlegMaszk")
+            // A "Befizeto" oszlop a tétel bizonylatának befizetőjét mutatja.
+            if (name == "Befizeto")
             {
                 e.Value = elem.Befizeto;
             }
