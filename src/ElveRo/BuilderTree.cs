@@ -364,7 +364,7 @@ namespace ElveRo
         /// </summary>
         internal static int ChangeDatabase(PrintPageEventArgs e, int line, double grossTotal, double netTotal, MemoryLayout summary, Penznem penznem)
         {
-            e.Graphics.DrawString("Áfa ÖSSZESŐ:   ", BuilderTree.parentValues, Brushes.Black, mq.X, mq.Y + mp * ++line);
+            e.Graphics.DrawString("Nettó összes:", BuilderTree.parentValues, Brushes.Black, mq.X, mq.Y + mp * ++line);
             e.Graphics.DrawString(netTotal.ToString(), BuilderTree.parentValues, Brushes.Black, mr.X, mq.Y + mp * line, LineInvoker.dn);
 
             foreach (var x in summary.OsszegzesLista)
