@@ -88,7 +88,7 @@ namespace ElveRo
         /// </summary>
         private void UjGomb_Click(object sender, EventArgs e)
         {
-            Form frm = MainWindow.ChangeDatabase.MDIShow(typeof(DomainSet), new object[]{null, this});
+            Form frm = MainWindow.CurrentApp.MDIShow(typeof(DomainSet), new object[]{null, this});
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace ElveRo
                         // The bound record and this form are passed in the order of the DomainSet
                         // constructor parameters, so the edit form can reload this list after
                         // saving.
-                        Form frm = MainWindow.ChangeDatabase.MDIShow(typeof(DomainSet), new[] { this.PenznemLista.Rows[index].DataBoundItem, this });
+                        Form frm = MainWindow.CurrentApp.MDIShow(typeof(DomainSet), new[] { this.PenznemLista.Rows[index].DataBoundItem, this });
                     }
                 }
 
