@@ -105,7 +105,7 @@ namespace ElveRo
             // FindString returns -1 when no entry starts with the company's text, which leaves the
             // combo without a selection.
             cmbCompanies.SelectedIndex = cmbCompanies.FindString(company.ToString());
-            cmbWarehouseList.DataSource = new BindingSource(Adattar.ChangeDatabase(true, false), null);
+            cmbWarehouseList.DataSource = new BindingSource(Adattar.GetRaktarak(true, false), null);
             cmbWarehouseList.SelectedIndex = cmbWarehouseList.FindString(warehouse.ToString());
 
             // Runs before the dates are set, and its SelectedIndex = 0 fires the payment method
