@@ -179,7 +179,7 @@ namespace ElveRo
                     for (int i = 0; i < 2; i++)
                     {
                         System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
-                        pd.PrinterSettings.PrinterName = MainWindow.ChangeDatabase.FelhasznaloiBeallitasok.SzamlaNyomtato;
+                        pd.PrinterSettings.PrinterName = MainWindow.CurrentApp.FelhasznaloiBeallitasok.SzamlaNyomtato;
                         KiszallitasNyomtatasa.Nyomtatas(cs, pd, 1);
                         pd.Print();
                     }
