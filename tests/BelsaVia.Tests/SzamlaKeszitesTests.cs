@@ -134,7 +134,8 @@ namespace BelsaVia.Tests
 
         /// <summary>
         /// The receipt-book sale of two products that make up an active fixed-price set, with another
-        /// set defined: both stay on the sale (the set's discount is spread over them).
+        /// set defined: both stay on the sale (the set's discount is spread over them). A set of two of
+        /// one product forms from two discounted lines of one unit whose sum is above the set's price.
         /// </summary>
         [Fact]
         public void ASzamlatombosEladasonASzettTagjaiMegmaradnak()
@@ -156,6 +157,17 @@ namespace BelsaVia.Tests
                 AbsztraktSzamla eladas = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
                 Assert.Equal(new[] { minta.Tetelek[0].Tetel.Azonosito, masik.Tetel.Azonosito }, eladas.Tetelek.Select(t => t.Tetel.Azonosito).OrderBy(a => a));
                 Assert.Equal(1200, eladas.TeljesOsszeg, 0);
+
+                // a member needed twice, on two lines of one unit at 10% and 5% off (900 + 950): the set
+                // of 1800 is worth forming
+                Termek tag = SzamlaTests.UjSzamla("szettes3", 1000, 1).Tetelek[0].Tetel;
+                Adattar.AddSzett(new TermekSzett(Egyedi("Szett"), new Dictionary<Termek, double> { { tag, 2 } }, true, 1800, 0) { Aktiv = true });
+                tetelek = SzamlatombosEladasTetelei(foablak, minta.Vevo, "");
+                Hiv(tetelek, "hozzaad", new SzamlaTetel(tag, 1, Penznem.Forint) { KedvezmenySzazalek = 10 }, false, true, true);
+                Hiv(tetelek, "hozzaad", new SzamlaTetel(tag, 1, Penznem.Forint) { KedvezmenySzazalek = 5 }, false, true, true);
+                Lezar(tetelek);
+                eladas = Adattar.GetBizonylatByAzon((int)DBCore.Scalar("SELECT max(azon) FROM szamlak"));
+                Assert.True(eladas.TeljesOsszeg < 1850, eladas.TeljesOsszeg.ToString());
             }
         }
 

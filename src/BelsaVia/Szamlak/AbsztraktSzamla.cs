@@ -516,8 +516,8 @@ namespace BelsaVia.Szamlak
             {
                 if (szt.Tetel.Azonosito == termek.Azonosito)
                 {
-                    bruttoEredeti += szt.BruttoEredetiAr * p;
-                    brutto += szt.BruttoErtek * p;
+                    bruttoEredeti += szt.BruttoEredetiAr * Math.Min(p, szt.Mennyiseg);
+                    brutto += szt.BruttoErtek * Math.Min(p, szt.Mennyiseg);
                     p -= szt.Mennyiseg;
                     if (p <= 0d)
                     {
