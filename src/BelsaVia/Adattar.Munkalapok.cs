@@ -497,7 +497,7 @@ namespace BelsaVia
                 // The id is taken from the sequence before the insert, so the same number can be
                 // used for both the order row and its lines. PostgreSQL does not roll back
                 // sequence values, so a failed save leaves a gap in the numbering. The object
-                // keeps the new id even if the transaction is rolled back.
+                // gets the new id only once the transaction is committed.
                 int azon = DBCore.Scalar("SELECT nextval('rendeles_azonosito_seq') ");
                 Ertekek ertekek = new Ertekek();
                 ertekek.Add("partnerazon", rendeles.Partner.Azonosito);
@@ -505,10 +505,10 @@ namespace BelsaVia
                 ertekek.Add("atutalassal", rendeles.FizetesiMod == FizetesiMod.Atutalas);
                 ertekek.Add("felhasznaloazon", rendeles.Felhasznalo.Azonosito);
                 ertekek.Add("azon", azon);
-                rendeles.Azonosito = azon;
                 DBCore.ExecuteInsert("rendelesekgyartotol", ertekek);
                 insertRendelesTetelek(azon, rendeles.Termekek);
                 trans.Commit();
+                rendeles.Azonosito = azon;
             }
             catch (Exception ex)
             {
