@@ -249,7 +249,7 @@ SELECT MAX(termekazon) as termekazon, SUM(mennyiseg*tenylegesbeszar) as s1, SUM(
             where += "atvetelideje='" + szerviz.AtvetelIdeje.ToString() + "'";
             where += " and gyariszam=" + SqlSzoveg(szerviz.Gyariszam);
             where += " and megnevezes=" + SqlSzoveg(szerviz.Megnevezes);
-            where += " and varhatoatadas='" + szerviz.VarhatoAtadasIdeje.ToString() + "'";         
+            where += " and varhatoatadasideje='" + szerviz.VarhatoAtadasIdeje.ToString() + "'";         
             return where;
         }
 
