@@ -611,9 +611,9 @@ namespace BelsaVia.Alaposztalyok
         {
             foreach (DataGridViewRow sor in this.Rows)
             {
-                // Rows that are already checked are added again, so the list can hold the same
-                // index twice. CellaKattintas then removes only one copy per click.
-                this.kijeloltSorok.Add(sor.Index);
+                // Rows that are already checked are not added again, so each index is held once.
+                if (!this.kijeloltSorok.Contains(sor.Index))
+                    this.kijeloltSorok.Add(sor.Index);
             }
             this.Refresh();
         }
