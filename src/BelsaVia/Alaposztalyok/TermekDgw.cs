@@ -467,6 +467,7 @@ namespace BelsaVia.Alaposztalyok
             this.termekek.Clear();
             foreach (var termek in ujTermekek)
                 this.termekek.Add(termek);
+            this.KijelolesekMegszuntetese();
         }
 
 
