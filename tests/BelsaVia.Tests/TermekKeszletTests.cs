@@ -269,7 +269,8 @@ namespace BelsaVia.Tests
         /// though Mono raises CellValueChanged twice when the edit ends on the focus change.) The
         /// question after the last serial declined, the button hands the goods over; answered yes,
         /// the window does it and closes. Before, it closed inside the grid's CellValueChanged and
-        /// Mono's grid threw a NullReferenceException from EndEdit.
+        /// Mono's grid threw a NullReferenceException from EndEdit. A hand-over whose warranty letter
+        /// fails to print is retried with each serial saved once.
         /// </summary>
         [Theory]
         [InlineData(DialogResult.No)]
@@ -325,7 +326,16 @@ namespace BelsaVia.Tests
                 }
                 Application.DoEvents();
                 if (kiadjaMost == DialogResult.No)
+                {
+                    // first with the warranty letter on a printer that is not there: the serials are
+                    // saved, the print fails, and the retry without it must not add them again
+                    foablak.FelhasznaloiBeallitasok.GarancialevelNyomtato = "Nincs ilyen nyomtató";
+                    Mezo<CheckBox>(ablak, "ckbNyomtatas").Checked = true;
                     Mezo<Button>(ablak, "btnKiadas").PerformClick();
+                    Assert.Contains("Hiba: A garancialevél nyomtatása sikertelen!", u.Szovegek);
+                    Mezo<CheckBox>(ablak, "ckbNyomtatas").Checked = false;
+                    Mezo<Button>(ablak, "btnKiadas").PerformClick();
+                }
 
                 Assert.True(ablak.IsDisposed, string.Join("\n", u.Szovegek));
                 Szamla utana = (Szamla)Adattar.GetBizonylatByAzon(kesz.Azonosito);

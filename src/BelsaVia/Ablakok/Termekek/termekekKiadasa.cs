@@ -225,6 +225,12 @@ namespace BelsaVia.Ablakok.Termekek
 
         private void termekekKiadasa_Click(object sender, EventArgs e)
         {
+            // The lines' serials before this hand-over: put back when it fails, so a retry adds
+            // them once.
+            Dictionary<SzamlaTetel, List<string>> elotte = new Dictionary<SzamlaTetel, List<string>>();
+            foreach (SzamlaTetel szamlatetel in szamla.Tetelek)
+                elotte[szamlatetel] = szamlatetel.GyariSzamokList == null ? null : new List<string>(szamlatetel.GyariSzamokList);
+            bool mentve = false;
             try
             {
                 // Kiadas rögzítése A számlán !!!!
@@ -242,6 +248,7 @@ namespace BelsaVia.Ablakok.Termekek
                 // Serials are copied onto the invoice lines before saving, so the warranty letter
                 // printed next sees them.
                 Adattar.saveGyariszamok(szamla);
+                mentve = true;
                 if (ckbNyomtatas.Checked)
                 {
                     PrintDocument rpDoc = Nyomtato.MonoSzoveghelyJavitas(new PrintDocument());
@@ -251,9 +258,10 @@ namespace BelsaVia.Ablakok.Termekek
                 MainWindow.Sikerult("A termék sikeresen kiadásra került!");
                 this.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                MainWindow.HibaUzenet("A garancialevél nyomtatása sikertelen!");
+                foreach (KeyValuePair<SzamlaTetel, List<string>> par in elotte) par.Key.GyariSzamokList = par.Value;
+                MainWindow.HibaUzenet(mentve ? "A garancialevél nyomtatása sikertelen!" : ex.Message);
             }
         }
 
