@@ -158,8 +158,8 @@ namespace BelsaVia.Interfaces
             
            
 
-            // Write errors go only to the console. The export goes on, and the caller still gets
-            // true.
+            // Write errors are printed to the console and passed on, so the export stops and the
+            // caller gets the error, as for the other errors.
             try
             {
                 string TargetPath = path + "\\" + szamla.Azonosito.ToString() + "_" + tetel.Azonosito.ToString() + ".xml";
@@ -177,6 +177,7 @@ namespace BelsaVia.Interfaces
             catch (System.Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw;
             }
         }
 
