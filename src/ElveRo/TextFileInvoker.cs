@@ -221,6 +221,10 @@ namespace ElveRo
 
         private void OnSaveClick(object sender, EventArgs e)
         {
+            // The lines' serials before this save: put back when it fails, so a retry adds them once.
+            Dictionary<SzamlaTetel, List<string>> before = new Dictionary<SzamlaTetel, List<string>>();
+            foreach (SzamlaTetel szamlaTetel in invoice.Tetelek)
+                before[szamlaTetel] = szamlaTetel.GyariSzamokList == null ? null : new List<string>(szamlaTetel.GyariSzamokList);
             try
             {
                 foreach (DataGridViewRow row in linesGrid.Rows)
@@ -244,6 +248,7 @@ namespace ElveRo
             }
             catch (Exception)
             {
+                foreach (KeyValuePair<SzamlaTetel, List<string>> pair in before) pair.Key.GyariSzamokList = pair.Value;
                 MainWindow.eya("A frissítési folyamat hibára futott!");
             }
         }
